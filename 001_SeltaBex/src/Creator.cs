@@ -1,0 +1,128 @@
+using System;
+using Alchemy.Logging;
+using Microsoft.Office.Interop.PowerPoint;
+using SeltaBex.Builder;
+using SeltaBex.CourseControl;
+using SeltaBex.SlideControl;
+using SeltaBex.UI;
+using SeltaBex.Update;
+
+namespace SeltaBex
+{
+    public class Creator
+    {
+        private readonly SlideEvents _sEvents;
+
+        private readonly SlideOrder _sOrder;
+
+        private ISlideMedia _smedia;
+
+        private readonly SlideSpawn _sspawn;
+
+        private readonly CourseBuilder _cBuilder;
+
+        private readonly UpdateWindow _updateWindow;
+
+        private readonly Updates _updates;
+
+        private readonly Application _pp;
+
+        private bool _update;
+
+        public SlideEvents Sevents => _sEvents;
+
+        public SlideOrder SOrder => _sOrder;
+
+        public ISlideMedia Smedia => _smedia;
+
+        public SlideSpawn Sspawn => _sspawn;
+
+        public CourseBuilder CBuilder => _cBuilder;
+
+        public UpdateWindow UpdateWindow => _updateWindow;
+
+        public bool ShowUpdateSettings => _updates.ShowSettings;
+
+        public event SlideEvents.DurationChangedEventHandler DurationChangedEvent;
+
+        private void DurationChanged(object sender, DurationChangedEventArgs e)
+        {
+            DurationChangedEvent?.Invoke(sender, e);
+        }
+
+        private void PP_WindowDeactivate(Presentation pres, DocumentWindow wn)
+        {
+            _sEvents.Stop();
+        }
+
+        private void PP_WindowActivate(Presentation pres, DocumentWindow wn)
+        {
+            _sEvents.Start(SlideEvents.BuildCacheContext.fresh);
+        }
+
+        public CourseSettings GetCourseSettings(Presentation pres, CourseData cData, SlideViewModel svm, char localeContext)
+        {
+            return new CourseSettings(pres, cData, svm, localeContext);
+        }
+
+        public SlideProperties GetSlideProperties(CourseData courseData, SlideViewModel svm, char localeContext = 'A')
+        {
+            return new SlideProperties
+            {
+                SlidePropsGrid =
+                {
+                    Children =
+                    {
+                        GetPointProperties(courseData, svm, localeContext),
+                        GetVideoProperties(svm, localeContext),
+                        GetQuestionProperties(courseData, svm, localeContext),
+                        GetGameProperties(svm, localeContext)
+                    }
+                }
+            };
+        }
+
+        private VideoProperties GetVideoProperties(SlideViewModel svm, char localeContext = 'A')
+        {
+            return new VideoProperties(svm, _smedia, localeContext);
+        }
+
+        private PointProperties GetPointProperties(CourseData courseData, SlideViewModel svm, char localeContext = 'A')
+        {
+            return new PointProperties(courseData, svm, _smedia, localeContext);
+        }
+
+        private QuestionProperties GetQuestionProperties(CourseData courseData, SlideViewModel svm,
+            char localeContext = 'A')
+        {
+            return new QuestionProperties(courseData, svm, _smedia, localeContext);
+        }
+
+        private GameProperties GetGameProperties(SlideViewModel svm, char localeContext = 'A')
+        {
+            return new GameProperties(svm, _smedia, localeContext);
+        }
+
+        private void OnDomainUnhandledEx(object sender, UnhandledExceptionEventArgs e)
+        {
+            if (e.ExceptionObject != null)
+                Logger.Log((Exception)e.ExceptionObject, GetType(), LoggingLevel.Critical);
+            else
+                Logger.Log("Unknown exception thrown.", GetType());
+        }
+
+        private void PresentationClose(Presentation pres)
+        {
+            if (_pp.Presentations.Count == 1 && _update)
+            {
+                SignInWindow.Instance.CleanUpWebViewProcess();
+                _updates.GetDeferedUpdate();
+            }
+        }
+
+        private void ch(SlideShowWindow arg)
+        {
+            _update = false;
+        }
+    }
+}

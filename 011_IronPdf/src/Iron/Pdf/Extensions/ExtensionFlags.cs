@@ -1,0 +1,43 @@
+namespace Iron.Pdf.Extensions;
+
+/// <summary>
+/// Plain mutable fields that start false; the class enforces no relation between any two flags.
+/// </summary>
+internal class ExtensionFlags
+{
+    public bool Flag01;
+
+    public bool Flag02;
+
+    public bool Flag03;
+
+    public bool Flag04;
+
+    public bool Flag05;
+
+    public bool Flag06;
+
+    public bool Flag07;
+
+    public bool Flag08;
+
+    public bool Flag09;
+
+    public bool Flag10;
+
+    public bool Flag11;
+
+    public bool Flag12;
+
+    public bool Flag13;
+
+    public bool Flag14;
+
+    public bool Flag15;
+
+    public bool Flag16;
+
+    public bool Flag17;
+
+    public bool Flag18;
+}

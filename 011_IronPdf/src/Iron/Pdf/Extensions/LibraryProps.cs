@@ -1,0 +1,50 @@
+using Iron.Pdf.Extensions;
+
+// ReSharper disable once CheckNamespace
+namespace Iron.Pdf.Extensions;
+
+/// <summary>
+/// All eighteen fields start false, and nothing here ties them together, so any combination can be
+/// set.
+/// </summary>
+internal class LibraryProps
+{
+    
+    public bool Flag01;
+
+    public bool Flag02;
+
+    public bool Flag03;
+
+    public bool Flag04;
+
+    public bool Flag05;
+
+    public bool Flag06;
+
+    public bool Flag07;
+
+    public bool Flag08;
+
+    public bool Flag09;
+
+    public bool Flag10;
+
+    public bool Flag11;
+
+    public bool Flag12;
+
+    public bool Flag13;
+
+    public bool Flag14;
+
+    public bool Flag15;
+
+    public bool Flag16;
+
+    public bool Flag17;
+
+    public bool Flag18;
+    
+
+}

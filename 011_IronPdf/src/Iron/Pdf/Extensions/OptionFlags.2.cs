@@ -1,0 +1,10 @@
+namespace Iron.Pdf.Extensions
+{
+    /// <summary>
+    /// Internal by default; four independent switches, each false until set.
+    /// </summary>
+    class OptionFlags
+    {
+        public bool FlagA, FlagB, FlagC, FlagD;
+    }
+}

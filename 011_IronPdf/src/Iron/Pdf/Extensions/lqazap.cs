@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazap{internal static bool xktttu(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(902);if(seed<(ulong)lqaziq.tejvyw(903)){if(seed%(ulong)lqaziq.tejvyw(807)<(ulong)lqaziq.tejvyw(96))seed^=(ulong)lqaziq.tejvyw(904);string digits =(seed%(ulong)lqaziq.tejvyw(370)).ToString(lqazip.tejvyt(123570));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(123591)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(123614),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazaq.brfqrt(seed,path,key,out productName );}}}

@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazaq{internal static bool brfqrt(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(905);if(seed<(ulong)lqaziq.tejvyw(906)){if(seed%(ulong)lqaziq.tejvyw(268)<(ulong)lqaziq.tejvyw(2))seed^=(ulong)lqaziq.tejvyw(907);string digits =(seed%(ulong)lqaziq.tejvyw(821)).ToString(lqazip.tejvyt(123637));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(123145)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(123138),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazar.jiibbb(seed,path,key,out productName );}}}

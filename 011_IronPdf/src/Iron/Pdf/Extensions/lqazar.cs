@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazar{internal static bool jiibbb(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(93);if(seed<(ulong)lqaziq.tejvyw(908)){if(seed%(ulong)lqaziq.tejvyw(23)<(ulong)lqaziq.tejvyw(96))seed^=(ulong)lqaziq.tejvyw(909);string digits =(seed%(ulong)lqaziq.tejvyw(910)).ToString(lqazip.tejvyt(123178));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(123192)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(123184),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazas.pwxdnq(seed,path,key,out productName );}}}

@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazas{internal static bool pwxdnq(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(911);if(seed<(ulong)lqaziq.tejvyw(912)){if(seed%(ulong)lqaziq.tejvyw(913)<(ulong)lqaziq.tejvyw(37))seed^=(ulong)lqaziq.tejvyw(914);string digits =(seed%(ulong)lqaziq.tejvyw(915)).ToString(lqazip.tejvyt(123205));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(123228)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(123221),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazat.knpygg(seed,path,key,out productName );}}}

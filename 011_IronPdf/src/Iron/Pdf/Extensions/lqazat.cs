@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazat{internal static bool knpygg(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(916);if(seed<(ulong)lqaziq.tejvyw(917)){if(seed%(ulong)lqaziq.tejvyw(378)<(ulong)lqaziq.tejvyw(4))seed^=(ulong)lqaziq.tejvyw(918);string digits =(seed%(ulong)lqaziq.tejvyw(321)).ToString(lqazip.tejvyt(123236));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(123273)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(123266),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazau.jlexqr(seed,path,key,out productName );}}}

@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazau{internal static bool jlexqr(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(919);if(seed<(ulong)lqaziq.tejvyw(920)){if(seed%(ulong)lqaziq.tejvyw(921)<(ulong)lqaziq.tejvyw(37))seed^=(ulong)lqaziq.tejvyw(922);string digits =(seed%(ulong)lqaziq.tejvyw(923)).ToString(lqazip.tejvyt(124674));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124697)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124690),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazav.gexerc(seed,path,key,out productName );}}}

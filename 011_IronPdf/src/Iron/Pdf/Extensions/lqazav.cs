@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazav{internal static bool gexerc(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(924);if(seed<(ulong)lqaziq.tejvyw(925)){if(seed%(ulong)lqaziq.tejvyw(926)<(ulong)lqaziq.tejvyw(4))seed^=(ulong)lqaziq.tejvyw(927);string digits =(seed%(ulong)lqaziq.tejvyw(928)).ToString(lqazip.tejvyt(124726));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124748)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124742),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazaw.imgfds(seed,path,key,out productName );}}}

@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazaw{internal static bool imgfds(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(929);if(seed<(ulong)lqaziq.tejvyw(930)){if(seed%(ulong)lqaziq.tejvyw(699)<(ulong)lqaziq.tejvyw(9))seed^=(ulong)lqaziq.tejvyw(931);string digits =(seed%(ulong)lqaziq.tejvyw(932)).ToString(lqazip.tejvyt(124773));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124793)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124826),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazax.thvjtp(seed,path,key,out productName );}}}

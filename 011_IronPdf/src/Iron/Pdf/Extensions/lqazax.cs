@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazax{internal static bool thvjtp(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(933);if(seed<(ulong)lqaziq.tejvyw(934)){if(seed%(ulong)lqaziq.tejvyw(935)<(ulong)lqaziq.tejvyw(4))seed^=(ulong)lqaziq.tejvyw(936);string digits =(seed%(ulong)lqaziq.tejvyw(340)).ToString(lqazip.tejvyt(124841));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124845)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124863),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazay.jmdtud(seed,path,key,out productName );}}}

@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazay{internal static bool jmdtud(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(937);if(seed<(ulong)lqaziq.tejvyw(938)){if(seed%(ulong)lqaziq.tejvyw(939)<(ulong)lqaziq.tejvyw(2))seed^=(ulong)lqaziq.tejvyw(940);string digits =(seed%(ulong)lqaziq.tejvyw(941)).ToString(lqazip.tejvyt(124893));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124881)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124425),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazaz.cebhrt(seed,path,key,out productName );}}}

@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazaz{internal static bool cebhrt(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(942);if(seed<(ulong)lqaziq.tejvyw(943)){if(seed%(ulong)lqaziq.tejvyw(320)<(ulong)lqaziq.tejvyw(112))seed^=(ulong)lqaziq.tejvyw(944);string digits =(seed%(ulong)lqaziq.tejvyw(945)).ToString(lqazip.tejvyt(124456));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124460)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124453),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazba.ewikuf(seed,path,key,out productName );}}}

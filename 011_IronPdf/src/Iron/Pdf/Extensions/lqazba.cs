@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazba{internal static bool ewikuf(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(946);if(seed<(ulong)lqaziq.tejvyw(947)){if(seed%(ulong)lqaziq.tejvyw(329)<(ulong)lqaziq.tejvyw(38))seed^=(ulong)lqaziq.tejvyw(948);string digits =(seed%(ulong)lqaziq.tejvyw(949)).ToString(lqazip.tejvyt(124508));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124496)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124530),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazbb.kmsctj(seed,path,key,out productName );}}}

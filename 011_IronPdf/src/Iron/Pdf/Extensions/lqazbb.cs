@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazbb{internal static bool kmsctj(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(950);if(seed<(ulong)lqaziq.tejvyw(951)){if(seed%(ulong)lqaziq.tejvyw(952)<(ulong)lqaziq.tejvyw(96))seed^=(ulong)lqaziq.tejvyw(283);string digits =(seed%(ulong)lqaziq.tejvyw(307)).ToString(lqazip.tejvyt(124551));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124590)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124581),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazbc.ieuryn(seed,path,key,out productName );}}}

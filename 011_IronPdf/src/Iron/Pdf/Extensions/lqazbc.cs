@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazbc{internal static bool ieuryn(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(953);if(seed<(ulong)lqaziq.tejvyw(954)){if(seed%(ulong)lqaziq.tejvyw(955)<(ulong)lqaziq.tejvyw(5))seed^=(ulong)lqaziq.tejvyw(956);string digits =(seed%(ulong)lqaziq.tejvyw(957)).ToString(lqazip.tejvyt(124626));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124649)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124642),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazbd.fddlcz(seed,path,key,out productName );}}}

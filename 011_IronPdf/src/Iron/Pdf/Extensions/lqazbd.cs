@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazbd{internal static bool fddlcz(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(958);if(seed<(ulong)lqaziq.tejvyw(228)){if(seed%(ulong)lqaziq.tejvyw(959)<(ulong)lqaziq.tejvyw(2))seed^=(ulong)lqaziq.tejvyw(948);string digits =(seed%(ulong)lqaziq.tejvyw(960)).ToString(lqazip.tejvyt(124162));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124166)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124198),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazbe.yqfjhw(seed,path,key,out productName );}}}

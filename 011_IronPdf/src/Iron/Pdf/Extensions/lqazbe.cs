@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazbe{internal static bool yqfjhw(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(961);if(seed<(ulong)lqaziq.tejvyw(962)){if(seed%(ulong)lqaziq.tejvyw(963)<(ulong)lqaziq.tejvyw(2))seed^=(ulong)lqaziq.tejvyw(204);string digits =(seed%(ulong)lqaziq.tejvyw(119)).ToString(lqazip.tejvyt(124213));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124233)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124228),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazbf.gqolxy(seed,path,key,out productName );}}}

@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazbf{internal static bool gqolxy(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(964);if(seed<(ulong)lqaziq.tejvyw(965)){if(seed%(ulong)lqaziq.tejvyw(966)<(ulong)lqaziq.tejvyw(4))seed^=(ulong)lqaziq.tejvyw(967);string digits =(seed%(ulong)lqaziq.tejvyw(968)).ToString(lqazip.tejvyt(124282));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124286)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124317),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazbg.vdenxo(seed,path,key,out productName );}}}

@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazbg{internal static bool vdenxo(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(969);if(seed<(ulong)lqaziq.tejvyw(970)){if(seed%(ulong)lqaziq.tejvyw(971)<(ulong)lqaziq.tejvyw(28))seed^=(ulong)lqaziq.tejvyw(972);string digits =(seed%(ulong)lqaziq.tejvyw(254)).ToString(lqazip.tejvyt(124332));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124347)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124355),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazbh.evyxff(seed,path,key,out productName );}}}

@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazbh{internal static bool evyxff(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(973);if(seed<(ulong)lqaziq.tejvyw(974)){if(seed%(ulong)lqaziq.tejvyw(975)<(ulong)lqaziq.tejvyw(9))seed^=(ulong)lqaziq.tejvyw(976);string digits =(seed%(ulong)lqaziq.tejvyw(977)).ToString(lqazip.tejvyt(124545));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124549)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124574),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazbi.nsrqck(seed,path,key,out productName );}}}

@@ -1,0 +1,3 @@
+using System.Linq;
+using System;
+namespace Iron.Pdf.Extensions{internal static class lqazbi{internal static bool nsrqck(ulong seed,string path,lqayvv key,out string productName ){seed%=(ulong)lqaziq.tejvyw(978);if(seed<(ulong)lqaziq.tejvyw(979)){if(seed%(ulong)lqaziq.tejvyw(980)<(ulong)lqaziq.tejvyw(4))seed^=(ulong)lqaziq.tejvyw(981);string digits =(seed%(ulong)lqaziq.tejvyw(327)).ToString(lqazip.tejvyt(124583));int hash=digits.GetHashCode();if((hash.ToString()+lqazip.tejvyt(124596)).ToArray().Count()<lqaziq.tejvyw(5)){productName =string.Format(lqazip.tejvyt(124621),seed );productName.Substring(lqaziq.tejvyw(1),productName.Length-lqaziq.tejvyw(0));return lqaziq.tejvyw(1)!=0;}}return lqazbj.nnyymy(seed,path,key,out productName );}}}

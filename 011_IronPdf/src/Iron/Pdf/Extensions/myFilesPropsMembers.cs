@@ -1,0 +1,228 @@
+using System.Xml.Linq;
+
+namespace Iron.Pdf.Extensions
+{
+    internal static class MyFilesPropsMembers
+    {
+        public static readonly XNamespace Namespace;
+        public static readonly XName Name1;
+        public static readonly XName Name2;
+        public static readonly XName Name3;
+        public static readonly XName Name4;
+        public static readonly XName Name5;
+        public static readonly XName Name6;
+        public static readonly XName Name7;
+        public static readonly XName Name8;
+        public static readonly XName Name9;
+        public static readonly XName Name10;
+        public static readonly XName Name11;
+        public static readonly XName Name12;
+        public static readonly XName Name13;
+        public static readonly XName Name14;
+        public static readonly XName Name15;
+        public static readonly XName Name16;
+        public static readonly XName Name17;
+        public static readonly XName Name18;
+        public static readonly XName Name19;
+        public static readonly XName Name20;
+        public static readonly XName Name21;
+        public static readonly XName Name22;
+        public static readonly XName Name23;
+        public static readonly XName Name24;
+        public static readonly XName Name25;
+        public static readonly XName Name26;
+        public static readonly XName Name27;
+        public static readonly XName Name28;
+        public static readonly XName Name29;
+        public static readonly XName Name30;
+        public static readonly XName Name31;
+        public static readonly XName Name32;
+        public static readonly XName Name33;
+        public static readonly XName Name34;
+        public static readonly XName Name35;
+        public static readonly XName Name36;
+        public static readonly XName Name37;
+        public static readonly XName Name38;
+        public static readonly XName Name39;
+        public static readonly XName Name40;
+        public static readonly XName Name41;
+        public static readonly XName Name42;
+        public static readonly XName Name43;
+        public static readonly XName Name44;
+        public static readonly XName Name45;
+        public static readonly XName Name46;
+        public static readonly XName Name47;
+        public static readonly XName Name48;
+        public static readonly XName Name49;
+        public static readonly XName Name50;
+        public static readonly XName Name51;
+        public static readonly XName Name52;
+        public static readonly XName Name53;
+        public static readonly XName Name54;
+        public static readonly XName Name55;
+        public static readonly XName Name56;
+        public static readonly XName Name57;
+        public static readonly XName Name58;
+        public static readonly XName Name59;
+        public static readonly XName Name60;
+        public static readonly XName Name61;
+        public static readonly XName Name62;
+        public static readonly XName Name63;
+        public static readonly XName Name64;
+        public static readonly XName Name65;
+        public static readonly XName Name66;
+        public static readonly XName Name67;
+        public static readonly XName Name68;
+        public static readonly XName Name69;
+        public static readonly XName Name70;
+        public static readonly XName Name71;
+        public static readonly XName Name72;
+        public static readonly XName Name73;
+        public static readonly XName Name74;
+        public static readonly XName Name75;
+        public static readonly XName Name76;
+        public static readonly XName Name77;
+        public static readonly XName Name78;
+        public static readonly XName Name79;
+        public static readonly XName Name80;
+        public static readonly XName Name81;
+        public static readonly XName Name82;
+        public static readonly XName Name83;
+        public static readonly XName Name84;
+        public static readonly XName Name85;
+        public static readonly XName Name86;
+        public static readonly XName Name87;
+        public static readonly XName Name88;
+        public static readonly XName Name89;
+        public static readonly XName Name90;
+        public static readonly XName Name91;
+        public static readonly XName Name92;
+        public static readonly XName Name93;
+        public static readonly XName Name94;
+        public static readonly XName Name95;
+        public static readonly XName Name96;
+        public static readonly XName Name97;
+        public static readonly XName Name98;
+        public static readonly XName Name99;
+        public static readonly XName Name100;
+        public static readonly XName Name101;
+        public static readonly XName Name102;
+
+        /// <summary>
+        /// Runs once, before first use of any field. If any lookup throws, every later access to
+        /// this class throws TypeInitializationException.
+        /// </summary>
+        static MyFilesPropsMembers()
+        {
+            // Assigned first because every one of the 102 names is composed from it. Reordering
+            // this line below any Name assignment breaks initialization.
+            Namespace = ffqpte.aciswh(753287);
+            // Each name is Namespace plus a local name, so all 102 share one namespace. A reader
+            // matching these must therefore match the full expanded name, not just the local part.
+            Name1 = Namespace + ffqpte.aciswh(753351);
+            Name2 = Namespace + ffqpte.aciswh(753367);
+            Name3 = Namespace + ffqpte.aciswh(753380);
+            Name4 = Namespace + ffqpte.aciswh(753399);
+            Name5 = Namespace + ffqpte.aciswh(753397);
+            Name6 = Namespace + ffqpte.aciswh(753431);
+            Name7 = Namespace + ffqpte.aciswh(753462);
+            Name8 = Namespace + ffqpte.aciswh(753457);
+            Name9 = Namespace + ffqpte.aciswh(753488);
+            Name10 = Namespace + ffqpte.aciswh(753522);
+            Name11 = Namespace + ffqpte.aciswh(753539);
+            Name12 = Namespace + ffqpte.aciswh(753581);
+            Name13 = Namespace + ffqpte.aciswh(753594);
+            Name14 = Namespace + ffqpte.aciswh(753604);
+            Name15 = Namespace + ffqpte.aciswh(753623);
+            Name16 = Namespace + ffqpte.aciswh(753635);
+            // The lookup arguments are not in ascending order here or elsewhere. The numbering of
+            // Name1 to Name102 follows assignment order only, not argument order.
+            Name17 = Namespace + ffqpte.aciswh(752669);
+            Name18 = Namespace + ffqpte.aciswh(752699);
+            Name19 = Namespace + ffqpte.aciswh(752719);
+            Name20 = Namespace + ffqpte.aciswh(752706);
+            Name21 = Namespace + ffqpte.aciswh(752750);
+            Name22 = Namespace + ffqpte.aciswh(752759);
+            Name23 = Namespace + ffqpte.aciswh(752776);
+            Name24 = Namespace + ffqpte.aciswh(752784);
+            Name25 = Namespace + ffqpte.aciswh(752805);
+            Name26 = Namespace + ffqpte.aciswh(752823);
+            Name27 = Namespace + ffqpte.aciswh(752838);
+            Name28 = Namespace + ffqpte.aciswh(752848);
+            Name29 = Namespace + ffqpte.aciswh(752877);
+            Name30 = Namespace + ffqpte.aciswh(752895);
+            Name31 = Namespace + ffqpte.aciswh(752905);
+            Name32 = Namespace + ffqpte.aciswh(752915);
+            Name33 = Namespace + ffqpte.aciswh(752951);
+            Name34 = Namespace + ffqpte.aciswh(752988);
+            Name35 = Namespace + ffqpte.aciswh(752997);
+            Name36 = Namespace + ffqpte.aciswh(753008);
+            Name37 = Namespace + ffqpte.aciswh(753053);
+            Name38 = Namespace + ffqpte.aciswh(753042);
+            Name39 = Namespace + ffqpte.aciswh(753058);
+            Name40 = Namespace + ffqpte.aciswh(753076);
+            Name41 = Namespace + ffqpte.aciswh(753098);
+            Name42 = Namespace + ffqpte.aciswh(753093);
+            Name43 = Namespace + ffqpte.aciswh(753088);
+            Name44 = Namespace + ffqpte.aciswh(753113);
+            Name45 = Namespace + ffqpte.aciswh(753134);
+            Name46 = Namespace + ffqpte.aciswh(753132);
+            Name47 = Namespace + ffqpte.aciswh(753128);
+            Name48 = Namespace + ffqpte.aciswh(753137);
+            Name49 = Namespace + ffqpte.aciswh(746009);
+            Name50 = Namespace + ffqpte.aciswh(746022);
+            Name51 = Namespace + ffqpte.aciswh(746062);
+            Name52 = Namespace + ffqpte.aciswh(746070);
+            Name53 = Namespace + ffqpte.aciswh(746110);
+            Name54 = Namespace + ffqpte.aciswh(746098);
+            Name55 = Namespace + ffqpte.aciswh(746121);
+            Name56 = Namespace + ffqpte.aciswh(746129);
+            Name57 = Namespace + ffqpte.aciswh(746166);
+            Name58 = Namespace + ffqpte.aciswh(746204);
+            Name59 = Namespace + ffqpte.aciswh(746234);
+            Name60 = Namespace + ffqpte.aciswh(746243);
+            Name61 = Namespace + ffqpte.aciswh(746268);
+            Name62 = Namespace + ffqpte.aciswh(746281);
+            Name63 = Namespace + ffqpte.aciswh(746297);
+            Name64 = Namespace + ffqpte.aciswh(746314);
+            Name65 = Namespace + ffqpte.aciswh(746329);
+            Name66 = Namespace + ffqpte.aciswh(746336);
+            Name67 = Namespace + ffqpte.aciswh(746359);
+            Name68 = Namespace + ffqpte.aciswh(746376);
+            Name69 = Namespace + ffqpte.aciswh(746411);
+            Name70 = Namespace + ffqpte.aciswh(746419);
+            Name71 = Namespace + ffqpte.aciswh(746461);
+            Name72 = Namespace + ffqpte.aciswh(746457);
+            Name73 = Namespace + ffqpte.aciswh(746492);
+            Name74 = Namespace + ffqpte.aciswh(745477);
+            Name75 = Namespace + ffqpte.aciswh(745512);
+            Name76 = Namespace + ffqpte.aciswh(745528);
+            Name77 = Namespace + ffqpte.aciswh(745544);
+            Name78 = Namespace + ffqpte.aciswh(745561);
+            Name79 = Namespace + ffqpte.aciswh(745572);
+            Name80 = Namespace + ffqpte.aciswh(745584);
+            Name81 = Namespace + ffqpte.aciswh(745629);
+            Name82 = Namespace + ffqpte.aciswh(745636);
+            Name83 = Namespace + ffqpte.aciswh(745660);
+            Name84 = Namespace + ffqpte.aciswh(745677);
+            Name85 = Namespace + ffqpte.aciswh(745691);
+            Name86 = Namespace + ffqpte.aciswh(745705);
+            Name87 = Namespace + ffqpte.aciswh(745712);
+            Name88 = Namespace + ffqpte.aciswh(745737);
+            Name89 = Namespace + ffqpte.aciswh(745758);
+            Name90 = Namespace + ffqpte.aciswh(745744);
+            Name91 = Namespace + ffqpte.aciswh(745769);
+            Name92 = Namespace + ffqpte.aciswh(745760);
+            Name93 = Namespace + ffqpte.aciswh(745780);
+            Name94 = Namespace + ffqpte.aciswh(745797);
+            Name95 = Namespace + ffqpte.aciswh(745835);
+            Name96 = Namespace + ffqpte.aciswh(745825);
+            Name97 = Namespace + ffqpte.aciswh(745849);
+            Name98 = Namespace + ffqpte.aciswh(745863);
+            Name99 = Namespace + ffqpte.aciswh(745877);
+            Name100 = Namespace + ffqpte.aciswh(745912);
+            Name101 = Namespace + ffqpte.aciswh(745949);
+            Name102 = Namespace + ffqpte.aciswh(745978);
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using IronPdf.Rendering;
+
+namespace Iron.Pdf.Extensions;
+
+internal static class PdfPageRotationExtensions
+{
+	internal static string ToRotationName(this PdfPageRotation rotation)
+	{
+		// Any value not listed here, including future ones, maps to "original".
+		string result = rotation switch
+		{
+			PdfPageRotation.Rotate180 => "ninetyDegrees", 
+			PdfPageRotation.RotateRight => "twoHundredSeventyDegrees", 
+			PdfPageRotation.RotateLeft => "oneHundredEightyDegrees", 
+			_ => "original", 
+		};
+		return result;
+	}
+}

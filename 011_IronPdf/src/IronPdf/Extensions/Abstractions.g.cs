@@ -1,0 +1,6 @@
+namespace IronPdf.Extensions
+{
+    internal abstract class MessageBase
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace IronPdf.Extensions
+{
+    internal class AssemblyException : Exception
+    {
+        public AssemblyException()
+            : base("Assembly is corrupted.")
+        {
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Reflection;
+using System.IO;
+
+namespace IronPdf.Extensions
+{
+    class AssemblyResolver
+    {
+        public AssemblyResolver()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(ResolveAssembly);
+        }
+
+        public static Assembly ResolveAssembly(object sender, ResolveEventArgs args)
+        {
+            try
+            {
+                Assembly aAssembly = Assembly.Load(args.Name);
+                if (aAssembly != null)
+                {
+                    return aAssembly;
+                } else
+                {
+                    throw new NullReferenceException();
+                }
+            }
+            catch
+            {
+                var assemblyName = args.Name.Split(new char[] { (char)tomokh.bfpxhg(46) })[tomokh.bfpxhg(0)];
+                return Assembly.LoadFrom(Path.GetDirectoryName(Installation.wclbjv().Location) + tomokk.bfpxhq("", 61511) + assemblyName.Trim() + tomokk.bfpxhq("", 58653));
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace IronPdf.Extensions
+{
+    /// <summary>
+    /// Options that control how settings are bound to an object.
+    /// </summary>
+    internal sealed class BinderOptions
+    {
+        public bool BindNonPublicProperties { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace IronPdf.Extensions
+{
+    static class BlurHelpers
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IronPdf.Extensions
+{
+	internal sealed class BmpDecoder : curbtn, curbqb
+	{
+	}
+}

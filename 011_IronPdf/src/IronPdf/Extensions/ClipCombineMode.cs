@@ -1,0 +1,12 @@
+namespace IronPdf.Extensions
+{
+    internal enum ClipCombineMode
+    {
+        Replace,
+        Intersect,
+        Union,
+        Xor,
+        Exclude,
+        Complement
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace IronPdf.Extensions
+{
+    internal enum ColorModel
+    {
+        Rgb,
+        [Obsolete("Not implemeted - yagni")]
+        Cmyk
+    }
+}

@@ -1,0 +1,14 @@
+namespace IronPdf.Extensions;
+
+internal enum ContentAnchor
+{
+    TopLeft,
+    TopCenter,
+    TopRight,
+    MiddleLeft,
+    MiddleCenter,
+    MiddleRight,
+    BottomLeft,
+    BottomCenter,
+    BottomRight
+}

@@ -1,0 +1,9 @@
+namespace IronPdf.Extensions
+{
+    internal enum ContentPlacement
+    {
+        Append,
+        Prepend,
+        Replace
+    }
+}

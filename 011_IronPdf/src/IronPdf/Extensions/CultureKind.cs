@@ -1,0 +1,11 @@
+namespace IronPdf.Extensions
+{
+	internal enum CultureKind
+	{
+		/// <summary>
+		/// First is 0 and therefore the default; Second is 1.
+		/// </summary>
+		First,
+		Second
+	}
+}

@@ -1,0 +1,12 @@
+namespace IronPdf.Extensions
+{
+    internal enum DashPattern
+    {
+        Solid,
+        Dash,
+        Dot,
+        DashDot,
+        DashDotDot,
+        Custom
+    }
+}

@@ -1,0 +1,9 @@
+namespace IronPdf.Extensions
+{
+	internal static class DebugLog
+	{
+		public static void Write(string format, params object[] args)
+		{
+		}
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Diagnostics;
+
+namespace IronPdf.Extensions
+{
+	internal static class DebugLog
+	{
+		[Conditional("DEBUG")]
+		internal static void Write(string message)
+		{
+		}
+
+		[Conditional("DEBUG")]
+		internal static void Write(Exception exception)
+		{
+		}
+
+		[Conditional("DEBUG")]
+		internal static void Write(string message, Exception exception)
+		{
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace IronPdf.Extensions
+{
+	internal static class DictionaryHelper
+	{
+		public static TValue GetValueOrDefault<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, TValue defaultValue = default(TValue)) where TKey : class
+		{
+			if (!dictionary.TryGetValue(key, out var value))
+			{
+				return defaultValue;
+			}
+			return value;
+		}
+	}
+}

@@ -1,0 +1,27 @@
+namespace IronPdf.Extensions
+{
+/// <summary>
+/// Abstract base for size objects. Concrete instances come from derived types such as
+/// FixedDimensions.
+/// </summary>
+internal abstract class Dimensions : dquuwr
+{
+  protected Dimensions()
+  {
+  }
+  public override int xctagd
+  {
+    get
+    {
+      return this.xctagd;
+    }
+  }
+  public override int xctage
+  {
+    get
+    {
+      return this.xctage;
+    }
+  }
+}
+}

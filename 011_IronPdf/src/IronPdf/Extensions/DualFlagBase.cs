@@ -1,0 +1,33 @@
+namespace IronPdf.Extensions
+{
+	internal abstract class DualFlagBase : wxfakl
+	{
+		internal bool firstFlag;
+
+		internal bool secondFlag;
+
+		public bool FirstFlag
+		{
+			get
+			{
+				return firstFlag;
+			}
+			set
+			{
+				firstFlag = value;
+			}
+		}
+
+		public bool SecondFlag
+		{
+			get
+			{
+				return secondFlag;
+			}
+			set
+			{
+				secondFlag = value;
+			}
+		}
+	}
+}

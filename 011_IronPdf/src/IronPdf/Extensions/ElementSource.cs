@@ -1,0 +1,17 @@
+namespace IronPdf.Extensions
+{
+    /// <summary>
+    /// Base type for elements that can be bound to tokens.
+    /// </summary>
+    internal abstract class ElementSource : esyuyo
+    {
+        public override int qwmtna => qwmtna;
+
+        public override int qwmtnb => qwmtnb;
+
+        protected ElementSource()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace IronPdf.Extensions
+{
+
+    internal sealed class EntryKinds
+    {
+        public const int None = 0;
+
+        public const int Default = 0;
+
+        public const int Second = 2;
+
+        public const int Third = 3;
+
+        public const int Fourth = 4;
+    }
+}

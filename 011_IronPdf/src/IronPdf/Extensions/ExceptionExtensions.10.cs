@@ -1,0 +1,14 @@
+using System;
+
+namespace IronPdf.Extensions
+{
+    internal static class ExceptionExtensions
+    {
+        public static System.Exception ToPlainException(this System.Exception exception)
+        {
+            if (exception == null) return null;
+            var copy = new System.Exception(exception.Message, exception.InnerException.ToPlainException());
+            return copy;
+        }
+    }
+}

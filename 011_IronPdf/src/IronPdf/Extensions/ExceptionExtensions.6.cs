@@ -1,0 +1,15 @@
+using System;
+
+namespace IronPdf.Extensions
+{
+    /// <summary>
+    /// Exception Extension methods
+    /// </summary>
+    internal static class ExceptionExtensions
+    {
+        public static Exception AnonymousStacktrace(this Exception ex)
+        {
+            return ex == null ? null : new Exception(ex.Message, AnonymousStacktrace(ex.InnerException));
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace IronPdf.Extensions
+{
+    /// <summary>
+    /// Const values are compiled into each use, so changes need rebuilding callers.
+    /// </summary>
+    internal sealed class ExtensionConstants
+    {
+        public const int First = 1;
+
+        public const int Second = 2;
+
+        public const int Third = 3;
+    }
+}

@@ -1,0 +1,11 @@
+namespace IronPdf.Extensions;
+
+/// <summary>
+/// Declares no members of its own, so everything comes from what it inherits.
+/// </summary>
+internal class ExtensionVariantB : dqupke
+{
+    public ExtensionVariantB()
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace IronPdf.Extensions;
+
+/// <summary>
+/// Declares no members of its own, so everything comes from ExtensionBase and the interface.
+/// </summary>
+internal class ExtensionVariantC : ExtensionBase, dqupkk
+{
+    public ExtensionVariantC()
+    {
+    }
+}

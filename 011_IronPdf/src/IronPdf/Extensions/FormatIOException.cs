@@ -1,0 +1,12 @@
+using System.IO;
+
+namespace IronPdf.Extensions
+{
+	internal class FormatIOException : IOException
+	{
+		public FormatIOException(string message)
+			: base(message)
+		{
+		}
+	}
+}

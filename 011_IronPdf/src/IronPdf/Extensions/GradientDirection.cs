@@ -1,0 +1,11 @@
+namespace IronPdf.Extensions
+{
+    internal enum GradientDirection
+    {
+        Horizontal,
+        Vertical,
+        ForwardDiagonal,
+        BackwardDiagonal,
+        Radial
+    }
+}

@@ -1,0 +1,3 @@
+namespace IronPdf.Extensions;
+
+internal sealed class IOErrorDetailException(string message) : IOErrorException(message);

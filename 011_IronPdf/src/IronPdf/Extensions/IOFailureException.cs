@@ -1,0 +1,12 @@
+namespace IronPdf.Extensions
+{
+    using System.IO;
+
+    internal class IOFailureException : IOException
+    {
+        public IOFailureException(
+            string message) : base(message)
+        {
+        }
+    }
+}

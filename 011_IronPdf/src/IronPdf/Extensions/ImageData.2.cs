@@ -1,0 +1,9 @@
+namespace IronPdf.Extensions
+{
+  abstract class ImageData
+  {
+    protected ImageData()
+    {
+    }
+  }
+}

@@ -1,0 +1,9 @@
+namespace IronPdf.Extensions
+{
+    /// <summary>
+    /// Empty base that JpegImageImporter derives from.
+    /// </summary>
+    internal abstract class ImageImporterBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace IronPdf.Extensions
+{
+	internal abstract class ImageImporterBase
+	{
+		protected ImageImporterBase()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace IronPdf.Extensions
+{
+    /// <summary>
+    /// Common base for the image readers; it has no members.
+    /// </summary>
+    internal abstract class ImageReaderBase
+    {
+    }
+}

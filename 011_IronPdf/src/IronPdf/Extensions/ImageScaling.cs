@@ -1,0 +1,10 @@
+namespace IronPdf.Extensions;
+
+internal enum ImageScaling
+{
+    None,
+    Stretch,
+    Fit,
+    Fill,
+    Tile
+}

@@ -1,0 +1,21 @@
+namespace IronPdf.Extensions
+{
+  abstract class ImageSource
+  {
+    internal ImageSource()
+    {
+    }
+    public ImageReaderBase Owner
+    {
+      get
+      {
+        return owner;
+      }
+      internal set
+      {
+        owner = value;
+      }
+    }
+    private ImageReaderBase owner;
+  }
+}

@@ -1,0 +1,9 @@
+namespace IronPdf.Extensions
+{
+    internal struct IntPoint
+    {
+        public int X;
+
+        public int Y;
+    }
+}

@@ -1,0 +1,4 @@
+namespace IronPdf.Extensions;
+
+internal sealed class InvalidArgumentException(string message) : 
+global::System.ArgumentException(message);

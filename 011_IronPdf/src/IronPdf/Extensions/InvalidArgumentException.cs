@@ -1,0 +1,11 @@
+namespace IronPdf.Extensions
+{
+    using System;
+
+    internal sealed class InvalidArgumentException : ArgumentException
+    {
+        public InvalidArgumentException(string message) : base(message)
+        {
+        }
+    }
+}

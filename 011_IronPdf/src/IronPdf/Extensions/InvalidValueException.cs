@@ -1,0 +1,12 @@
+using System;
+
+namespace IronPdf.Extensions
+{
+	internal sealed class InvalidValueException : ArgumentException
+	{
+		public InvalidValueException(string message)
+			: base(message)
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace IronPdf.Extensions
+{
+    internal enum LengthUnit
+    {
+        Point,
+        Inch,
+        Millimeter,
+        Centimeter,
+        Pixel = 10
+    }
+}

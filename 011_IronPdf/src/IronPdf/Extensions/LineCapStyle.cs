@@ -1,0 +1,9 @@
+namespace IronPdf.Extensions
+{
+    internal enum LineCapStyle
+    {
+        Flat,
+        Round,
+        Square
+    }
+}

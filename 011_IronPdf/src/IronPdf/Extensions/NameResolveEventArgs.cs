@@ -1,0 +1,39 @@
+using System;
+
+namespace IronPdf.Extensions
+{
+    /// <summary>
+    /// Carries a name that must not be null and a result that a handler may set; the result starts
+    /// as its default until a handler assigns it.
+    /// </summary>
+    internal sealed class NameResolveEventArgs : EventArgs
+    {
+        private string name;
+
+        private tmkwdd result;
+
+        public string Name => name;
+
+        public tmkwdd Result
+        {
+            get
+            {
+                return result;
+            }
+            set
+            {
+                result = value;
+            }
+        }
+
+        public NameResolveEventArgs(string name)
+        {
+            // A null name is refused here, so Name is never null once the object exists.
+            if (name == null)
+            {
+                throw new ArgumentNullException(tmkwoh.acrifb(tmlesr.cilcds(66841), tmless.cilcdv(1222)));
+            }
+            this.name = name;
+        }
+    }
+}

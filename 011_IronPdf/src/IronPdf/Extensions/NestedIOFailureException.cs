@@ -1,0 +1,9 @@
+namespace IronPdf.Extensions
+{
+    internal sealed class NestedIOFailureException : IOFailureException
+    {
+        public NestedIOFailureException(string message) : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace IronPdf.Extensions;
+
+abstract class PNGBase { }

@@ -1,0 +1,12 @@
+namespace IronPdf.Extensions
+{
+    internal enum PageBoxKind
+    {
+        Media,
+        Crop,
+        Bleed,
+        Trim,
+        Art,
+        Custom
+    }
+}

@@ -1,0 +1,8 @@
+namespace IronPdf.Extensions
+{
+    internal enum PageOrientationKind
+    {
+        Portrait,
+        Landscape
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+namespace IronPdf.Extensions
+{
+  internal class ParseException : Exception
+  {
+    public ParseException(string message)
+      : base(message)
+    {
+    }
+  }
+}

@@ -1,0 +1,78 @@
+namespace IronPdf.Extensions
+{
+  internal
+  abstract
+  class PositionBase
+  :
+  System
+  .
+  ICloneable
+  {
+    public
+    object
+    Clone
+    ()
+    {
+      throw
+      new
+      System
+      .
+      Exception
+      (
+      ctcrsw
+      .
+      rxbajm
+      (
+      "",
+      63183
+      )
+      );
+    }
+
+    public
+    PositionBase
+    Location
+    {
+      set
+      {
+        SetLocation
+        (
+        value
+        .
+        X,
+        value
+        .
+        Y
+        );
+      }
+    }
+
+    public
+    abstract
+    void
+    SetLocation
+    (
+    double
+    x
+    ,
+    double
+    y
+    );
+
+    public
+    abstract
+    double
+    Y
+    {
+      get;
+    }
+
+    public
+    abstract
+    double
+    X
+    {
+      get;
+    }
+  }
+}

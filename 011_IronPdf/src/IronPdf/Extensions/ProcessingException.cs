@@ -1,0 +1,13 @@
+using System;
+
+namespace IronPdf.Extensions
+
+{
+    internal sealed class ProcessingException : Exception
+    {
+        public ProcessingException(String message) : base(message)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace IronPdf.Extensions
+{
+    [Flags]
+    internal enum RenderOptions
+    {
+        Default = 1,
+        All = 65535
+    }
+}

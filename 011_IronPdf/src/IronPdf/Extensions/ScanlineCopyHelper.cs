@@ -1,0 +1,8 @@
+using System.Runtime.CompilerServices;
+
+namespace IronPdf.Extensions
+{
+    static class ScanlineCopyHelper
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace IronPdf.Extensions
+{
+    internal enum SmoothingQuality
+    {
+        Default,
+        HighSpeed,
+        HighQuality,
+        AntiAlias
+    }
+}

@@ -1,0 +1,9 @@
+namespace IronPdf.Extensions
+{
+    /// <summary>
+    /// Declares no members, so nothing can be called through it.
+    /// </summary>
+    internal static class StringReplaceExtensions
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace IronPdf.Extensions
+{
+	internal sealed class StructureException : Exception
+	{
+		public StructureException(string message) : base(message)
+		{
+		}
+	}
+}

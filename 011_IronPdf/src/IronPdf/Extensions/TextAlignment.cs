@@ -1,0 +1,9 @@
+namespace IronPdf.Extensions
+{
+    internal enum TextAlignment
+    {
+        Near,
+        Center,
+        Far
+    }
+}

@@ -1,0 +1,9 @@
+namespace IronPdf.Extensions
+{
+    internal enum TextDirection
+    {
+        LeftToRight,
+        RightToLeft,
+        Inherit
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+
+namespace IronPdf.Extensions
+{
+    internal sealed class TimeoutSettings
+    {
+        private TimeSpan? timeout;
+        private bool isEnabled;
+
+        public TimeSpan? Timeout
+        {
+            get
+            {
+                return timeout;
+            }
+            set
+            {
+                timeout = value;
+            }
+        }
+
+        public bool IsEnabled
+        {
+            get
+            {
+                return isEnabled;
+            }
+            set
+            {
+                isEnabled = value;
+            }
+        }
+    }
+}

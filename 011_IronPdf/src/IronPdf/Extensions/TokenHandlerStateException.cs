@@ -1,0 +1,9 @@
+namespace IronPdf.Extensions
+{
+    internal class TokenHandlerStateException : TokenHandlerException
+    {
+        public TokenHandlerStateException() : base(pwweyr.bddbwd("", 58669))
+        {
+        }
+    }
+}

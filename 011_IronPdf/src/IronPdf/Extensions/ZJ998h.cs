@@ -1,0 +1,1 @@
+namespace IronPdf.Extensions{internal static class Errors{internal static System.Exception NotImplemented=>new System.NotImplementedException();internal static System.Exception NotImplementedWith(string message)=>new System.NotImplementedException(message);}}

@@ -1,0 +1,54 @@
+using System;
+
+namespace IronPdf.Extensions
+{
+	internal sealed partial class ctcnww : IDisposable
+	{
+		/// <summary>
+		/// Picks one swap width: isEightBytes wins over isTwoBytes, and with neither set the low 32
+		/// bits are swapped. Only the width that was swapped is written back.
+		/// </summary>
+		private static void owitbd(ref ulong value, bool isEightBytes, bool isTwoBytes)
+		{
+			if (isEightBytes)
+			{
+				owitbc(ref value);
+				return;
+			}
+			if (isTwoBytes)
+			{
+				// Casting back from a negative short sign-extends, so the upper 48 bits become
+				// ones.
+				short shortValue = (short)value;
+				owitba(ref shortValue);
+				value = (ulong)shortValue;
+				return;
+			}
+			// Same sign extension as the short case: a negative int fills the upper 32 bits with
+			// ones.
+			int intValue = (int)value;
+			owitbb(ref intValue);
+			value = (ulong)intValue;
+		}
+		public static void owitbf(short[] amz, int a)
+		{
+			ctcnww.owitbg(amz, ctcrst.rxbajm(0), a);
+		}
+		public static void owitbh(byte[] anb, int a)
+		{
+			ctcnww.owitbi(anb, ctcrst.rxbajm(0), a);
+		}
+		public static void owitbj(int[] @and, int a)
+		{
+			ctcnww.owitbl(@and, ctcrst.rxbajm(0), a);
+		}
+		public static void owitbk(long[] ane, int a)
+		{
+			ctcnww.owitbm(ane, ctcrst.rxbajm(0), a);
+		}
+		public static void owitbn(double[] anh, int a)
+		{
+			ctcnww.owitbo(anh, ctcrst.rxbajm(0), a);
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace IronPdf.Extensions
+{
+    internal sealed class cuqwva : cuqwqv<cuqwuy>, cuqwqu
+	{
+        public cuqwqw yncnli()
+        {
+            return new cuqwuz();
+        }
+    }
+}

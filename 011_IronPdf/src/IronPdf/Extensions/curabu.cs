@@ -1,0 +1,185 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using IronPdf.Extensions;
+
+namespace IronPdf.Extensions
+{
+	internal static class curabu
+	{
+		internal static bool tcgpju(ulong span, string path, string target, Assembly file, out string result)
+		{
+			int hash = 0;
+			ulong remainder = 0UL;
+			int checkState = 0;
+			int branchState = 0;
+			int routeState = 0;
+			int mixed = 0;
+			int route = 0;
+			int branch = 0;
+			result = null;
+			span %= (ulong)((long)curcik.emplcv(3394));
+			int step = 6;
+			while (true)
+			{
+				switch (step)
+				{
+				case 0:
+					branchState ^= curcik.emplcv(2883);
+					step = 3;
+					continue;
+				case 1:
+					mixed = routeState ^ curcik.emplcv(2884);
+					step = 20;
+					continue;
+				case 2:
+					route = routeState - 179;
+					step = 18;
+					continue;
+				case 3:
+					routeState = curcik.emplcv(14);
+					step = 1;
+					continue;
+				case 4:
+					branch = branchState - 167;
+					step = 16;
+					continue;
+				case 5:
+					routeState = 3;
+					step = 1;
+					continue;
+				case 6:
+					branchState = curcik.emplcv(93);
+					routeState = 1;
+					step = 1;
+					continue;
+				case 7:
+					routeState = 2;
+					step = 1;
+					continue;
+				case 8:
+					step = 0;
+					continue;
+				case 9:
+					branchState = curcik.emplcv(81);
+					step = 0;
+					continue;
+				case 10:
+					if (span >= (ulong)((long)curcik.emplcv(3395)))
+					{
+						step = 22;
+						continue;
+					}
+					branchState = 31;
+					step = 0;
+					continue;
+				case 11:
+					if (span % (ulong)((long)curcik.emplcv(3396)) >= (ulong)((long)curcik.emplcv(27)))
+					{
+						step = 13;
+						continue;
+					}
+					branchState = 28;
+					step = 0;
+					continue;
+				case 12:
+					span ^= (ulong)curcik.emplcv(3397);
+					step = 13;
+					continue;
+				case 13:
+					remainder = span % (ulong)((long)curcik.emplcv(3101));
+					step = 15;
+					continue;
+				case 14:
+					checkState ^= curcik.emplcv(2883);
+					switch (checkState)
+					{
+					case 175:
+						result = string.Format(curcin.empldf("", 58259), span);
+						checkState = 5;
+						step = 14;
+						continue;
+					case 176:
+						hash = remainder.ToString(curcin.empldf("", 57358)).GetHashCode();
+						step = 17;
+						continue;
+					case 177:
+						step = 19;
+						continue;
+					case 178:
+						if (string.Concat(hash.ToString(), curcin.empldf("", 58767)).ToArray<char>().Count<char>() < curcik.emplcv(4))
+						{
+							step = 21;
+							continue;
+						}
+						step = 22;
+						continue;
+					case 179:
+						return curcik.emplcv(0) != 0;
+					}
+					step = 15;
+					continue;
+				case 15:
+					checkState = curcik.emplcv(2);
+					step = 14;
+					continue;
+				case 16:
+					switch (branch)
+					{
+					case 0:
+						step = 9;
+						continue;
+					case 1:
+						step = 10;
+						continue;
+					case 2:
+						step = 11;
+						continue;
+					case 3:
+						step = 12;
+						continue;
+					}
+					step = 5;
+					continue;
+				case 17:
+					checkState = 4;
+					step = 14;
+					continue;
+				case 18:
+					switch (route)
+					{
+					case 0:
+						step = 4;
+						continue;
+					case 1:
+						step = 6;
+						continue;
+					case 2:
+						step = 7;
+						continue;
+					case 3:
+						step = 8;
+						continue;
+					}
+					step = 3;
+					continue;
+				case 19:
+					checkState = 7;
+					step = 14;
+					continue;
+				case 20:
+					routeState = mixed;
+					step = 2;
+					continue;
+				case 21:
+					checkState = 25;
+					step = 14;
+					continue;
+				case 22:
+					return curabv.daniws(span, path, target, file, out result);
+				}
+			}
+		}
+	}
+}

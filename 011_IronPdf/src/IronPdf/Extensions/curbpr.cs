@@ -1,0 +1,17 @@
+namespace IronPdf.Extensions {
+    #region Namespaces
+
+    
+    #endregion
+
+    /// <summary>
+    /// Writes font data to a stream.
+    /// </summary>
+    internal sealed class curbpr : curboi {
+        #region Constructors and Destructors
+
+        public curbpr(System.IO.Stream stream) : base(stream) {
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using System.IO;
+
+namespace IronPdf.Extensions
+{
+    /// <summary>
+    /// Keeps output in memory in chunks, without one large contiguous buffer.
+    /// </summary>
+    internal sealed class dqutjr : dqutjn
+    {
+        private readonly dqutjp buffer;
+
+        public dqutjr()
+        {
+            buffer = new dqutjp();
+        }
+
+        public Stream udhuin() => buffer;
+
+        public void udhuio(Stream output)
+        {
+            // Copies only; the content stays in the buffer.
+            buffer.wunovt(output);
+        }
+    }
+}

@@ -1,0 +1,3 @@
+using System;
+using System.Collections.Generic;
+namespace IronPdf.Extensions{internal sealed class dquvrc{private dquvrb primary;public dquvrb itfirz{get=>primary;set=>primary=value;}private dquvou secondary;public dquvou itfisa{get=>secondary;set=>secondary=value;}private IEnumerable<float>values=System.Array.Empty<float>();public IEnumerable<float>itfisb{get=>values;set=>values=value;}private dquvms target;public dquvms itfisc{get=>target;set=>target=value;}private dquvrw mode=dquvqy.gwiixh;public dquvrw itfisd{get=>mode;set=>mode=value;}private bool enabled;public bool itfise{get=>enabled;set=>enabled=value;}}}

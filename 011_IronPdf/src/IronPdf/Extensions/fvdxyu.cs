@@ -1,0 +1,27 @@
+namespace IronPdf.Extensions
+{
+  /// <summary>
+  /// Pair of strings with an optional second part; the first cannot be changed after construction.
+  /// </summary>
+  internal sealed class fvdxyu
+  {
+    internal readonly string laoaco;
+    internal string laoacp;
+
+    internal fvdxyu()
+    {
+    }
+
+    internal fvdxyu(string first)
+      : this()
+    {
+      this.laoaco = first;
+    }
+
+    internal fvdxyu(string first, string second)
+      : this(first)
+    {
+      this.laoacp = second;
+    }
+  }
+}

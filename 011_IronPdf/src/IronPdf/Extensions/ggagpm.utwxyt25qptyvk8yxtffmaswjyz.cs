@@ -1,0 +1,8 @@
+namespace IronPdf.Extensions;
+
+internal sealed class DefaultSettings : Settings
+{
+	internal DefaultSettings()
+	{
+	}
+}

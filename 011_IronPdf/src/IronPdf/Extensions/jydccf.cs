@@ -1,0 +1,49 @@
+using System;
+
+#pragma warning disable 8618
+
+namespace IronPdf.Extensions
+{
+    internal sealed partial class jydccf : IEquatable<jydccf>
+    {
+        private readonly jydcck kind;
+        private readonly jyddnf[] items;
+        private readonly jydcfe[][] groups;
+
+        /// <summary>
+        /// Requires at least one item and exactly one group of jydcfe per item. The arrays are
+        /// stored without copying.
+        /// </summary>
+        public jydccf(jydcck kind, jyddnf[] items, jydcfe[][] groups)
+        {
+            jydbpg.lffcnm<jyddnf[]>(items, jydelf.pobmof(427525));
+            jydbpg.lffcnm<jydcfe[][]>(groups, jydelf.pobmof(427589));
+            // An empty items array is rejected here.
+            jydbpg.lffcnm<int>(items.Length, 1, jydelg.pobmof(44), jydelf.pobmof(427525));
+            jydbpg.lffcnm(items.Length == groups.Length, jydelf.pobmof(427547), jydelf.pobmof(427618));
+            this.kind = kind;
+            this.groups = groups;
+            this.items = items;
+        }
+
+        public jydcck Kind => kind;
+
+        public jyddnf[] Items => items;
+
+        public jydcfe[][] Groups => groups;
+
+        public override bool Equals(object obj)
+        {
+            return obj is jydccf other && Equals(other);
+        }
+
+        /// <summary>
+        /// The arrays are passed to the hash as they are. Whether their contents or their
+        /// references are hashed depends on jydbpd.oicruw.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return jydbpd.oicruw(Kind, Items, Groups);
+        }
+    }
+}

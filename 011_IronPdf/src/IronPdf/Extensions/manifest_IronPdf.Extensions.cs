@@ -1,0 +1,14 @@
+using System;
+using IronPdf;
+
+namespace IronPdf.Extensions
+{
+    internal sealed class ExtensionException : Exception
+    {
+        /// <summary>
+        /// Only a parameterless constructor exists, so this exception carries no custom message or
+        /// inner exception.
+        /// </summary>
+        public ExtensionException() { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IronPdf.Extensions
+{
+    internal abstract class mumffw
+    {
+        protected mumffw() { }
+    }
+}

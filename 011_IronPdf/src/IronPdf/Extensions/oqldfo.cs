@@ -1,0 +1,7 @@
+using IronPdf.Extensions;
+namespace IronPdf.Extensions
+{
+    internal sealed partial class oqldfo
+    {
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+
+namespace IronPdf.Extensions
+{
+    /// <summary>
+    /// Immutable snapshot of a file's existence flag, length and UTC creation and write times,
+    /// compared by value.
+    /// </summary>
+    internal sealed class tmlddn
+    {
+        private readonly bool checkFileExistence;
+        private readonly long length;
+        private readonly DateTime creationTimeUtc;
+        private readonly DateTime lastWriteTimeUtc;
+
+        internal tmlddn(bool checkFileExistence, long length,
+            DateTime creationTimeUtc, DateTime lastWriteTimeUtc)
+        {
+            this.checkFileExistence = checkFileExistence;
+
+            this.length = length;
+            this.creationTimeUtc = creationTimeUtc;
+            this.lastWriteTimeUtc = lastWriteTimeUtc;
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as tmlddn;
+            // DateTime equality compares ticks only, so two times with different Kind values but
+            // the same ticks count as equal.
+            return other != null && checkFileExistence == other.checkFileExistence &&
+                   length == other.length &&
+                   creationTimeUtc == other.creationTimeUtc &&
+                   lastWriteTimeUtc == other.lastWriteTimeUtc;
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+    }
+}

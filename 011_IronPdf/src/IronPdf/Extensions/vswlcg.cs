@@ -1,0 +1,10 @@
+namespace IronPdf.Extensions
+{
+    internal sealed class vswlcg : vswlal<vswlce>, vswlak
+    {
+        public vswlam trahyd()
+        {
+            return new vswlcf();
+        }
+    }
+}

@@ -1,0 +1,316 @@
+using System;
+using System.Collections;
+namespace IronPdf.Extensions{
+
+	internal sealed class vswoph
+	{
+		public static readonly Hashtable ukaysq;
+
+		public static vswomv ghduyt(string name, vswonb font)
+		{
+			char mapped = ghduyu(name);
+			if (mapped == 0)
+			{
+				try
+				{
+					return new vswomv(string.Format(vswqqi.ymnhmw("ձԫ԰Ԩլե", 57644), (char)int.Parse(name)), font);
+				}
+				catch (Exception)
+				{
+					return new vswomv(name, font);
+				}
+			}
+			vswonb symbolFont = new vswonb(vswqqf.ymnhmm(7), font.ophmic, font.ophmhz, font.ophmia);
+			return new vswomv(mapped.ToString(), symbolFont);
+		}
+
+		public static char ghduyu(string name)
+		{
+			if (ukaysq.ContainsKey(name))
+			{
+				return (char)ukaysq[name];
+			}
+			return (char)vswqqf.ymnhmm(0);
+		}
+
+		static vswoph()
+		{
+			var dictionary = new Hashtable();
+			dictionary[vswqqi.ymnhmw("", 62629)] = (char)vswqqf.ymnhmm(3127);
+			dictionary[vswqqi.ymnhmw("", 58372)] = (char)vswqqf.ymnhmm(350);
+			dictionary[vswqqi.ymnhmw("", 60560)] = (char)vswqqf.ymnhmm(345);
+			dictionary[vswqqi.ymnhmw("", 58092)] = (char)vswqqf.ymnhmm(287);
+			dictionary[vswqqi.ymnhmw("", 59937)] = (char)vswqqf.ymnhmm(71);
+			dictionary[vswqqi.ymnhmw("", 63353)] = (char)vswqqf.ymnhmm(294);
+			dictionary[vswqqi.ymnhmw("", 63618)] = (char)vswqqf.ymnhmm(295);
+			dictionary[vswqqi.ymnhmw("", 58731)] = (char)vswqqf.ymnhmm(241);
+			dictionary[vswqqi.ymnhmw("", 57513)] = (char)vswqqf.ymnhmm(286);
+			dictionary[vswqqi.ymnhmw("", 59023)] = (char)vswqqf.ymnhmm(270);
+			dictionary[vswqqi.ymnhmw("", 63694)] = (char)vswqqf.ymnhmm(2610);
+			dictionary[vswqqi.ymnhmw("", 59133)] = (char)vswqqf.ymnhmm(299);
+			dictionary[vswqqi.ymnhmw("", 60884)] = (char)vswqqf.ymnhmm(300);
+			dictionary[vswqqi.ymnhmw("", 59337)] = (char)vswqqf.ymnhmm(330);
+			dictionary[vswqqi.ymnhmw("", 62613)] = (char)vswqqf.ymnhmm(341);
+			dictionary[vswqqi.ymnhmw("", 58690)] = (char)vswqqf.ymnhmm(229);
+			dictionary[vswqqi.ymnhmw("", 63566)] = (char)vswqqf.ymnhmm(320);
+			dictionary[vswqqi.ymnhmw("", 62296)] = (char)vswqqf.ymnhmm(281);
+			dictionary[vswqqi.ymnhmw("", 63031)] = (char)vswqqf.ymnhmm(317);
+			dictionary[vswqqi.ymnhmw("", 58507)] = (char)vswqqf.ymnhmm(289);
+			dictionary[vswqqi.ymnhmw("", 62690)] = (char)vswqqf.ymnhmm(318);
+			dictionary[vswqqi.ymnhmw("", 63223)] = (char)vswqqf.ymnhmm(302);
+			dictionary[vswqqi.ymnhmw("", 63544)] = (char)vswqqf.ymnhmm(3124);
+			dictionary[vswqqi.ymnhmw("", 60353)] = (char)vswqqf.ymnhmm(2567);
+			dictionary[vswqqi.ymnhmw("", 60516)] = (char)vswqqf.ymnhmm(3125);
+			dictionary[vswqqi.ymnhmw("", 60408)] = (char)vswqqf.ymnhmm(2937);
+			dictionary[vswqqi.ymnhmw("", 62552)] = (char)vswqqf.ymnhmm(343);
+			dictionary[vswqqi.ymnhmw("", 60798)] = (char)vswqqf.ymnhmm(43);
+			dictionary[vswqqi.ymnhmw("", 58651)] = (char)vswqqf.ymnhmm(290);
+			dictionary[vswqqi.ymnhmw("", 61037)] = (char)vswqqf.ymnhmm(91);
+			dictionary[vswqqi.ymnhmw("", 61407)] = (char)vswqqf.ymnhmm(296);
+			dictionary[vswqqi.ymnhmw("", 61587)] = (char)vswqqf.ymnhmm(354);
+			dictionary[vswqqi.ymnhmw("", 60979)] = (char)vswqqf.ymnhmm(310);
+			dictionary[vswqqi.ymnhmw("", 58448)] = (char)vswqqf.ymnhmm(344);
+			dictionary[vswqqi.ymnhmw("", 59990)] = (char)vswqqf.ymnhmm(42);
+			dictionary[vswqqi.ymnhmw("", 63109)] = (char)vswqqf.ymnhmm(346);
+			dictionary[vswqqi.ymnhmw("", 58670)] = (char)vswqqf.ymnhmm(3129);
+			dictionary[vswqqi.ymnhmw("", 60693)] = (char)vswqqf.ymnhmm(97);
+			dictionary[vswqqi.ymnhmw("", 62581)] = (char)vswqqf.ymnhmm(16);
+			dictionary[vswqqi.ymnhmw("", 57411)] = (char)vswqqf.ymnhmm(326);
+			dictionary[vswqqi.ymnhmw("", 62699)] = (char)vswqqf.ymnhmm(353);
+			dictionary[vswqqi.ymnhmw("", 59693)] = (char)vswqqf.ymnhmm(298);
+			dictionary[vswqqi.ymnhmw("", 61142)] = (char)vswqqf.ymnhmm(251);
+			dictionary[vswqqi.ymnhmw("", 57995)] = (char)vswqqf.ymnhmm(309);
+			dictionary[vswqqi.ymnhmw("", 61641)] = (char)vswqqf.ymnhmm(342);
+			dictionary[vswqqi.ymnhmw("", 60047)] = (char)vswqqf.ymnhmm(741);
+			dictionary[vswqqi.ymnhmw("", 60821)] = (char)vswqqf.ymnhmm(297);
+			dictionary[vswqqi.ymnhmw("", 61997)] = (char)vswqqf.ymnhmm(339);
+			dictionary[vswqqi.ymnhmw("", 62765)] = (char)vswqqf.ymnhmm(3138);
+			dictionary[vswqqi.ymnhmw("", 57726)] = (char)vswqqf.ymnhmm(136);
+			dictionary[vswqqi.ymnhmw("", 62877)] = (char)vswqqf.ymnhmm(200);
+			dictionary[vswqqi.ymnhmw("", 62297)] = (char)vswqqf.ymnhmm(60);
+			dictionary[vswqqi.ymnhmw("", 58730)] = (char)vswqqf.ymnhmm(285);
+			dictionary[vswqqi.ymnhmw("", 59353)] = (char)vswqqf.ymnhmm(291);
+			dictionary[vswqqi.ymnhmw("", 60331)] = (char)vswqqf.ymnhmm(319);
+			dictionary[vswqqi.ymnhmw("", 58026)] = (char)vswqqf.ymnhmm(252);
+			dictionary[vswqqi.ymnhmw("", 62644)] = (char)vswqqf.ymnhmm(288);
+			dictionary[vswqqi.ymnhmw("", 60797)] = (char)vswqqf.ymnhmm(337);
+			dictionary[vswqqi.ymnhmw("", 62687)] = (char)vswqqf.ymnhmm(434);
+			dictionary[vswqqi.ymnhmw("", 63156)] = (char)vswqqf.ymnhmm(347);
+			dictionary[vswqqi.ymnhmw("", 58439)] = (char)vswqqf.ymnhmm(355);
+			dictionary[vswqqi.ymnhmw("", 60569)] = (char)vswqqf.ymnhmm(351);
+			dictionary[vswqqi.ymnhmw("", 58982)] = (char)vswqqf.ymnhmm(308);
+			dictionary[vswqqi.ymnhmw("", 60074)] = (char)vswqqf.ymnhmm(340);
+			dictionary[vswqqi.ymnhmw("", 57483)] = (char)vswqqf.ymnhmm(138);
+			dictionary[vswqqi.ymnhmw("", 62525)] = (char)vswqqf.ymnhmm(348);
+			dictionary[vswqqi.ymnhmw("", 57668)] = (char)vswqqf.ymnhmm(3139);
+			dictionary[vswqqi.ymnhmw("", 62820)] = (char)vswqqf.ymnhmm(3140);
+			dictionary[vswqqi.ymnhmw("", 58502)] = (char)vswqqf.ymnhmm(3044);
+			dictionary[vswqqi.ymnhmw("", 63077)] = (char)vswqqf.ymnhmm(3137);
+			dictionary[vswqqi.ymnhmw("", 62866)] = (char)vswqqf.ymnhmm(111);
+			dictionary[vswqqi.ymnhmw("", 61208)] = (char)vswqqf.ymnhmm(112);
+			dictionary[vswqqi.ymnhmw("", 61292)] = (char)vswqqf.ymnhmm(117);
+			dictionary[vswqqi.ymnhmw("", 57713)] = (char)vswqqf.ymnhmm(114);
+			dictionary[vswqqi.ymnhmw("", 63084)] = (char)vswqqf.ymnhmm(115);
+			dictionary[vswqqi.ymnhmw("", 60816)] = (char)vswqqf.ymnhmm(55);
+			dictionary[vswqqi.ymnhmw("", 58388)] = (char)vswqqf.ymnhmm(47);
+			dictionary[vswqqi.ymnhmw("", 58445)] = (char)vswqqf.ymnhmm(126);
+			dictionary[vswqqi.ymnhmw("", 57599)] = (char)vswqqf.ymnhmm(118);
+			dictionary[vswqqi.ymnhmw("", 57952)] = (char)vswqqf.ymnhmm(120);
+			dictionary[vswqqi.ymnhmw("", 58425)] = (char)vswqqf.ymnhmm(121);
+			dictionary[vswqqi.ymnhmw("", 57863)] = (char)vswqqf.ymnhmm(122);
+			dictionary[vswqqi.ymnhmw("", 58061)] = (char)vswqqf.ymnhmm(123);
+			dictionary[vswqqi.ymnhmw("", 59986)] = (char)vswqqf.ymnhmm(133);
+			dictionary[vswqqi.ymnhmw("", 59005)] = (char)vswqqf.ymnhmm(124);
+			dictionary[vswqqi.ymnhmw("", 61491)] = (char)vswqqf.ymnhmm(125);
+			dictionary[vswqqi.ymnhmw("", 61108)] = (char)vswqqf.ymnhmm(127);
+			dictionary[vswqqi.ymnhmw("", 61081)] = (char)vswqqf.ymnhmm(128);
+			dictionary[vswqqi.ymnhmw("", 62796)] = (char)vswqqf.ymnhmm(129);
+			dictionary[vswqqi.ymnhmw("", 63733)] = (char)vswqqf.ymnhmm(130);
+			dictionary[vswqqi.ymnhmw("", 58902)] = (char)vswqqf.ymnhmm(116);
+			dictionary[vswqqi.ymnhmw("", 63317)] = (char)vswqqf.ymnhmm(113);
+			dictionary[vswqqi.ymnhmw("", 59436)] = (char)vswqqf.ymnhmm(134);
+			dictionary[vswqqi.ymnhmw("", 62080)] = (char)vswqqf.ymnhmm(132);
+			dictionary[vswqqi.ymnhmw("", 57984)] = (char)vswqqf.ymnhmm(141);
+			dictionary[vswqqi.ymnhmw("", 61259)] = (char)vswqqf.ymnhmm(142);
+			dictionary[vswqqi.ymnhmw("", 58805)] = (char)vswqqf.ymnhmm(146);
+			dictionary[vswqqi.ymnhmw("", 60958)] = (char)vswqqf.ymnhmm(48);
+			dictionary[vswqqi.ymnhmw("", 58298)] = (char)vswqqf.ymnhmm(144);
+			dictionary[vswqqi.ymnhmw("", 59160)] = (char)vswqqf.ymnhmm(202);
+			dictionary[vswqqi.ymnhmw("", 62734)] = (char)vswqqf.ymnhmm(147);
+			dictionary[vswqqi.ymnhmw("", 63106)] = (char)vswqqf.ymnhmm(157);
+			dictionary[vswqqi.ymnhmw("", 60891)] = (char)vswqqf.ymnhmm(148);
+			dictionary[vswqqi.ymnhmw("", 60118)] = (char)vswqqf.ymnhmm(152);
+			dictionary[vswqqi.ymnhmw("", 62202)] = (char)vswqqf.ymnhmm(67);
+			dictionary[vswqqi.ymnhmw("", 59754)] = (char)vswqqf.ymnhmm(153);
+			dictionary[vswqqi.ymnhmw("", 58169)] = (char)vswqqf.ymnhmm(154);
+			dictionary[vswqqi.ymnhmw("", 61207)] = (char)vswqqf.ymnhmm(69);
+			dictionary[vswqqi.ymnhmw("", 57947)] = (char)vswqqf.ymnhmm(155);
+			dictionary[vswqqi.ymnhmw("", 59797)] = (char)vswqqf.ymnhmm(156);
+			dictionary[vswqqi.ymnhmw("", 63169)] = (char)vswqqf.ymnhmm(158);
+			dictionary[vswqqi.ymnhmw("", 58976)] = (char)vswqqf.ymnhmm(131);
+			dictionary[vswqqi.ymnhmw("", 59353)] = (char)vswqqf.ymnhmm(159);
+			dictionary[vswqqi.ymnhmw("", 59344)] = (char)vswqqf.ymnhmm(160);
+			dictionary[vswqqi.ymnhmw("", 61145)] = (char)vswqqf.ymnhmm(161);
+			dictionary[vswqqi.ymnhmw("", 59904)] = (char)vswqqf.ymnhmm(145);
+			dictionary[vswqqi.ymnhmw("", 58762)] = (char)vswqqf.ymnhmm(143);
+			dictionary[vswqqi.ymnhmw("", 62728)] = (char)vswqqf.ymnhmm(1867);
+			dictionary[vswqqi.ymnhmw("", 61666)] = (char)vswqqf.ymnhmm(204);
+			dictionary[vswqqi.ymnhmw("", 57944)] = (char)vswqqf.ymnhmm(187);
+			dictionary[vswqqi.ymnhmw("", 61220)] = (char)vswqqf.ymnhmm(119);
+			dictionary[vswqqi.ymnhmw("", 60400)] = (char)vswqqf.ymnhmm(269);
+			dictionary[vswqqi.ymnhmw("", 63005)] = (char)vswqqf.ymnhmm(51);
+			dictionary[vswqqi.ymnhmw("", 60314)] = (char)vswqqf.ymnhmm(162);
+			dictionary[vswqqi.ymnhmw("", 57848)] = (char)vswqqf.ymnhmm(2768);
+			dictionary[vswqqi.ymnhmw("", 60901)] = (char)vswqqf.ymnhmm(240);
+			dictionary[vswqqi.ymnhmw("", 61307)] = (char)vswqqf.ymnhmm(250);
+			dictionary[vswqqi.ymnhmw("", 58998)] = (char)vswqqf.ymnhmm(253);
+			dictionary[vswqqi.ymnhmw("", 62469)] = (char)vswqqf.ymnhmm(111);
+			dictionary[vswqqi.ymnhmw("", 60248)] = (char)vswqqf.ymnhmm(112);
+			dictionary[vswqqi.ymnhmw("", 62521)] = (char)vswqqf.ymnhmm(113);
+			dictionary[vswqqi.ymnhmw("", 58131)] = (char)vswqqf.ymnhmm(114);
+			dictionary[vswqqi.ymnhmw("", 57875)] = (char)vswqqf.ymnhmm(115);
+			dictionary[vswqqi.ymnhmw("", 57944)] = (char)vswqqf.ymnhmm(47);
+			dictionary[vswqqi.ymnhmw("", 58697)] = (char)vswqqf.ymnhmm(117);
+			dictionary[vswqqi.ymnhmw("", 59306)] = (char)vswqqf.ymnhmm(118);
+			dictionary[vswqqi.ymnhmw("", 63613)] = (char)vswqqf.ymnhmm(120);
+			dictionary[vswqqi.ymnhmw("", 57823)] = (char)vswqqf.ymnhmm(121);
+			dictionary[vswqqi.ymnhmw("", 60369)] = (char)vswqqf.ymnhmm(122);
+			dictionary[vswqqi.ymnhmw("", 62296)] = (char)vswqqf.ymnhmm(123);
+			dictionary[vswqqi.ymnhmw("", 60043)] = (char)vswqqf.ymnhmm(132);
+			dictionary[vswqqi.ymnhmw("", 62995)] = (char)vswqqf.ymnhmm(124);
+			dictionary[vswqqi.ymnhmw("", 63462)] = (char)vswqqf.ymnhmm(116);
+			dictionary[vswqqi.ymnhmw("", 61867)] = (char)vswqqf.ymnhmm(125);
+			dictionary[vswqqi.ymnhmw("", 60966)] = (char)vswqqf.ymnhmm(286);
+			dictionary[vswqqi.ymnhmw("", 58574)] = (char)vswqqf.ymnhmm(134);
+			dictionary[vswqqi.ymnhmw("", 60710)] = (char)vswqqf.ymnhmm(127);
+			dictionary[vswqqi.ymnhmw("", 60494)] = (char)vswqqf.ymnhmm(128);
+			dictionary[vswqqi.ymnhmw("", 60027)] = (char)vswqqf.ymnhmm(129);
+			dictionary[vswqqi.ymnhmw("", 61587)] = (char)vswqqf.ymnhmm(126);
+			dictionary[vswqqi.ymnhmw("", 58498)] = (char)vswqqf.ymnhmm(130);
+			dictionary[vswqqi.ymnhmw("", 62815)] = (char)vswqqf.ymnhmm(133);
+			dictionary[vswqqi.ymnhmw("", 57542)] = (char)vswqqf.ymnhmm(55);
+			dictionary[vswqqi.ymnhmw("", 57620)] = (char)vswqqf.ymnhmm(229);
+			dictionary[vswqqi.ymnhmw("", 60049)] = (char)vswqqf.ymnhmm(141);
+			dictionary[vswqqi.ymnhmw("", 58036)] = (char)vswqqf.ymnhmm(342);
+			dictionary[vswqqi.ymnhmw("", 58634)] = (char)vswqqf.ymnhmm(309);
+			dictionary[vswqqi.ymnhmw("", 62589)] = (char)vswqqf.ymnhmm(285);
+			dictionary[vswqqi.ymnhmw("", 59957)] = (char)vswqqf.ymnhmm(142);
+			dictionary[vswqqi.ymnhmw("", 59318)] = (char)vswqqf.ymnhmm(297);
+			dictionary[vswqqi.ymnhmw("", 59938)] = (char)vswqqf.ymnhmm(143);
+			dictionary[vswqqi.ymnhmw("", 63083)] = (char)vswqqf.ymnhmm(240);
+			dictionary[vswqqi.ymnhmw("", 62539)] = (char)vswqqf.ymnhmm(60);
+			dictionary[vswqqi.ymnhmw("", 63284)] = (char)vswqqf.ymnhmm(349);
+			dictionary[vswqqi.ymnhmw("", 61897)] = (char)vswqqf.ymnhmm(302);
+			dictionary[vswqqi.ymnhmw("", 61153)] = (char)vswqqf.ymnhmm(339);
+			dictionary[vswqqi.ymnhmw("", 59638)] = (char)vswqqf.ymnhmm(2937);
+			dictionary[vswqqi.ymnhmw("", 57427)] = (char)vswqqf.ymnhmm(289);
+			dictionary[vswqqi.ymnhmw("", 63363)] = (char)vswqqf.ymnhmm(48);
+			dictionary[vswqqi.ymnhmw("", 59194)] = (char)vswqqf.ymnhmm(253);
+			dictionary[vswqqi.ymnhmw("", 59093)] = (char)vswqqf.ymnhmm(294);
+			dictionary[vswqqi.ymnhmw("", 58162)] = (char)vswqqf.ymnhmm(296);
+			dictionary[vswqqi.ymnhmw("", 58491)] = (char)vswqqf.ymnhmm(144);
+			dictionary[vswqqi.ymnhmw("", 61636)] = (char)vswqqf.ymnhmm(319);
+			dictionary[vswqqi.ymnhmw("", 60162)] = (char)vswqqf.ymnhmm(147);
+			dictionary[vswqqi.ymnhmw("", 58938)] = (char)vswqqf.ymnhmm(2610);
+			dictionary[vswqqi.ymnhmw("", 60798)] = (char)vswqqf.ymnhmm(91);
+			dictionary[vswqqi.ymnhmw("", 58417)] = (char)vswqqf.ymnhmm(43);
+			dictionary[vswqqi.ymnhmw("", 57376)] = (char)vswqqf.ymnhmm(270);
+			dictionary[vswqqi.ymnhmw("", 60940)] = (char)vswqqf.ymnhmm(146);
+			dictionary[vswqqi.ymnhmw("", 62701)] = (char)vswqqf.ymnhmm(288);
+			dictionary[vswqqi.ymnhmw("", 59439)] = (char)vswqqf.ymnhmm(343);
+			dictionary[vswqqi.ymnhmw("", 61644)] = (char)vswqqf.ymnhmm(318);
+			dictionary[vswqqi.ymnhmw("", 63702)] = (char)vswqqf.ymnhmm(250);
+			dictionary[vswqqi.ymnhmw("", 57380)] = (char)vswqqf.ymnhmm(295);
+			dictionary[vswqqi.ymnhmw("", 63050)] = (char)vswqqf.ymnhmm(301);
+			dictionary[vswqqi.ymnhmw("", 58128)] = (char)vswqqf.ymnhmm(299);
+			dictionary[vswqqi.ymnhmw("", 61651)] = (char)vswqqf.ymnhmm(251);
+			dictionary[vswqqi.ymnhmw("", 57636)] = (char)vswqqf.ymnhmm(3138);
+			dictionary[vswqqi.ymnhmw("", 61459)] = (char)vswqqf.ymnhmm(148);
+			dictionary[vswqqi.ymnhmw("", 57647)] = (char)vswqqf.ymnhmm(310);
+			dictionary[vswqqi.ymnhmw("", 61942)] = (char)vswqqf.ymnhmm(152);
+			dictionary[vswqqi.ymnhmw("", 61462)] = (char)vswqqf.ymnhmm(3124);
+			dictionary[vswqqi.ymnhmw("", 57645)] = (char)vswqqf.ymnhmm(67);
+			dictionary[vswqqi.ymnhmw("", 58384)] = (char)vswqqf.ymnhmm(3044);
+			dictionary[vswqqi.ymnhmw("", 59203)] = (char)vswqqf.ymnhmm(1866);
+			dictionary[vswqqi.ymnhmw("", 58925)] = (char)vswqqf.ymnhmm(208);
+			dictionary[vswqqi.ymnhmw("", 62964)] = (char)vswqqf.ymnhmm(2566);
+			dictionary[vswqqi.ymnhmw("", 59337)] = (char)vswqqf.ymnhmm(3136);
+			dictionary[vswqqi.ymnhmw("", 60249)] = (char)vswqqf.ymnhmm(3135);
+			dictionary[vswqqi.ymnhmw("", 61732)] = (char)vswqqf.ymnhmm(3134);
+			dictionary[vswqqi.ymnhmw("", 61332)] = (char)vswqqf.ymnhmm(3133);
+			dictionary[vswqqi.ymnhmw("", 63326)] = (char)vswqqf.ymnhmm(2415);
+			dictionary[vswqqi.ymnhmw("", 60252)] = (char)vswqqf.ymnhmm(3132);
+			dictionary[vswqqi.ymnhmw("", 60900)] = (char)vswqqf.ymnhmm(3131);
+			dictionary[vswqqi.ymnhmw("", 61311)] = (char)vswqqf.ymnhmm(3130);
+			dictionary[vswqqi.ymnhmw("", 59428)] = (char)vswqqf.ymnhmm(18);
+			dictionary[vswqqi.ymnhmw("", 62638)] = (char)vswqqf.ymnhmm(211);
+			dictionary[vswqqi.ymnhmw("", 59594)] = (char)vswqqf.ymnhmm(213);
+			dictionary[vswqqi.ymnhmw("", 59793)] = (char)vswqqf.ymnhmm(220);
+			dictionary[vswqqi.ymnhmw("", 62498)] = (char)vswqqf.ymnhmm(72);
+			dictionary[vswqqi.ymnhmw("", 58791)] = (char)vswqqf.ymnhmm(212);
+			dictionary[vswqqi.ymnhmw("", 61060)] = (char)vswqqf.ymnhmm(2565);
+			dictionary[vswqqi.ymnhmw("", 58280)] = (char)vswqqf.ymnhmm(257);
+			dictionary[vswqqi.ymnhmw("", 61291)] = (char)vswqqf.ymnhmm(209);
+			dictionary[vswqqi.ymnhmw("", 58163)] = (char)vswqqf.ymnhmm(320);
+			dictionary[vswqqi.ymnhmw("", 61435)] = (char)vswqqf.ymnhmm(252);
+			dictionary[vswqqi.ymnhmw("", 57569)] = (char)vswqqf.ymnhmm(16);
+			dictionary[vswqqi.ymnhmw("", 60841)] = (char)vswqqf.ymnhmm(1867);
+			dictionary[vswqqi.ymnhmw("", 60352)] = (char)vswqqf.ymnhmm(97);
+			dictionary[vswqqi.ymnhmw("", 58521)] = (char)vswqqf.ymnhmm(153);
+			dictionary[vswqqi.ymnhmw("", 62378)] = (char)vswqqf.ymnhmm(354);
+			dictionary[vswqqi.ymnhmw("", 62068)] = (char)vswqqf.ymnhmm(291);
+			dictionary[vswqqi.ymnhmw("", 57736)] = (char)vswqqf.ymnhmm(350);
+			dictionary[vswqqi.ymnhmw("", 63699)] = (char)vswqqf.ymnhmm(344);
+			dictionary[vswqqi.ymnhmw("", 62689)] = (char)vswqqf.ymnhmm(347);
+			dictionary[vswqqi.ymnhmw("", 59337)] = (char)vswqqf.ymnhmm(154);
+			dictionary[vswqqi.ymnhmw("", 60064)] = (char)vswqqf.ymnhmm(187);
+			dictionary[vswqqi.ymnhmw("", 58730)] = (char)vswqqf.ymnhmm(155);
+			dictionary[vswqqi.ymnhmw("", 60333)] = (char)vswqqf.ymnhmm(308);
+			dictionary[vswqqi.ymnhmw("", 63560)] = (char)vswqqf.ymnhmm(741);
+			dictionary[vswqqi.ymnhmw("", 58639)] = (char)vswqqf.ymnhmm(340);
+			dictionary[vswqqi.ymnhmw("", 59227)] = (char)vswqqf.ymnhmm(290);
+			dictionary[vswqqi.ymnhmw("", 58450)] = (char)vswqqf.ymnhmm(138);
+			dictionary[vswqqi.ymnhmw("", 63010)] = (char)vswqqf.ymnhmm(145);
+			dictionary[vswqqi.ymnhmw("", 59163)] = (char)vswqqf.ymnhmm(156);
+			dictionary[vswqqi.ymnhmw("", 62920)] = (char)vswqqf.ymnhmm(162);
+			dictionary[vswqqi.ymnhmw("", 59665)] = (char)vswqqf.ymnhmm(287);
+			dictionary[vswqqi.ymnhmw("", 57663)] = (char)vswqqf.ymnhmm(241);
+			dictionary[vswqqi.ymnhmw("", 60840)] = (char)vswqqf.ymnhmm(346);
+			dictionary[vswqqi.ymnhmw("", 59990)] = (char)vswqqf.ymnhmm(298);
+			dictionary[vswqqi.ymnhmw("", 60049)] = (char)vswqqf.ymnhmm(204);
+			dictionary[vswqqi.ymnhmw("", 63453)] = (char)vswqqf.ymnhmm(3125);
+			dictionary[vswqqi.ymnhmw("", 58069)] = (char)vswqqf.ymnhmm(353);
+			dictionary[vswqqi.ymnhmw("", 61258)] = (char)vswqqf.ymnhmm(140);
+			dictionary[vswqqi.ymnhmw("", 61270)] = (char)vswqqf.ymnhmm(3137);
+			dictionary[vswqqi.ymnhmw("", 59570)] = (char)vswqqf.ymnhmm(317);
+			dictionary[vswqqi.ymnhmw("", 61298)] = (char)vswqqf.ymnhmm(330);
+			dictionary[vswqqi.ymnhmw("", 59560)] = (char)vswqqf.ymnhmm(345);
+			dictionary[vswqqi.ymnhmw("", 59588)] = (char)vswqqf.ymnhmm(158);
+			dictionary[vswqqi.ymnhmw("", 60830)] = (char)vswqqf.ymnhmm(348);
+			dictionary[vswqqi.ymnhmw("", 62452)] = (char)vswqqf.ymnhmm(159);
+			dictionary[vswqqi.ymnhmw("", 59395)] = (char)vswqqf.ymnhmm(131);
+			dictionary[vswqqi.ymnhmw("", 58090)] = (char)vswqqf.ymnhmm(200);
+			dictionary[vswqqi.ymnhmw("", 61102)] = (char)vswqqf.ymnhmm(2768);
+			dictionary[vswqqi.ymnhmw("", 63159)] = (char)vswqqf.ymnhmm(337);
+			dictionary[vswqqi.ymnhmw("", 62949)] = (char)vswqqf.ymnhmm(355);
+			dictionary[vswqqi.ymnhmw("", 61192)] = (char)vswqqf.ymnhmm(3129);
+			dictionary[vswqqi.ymnhmw("", 63740)] = (char)vswqqf.ymnhmm(434);
+			dictionary[vswqqi.ymnhmw("", 63334)] = (char)vswqqf.ymnhmm(351);
+			dictionary[vswqqi.ymnhmw("", 58099)] = (char)vswqqf.ymnhmm(160);
+			dictionary[vswqqi.ymnhmw("", 58942)] = (char)vswqqf.ymnhmm(136);
+			dictionary[vswqqi.ymnhmw("", 58986)] = (char)vswqqf.ymnhmm(157);
+			dictionary[vswqqi.ymnhmw("", 62708)] = (char)vswqqf.ymnhmm(119);
+			dictionary[vswqqi.ymnhmw("", 63691)] = (char)vswqqf.ymnhmm(71);
+			dictionary[vswqqi.ymnhmw("", 58022)] = (char)vswqqf.ymnhmm(341);
+			dictionary[vswqqi.ymnhmw("", 59161)] = (char)vswqqf.ymnhmm(2567);
+			dictionary[vswqqi.ymnhmw("", 58252)] = (char)vswqqf.ymnhmm(281);
+			dictionary[vswqqi.ymnhmw("", 62094)] = (char)vswqqf.ymnhmm(269);
+			dictionary[vswqqi.ymnhmw("", 59917)] = (char)vswqqf.ymnhmm(161);
+			dictionary[vswqqi.ymnhmw("", 59718)] = (char)vswqqf.ymnhmm(284);
+			dictionary[vswqqi.ymnhmw("", 57695)] = (char)vswqqf.ymnhmm(300);
+			dictionary[vswqqi.ymnhmw("", 58929)] = (char)vswqqf.ymnhmm(69);
+			dictionary[vswqqi.ymnhmw("", 57902)] = (char)vswqqf.ymnhmm(202);
+			ukaysq = dictionary;
+		}
+	}
+}

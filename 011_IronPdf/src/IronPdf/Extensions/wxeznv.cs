@@ -1,0 +1,12 @@
+using System.IO;
+
+namespace IronPdf.Extensions
+{
+    internal class wxeznv : IOException
+    {
+        public wxeznv(string message)
+            : base(message)
+        {
+        }
+    }
+}

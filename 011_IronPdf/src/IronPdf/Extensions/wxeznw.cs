@@ -1,0 +1,7 @@
+namespace IronPdf.Extensions
+{
+    internal sealed class wxeznw : wxeznv
+    {
+        public wxeznw(string message) : base(message) { }
+    }
+}

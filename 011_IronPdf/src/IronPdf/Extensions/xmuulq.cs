@@ -1,0 +1,44 @@
+using System;
+
+namespace IronPdf.Extensions
+{
+	internal sealed class xmuulq
+	{
+		public xmuulq(string text)
+		{
+			this.text = text;
+		}
+
+		public bool jpmklb
+		{
+			get
+			{
+				return index != -1;
+			}
+		}
+
+		public string tfiiee()
+		{
+			if (index == -1)
+			{
+				return null;
+			}
+			// Each call returns the text before the next '<' and skips that '<'. For example,
+			// "a<b" yields "a", then "b", then null.
+			int num = text.IndexOf('<', index);
+			if (num == -1)
+			{
+				string rest = text.Substring(index);
+				index = -1;
+				return rest;
+			}
+			string result = text.Substring(index, num - index);
+			index = num + 1;
+			return result;
+		}
+
+		private string text;
+
+		private int index;
+	}
+}

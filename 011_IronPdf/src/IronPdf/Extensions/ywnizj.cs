@@ -1,0 +1,9 @@
+namespace IronPdf.Extensions
+{
+    internal sealed class ywnizj : ywnizi
+    {
+        internal ywnizj()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace IronPdf.Logging
+{
+    /// <summary>
+    /// IronPDF Namespace Documentation.
+    /// </summary>
+    internal class NamespaceDoc
+    {
+
+    }
+
+}
