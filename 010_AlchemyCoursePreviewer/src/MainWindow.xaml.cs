@@ -146,6 +146,11 @@ namespace Alchemy.CoursePreviewer
         {
             Logger.Log("Worker process failed.", this.GetType(), LoggingLevel.Low);
         }
+        private void WebViewApi_ClosedEvent(object sender, EventArgs e)
+        {
+            Logger.Log("Web view closed.", this.GetType(), LoggingLevel.Low);
+            this.Close();
+        }
         private void WebViewApi_CrashReportEvent(object sender, EventArgs e)
         {
             try
