@@ -32,6 +32,7 @@ namespace OcrTool
         public PdfInput Pdf { get; set; }
         public ObservableCollection<ListBoxTemplate> QueuedFilters = new ObservableCollection<ListBoxTemplate>();
         public AnyBitmap PreviewImage { get; set; }
+        public AnyBitmap MultiImage { get; set; }
         public ImageSource PreviewImageSource { get; set; }
         public AnyBitmap EditedImage { get; set; }
         public ImageSource EditedImageSource { get; set; }
@@ -115,9 +116,9 @@ namespace OcrTool
             //Update file state
             UploadedFilePath = filepath;
             AnyBitmap loadedImage = AnyBitmap.FromFile(UploadedFilePath);
-            // PreviewImage must still hold every frame when ChangePreviewPage picks one out, and
-            // after that call it holds only the chosen frame, so switching again picks from that
-            // frame alone.
+            // MultiImage keeps every frame for ChangePreviewPage to pick from; PreviewImage holds
+            // only the chosen frame.
+            MultiImage = loadedImage;
             PreviewImage = loadedImage.Clone();
             LoadedFileType = FileType.MultiImage;
             Pdf = new PdfInput();
@@ -153,7 +154,7 @@ namespace OcrTool
                 case FileType.MultiImage:
                     ActivePageNumber = pageNumber;
                     // Page numbers start at 1, so page 3 is index 2; a number out of range throws.
-                    PreviewImage = PreviewImage.GetAllFrames.ToArray()[ActivePageNumber - 1];
+                    PreviewImage = MultiImage.GetAllFrames.ToArray()[ActivePageNumber - 1];
                     PreviewImageSource = MainWindow.GetImageSource(PreviewImage);
                     break;
                 case FileType.Pdf:

@@ -21,6 +21,7 @@ using IronOcr.Exceptions;
 using IronSoftware.Drawing;
 using Microsoft.Win32;
 using OcrTool.Properties;
+using License = IronOcr.License;
 using Rectangle = IronSoftware.Drawing.Rectangle;
 
 namespace OcrTool
@@ -196,8 +197,8 @@ namespace OcrTool
             {
                 default: break;
                 case Filter.Sharpen: i.Sharpen(); break;
-                // These fixed arguments are what the preview applies; the generated code below
-                // omits them for these filters.
+                // These fixed arguments are what the preview applies; the generated code
+                // (CodeBuilder.GetFilterCode) omits them for these filters.
                 case Filter.EnhanceResolution: i.EnhanceResolution(225); break;
                 case Filter.Denoise: i.DeNoise(false); break;
                 case Filter.Dilate: i.Dilate(true); break;
@@ -214,32 +215,6 @@ namespace OcrTool
                 case Filter.Deskew: i.Deskew(fi.value ?? 45); break;
                 case Filter.Scale: i.Scale(fi.value ?? 200, true); break;
             }
-        }
-
-        /// <summary>
-        /// Must stay in step with ApplyFilterToOcrInput: every Filter value needs a case here or
-        /// code generation throws.
-        /// </summary>
-        private string GetFilterCode(FilterInfo fi)
-        {
-            return fi.filter switch
-            {
-                Filter.Sharpen => "input.Sharpen()",
-                Filter.EnhanceResolution => "input.EnhanceResolution()",
-                Filter.Denoise => "input.Denoise()",
-                Filter.Dilate => "input.Dilate()",
-                Filter.Erode => "input.Erode()",
-                Filter.Open => "input.Open()",
-                Filter.Close => "input.Close()",
-                Filter.Binarize => "input.Binarize()",
-                Filter.ToGrayScale => "input.ToGrayScale()",
-                Filter.Invert => "input.Invert()",
-                Filter.Contrast => "input.Contrast()",
-                Filter.Rotate => $"input.Rotate({fi.value ?? 90})",
-                Filter.Deskew => $"input.Deskew({fi.value ?? 45})",
-                Filter.Scale => $"input.Scale({fi.value ?? 200})",
-                _ => throw new ArgumentOutOfRangeException(nameof(fi), fi, null)
-            };
         }
 
         private double _CropXValue;
@@ -481,7 +456,7 @@ namespace OcrTool
                 else if (multiImage)
                 {
                     try { state.UploadMultiImageEvent(fileName); } catch { MessageBox.Show("Unable to open corrupt GIF / TIFF file."); Mouse.OverrideCursor = null; return; }
-                    PageTotalTextBlock.Content = $"{state.PreviewImage.FrameCount}";
+                    PageTotalTextBlock.Content = $"{state.MultiImage.FrameCount}";
 
                 }
                 else // Single Image
@@ -604,7 +579,7 @@ namespace OcrTool
             if (workerUpdate.IsBusy) return false;
             return state.LoadedFileType switch
             {
-                OcrTool.WindowState.FileType.MultiImage => state.ActivePageNumber <= state.PreviewImage.FrameCount - 1,
+                OcrTool.WindowState.FileType.MultiImage => state.ActivePageNumber <= state.MultiImage.FrameCount - 1,
                 OcrTool.WindowState.FileType.Pdf => state.ActivePageNumber <= state.Pdf.document.PageCount - 1,
                 _ => false
             };
