@@ -13,6 +13,7 @@ namespace Tests.CoursePreviewer
     // MainWindow is a WPF window and WPF does not run under Mono, so these tests hook the
     // WebView API the way MainWindow's handlers do and play the course player page through
     // the engine stand-in.
+    [Collection("ConfigHelper")]
     public class CourseStartTests
     {
         [Fact]
