@@ -318,6 +318,7 @@ public static class HtmlTemplates
             color: #27ae60;
         }}
     </style>
+    <script src='file:///usr/share/javascript/chart.js/chart.min.js'></script>
 </head>
 <body>
     <div class='report-title'>{salesData.ReportTitle}</div>
