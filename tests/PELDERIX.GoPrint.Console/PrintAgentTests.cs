@@ -22,7 +22,7 @@ namespace Tests.GoPrintConsoleTests
         readonly Process process;
         readonly StringBuilder console = new StringBuilder();
         public readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-        public readonly string Printed = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+        public readonly string Printed = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 
         public PrintAgent()
         {
