@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using Alchemy.Logging;
-using Alchemy.Logging.Field;
 
 namespace DorveNex
 {

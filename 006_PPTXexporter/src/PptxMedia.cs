@@ -39,7 +39,7 @@ namespace PPTXexporter
             {
                 //File on onedrive
                 var filename = System.IO.Path.GetFileName(pptxFileName);
-                var newpath = System.IO.Path.Combine(System.Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User), "PPTXMedia");
+                var newpath = System.IO.Path.Combine(System.Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User) ?? System.IO.Path.GetTempPath(), "PPTXMedia");
                 var out_file = System.IO.Path.Combine(newpath, filename);
                 if (!(System.IO.Directory.Exists(newpath)))
                 {
@@ -116,7 +116,7 @@ namespace PPTXexporter
             if (needdup)
             {   
                 //create new location & copy the actual file to the new location:
-                var newpath = System.IO.Path.Combine(System.Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User), "PPTXExportGetMedia");
+                var newpath = System.IO.Path.Combine(System.Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User) ?? System.IO.Path.GetTempPath(), "PPTXExportGetMedia");
                 var out_file = System.IO.Path.Combine(newpath, filename);
 
                 if (!(System.IO.Directory.Exists(newpath)))
@@ -276,7 +276,7 @@ namespace PPTXexporter
             }
 
             //now clean up/delete temp copy of pptx file...
-            var fullnewpath = System.IO.Path.Combine(System.Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User), "PPTXExportGetMedia", filename);
+            var fullnewpath = System.IO.Path.Combine(System.Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User) ?? System.IO.Path.GetTempPath(), "PPTXExportGetMedia", filename);
             if (System.IO.File.Exists(fullnewpath))
             {
                 var file_to_del = new System.IO.FileInfo(fullnewpath);
