@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Tests.PPTXexporterTests
 {
+    [Collection("Environment")]
     public class PptxMediaTests
     {
         const string Rels = "http://schemas.openxmlformats.org/officeDocument/2006/relationships/";
