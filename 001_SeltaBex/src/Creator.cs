@@ -23,7 +23,7 @@ namespace SeltaBex
 
         private readonly UpdateWindow _updateWindow;
 
-        private readonly Updates _updates;
+        private readonly Update.Updates _updates;
 
         private readonly Application _pp;
 

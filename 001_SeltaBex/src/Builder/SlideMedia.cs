@@ -124,7 +124,7 @@ namespace SeltaBex.Builder
 			foreach (Microsoft.Office.Interop.PowerPoint.Shape shape in slide.Shapes)
 			{
 				var sd = new ShapeData(shape);
-				if (sd.LocaleContext == localeContext && ShapeData.GetShapeType(shape) == ShapeData.ShapeType.Audio)
+				if (sd.LocaleContext == localeContext && ShapeData.GetShapeType(shape) == Constants.ShapeType.Audio)
 				{
 					if (sd.MediaContext == mediaContext)
 					{

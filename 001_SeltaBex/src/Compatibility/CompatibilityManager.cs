@@ -18,6 +18,16 @@ namespace SeltaBex.Compatibility
         public static Dictionary<string, CompatibilityMetadata> FileCompatibilityResults { get; set; }
 
         /// <summary>
+        /// Records the version of this installation; the Creator calls it as it starts.
+        /// </summary>
+        public static void Initialize(Version installedCreatorVersion)
+        {
+            InstalledCreatorVersion = installedCreatorVersion;
+            FileCompatibilityResults = new Dictionary<string, CompatibilityMetadata>();
+            IsInitialized = true;
+        }
+
+        /// <summary>
         /// Checks if the course contains a creatorversion field, and that course was stamped with a version of the creator greater than the one that's currently installed
         /// </summary>
         public static bool IsCourseCompatibleWithInstallation(string courseFileCreatorVersion, string fileName = null)

@@ -29,6 +29,16 @@ namespace SeltaBex.Constants
 		[Description("TrueFalse")]
 		TrueFalse,
 		[Description("YesNo")]
-		YesNo
+		YesNo,
+		Undefined,
+		IjistQ1,
+		IjistQ2,
+		IjistQ3,
+		TC00v2FG,
+		TC01v2FG,
+		Cfs01v2,
+		S02v2,
+		FBC01v2,
+		FBC02v6
 	}
 }

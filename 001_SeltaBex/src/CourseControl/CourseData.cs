@@ -4,7 +4,6 @@ using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq.Expressions;
-using SeltaBex.Cache;
 using SeltaBex.Compatibility;
 using SeltaBex.SlideControl;
 using Alchemy.Logging;
@@ -34,6 +33,20 @@ namespace SeltaBex.CourseControl {
         private bool _isCourseSettingsVisible;
 
         public string CreatorVersion { get; set; }
+
+        /// <summary>
+        /// Loads the course data stored in the presentation; defaultLocale stands until the
+        /// presentation gives one.
+        /// </summary>
+        public CourseData(Presentation presentation, string defaultLocale) {
+            _presentation = presentation;
+            _locales = new LocaleDictionary();
+            DefaultLocaleName = defaultLocale;
+            Titles = new LocaleData();
+            Comps = new LocaleData();
+            Descriptions = new LocaleData();
+            GetData();
+        }
 
         /// <summary>
         /// Stamps the installed version before serializing, so the saved JSON records which creator

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace SeltaBex.Helpers {
     public static class GetCapabilities {
-        public static bool HasCreatorRole(ICapabilities capabilities) {
+        public static bool HasCreatorRole(this ICapabilities capabilities) {
             // A missing capabilities object or course-power list means no creator role.
             if (capabilities?.powers?.courses == null)
             {

@@ -13,7 +13,6 @@ using Newtonsoft.Json;
 using DorveNex;
 using SeltaBex.Builder;
 using SeltaBex.CourseControl;
-using SeltaBex.CourseControl.AlchemyManager;
 using SeltaBex.CourseExplorer;
 using SeltaBex.Helpers;
 using SeltaBex.SlideControl;
@@ -60,7 +59,7 @@ namespace SeltaBex.Import
         {
             _pp = pp;
             _slideSpawn = slideSpawn ?? new SlideSpawn();
-            _slideMedia = slideMedia ?? new SlideMedia(pp, display);
+            _slideMedia = slideMedia ?? new SlideControl.SlideMedia(pp, display);
             _display = display;
         }
 

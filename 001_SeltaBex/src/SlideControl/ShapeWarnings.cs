@@ -4,7 +4,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
-using static SeltaBex.Constants;
+using SeltaBex.Constants;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 
 namespace SeltaBex.SlideControl

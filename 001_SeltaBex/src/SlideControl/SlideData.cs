@@ -5,7 +5,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using Newtonsoft.Json;
 using SeltaBex.Constants;
 using SeltaBex.Helpers;
-using DorveNex.Questions.QPart.Question.QuestionContent;
+using static DorveNex.Questions.QPart.Question.QuestionContent;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

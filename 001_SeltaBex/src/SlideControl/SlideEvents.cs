@@ -1,7 +1,6 @@
 using Alchemy.Logging;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
-using SeltaBex.ShapeControl;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

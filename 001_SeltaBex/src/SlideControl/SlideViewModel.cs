@@ -16,6 +16,16 @@ namespace SeltaBex.SlideControl
         public event Action SlideChanged;
 
         /// <summary>
+        /// Follows the slide selected in the presentation, writing every edit back to that slide.
+        /// </summary>
+        public SlideViewModel(Application pp, Presentation pres)
+        {
+            _pres = pres;
+            pp.SlideSelectionChanged += pp_SlideSelectionChanged;
+            AddSubscribers();
+        }
+
+        /// <summary>
         /// Reacts only to a selection of exactly one slide in this view model's own presentation;
         /// multi-slide selections and other open presentations are ignored.
         /// </summary>

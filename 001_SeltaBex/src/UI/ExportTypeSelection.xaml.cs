@@ -1,4 +1,3 @@
-using SeltaBex.Exporters;
 using System.Windows;
 using System.ComponentModel;
 using System.Windows.Controls;

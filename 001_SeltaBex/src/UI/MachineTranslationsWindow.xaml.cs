@@ -9,7 +9,6 @@ using RestSharp;
 using SeltaBex.AutoTranslation;
 using SeltaBex.Constants;
 using SeltaBex.Helpers;
-using SeltaBex.Models.MachineTranslationServers.Request;
 using SeltaBex.Rest;
 using System;
 using System.Collections;

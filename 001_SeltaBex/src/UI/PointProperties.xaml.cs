@@ -17,6 +17,8 @@ using System.Windows.Markup;
 
 namespace SeltaBex.UI
 {
+    using Helpers = SeltaBex.Helpers.TextBoxHelper;
+
     // Interaction logic for PointProperties.xaml
     public partial class PointProperties
     {

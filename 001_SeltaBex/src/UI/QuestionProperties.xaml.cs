@@ -16,6 +16,8 @@ using System.Windows.Media.Imaging;
 
 namespace SeltaBex.UI;
 
+using Helpers = SeltaBex.Helpers.TextBoxHelper;
+
 /// <summary>
 /// Interaction logic for QuestionProperties.xaml
 /// </summary>

@@ -7,6 +7,8 @@ using SeltaBex.Helpers;
 
 namespace SeltaBex.UI
 {
+    using Helpers = SeltaBex.Helpers.TextBoxHelper;
+
     /// <summary>
     /// Interaction logic for SubtitleProperties.xaml
     /// </summary>

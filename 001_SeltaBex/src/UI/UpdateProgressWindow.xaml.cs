@@ -9,7 +9,7 @@ namespace SeltaBex.UI
     /// </summary>
     public partial class UpdateProgressWindow : Window
     {
-        public UpdateProgressWindow(Updates updates)
+        public UpdateProgressWindow(Update.Updates updates)
         {
             InitializeComponent();
             updates.ShowUpdateSettingsEvent += ShowUpdateProgress;

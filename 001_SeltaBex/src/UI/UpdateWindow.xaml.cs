@@ -10,9 +10,9 @@ namespace SeltaBex.UI
     /// </summary>
     public partial class UpdateWindow : Window
     {
-        private readonly Updates _updates;
+        private readonly Update.Updates _updates;
 
-        public UpdateWindow(Updates updates)
+        public UpdateWindow(Update.Updates updates)
         {
             InitializeComponent();
             _updates = updates;

@@ -180,7 +180,7 @@ namespace SeltaBex.UI {
               return;
           }
           
-          var vid = new SlideMedia().VideoExport(_svm.SlideObject, pptx, _localeContext, null, ignoreCache: false, showOverlay: false);
+          var vid = new Builder.SlideMedia().VideoExport(_svm.SlideObject, pptx, _localeContext, null);
 
           // A missing exported file is reported as nothing to export. Copy and dialog failures are
           // logged and shown as an export error instead.

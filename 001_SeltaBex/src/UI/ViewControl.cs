@@ -26,7 +26,7 @@ namespace SeltaBex.UI
         public WPFpanelHost SlidePropertiesHost => _spHost ?? (_spHost = new WPFpanelHost("SlideProperties"));
         #endregion Properties
 
-        public ViewControl(CourseBuilder cBuilder, ShapeWarnings sWarnings, Updates updates, CultureInfo uIlocale)
+        public ViewControl(CourseBuilder cBuilder, ShapeWarnings sWarnings, Update.Updates updates, CultureInfo uIlocale)
         {
             // Both cultures are set on the constructing thread before the warning form is created,
             // so it is built with the UI locale.

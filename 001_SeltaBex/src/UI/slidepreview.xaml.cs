@@ -35,7 +35,7 @@ namespace SeltaBex.UI
 
         private DialogDisplay dialogDisplay;
         private readonly QuestionMedia _qm = new QuestionMedia();
-        private readonly SlideMedia _sm = new SlideMedia();
+        private readonly Builder.SlideMedia _sm = new Builder.SlideMedia();
         string lastUsedHref = "";
 
         public SlidePreview()

@@ -433,7 +433,7 @@ namespace SeltaBex.UI.VoiceRecorder
             // format.
             if (Path.GetExtension(_waveFilePath) != ".wav")
             {
-                var media = new SlideMedia();
+                var media = new Builder.SlideMedia();
                 fileToDelete = _waveFilePath;
                 _waveFilePath = media.ConvertAudio(_waveFilePath);
             }
@@ -441,7 +441,7 @@ namespace SeltaBex.UI.VoiceRecorder
             {
                 if (wr.WaveFormat.BitsPerSample != 16 || wr.WaveFormat.SampleRate != 44100)
                 {
-                    var media = new SlideMedia();
+                    var media = new Builder.SlideMedia();
                     fileToDelete = _waveFilePath;
                     _waveFilePath = media.ConvertAudio(_waveFilePath);
                 }
