@@ -1,8 +1,13 @@
 using System;
+using System.Reflection;
+using System.Threading;
 using Alchemy.Logging;
 using Microsoft.Office.Interop.PowerPoint;
 using SeltaBex.Builder;
+using SeltaBex.Compatibility;
+using SeltaBex.Constants;
 using SeltaBex.CourseControl;
+using SeltaBex.Import;
 using SeltaBex.SlideControl;
 using SeltaBex.UI;
 using SeltaBex.Update;
@@ -44,6 +49,50 @@ namespace SeltaBex
         public bool ShowUpdateSettings => _updates.ShowSettings;
 
         public event SlideEvents.DurationChangedEventHandler DurationChangedEvent;
+
+        /// <summary>
+        /// Builds the engine for the PowerPoint it is handed, in the UI culture of the thread:
+        /// slide watching, slide order repairs, media, slide insertion, the course builder and
+        /// importer, and updates with their windows. Start sets it going.
+        /// </summary>
+        public Creator(Application pp)
+        {
+            _pp = pp;
+            _update = true;
+            AppDomain.CurrentDomain.UnhandledException += OnDomainUnhandledEx;
+
+            var uIlocale = Thread.CurrentThread.CurrentUICulture;
+            var creVer = Assembly.GetExecutingAssembly().GetName().Version;
+            CompatibilityManager.Initialize(creVer);
+
+            var dialog = new DialogDisplay(uIlocale, pp);
+            _sEvents = new SlideEvents(pp, uIlocale);
+            _sOrder = new SlideOrder(pp, _sEvents, dialog);
+            _smedia = new SlideControl.SlideMedia(pp, dialog, _sEvents);
+            SlideSpawn.powerPointApp = pp;
+            _sspawn = new SlideSpawn(_sEvents);
+
+            var sWarnings = new ShapeWarnings(uIlocale);
+            _cBuilder = new CourseBuilder(pp, sWarnings, _sEvents, uIlocale, dialog, true, pp.Version, creVer.ToString());
+            CourseImporterInstance.CourseImporter = new CourseImporter(pp, dialog, _sspawn, _smedia);
+
+            _updates = new Update.Updates(creVer.ToString(), dialog);
+            _updateWindow = new ViewControl(_cBuilder, sWarnings, _updates, uIlocale).UpdateWindow;
+        }
+
+        /// <summary>
+        /// Follows PowerPoint's windows, slide shows and closing presentations, passes on the
+        /// course duration, and starts watching the slides.
+        /// </summary>
+        public void Start()
+        {
+            _sOrder.DurationChangedEvent += DurationChanged;
+            _pp.WindowActivate += PP_WindowActivate;
+            _pp.WindowDeactivate += PP_WindowDeactivate;
+            _pp.PresentationClose += PresentationClose;
+            _pp.SlideShowBegin += ch;
+            _sEvents.Start(SlideEvents.BuildCacheContext.fresh);
+        }
 
         private void DurationChanged(object sender, DurationChangedEventArgs e)
         {
