@@ -31,15 +31,18 @@ namespace SeltaBex.UI
             {
                 try
                 {
-                    var owner = new NativeWindow();
-                    owner.AssignHandle(new IntPtr(_pp.HWND));
-                    return owner;
+                    return new PowerPointWindow { Handle = new IntPtr(_pp.HWND) };
                 }
                 catch (Exception)
                 {
                     return null;
                 }
             }
+        }
+
+        private class PowerPointWindow : IWin32Window
+        {
+            public IntPtr Handle { get; set; }
         }
 
         /// <summary>
