@@ -177,6 +177,28 @@ namespace SeltaBex.Builder
         {
             Logger.Log("Build started.", GetType());
             NewExportAlert.NewExportPopUpCheckAndShow();
+            BuildCourse(SelectExportType, presPath, pubPath, localeContext, webVideo);
+        }
+
+        /// <summary>
+        /// The user's pick in the export type dialog: true for the script, false for the course,
+        /// null when cancelled.
+        /// </summary>
+        private bool? SelectExportType(CourseData cData)
+        {
+            ExportTypeSelection.ExportTypeSelectionShow(cData, _pp.ActivePresentation);
+            if (ExportTypeSelection.ExportSelection == ExportTypeSelection.ExportTypes.Cancel)
+                return null;
+            return ExportTypeSelection.ExportSelection == ExportTypeSelection.ExportTypes.Script;
+        }
+
+        /// <summary>
+        /// The build behind the export dialogs (WPF), which selectScript stands for: it is given the
+        /// course data that the dialogs edit.
+        /// </summary>
+        public void BuildCourse(Func<CourseData, bool?> selectScript, string presPath = "null", string pubPath = "null",
+            char localeContext = 'A', bool webVideo = false)
+        {
             _localeContext = localeContext;
             _cData = new CourseData(_pp.ActivePresentation, _uIlocale.Name);
             _webVideo = webVideo;
@@ -187,14 +209,14 @@ namespace SeltaBex.Builder
                 if (CheckForBadPaths())
                     return;
 
-                ExportTypeSelection.ExportTypeSelectionShow(_cData, _pp.ActivePresentation);
+                var script = selectScript(_cData);
 
-                if (ExportTypeSelection.ExportSelection == ExportTypeSelection.ExportTypes.Cancel)
+                if (script == null)
                 {
                     Logger.Log("Export cancelled.", GetType());
                     return;
                 }
-                else if (ExportTypeSelection.ExportSelection == ExportTypeSelection.ExportTypes.Script)
+                else if (script == true)
                 {
                     Logger.Log("Export PDF selected.", GetType());
                     // The string "null" is the sentinel for asking the user where to save.
@@ -618,8 +640,8 @@ namespace SeltaBex.Builder
 
             XElement h1Course = new XElement("h1", _courseTitle, chooseDirection(_courseTitle));
 
-            //check current language
-            string currentLanguage = Locales.LocaleDictionary[DefaultLocale.Locale];
+            //check current language (the course's own until the course export dialog sets one)
+            string currentLanguage = Locales.LocaleDictionary[DefaultLocale.Locale ?? _localeName];
 
             XElement p0 = new XElement("p",
                 new XElement("strong", currentLanguage),
@@ -951,8 +973,8 @@ namespace SeltaBex.Builder
 
             // Determine the expected temporary file paths based on the original presentation name.
             string fileName = Path.GetFileName(OneDriveWebParser.GetLocalPath(_originalPresPath, false, false));
-            string tempMediaPath = Path.Combine(Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User), "PPTXMedia", fileName);
-            string tempCourseSaverPath = Path.Combine(Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User), "CourseSaver", fileName);
+            string tempMediaPath = Path.Combine(Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User) ?? Path.GetTempPath(), "PPTXMedia", fileName);
+            string tempCourseSaverPath = Path.Combine(Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User) ?? Path.GetTempPath(), "CourseSaver", fileName);
 
 
             // Temp copies named after the original presentation are removed on every completion,
@@ -1013,8 +1035,8 @@ namespace SeltaBex.Builder
             SetUiLocale();
             // Determine the expected temporary file paths based on the original presentation name.
             string fileName = Path.GetFileName(OneDriveWebParser.GetLocalPath(_originalPresPath, false, false));
-            string tempMediaPath = Path.Combine(Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User), "PPTXMedia", fileName);
-            string tempCourseSaverPath = Path.Combine(Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User), "CourseSaver", fileName);
+            string tempMediaPath = Path.Combine(Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User) ?? Path.GetTempPath(), "PPTXMedia", fileName);
+            string tempCourseSaverPath = Path.Combine(Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User) ?? Path.GetTempPath(), "CourseSaver", fileName);
 
 
             if (File.Exists(tempMediaPath))

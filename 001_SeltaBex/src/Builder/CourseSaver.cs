@@ -169,7 +169,7 @@ namespace SeltaBex.Builder
             if (local != presPath)
             {
                 var fn = Path.GetFileName(local);
-                var tempPath = Path.Combine(Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User), "CourseSaver");
+                var tempPath = Path.Combine(Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User) ?? Path.GetTempPath(), "CourseSaver");
                 var dest = Path.Combine(tempPath, fn);
                 if (!Directory.Exists(tempPath))
                 {

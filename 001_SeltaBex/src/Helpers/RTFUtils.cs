@@ -17,7 +17,9 @@ namespace SeltaBex.Helpers
     {
         #region Privates
 
-        private static RichTextBox _rtfBox = new System.Windows.Controls.RichTextBox();
+        // Made on first use and kept as object, so the class loads where WPF is not installed (Mono).
+        private static object _rtfBoxInstance;
+        private static RichTextBox _rtfBox => (RichTextBox)(_rtfBoxInstance ?? (_rtfBoxInstance = new System.Windows.Controls.RichTextBox()));
 
         #endregion Privates
 

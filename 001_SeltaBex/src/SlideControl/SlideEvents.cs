@@ -594,7 +594,14 @@ namespace SeltaBex.SlideControl
 
         private void RegisterFilter()
         {
-            CoRegisterMessageFilter(this, out _oldMessageFilter);
+            try
+            {
+                CoRegisterMessageFilter(this, out _oldMessageFilter);
+            }
+            catch (DllNotFoundException)
+            {
+                // No ole32 (no COM) on this machine: there are no COM calls to retry.
+            }
         }
 
         public int HandleInComingCall(uint dwCallType, IntPtr htaskCaller, uint dwTickCount,

@@ -404,7 +404,7 @@ namespace SeltaBex.SlideControl
         public bool ValidateSlides(Presentation pres, SlideList slideList)
         {
             var isValid = true;
-            Mouse.OverrideCursor = Cursors.Wait;
+            SetCursor(true);
             if (ValidateSlideList(pres, slideList).Count > 0)
             {
                 var invalidSlides = ValidateSlideList(pres, slideList);
@@ -421,7 +421,7 @@ namespace SeltaBex.SlideControl
                 }
             }
 
-            Mouse.OverrideCursor = Cursors.Arrow;
+            SetCursor(false);
 
             // Restart events if not valid
             if (!isValid)
@@ -429,6 +429,23 @@ namespace SeltaBex.SlideControl
 
             return isValid;
         }
+
+        /// <summary>
+        /// The wait cursor while the slides are checked; where WPF is not installed (Mono) there is
+        /// no WPF cursor to set.
+        /// </summary>
+        private static void SetCursor(bool wait)
+        {
+            try
+            {
+                SetWpfCursor(wait);
+            }
+            catch (System.IO.FileNotFoundException)
+            {
+            }
+        }
+
+        private static void SetWpfCursor(bool wait) => Mouse.OverrideCursor = wait ? Cursors.Wait : Cursors.Arrow;
 
         /// <summary>
         /// Returns true when the slide was invalid and has been deleted or its group rebuilt. An
