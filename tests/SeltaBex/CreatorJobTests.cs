@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -157,6 +158,12 @@ namespace Tests.SeltaBex
                 foreach (var expected in new[] { Translations.GetText("UntitledCourse"), "English (United States)",
                              "Wear a helmet on site.", "Where is a helmet worn?", Translations.GetText("VideoSlide") })
                     Assert.Contains(expected, text);
+                // The logo, the point and game slides' pictures, and the video's still taken by ffmpeg.
+                var list = new ProcessStartInfo("pdfimages", $"-list \"{pdf}\"") { UseShellExecute = false, RedirectStandardOutput = true };
+                using (var process = Process.Start(list))
+                    Assert.Equal(new[] { "402x96", "1280x720", "1920x1080", "1280x720" }, process.StandardOutput.ReadToEnd()
+                        .Split('\n').Skip(2).Where(l => l.Trim() != "")
+                        .Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).Select(c => c[3] + "x" + c[4]));
             }
         }
     }

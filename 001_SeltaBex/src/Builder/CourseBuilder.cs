@@ -2197,7 +2197,7 @@ namespace SeltaBex.Builder
                 // Stills are numbered from _stillImageCount, which the script worker resets to 1.
                 // The stills folder is emptied at the start of each script export, so numbers from
                 // an earlier run are overwritten or removed.
-                var imgPath = Paths.TempMediaFolder + "\\stills\\"+(_stillImageCount++)+".png";
+                var imgPath = Path.Combine(Paths.TempMediaFolder, "stills", (_stillImageCount++) + ".png");
                 ExtractFrame(ffmpegPath, exportedVideoPath, imgPath, midPoint);
 
                 // Add the snapshot to HTML export
