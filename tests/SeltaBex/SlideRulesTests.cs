@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Alchemy.Localization;
 using Microsoft.Office.Interop.PowerPoint;
+using SeltaBex.Builder;
 using SeltaBex.SlideControl;
 using Xunit;
 
@@ -61,6 +63,31 @@ namespace Tests.SeltaBex
 
                 new SlideModel(question, "null").Graded = false;
                 Assert.True(deck.Order.ValidateList(deck.Pres));
+            }
+        }
+
+        [Fact]
+        public void CourseSaverTakesOnlyASavedEditableDeckWithSlides()
+        {
+            using (var deck = new CreatorDeck())
+            {
+                var saver = new CourseSaver(deck.App, deck.Dialog);
+                Assert.Null(saver.GetPptxEx());
+                deck.Spawn.InsertT(deck.Pres);
+                deck.Pres.Final = true;
+                Assert.Null(saver.GetPptxEx());
+                deck.Pres.Final = false;
+                var untitled = deck.App.Presentations.Add();
+                deck.Spawn.InsertT(untitled);
+                // The user cancels PowerPoint's Save As dialog.
+                Assert.Null(saver.GetPptxEx());
+                Assert.Equal(new[] { "EmptyCourseError", "FinalWarning", "YouMustSave" }.Select(Translations.GetText), deck.Dialog.Messages);
+
+                var saved = Path.Combine(deck.Folder, "Saved Later.pptx");
+                deck.App.FileDialogUser = (type, name) => saved;
+                Assert.NotNull(saver.GetPptxEx());
+                Assert.Equal(saved, untitled.FullName);
+                Assert.True(File.Exists(saved));
             }
         }
 
