@@ -1,13 +1,14 @@
 // Stand-in for the maker's course server, the sign-in and course service that Alchemy.RestApi
 // calls (001's RestService): it is no real sign-in service and no translator. It knows the two
 // users below, keeps its tokens in memory, lists and serves the course packages (*.quatetro or
-// *.zip with xml/config.xml) of the folder it is given, and "translates" by marking each string
-// with the target locale.
+// *.zip with xml/config.xml, at the root or in one top folder) of the folder it is given, and
+// "translates" by marking each string with the target locale.
 // Start: dotnet run --project stubs/CourseServer -- [--port 18006] [--courses DIR, default ./courses] [--translation-locales en-US,fr-FR,...]
 using System.Collections.Concurrent;
 using System.Globalization;
 using System.IO.Compression;
 using System.Security.Cryptography;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 
 var port = Option("--port", "18006");
@@ -126,7 +127,7 @@ static string Md5(string file)
     return Convert.ToHexString(MD5.HashData(s)).ToLowerInvariant();
 }
 
-// Each package's xml/config.xml gives code, name, version and locales (defaultlocale when none are listed).
+// Each package's xml/config.xml (at its root or in its top folder) gives code, name, version and locales (defaultlocale when none are listed).
 IEnumerable<Package> Packages()
 {
     if (!Directory.Exists(coursesDir))
@@ -137,7 +138,8 @@ IEnumerable<Package> Packages()
         try
         {
             using var zip = ZipFile.OpenRead(file);
-            var entry = zip.Entries.FirstOrDefault(e => e.FullName.Replace('\\', '/').Equals("xml/config.xml", StringComparison.OrdinalIgnoreCase));
+            // At the root, or in the one top folder that 001's packages put the course in.
+            var entry = zip.Entries.FirstOrDefault(e => Regex.IsMatch(e.FullName.Replace('\\', '/'), "^([^/]+/)?xml/config.xml$", RegexOptions.IgnoreCase));
             if (entry == null)
                 continue;
             using var s = entry.Open();

@@ -55,7 +55,11 @@ namespace Tests.RestApiTests
         public void Dispose()
         {
             if (_server != null && !_server.HasExited)
+            {
+                // Waited for, so that the next test class's fixture does not take it for running.
                 _server.Kill();
+                _server.WaitForExit();
+            }
         }
     }
 }

@@ -17,7 +17,10 @@ namespace SeltaBex.Helpers
     {
         #region Privates
 
-        private static RichTextBox _rtfBox = new System.Windows.Controls.RichTextBox();
+        // Made on first use, in an untyped field: Mono, which has no WPF, cannot load a class with a
+        // field of a WPF type.
+        private static object _rtfBoxInstance;
+        private static RichTextBox _rtfBox => (RichTextBox)(_rtfBoxInstance ?? (_rtfBoxInstance = new System.Windows.Controls.RichTextBox()));
 
         #endregion Privates
 
@@ -69,7 +72,25 @@ namespace SeltaBex.Helpers
             return "";
         }
 
-        public static string ConvertHTMLToXaml(string htmlText)
+        public static string ConvertHTMLToXaml(string htmlText) => WithoutWpf(() => ConvertHtmlToFlowXaml(htmlText), htmlText);
+
+        /// <summary>
+        /// Where WPF is not installed (Mono), a method that uses it cannot be compiled and throws
+        /// FileNotFoundException when called: the text then stays as it came.
+        /// </summary>
+        private static T WithoutWpf<T>(Func<T> convert, T unconverted)
+        {
+            try
+            {
+                return convert();
+            }
+            catch (FileNotFoundException)
+            {
+                return unconverted;
+            }
+        }
+
+        private static string ConvertHtmlToFlowXaml(string htmlText)
         {
             if (string.IsNullOrEmpty(htmlText))
             {
@@ -491,7 +512,9 @@ namespace SeltaBex.Helpers
         /// <summary>
         /// Check if text contains XAML.
         /// </summary>
-        public static bool IsXaml(string text)
+        public static bool IsXaml(string text) => WithoutWpf(() => IsFlowXaml(text), false);
+
+        private static bool IsFlowXaml(string text)
         {
             if (string.IsNullOrWhiteSpace(text))
                 return false;
@@ -586,7 +609,9 @@ namespace SeltaBex.Helpers
         /// <summary>
         /// Convert XAML (FlowDocument) to RTF string.
         /// </summary>
-        public static string XamlToRtf(string xamlFlowDoc)
+        public static string XamlToRtf(string xamlFlowDoc) => WithoutWpf(() => FlowXamlToRtf(xamlFlowDoc), xamlFlowDoc);
+
+        private static string FlowXamlToRtf(string xamlFlowDoc)
         {
             if (string.IsNullOrWhiteSpace(xamlFlowDoc))
                 return xamlFlowDoc;

@@ -75,10 +75,14 @@ namespace SeltaBex.Rest
             catch (Exception e)
             {
                 Logger.Log(e, GetType(), LoggingLevel.Error);
-                MessageBox.Show(Translations.GetText("OnlineConnectionRequired"), Translations.GetText("NoConnectionDetected"), MessageBoxButton.OK);
+                ShowConnectionRequired();
                 return false;
             }
         }
+
+        // Apart from CheckCommonWebProxy: without WPF (Mono) only this method fails to compile.
+        private static void ShowConnectionRequired() =>
+            MessageBox.Show(Translations.GetText("OnlineConnectionRequired"), Translations.GetText("NoConnectionDetected"), MessageBoxButton.OK);
 
         #region Common endpoints
 
@@ -400,8 +404,6 @@ namespace SeltaBex.Rest
                             statusDescription = _statusDescription;
                             errorResponse = _errorResponse;
 
-                            transList = translatedItem.translated_text;
-
                         // Only an Unauthorized response with code AUT_03 and message "Token
                         // invalid" is retried, and only once, with a fresh login token. Other
                         // failures are returned as they are.
@@ -436,6 +438,12 @@ namespace SeltaBex.Rest
 
                                 transList = translatedItem2.translated_text;
                             }
+                        }
+                        else
+                        {
+                            // Taken only once the answer is not the refusal, so a retry sends the
+                            // original strings.
+                            transList = translatedItem.translated_text;
                         }
                     }
                     }

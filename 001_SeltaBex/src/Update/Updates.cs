@@ -44,7 +44,8 @@ namespace SeltaBex.Update
 
         private string _updateUrl = Paths.DefaultUpdateUrl;
 
-        private UpdateProgressWindow _udProgress;
+        // dynamic, not UpdateProgressWindow: Mono, which has no WPF, cannot load a class with a field of a WPF type.
+        private dynamic _udProgress;
 
         private readonly IUpdatePatches _updatePatches;
 
@@ -494,7 +495,7 @@ namespace SeltaBex.Update
             _notInstalledPatchList.Remove(_patchVersionString);
             _installedPatch = _patchVersionString;
             Logger.Log("Installing update patch " + _installedPatch + ".", GetType(), LoggingLevel.Warning);
-            string env = Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User);
+            string env = Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User) ?? Path.GetTempPath();
             var success = false;
             if (env != null)
             {
@@ -555,7 +556,7 @@ namespace SeltaBex.Update
                 patchName = patchName + "UpdatePatch.exe";
                 url = url + @"UpdatePatches/" +
                           patchName;
-                string env = Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User);
+                string env = Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User) ?? Path.GetTempPath();
                 var path = Path.Combine(env, patchName);
                 //install progress
                 _ud.DownloadProgress += ud_DownloadProgress;
@@ -573,10 +574,14 @@ namespace SeltaBex.Update
         private void ShowUpdateProgress()
         {
             if (!_unitTest)
-            {
-                _udProgress = new UpdateProgressWindow(this);
-                _udProgress.Show();
-            }
+                OpenUpdateProgress();
+        }
+
+        // Apart from the check above: without WPF (Mono) only this method fails to compile.
+        private void OpenUpdateProgress()
+        {
+            _udProgress = new UpdateProgressWindow(this);
+            _udProgress.Show();
         }
 
         private void CloseUpdateProgress()
