@@ -17,8 +17,7 @@ namespace SeltaBex.Helpers
     {
         #region Privates
 
-        // Made on first use, in an untyped field: Mono, which has no WPF, cannot load a class with a
-        // field of a WPF type.
+        // Made on first use and kept as object, so the class loads where WPF is not installed (Mono).
         private static object _rtfBoxInstance;
         private static RichTextBox _rtfBox => (RichTextBox)(_rtfBoxInstance ?? (_rtfBoxInstance = new System.Windows.Controls.RichTextBox()));
 
