@@ -77,6 +77,8 @@ namespace Tests.CreatorPlayer
                 Path.Combine(folder, "xml", "config.xml"),
             }, new[] { log[3], log[4], log[5] });
             Assert.Equal(6, log.Length);
+            // Mono raises the viewer's Exited event on a pool thread, which may still be deleting.
+            for (var i = 0; i < 50 && Directory.Exists(folder); i++) System.Threading.Thread.Sleep(100);
             Assert.False(Directory.Exists(folder));
         }
 
