@@ -12,7 +12,7 @@ using SeltaBex.SlideControl;
 using SeltaBex.UI;
 using DialogResult = System.Windows.Forms.DialogResult;
 
-namespace Tests.SeltaBex
+namespace Tests.SeltaBexTests
 {
     /// <summary>
     /// The user at the engine's message boxes: answers No to every question and keeps every message.

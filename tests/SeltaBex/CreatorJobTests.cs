@@ -13,7 +13,7 @@ using SeltaBex.Builder;
 using SeltaBex.SlideControl;
 using Xunit;
 
-namespace Tests.SeltaBex
+namespace Tests.SeltaBexTests
 {
     /// <summary>
     /// 001's jobs as the ribbon starts them, from the first class behind each WPF dialog, on the

@@ -9,7 +9,7 @@ using SeltaBex.Builder;
 using SeltaBex.SlideControl;
 using Xunit;
 
-namespace Tests.SeltaBex
+namespace Tests.SeltaBexTests
 {
     /// <summary>The rules under 001's jobs: slide order validation, the estimated duration and the shape warnings.</summary>
     public class SlideRulesTests
