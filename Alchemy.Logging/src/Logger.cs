@@ -48,8 +48,16 @@ namespace Alchemy.Logging
             lock (Sync)
             {
                 if (string.IsNullOrEmpty(FileLocation)) return;
-                File.AppendAllText(FileLocation,
-                    $"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff}\t{level}\t{type?.FullName}\t{text}{Environment.NewLine}");
+                try
+                {
+                    File.AppendAllText(FileLocation,
+                        $"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff}\t{level}\t{type?.FullName}\t{text}{Environment.NewLine}");
+                }
+                catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+                {
+                    // A log file that can no longer be written (its folder deleted) loses the entry
+                    // rather than failing the job that logs it.
+                }
             }
         }
     }
