@@ -3,7 +3,7 @@ using System.Text;
 
 namespace IronPdf.Extensions
 {
-	internal static class BaseConverter
+	internal static partial class BaseConverter
 	{
 		/// <summary>
 		/// Parses an int value into a string representation

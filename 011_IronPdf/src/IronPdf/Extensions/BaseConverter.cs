@@ -3,7 +3,7 @@ using System.Text;
 
 namespace IronPdf.Extensions
 {
-	internal static class BaseConverter
+	internal static partial class BaseConverter
 	{
 		public static string Encode(int value, string alphabet)
 		{

@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace IronPdf.Extensions
 {
-    internal sealed class CodeTable
+    internal sealed partial class CodeTable
     {
         public CodeTable()
 		{

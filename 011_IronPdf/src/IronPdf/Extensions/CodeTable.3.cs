@@ -11,7 +11,7 @@ namespace IronPdf.Extensions
     /// Every value is const, so callers compile it into their own code; changing one needs those
     /// callers rebuilt.
     /// </summary>
-    sealed class CodeTable
+    sealed partial class CodeTable
     {
         /// <summary>
         /// Entry15 and Entry17 share 0xf, so a lookup by value cannot tell them apart.

@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Fixed codes; const values are copied into each caller at compile time.
     /// </summary>
-    internal sealed class CodeValues
+    internal sealed partial class CodeValues
     {
         public const int Code0 = 0;
 

@@ -6,7 +6,7 @@ namespace IronPdf.Extensions
     /// Fixed integer codes. Values are not unique: CodeFifteen and CodeFifteenAlternate are both
     /// 15, so a switch cannot tell them apart.
     /// </summary>
-    internal sealed class CodeValues
+    internal sealed partial class CodeValues
     {
         public const int CodeEight = 8;
 

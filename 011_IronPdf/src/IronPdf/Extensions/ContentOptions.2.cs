@@ -8,7 +8,7 @@ namespace IronPdf.Extensions
 	/// All three flags start true, and Items starts as an empty list rather than null, so callers
 	/// can add to it without a null check.
 	/// </summary>
-	internal sealed class ContentOptions
+	internal sealed partial class ContentOptions
 	{
 		private bool primaryEnabled;
 		public bool PrimaryEnabled

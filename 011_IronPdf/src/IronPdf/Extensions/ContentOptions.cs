@@ -5,7 +5,7 @@ namespace IronPdf.Extensions
     /// initializer, so the switches start false and the lists start null. Callers must check for
     /// null or assign a list before reading items.
     /// </summary>
-    internal sealed class ContentOptions
+    internal sealed partial class ContentOptions
     {
         private bool optionA;
         private bool optionB;

@@ -1,6 +1,6 @@
 namespace IronPdf.Extensions
 {
-	internal static class DebugLog
+	internal static partial class DebugLog
 	{
 		public static void Write(string format, params object[] args)
 		{

@@ -6,7 +6,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Debug-only logging hooks
     /// </summary>
-    internal static class DebugLog
+    internal static partial class DebugLog
     {
         /// <summary>
         /// Logging hook for a message; calls are compiled only in DEBUG builds

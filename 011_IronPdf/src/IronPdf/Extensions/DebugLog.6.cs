@@ -3,7 +3,7 @@ using System.Diagnostics;
 
 namespace IronPdf.Extensions
 {
-    internal static class DebugLog
+    internal static partial class DebugLog
     {
         [Conditional("DEBUG")]
         internal static void Print(string message)

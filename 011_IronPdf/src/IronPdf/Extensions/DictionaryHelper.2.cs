@@ -3,7 +3,7 @@ using HtmlAgilityPack;
 using Microsoft.CSharp.RuntimeBinder;
 namespace IronPdf.Extensions
 {
-    static class DictionaryHelper
+    static partial class DictionaryHelper
     {
         /// <summary>
         /// Returns default(TValue) for a missing key, which is null or zero and indistinguishable

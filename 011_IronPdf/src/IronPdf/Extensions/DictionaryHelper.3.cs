@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace IronPdf.Extensions
 {
-	internal static class DictionaryHelper
+	internal static partial class DictionaryHelper
 	{
 		public static TValue GetValueOrDefault<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key, TValue defaultValue = default(TValue)) where TKey : class
 		{

@@ -1,6 +1,6 @@
 namespace IronPdf.Extensions
 {
-    internal sealed class DispatchStatus
+    internal sealed partial class DispatchStatus
     {
         public const int Handled = 0;
 

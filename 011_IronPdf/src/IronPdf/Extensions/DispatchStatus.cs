@@ -4,7 +4,7 @@ namespace IronPdf.Extensions
 	/// Only StatusOk shares its value with a status Dispatch returns; the other constants are
 	/// unused here.
 	/// </summary>
-	internal sealed class DispatchStatus
+	internal sealed partial class DispatchStatus
 	{
 		public const int StatusOk = 0;
 

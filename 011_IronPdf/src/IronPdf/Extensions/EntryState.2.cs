@@ -5,7 +5,7 @@ namespace IronPdf.Extensions
     /// readonly, so Primary and Secondary are never null and never replaced; callers change their
     /// contents in place.
     /// </summary>
-    internal class EntryState
+    internal partial class EntryState
     {
         private int value;
         private bool flag;

@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Start and Length are unsigned, so a range can never be negative.
     /// </summary>
-    internal sealed class EntryState
+    internal sealed partial class EntryState
     {
         public byte Kind;
         public uint Start;

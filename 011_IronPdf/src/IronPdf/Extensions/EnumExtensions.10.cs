@@ -2,7 +2,7 @@ using System;
 
 namespace IronPdf.Extensions
 {
-    internal static class EnumExtensions
+    internal static partial class EnumExtensions
     {
 		public static string GetDescription(this Enum value)
 		{

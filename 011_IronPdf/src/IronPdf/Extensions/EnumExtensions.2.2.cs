@@ -3,7 +3,7 @@ using System;
 
 namespace IronPdf.Extensions
 {
-    internal static class EnumExtensions
+    internal static partial class EnumExtensions
     {
         public static bool IsFlagSet(this Enum instance, Enum flag)
         {

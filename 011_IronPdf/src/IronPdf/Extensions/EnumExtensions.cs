@@ -4,7 +4,7 @@ using System.Reflection;
 
 namespace IronPdf.Extensions
 {
-    internal static class EnumExtensions
+    internal static partial class EnumExtensions
     {
         /// <summary>
         /// Returns null when the value has no named member or the member has no

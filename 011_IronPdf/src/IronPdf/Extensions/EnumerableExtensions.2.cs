@@ -7,7 +7,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Helpers over linked chains and per-key counters.
     /// </summary>
-    internal static class EnumerableExtensions
+    internal static partial class EnumerableExtensions
     {
         /// <summary>
         /// Returns the first node reachable from both source and after by repeated descend calls,

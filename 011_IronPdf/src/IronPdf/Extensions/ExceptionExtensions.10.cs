@@ -2,7 +2,7 @@ using System;
 
 namespace IronPdf.Extensions
 {
-    internal static class ExceptionExtensions
+    internal static partial class ExceptionExtensions
     {
         public static System.Exception ToPlainException(this System.Exception exception)
         {

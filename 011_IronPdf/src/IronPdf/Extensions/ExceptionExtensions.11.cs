@@ -2,7 +2,7 @@ using System;
 
 namespace IronPdf.Extensions
 {
-    internal static class ExceptionExtensions
+    internal static partial class ExceptionExtensions
     {
         /// <summary>
         /// Copies only messages down the inner-exception chain. Stack traces, data and exception

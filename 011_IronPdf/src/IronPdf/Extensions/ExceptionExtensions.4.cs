@@ -2,7 +2,7 @@ using System;
 
 namespace IronPdf.Extensions
 {
-  internal static class ExceptionExtensions
+  internal static partial class ExceptionExtensions
   {
     /// <summary>
     /// Rebuilds the chain keeping only the messages, so types, stack traces and data are lost. A

@@ -5,7 +5,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Exception Extension methods
     /// </summary>
-    internal static class ExceptionExtensions
+    internal static partial class ExceptionExtensions
     {
         public static Exception AnonymousStacktrace(this Exception ex)
         {

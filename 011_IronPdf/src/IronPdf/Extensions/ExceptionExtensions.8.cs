@@ -5,7 +5,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Exception extensions
     /// </summary>
-    internal static class ExceptionExtensions
+    internal static partial class ExceptionExtensions
     {
         /// <summary>
         /// Copies an exception chain, keeping only the messages

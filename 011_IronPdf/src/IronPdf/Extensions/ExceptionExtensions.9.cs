@@ -2,7 +2,7 @@ using System;
 
 namespace IronPdf.Extensions
 {
-	internal static class ExceptionExtensions
+	internal static partial class ExceptionExtensions
 	{
 		/// <summary>
 		/// Copies only the message and the inner-exception chain, recursively. The type, stack

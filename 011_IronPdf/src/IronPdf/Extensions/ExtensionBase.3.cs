@@ -1,6 +1,6 @@
 namespace IronPdf.Extensions
 {
-    internal abstract class ExtensionBase
+    internal abstract partial class ExtensionBase
     {
         public static readonly ExtensionBase Default;
 

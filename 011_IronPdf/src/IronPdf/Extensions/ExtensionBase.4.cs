@@ -2,5 +2,5 @@ namespace IronPdf.Extensions {
     /// <summary>
     /// Empty abstract base type with no members.
     /// </summary>
-    internal abstract class ExtensionBase { }
+    internal abstract partial class ExtensionBase { }
 }

@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Const values are copied into referencing code when it compiles.
     /// </summary>
-    internal sealed class ExtensionCodes
+    internal sealed partial class ExtensionCodes
     {
         public const int First = 1;
         public const int Second = 2;

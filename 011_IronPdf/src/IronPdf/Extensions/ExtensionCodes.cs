@@ -1,6 +1,6 @@
 namespace IronPdf.Extensions
 {
-    internal sealed class ExtensionCodes
+    internal sealed partial class ExtensionCodes
     {
         public const int Value8 = 8;
         public const int Value7 = 7;

@@ -6,7 +6,7 @@ using System.Reflection;
 namespace IronPdf.Extensions
 {
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "<Pending>", Scope = "namespace", Target = "~N:IronPdf.Extensions")]
-    internal static class Extensions
+    internal static partial class Extensions
     {
         /// <summary>
         /// Returns null when the value has no single named member, such as a combined flag value,

@@ -2,7 +2,7 @@ using System;
 
 namespace IronPdf.Extensions
 {
-    internal static class FloatingPointExtensions
+    internal static partial class FloatingPointExtensions
     {
         /// <summary>
         /// Smallest such that 1.0+DoubleDelta != 1.0.

@@ -2,7 +2,7 @@ using System;
 
 namespace IronPdf.Extensions
 {
-    internal static class FloatingPointExtensions
+    internal static partial class FloatingPointExtensions
     {
         private const double RelativeTolerance = 2.220446049250313E-16;
 

@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
   /// <summary>
   /// Holds the metrics of a font.
   /// </summary>
-  internal sealed class FontMetrics
+  internal sealed partial class FontMetrics
   {
     private readonly int cellAscent;
     private readonly int digitizedAspectX;

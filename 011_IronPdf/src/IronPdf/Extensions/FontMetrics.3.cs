@@ -5,7 +5,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Represents the font metrics.
     /// </summary>
-    internal class FontMetrics
+    internal partial class FontMetrics
     {
         /// <summary>
         /// These are plain fields that stay zero until a caller assigns them, and nothing checks

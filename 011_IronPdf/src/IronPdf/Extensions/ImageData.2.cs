@@ -1,6 +1,6 @@
 namespace IronPdf.Extensions
 {
-  abstract class ImageData
+  abstract partial class ImageData
   {
     protected ImageData()
     {

@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// No members; it is a common base type for image data.
     /// </summary>
-    internal abstract class ImageData
+    internal abstract partial class ImageData
     {
     }
 }

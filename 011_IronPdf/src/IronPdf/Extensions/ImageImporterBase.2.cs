@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Empty base that JpegImageImporter derives from.
     /// </summary>
-    internal abstract class ImageImporterBase
+    internal abstract partial class ImageImporterBase
     {
     }
 }

@@ -1,6 +1,6 @@
 namespace IronPdf.Extensions
 {
-	internal abstract class ImageImporterBase
+	internal abstract partial class ImageImporterBase
 	{
 		protected ImageImporterBase()
 		{

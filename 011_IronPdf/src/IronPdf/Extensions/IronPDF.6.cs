@@ -32,7 +32,7 @@ namespace IronPdf.Extensions {
     /// <summary>
     /// Const values are compiled into the callers, so changing one needs those callers rebuilt.
     /// </summary>
-    sealed class NumericConstants {
+    sealed partial class NumericConstants {
         public const int LargeLimit = 100000;
         public const int MaxLength = 258;
         public const int Length23 = 23;

@@ -7,7 +7,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Represents the StringExtensions.
     /// </summary>
-    internal static class StringExtensions
+    internal static partial class StringExtensions
     {
         /// <summary>
         /// Cleans the given Uri input.

@@ -1,6 +1,6 @@
 namespace IronPdf.Extensions
 {
-	internal sealed class ModeConstants
+	internal sealed partial class ModeConstants
 	{
 		public const int Undefined = 0;
 

@@ -2,7 +2,7 @@ using System;
 
 namespace IronPdf.Extensions
 {
-    internal static class NumberExtensions
+    internal static partial class NumberExtensions
     {
         private const double MachineEpsilon = 2.220446049250313e-16;
         public static bool AlmostEquals(this double value, double other)

@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace IronPdf.Extensions
 {
-    static class NumberExtensions
+    static partial class NumberExtensions
     {
         /// <summary>
         /// Clamps a value between two values.

@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
 	/// <summary>
 	/// Compile-time constants; each use site embeds the literal value directly.
 	/// </summary>
-	internal sealed class NumericConstants
+	internal sealed partial class NumericConstants
 	{
 		public const int ValueOne = 1;
 

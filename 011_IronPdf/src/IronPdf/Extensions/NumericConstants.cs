@@ -4,7 +4,7 @@ namespace IronPdf.Extensions
    /// Const values are copied into callers at compile time, so changing one here needs every caller
    /// rebuilt.
    /// </summary>
-   sealed class NumericConstants
+   sealed partial class NumericConstants
     {
         public const int Value1 = 1; public const int Value2 = 2;
         public const int Value3 = 3; public const int Value4 = 4;

@@ -1,6 +1,6 @@
 namespace IronPdf.Extensions
 {
-    internal sealed class ParserCodes
+    internal sealed partial class ParserCodes
     {
         public const int CodeEight = 8;
         public const int CodeSeven = 7;

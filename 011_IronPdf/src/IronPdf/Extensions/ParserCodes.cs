@@ -1,6 +1,6 @@
 namespace IronPdf.Extensions
 {
-	internal sealed class ParserCodes
+	internal sealed partial class ParserCodes
 	{
 		public const int Code8 = 8;
 

@@ -5,7 +5,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Nothing here checks Start against End; IsActive starts false.
     /// </summary>
-    internal sealed class RangeInfo
+    internal sealed partial class RangeInfo
     {
         public uint Start;
 

@@ -4,7 +4,7 @@ namespace IronPdf.Extensions
     /// Every field starts at zero or false; nothing here keeps Position, Size and Remaining
     /// consistent.
     /// </summary>
-    internal sealed class RangeInfo
+    internal sealed partial class RangeInfo
     {
         public uint Position;
         public uint Size;

@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
     using System;
     using System.Text;
 
-    internal static class StringExtensions
+    internal static partial class StringExtensions
     {
         /// <summary>
         /// Removes every 'a' from the string and rejoins the rest in pieces

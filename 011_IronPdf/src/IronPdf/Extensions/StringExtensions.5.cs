@@ -4,7 +4,7 @@ using System.Text;
 
 namespace IronPdf.Extensions
 {
-    internal static class StringExtensions
+    internal static partial class StringExtensions
     {
         /// <summary>
         /// Only text starting with the prefix is decoded; anything else comes back unchanged. Each

@@ -3,7 +3,7 @@ using System.Text;
 
 namespace IronPdf.Extensions
 {
-    static class StringExtensions
+    static partial class StringExtensions
     {
 
         /// <summary>

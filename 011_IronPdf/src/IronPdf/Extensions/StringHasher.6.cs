@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Sealed and internal, so only this assembly can use it and nothing can derive from it.
     /// </summary>
-    internal sealed class StringHasher
+    internal sealed partial class StringHasher
     {
     }
 }

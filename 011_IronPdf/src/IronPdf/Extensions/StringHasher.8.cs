@@ -5,7 +5,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// String hashing.
     /// </summary>
-    internal sealed class StringHasher
+    internal sealed partial class StringHasher
     {
         #region ComputeFnv32Hash
         /// <summary>

@@ -4,7 +4,7 @@ using System.Text;
 
 namespace IronPdf.Extensions
 {
-    internal static class StringHelper
+    internal static partial class StringHelper
     {
         internal static string ReplaceIgnoreCase(string text, string oldValue, string newValue)
         {

@@ -3,7 +3,7 @@ using System.Text;
 
 namespace IronPdf.Extensions
 {
-    internal static class StringHelper
+    internal static partial class StringHelper
     {
         internal static string ReplaceOrdinal(string text, string oldValue, string newValue)
         {

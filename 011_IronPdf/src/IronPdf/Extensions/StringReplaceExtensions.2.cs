@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Declares no members, so nothing can be called through it.
     /// </summary>
-    internal static class StringReplaceExtensions
+    internal static partial class StringReplaceExtensions
     {
     }
 }

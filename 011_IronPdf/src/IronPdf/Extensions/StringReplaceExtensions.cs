@@ -4,7 +4,7 @@ using System.Text;
 namespace IronPdf.Extensions
 {
     // internal class for string userInput extension functions for manipulating Strings
-    internal static class StringReplaceExtensions
+    internal static partial class StringReplaceExtensions
     {
         internal static string ReplaceIgnoreCase(string source, string find, string rep)
         {

@@ -1,6 +1,6 @@
 namespace IronPdf.Extensions
 {
-    internal sealed class Token
+    internal sealed partial class Token
     {
         public bool IsNumber;
 

@@ -2,7 +2,7 @@ using System;
 
 namespace IronPdf.Extensions
 {
-  internal static class ExceptionExtensions
+  internal static partial class ExceptionExtensions
   {
     /// <summary>
     /// This recursively rebuilds the chain keeping only messages. Every copy is a plain Exception,

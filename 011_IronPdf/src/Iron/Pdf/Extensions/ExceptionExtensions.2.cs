@@ -3,7 +3,7 @@ namespace Iron.Pdf.Extensions;
 using System;
 using System.Linq;
 
-internal static class ExceptionExtensions
+internal static partial class ExceptionExtensions
 {
     public static Exception ToPlainException(this Exception exception)
     {

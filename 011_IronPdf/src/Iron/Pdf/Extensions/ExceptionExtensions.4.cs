@@ -5,7 +5,7 @@ namespace Iron.Pdf.Extensions
     /// <summary>
     /// Extensions namespace methods
     /// </summary>
-    internal static class ExceptionExtensions
+    internal static partial class ExceptionExtensions
     {
 		/// <summary>
 		/// Copies an exception and its inner exceptions, keeping only their messages. Returns null for null.

@@ -6,7 +6,7 @@ namespace Iron.Pdf.Extensions;
 /// <summary>
 /// Provides extension methods for <see cref="Exception"/> to sanitize sensitive data.
 /// </summary>
-internal static class ExceptionExtensions
+internal static partial class ExceptionExtensions
 {
     /// <summary>
     /// Creates a sanitized copy of the exception chain, recursively copying all inner exceptions and keeping only their messages.

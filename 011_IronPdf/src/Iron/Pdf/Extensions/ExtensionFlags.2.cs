@@ -3,7 +3,7 @@ namespace Iron.Pdf.Extensions
     /// <summary>
     /// Plain holder with no logic; every flag starts false until set.
     /// </summary>
-    internal class ExtensionFlags
+    internal partial class ExtensionFlags
     {
         public bool FirstFlag = false;
         public bool SecondFlag = false;

@@ -4,7 +4,7 @@ namespace Iron.Pdf.Extensions
     /// Every field starts false, the bool default, since no initializer or constructor sets them;
     /// any code can write them directly.
     /// </summary>
-    internal class ExtensionFlags
+    internal partial class ExtensionFlags
     {
         public bool Flag01;
         public bool Flag02;

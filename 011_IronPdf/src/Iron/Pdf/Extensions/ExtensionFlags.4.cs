@@ -3,7 +3,7 @@ namespace Iron.Pdf.Extensions
     /// <summary>
     /// All four flags start false; callers set them directly as fields.
     /// </summary>
-    internal class ExtensionFlags
+    internal partial class ExtensionFlags
     {
         public bool Flag1;
         public bool Flag2;

@@ -3,7 +3,7 @@ namespace Iron.Pdf.Extensions;
 /// <summary>
 /// Four independent boolean switches; a new instance has all false.
 /// </summary>
-internal class FlagSet
+internal partial class FlagSet
 {
 	public bool FirstFlag, SecondFlag, ThirdFlag, FourthFlag;
 

@@ -4,7 +4,7 @@ namespace Iron.Pdf.Extensions
     /// Plain mutable fields with no locking; each flag defaults to false until set, so readers see
     /// false for any switch never assigned.
     /// </summary>
-    internal class FlagSet
+    internal partial class FlagSet
     {
         public bool Flag01;
 

@@ -5,7 +5,7 @@ namespace Iron.Pdf.Extensions;
 /// <summary>
 /// Plain holders; both dictionaries stay null until a caller assigns them.
 /// </summary>
-internal static class LicenseLookupTables
+internal static partial class LicenseLookupTables
 {
     private static Dictionary<string, int[]> intTables;
 

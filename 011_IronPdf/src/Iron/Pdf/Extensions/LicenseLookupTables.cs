@@ -4,7 +4,7 @@ using System.Net.Http;
 
 namespace Iron.Pdf.Extensions
 {
-    internal static class LicenseLookupTables
+    internal static partial class LicenseLookupTables
     {
         private static Dictionary<string, int[]> intArrayMap;
 

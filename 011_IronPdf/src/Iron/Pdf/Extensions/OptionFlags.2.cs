@@ -3,7 +3,7 @@ namespace Iron.Pdf.Extensions
     /// <summary>
     /// Internal by default; four independent switches, each false until set.
     /// </summary>
-    class OptionFlags
+    partial class OptionFlags
     {
         public bool FlagA, FlagB, FlagC, FlagD;
     }

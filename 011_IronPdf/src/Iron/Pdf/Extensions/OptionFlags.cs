@@ -3,7 +3,7 @@ namespace Iron.Pdf.Extensions {
     /// Plain record of eighteen independent public bool fields with no behaviour; each starts false
     /// until set, and no flag depends on another.
     /// </summary>
-    internal class OptionFlags {
+    internal partial class OptionFlags {
         public bool Flag01;
 
         public bool Flag02;
