@@ -4,7 +4,7 @@ using System.Text;
 
 namespace IronPdf.Extensions;
 
-internal sealed class BitReader : IDisposable
+internal sealed partial class BitReader : IDisposable
 {
 	private Stream baseStream;
 

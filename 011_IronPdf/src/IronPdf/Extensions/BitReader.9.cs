@@ -8,7 +8,7 @@ namespace IronPdf.Extensions
     /// WE CAN NOT TRUST TAIL END BITS
     /// THEY MAY BE GARBAGE
     /// </summary>
-    internal class BitReader
+    internal partial class BitReader
     {
 
         // bits left in the current byte

@@ -4,7 +4,7 @@ namespace IronPdf.Extensions;
 /// Copying this struct copies only the five CodeTable references, so the copies share the same
 /// tables.
 /// </summary>
-internal struct CodeTableSet
+internal partial struct CodeTableSet
 {
     public CodeTable First;
 

@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// A struct of references, so copying it still shares the same five tables.
     /// </summary>
-    internal struct CodeTableSet {
+    internal partial struct CodeTableSet {
         public CodeTable FirstTable;
         public CodeTable SecondTable;
         public CodeTable ThirdTable;

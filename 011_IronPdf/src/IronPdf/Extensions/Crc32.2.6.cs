@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace IronPdf.Extensions
 {
-    internal static class Crc32
+    internal static partial class Crc32
     {
         /// <summary>
         /// Reflected polynomial used to build the lookup table.

@@ -2,7 +2,7 @@ using System;
 
 namespace IronPdf.Extensions;
 
-static class Crc32
+static partial class Crc32
 {
     static readonly uint[] Table;
     public static uint Update(uint crc, byte value) => Table[(crc ^ value) & 0x0f] ^ (crc >> 4);

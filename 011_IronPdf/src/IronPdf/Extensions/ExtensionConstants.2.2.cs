@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Const values are compiled into each use, so changes need rebuilding callers.
     /// </summary>
-    internal sealed class ExtensionConstants
+    internal sealed partial class ExtensionConstants
     {
         public const int First = 1;
 

@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Const values compile into each caller, so rebuild callers after changing any.
     /// </summary>
-    internal sealed class ExtensionConstants
+    internal sealed partial class ExtensionConstants
     {
         public const int Value0 = 0;
         public const int Value1 = 1;

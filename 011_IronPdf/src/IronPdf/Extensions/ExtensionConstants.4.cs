@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Const values are compiled into callers, so changing one requires rebuilding them.
     /// </summary>
-    sealed class ExtensionConstants
+    sealed partial class ExtensionConstants
     {
         public const int OptionA = 0;
         /// <summary>

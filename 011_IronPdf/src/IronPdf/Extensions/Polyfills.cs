@@ -79,7 +79,7 @@ namespace IronPdf.Extensions
             }
         }
     }
-    internal class ExtensionException : Exception
+    internal partial class ExtensionException : Exception
     {
         public ExtensionException(string message) : base(message)
         {

@@ -3,7 +3,7 @@ using IronPdf;
 
 namespace IronPdf.Extensions
 {
-    internal sealed class ExtensionException : Exception
+    internal sealed partial class ExtensionException : Exception
     {
         /// <summary>
         /// Only a parameterless constructor exists, so this exception carries no custom message or
