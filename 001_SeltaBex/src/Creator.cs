@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Reflection;
 using System.Threading;
 using Alchemy.Logging;
@@ -26,7 +27,11 @@ namespace SeltaBex
 
         private readonly CourseBuilder _cBuilder;
 
-        private readonly UpdateWindow _updateWindow;
+        private readonly ShapeWarnings _sWarnings;
+
+        private readonly CultureInfo _uIlocale;
+
+        private ViewControl _view;
 
         private readonly Update.Updates _updates;
 
@@ -44,7 +49,14 @@ namespace SeltaBex
 
         public CourseBuilder CBuilder => _cBuilder;
 
-        public UpdateWindow UpdateWindow => _updateWindow;
+        public UpdateWindow UpdateWindow => View.UpdateWindow;
+
+        /// <summary>
+        /// The update windows and the shape-warning form, made the first time one of them is
+        /// needed: when the update window is asked for, when a build starts (its shape warnings
+        /// come during the build) and before a deferred update runs.
+        /// </summary>
+        private ViewControl View => _view ?? (_view = new ViewControl(_cBuilder, _sWarnings, _updates, _uIlocale));
 
         public bool ShowUpdateSettings => _updates.ShowSettings;
 
@@ -53,7 +65,8 @@ namespace SeltaBex
         /// <summary>
         /// Builds the engine for the PowerPoint it is handed, in the UI culture of the thread:
         /// slide watching, slide order repairs, media, slide insertion, the course builder and
-        /// importer, and updates with their windows. Start sets it going.
+        /// importer, and updates; their windows are made when first needed (View). Start sets it
+        /// going.
         /// </summary>
         public Creator(Application pp)
         {
@@ -61,7 +74,7 @@ namespace SeltaBex
             _update = true;
             AppDomain.CurrentDomain.UnhandledException += OnDomainUnhandledEx;
 
-            var uIlocale = Thread.CurrentThread.CurrentUICulture;
+            var uIlocale = _uIlocale = Thread.CurrentThread.CurrentUICulture;
             var creVer = Assembly.GetExecutingAssembly().GetName().Version;
             CompatibilityManager.Initialize(creVer);
 
@@ -72,12 +85,12 @@ namespace SeltaBex
             SlideSpawn.powerPointApp = pp;
             _sspawn = new SlideSpawn(_sEvents);
 
-            var sWarnings = new ShapeWarnings(uIlocale);
-            _cBuilder = new CourseBuilder(pp, sWarnings, _sEvents, uIlocale, dialog, true, pp.Version, creVer.ToString());
+            _sWarnings = new ShapeWarnings(uIlocale);
+            _cBuilder = new CourseBuilder(pp, _sWarnings, _sEvents, uIlocale, dialog, true, pp.Version, creVer.ToString());
             CourseImporterInstance.CourseImporter = new CourseImporter(pp, dialog, _sspawn, _smedia);
 
             _updates = new Update.Updates(creVer.ToString(), dialog);
-            _updateWindow = new ViewControl(_cBuilder, sWarnings, _updates, uIlocale).UpdateWindow;
+            _cBuilder.BuildStarted += (sender, e) => _ = View;
         }
 
         /// <summary>
@@ -165,6 +178,7 @@ namespace SeltaBex
             if (_pp.Presentations.Count == 1 && _update)
             {
                 SignInWindow.Instance.CleanUpWebViewProcess();
+                _ = View;
                 _updates.GetDeferedUpdate();
             }
         }

@@ -9,7 +9,6 @@ using Alchemy.Localization;
 
 namespace SeltaBexAddIn
 {
-    using Alchemy.AlchemyAnalytics;
     using Alchemy.Logging;
     using Microsoft.Office.Interop.PowerPoint;
     using Microsoft.Office.Tools.Ribbon;
@@ -18,11 +17,8 @@ namespace SeltaBexAddIn
     using SeltaBex.LongLifeToken;
     using SeltaBex.SlideControl;
     using SeltaBex.UI;
-    using SeltaBexAddIn.ReleaseNotes;
     using System.Runtime.InteropServices;
     using System.Threading;
-    using SeltaBex.UI.ReleaseNotes;
-    using SeltaBex.UI.State;
 
     /// <summary>
     /// Class describes how our Creator Ribbon should look like and what it should do
@@ -31,7 +27,9 @@ namespace SeltaBexAddIn
     {
         private AboutCreatorBox _about;
         private ThisAddIn _ai;
-        private CourseImportWizard _courseImportWizard;
+        // A CourseImportWizard, held as object: a field of a WPF type keeps the whole ribbon from
+        // loading where WPF is missing (Mono).
+        private object _courseImportWizard;
 
         public CreatorRibbon() : base(Globals.Factory.GetRibbonFactory())
         {
@@ -49,6 +47,17 @@ namespace SeltaBexAddIn
         
 
         //Duration change event in SlideControl
+        private void CreatorRibbon_Load(object sender, RibbonUIEventArgs e)
+        {
+            _ai = Globals.ThisAddIn;
+            _about = new AboutCreatorBox();
+            LocalizeTabLabel();
+            Localize();
+            SetToolTips();
+            _ai.Creator.DurationChangedEvent += CBuilder_DurationChanged;
+            _ai.Application.PresentationClose += Application_PresentationClose;
+        }
+
         private void CBuilder_DurationChanged(object sender, DurationChangedEventArgs e)
         {
             // Rounds any part minute up, so the label never shows 0m once the duration is
@@ -131,7 +140,7 @@ namespace SeltaBexAddIn
             // The slide settings pane is opened before the insert, so the new slide's settings
             // show right away.
             _ai.VControl.ShowHideSlideSettings(true);
-            _ai.Creator.Sspawn.InsertT(GetCurrentPresentation(), GetCurrentSlide(), Layout.SLIDE);
+            _ai.Creator.Sspawn.InsertT(GetCurrentPresentation(), GetCurrentSlide(), Layout.Tool);
             
         }
 
@@ -143,7 +152,7 @@ namespace SeltaBexAddIn
         internal void AddVideoButt_Click(object sender, RibbonControlEventArgs e)
         {
             _ai.VControl.ShowHideSlideSettings(true);
-            _ai.Creator.Sspawn.InsertVt(GetCurrentPresentation(), GetCurrentSlide(), Layout.VIDEO);
+            _ai.Creator.Sspawn.InsertVt(GetCurrentPresentation(), GetCurrentSlide(), Layout.VTool);
         }
 
         /// <summary>
@@ -154,7 +163,7 @@ namespace SeltaBexAddIn
         internal void AddQuestionButt_Click(object sender, RibbonControlEventArgs e)
         {
             _ai.VControl.ShowHideSlideSettings(true);
-            _ai.Creator.Sspawn.InsertQ(GetCurrentPresentation(), GetCurrentSlide(), Layout.ASSESSMENT);
+            _ai.Creator.Sspawn.InsertQ(GetCurrentPresentation(), GetCurrentSlide(), Layout.QC01v2ppt);
         }
 
         /// <summary>
@@ -165,7 +174,7 @@ namespace SeltaBexAddIn
         internal void AddFBQButt_Click(object sender, RibbonControlEventArgs e)
         {
             _ai.VControl.ShowHideSlideSettings(true);
-            _ai.Creator.Sspawn.InsertFbq(GetCurrentPresentation(), GetCurrentSlide(), Layout.ASSESSMENT);
+            _ai.Creator.Sspawn.InsertFbq(GetCurrentPresentation(), GetCurrentSlide(), Layout.QC01v2ppt);
         }
 
         /// <summary>
@@ -178,9 +187,9 @@ namespace SeltaBexAddIn
             _ai.VControl.ShowHideSlideSettings(true);
             // Fb1 chooses between the two remediation slide inserters.
             if (Fb1)
-                _ai.Creator.Sspawn.InsertFb1(GetCurrentPresentation(), GetCurrentSlide(), true, Layout.ASSESSMENT);
+                _ai.Creator.Sspawn.InsertFb1(GetCurrentPresentation(), GetCurrentSlide(), true, Layout.QC01v2ppt);
             else
-                _ai.Creator.Sspawn.InsertFb2(GetCurrentPresentation(), GetCurrentSlide(), Layout.ASSESSMENT);
+                _ai.Creator.Sspawn.InsertFb2(GetCurrentPresentation(), GetCurrentSlide(), Layout.QC01v2ppt);
         }
 
         /// <summary>
@@ -192,7 +201,7 @@ namespace SeltaBexAddIn
         {
             _ai.VControl.ShowHideSlideSettings(true);
             // A game show question is placed without the current slide.
-            _ai.Creator.Sspawn.InsertG(GetCurrentPresentation(), Layout.ASSESSMENT);
+            _ai.Creator.Sspawn.InsertG(GetCurrentPresentation(), Layout.QC01v2ppt);
         }
 
         /// <summary>
@@ -319,10 +328,11 @@ namespace SeltaBexAddIn
 
         private void ImportButt_Click(object sender, RibbonControlEventArgs e)
         {
+            FollowSignInWindows();
             // Both sign-in windows are told this is an import before anything can show them.
             // SignInWindow_Closing then knows to continue with the course listing.
-            SetupWindow.Instance.LoginType = LoginType.Import;
-            SignInWindow.Instance.LoginType = LoginType.Import;
+            SetupWindow.Instance.LoginType = LoginType.DownloadAndImport;
+            SignInWindow.Instance.LoginType = LoginType.DownloadAndImport;
             Logger.Log("User clicked on Import Button", GetType());
             
             var pres = GetCurrentPresentation();
@@ -354,7 +364,7 @@ namespace SeltaBexAddIn
                     _courseImportWizard = new CourseImportWizard();
                 }
 
-                _courseImportWizard.StartImportWizard();
+                ((CourseImportWizard)_courseImportWizard).StartImportWizard();
             }
             else
             {
@@ -365,8 +375,9 @@ namespace SeltaBexAddIn
                 {
                     Logger.Log("User accepted EULA", GetType());
                     // A new wizard is created after acceptance, replacing any cached one.
-                    _courseImportWizard = new CourseImportWizard();
-                    _courseImportWizard.StartImportWizard();
+                    var wizard = new CourseImportWizard();
+                    _courseImportWizard = wizard;
+                    wizard.StartImportWizard();
                 }
             }
         }
@@ -374,6 +385,7 @@ namespace SeltaBexAddIn
         private void TranslateButton_Click(object sender, RibbonControlEventArgs e)
         {
             Logger.Log("User clicked on Translation Button", GetType());
+            FollowSignInWindows();
 
             //Get auth token 
             var newLongLifes = new LongLifeTokens();
@@ -386,7 +398,7 @@ namespace SeltaBexAddIn
 
             // The click is ignored while a sign-in window or the import wizard is showing, so only
             // one of these flows runs at a time.
-            if (WebViewVisible || (_courseImportWizard != null && _courseImportWizard.IsVisible))
+            if (WebViewVisible || (_courseImportWizard is CourseImportWizard wizard && wizard.IsVisible))
                 return;
 
             if (OperatingSystemInfo.IsWinXpOrLower())
@@ -435,6 +447,20 @@ namespace SeltaBexAddIn
             }
         }
 
+        /// <summary>
+        /// Follows both sign-in windows from the first Import or Translate click, the only ways the
+        /// ribbon opens them.
+        /// </summary>
+        private void FollowSignInWindows()
+        {
+            SignInWindow.Instance.Closing -= SignInWindow_Closing;
+            SignInWindow.Instance.Closing += SignInWindow_Closing;
+            SetupWindow.Instance.IsVisibleChanged -= SetupWindow_IsVisibleChanged;
+            SetupWindow.Instance.IsVisibleChanged += SetupWindow_IsVisibleChanged;
+            SignInWindow.Instance.IsVisibleChanged -= SignInWindow_IsVisibleChanged;
+            SignInWindow.Instance.IsVisibleChanged += SignInWindow_IsVisibleChanged;
+        }
+
         private void SignInWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (string.IsNullOrEmpty(CredentialManager.Instance.GetManagerToken()))
@@ -450,7 +476,7 @@ namespace SeltaBexAddIn
                 case LoginType.Translation:
                     CreateMachineTranslationsWindow();
                     break;
-                case LoginType.Import:
+                case LoginType.DownloadAndImport:
                     ImportCourseListing.Instance.Start();
                     break;
             }
@@ -518,6 +544,20 @@ namespace SeltaBexAddIn
         internal Microsoft.Office.Tools.Ribbon.RibbonLabel estimatedDuration;
         internal Microsoft.Office.Tools.Ribbon.RibbonLabel duration;
         internal Microsoft.Office.Tools.Ribbon.RibbonLabel label1;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton AddSlideButt;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton AddVideoButt;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton AddQuestionButt;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton AddFBQButt;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton AddFBPButt;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton AddGameshowButt;
+        internal Microsoft.Office.Tools.Ribbon.RibbonToggleButton SlideSettingsButt;
+        internal Microsoft.Office.Tools.Ribbon.RibbonToggleButton CourseInfoButt;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton ImportButt;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton PublishButt;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton TranslateButt;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton HelpButt;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton AboutButt;
+        internal Microsoft.Office.Tools.Ribbon.RibbonToggleButton UpgradeOptionsButt;
 
         protected override void Dispose(bool disposing)
         {

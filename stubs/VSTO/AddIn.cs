@@ -123,6 +123,13 @@ namespace Microsoft.Office.Tools
 
         public event EventHandler Startup;
 
+        /// <summary>
+        /// What the host asks for before Startup: the ribbons the add-in shows.
+        /// </summary>
+        public RibbonBase[] CreateRibbons() => CreateRibbonObjects();
+
+        protected virtual RibbonBase[] CreateRibbonObjects() => new RibbonBase[0];
+
         public event EventHandler Shutdown;
 
         public void OnStartup()

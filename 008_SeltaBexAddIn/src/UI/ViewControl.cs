@@ -17,6 +17,7 @@ using SeltaBex.Builder;
 using SeltaBex.CourseControl;
 using SeltaBex.Helpers;
 using SeltaBex.SlideControl;
+using Constants = SeltaBex.Constants;
 using WindowsFormsElementHost = System.Windows.Forms.Integration.ElementHost;
 
 #endregion
@@ -57,7 +58,6 @@ namespace SeltaBexAddIn.UI
 			_ai.Creator.CBuilder.BuildEnded += (i, e) => BuildEnded();
 			_ai.Creator.CBuilder.UpdateProgress += DisplayBuildProgress;
 			_ai.Creator.CBuilder.UpdateProgressBase += UpdateBuildProgressBase;
-			_ai.Creator.UpdateWindow.IsVisibleChanged += UpdateWindow_IsVisibleChanged;
 
 			Constants.CourseImporterInstance.CourseImporter.ImportStarted += CImporter_ImportStarted;
 			Constants.CourseImporterInstance.CourseImporter.ImportComplete += CImporter_ImportComplete;
@@ -120,6 +120,10 @@ namespace SeltaBexAddIn.UI
 		//Shows or hides the update window and keeps the button checked/unchecked as needed.
 		internal void ShowUpdateOptions()
 		{
+			// Followed from here, where the add-in first needs the update window: only this button
+			// and the window itself show it.
+			_ai.Creator.UpdateWindow.IsVisibleChanged -= UpdateWindow_IsVisibleChanged;
+			_ai.Creator.UpdateWindow.IsVisibleChanged += UpdateWindow_IsVisibleChanged;
 			_ai.Creator.UpdateWindow.ShowHide();
 
 			_ribbon.UpgradeOptionsButt.Checked = _ai.Creator.UpdateWindow.IsVisible;
@@ -327,26 +331,27 @@ namespace SeltaBexAddIn.UI
 			SlideSelectEvent();
 		} // InitSlideSettingsPane.
 
+		// The WPF panel is made when the pane first shows (Load), not with the pane.
 		private SettingsControl AddSlidePropertiesLocale(CourseData courseData, SlideViewModel svm, char localeContext = 'A') =>
 			//Point slide
 			new SettingsControl
 			{
 				Width = 270,
 				Height = 600,
-				Controls =
-					{
-						new WindowsFormsElementHost
-						{
-							Dock = DockStyle.Left,
-							Location = new System.Drawing.Point(0, 0),
-							Name = localeContext.ToString(CultureInfo.InvariantCulture), //change this for different localizations
-							Size = new System.Drawing.Size(270, 600),
-							Child = _ai.Creator.GetSlideProperties(courseData, svm, localeContext)
-						}
-					}
-			}.Do(temp => temp.Resize += (s, e) =>
+			}.Do(temp => temp.Load += (l, a) =>
 			{
-				temp.Controls[0].Width = temp.Width;
+				temp.Controls.Add(new WindowsFormsElementHost
+				{
+					Dock = DockStyle.Left,
+					Location = new System.Drawing.Point(0, 0),
+					Name = localeContext.ToString(CultureInfo.InvariantCulture), //change this for different localizations
+					Size = new System.Drawing.Size(270, 600),
+					Child = _ai.Creator.GetSlideProperties(courseData, svm, localeContext)
+				});
+				temp.Resize += (s, e) =>
+				{
+					temp.Controls[0].Width = temp.Width;
+				};
 			});
 
 		//VisibleChanged handler for the slide settings pane.
@@ -388,20 +393,20 @@ namespace SeltaBexAddIn.UI
 			{
 				Width = 270,
 				Height = 600,
-				Controls =
-					{
-						new WindowsFormsElementHost //CourseSettingsWinForm
-						{
-							Dock = DockStyle.Left,
-							Location = new System.Drawing.Point(0, 0),
-							Name = "CourseSettingsElementHost",
-							Size = new System.Drawing.Size(270, 600),
-							Child = _ai.Creator.GetCourseSettings(pres, cData, svm, localeContext),
-						}
-					}
-			}.Do(temp => temp.Resize += (s, e) =>
+			}.Do(temp => temp.Load += (l, a) =>
 			{
-				temp.Controls[0].Width = temp.Width;
+				temp.Controls.Add(new WindowsFormsElementHost //CourseSettingsWinForm
+				{
+					Dock = DockStyle.Left,
+					Location = new System.Drawing.Point(0, 0),
+					Name = "CourseSettingsElementHost",
+					Size = new System.Drawing.Size(270, 600),
+					Child = _ai.Creator.GetCourseSettings(pres, cData, svm, localeContext),
+				});
+				temp.Resize += (s, e) =>
+				{
+					temp.Controls[0].Width = temp.Width;
+				};
 			});
 
 		/// <summary>
