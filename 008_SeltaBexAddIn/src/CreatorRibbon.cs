@@ -46,7 +46,6 @@ namespace SeltaBexAddIn
         public bool WebViewVisible => SetupWindow.Instance.Visibility == Visibility.Visible || SignInWindow.Instance.Visibility == Visibility.Visible;
         
 
-        //Duration change event in SlideControl
         private void CreatorRibbon_Load(object sender, RibbonUIEventArgs e)
         {
             _ai = Globals.ThisAddIn;
@@ -58,6 +57,7 @@ namespace SeltaBexAddIn
             _ai.Application.PresentationClose += Application_PresentationClose;
         }
 
+        //Duration change event in SlideControl
         private void CBuilder_DurationChanged(object sender, DurationChangedEventArgs e)
         {
             // Rounds any part minute up, so the label never shows 0m once the duration is

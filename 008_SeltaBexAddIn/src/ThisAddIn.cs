@@ -1,10 +1,12 @@
 using System;
+using System.Threading;
 using Alchemy.Logging;
 using Microsoft.Office.Interop.PowerPoint;
 using Microsoft.Office.Tools;
 using Microsoft.Office.Tools.Ribbon;
 using SeltaBex;
 using SeltaBex.Constants;
+using SeltaBex.Help;
 using SeltaBexAddIn.UI;
 
 namespace SeltaBexAddIn
@@ -50,6 +52,7 @@ namespace SeltaBexAddIn
         private void ThisAddIn_Startup(object sender, EventArgs e)
         {
             Logger.Initialize(Paths.LogFile, LoggingFilterLevel.Debug, "<LOGGING_KEY>", GetType().Assembly.GetName().Version.ToString());
+            CreatorHelp.Init(Thread.CurrentThread.CurrentUICulture.Name);
             Creator = new Creator(Application);
             VControl = new ViewControl();
             Application.WindowActivate += Application_WindowActivate;

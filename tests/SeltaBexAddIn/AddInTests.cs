@@ -49,7 +49,7 @@ namespace Tests.SeltaBexAddIn
         }
 
         [Fact]
-        public void Duration_FollowsTheSlidesInWholeMinutesRoundedUp()
+        public void DurationLabel_FollowsTheSlidesAsTheyAreAdded()
         {
             using (var host = new AddInHost())
             {
