@@ -12,31 +12,6 @@ using PowerPointStandIn;
 namespace Tests.SeltaBexAddIn
 {
     /// <summary>
-    /// An X display for the add-in's WinForms panes and about box: Mono's WinForms opens one as its
-    /// first control is made. Without DISPLAY, an Xvfb of the tests' own is started.
-    /// </summary>
-    public sealed class XDisplay : IDisposable
-    {
-        private readonly Process _xvfb;
-
-        public XDisplay()
-        {
-            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
-                return;
-            var number = Enumerable.Range(90, 40).First(n => !File.Exists("/tmp/.X" + n + "-lock"));
-            _xvfb = Process.Start(new ProcessStartInfo("Xvfb", $":{number} -nolisten tcp") { UseShellExecute = false });
-            for (var i = 0; i < 100 && !File.Exists("/tmp/.X11-unix/X" + number); i++)
-                Thread.Sleep(100);
-            Environment.SetEnvironmentVariable("DISPLAY", ":" + number);
-        }
-
-        public void Dispose()
-        {
-            _xvfb?.Kill();
-        }
-    }
-
-    /// <summary>
     /// PowerPoint's part: a new presentation, the add-in loaded as PowerPoint loads it (its entry
     /// class, its ribbon, Startup, the ribbon's Load), and clicks on the ribbon.
     /// </summary>
@@ -47,6 +22,25 @@ namespace Tests.SeltaBexAddIn
         public readonly AddInBase AddIn;
         public readonly RibbonBase Ribbon;
         private readonly List<RibbonControl> _controls;
+
+        /// <summary>
+        /// An X display for the add-in's WinForms panes and about box: Mono's WinForms opens one as
+        /// its first control is made. Without DISPLAY, an Xvfb of the tests' own is started; it
+        /// lives as long as the test process (WinForms keeps its connection): a shell stops it once
+        /// that process is gone.
+        /// </summary>
+        static AddInHost()
+        {
+            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
+                return;
+            var number = Enumerable.Range(90, 40).First(n => !File.Exists("/tmp/.X" + n + "-lock"));
+            var self = Process.GetCurrentProcess().Id;
+            Process.Start(new ProcessStartInfo("sh", $"-c \"Xvfb :{number} -nolisten tcp & x=$!; while kill -0 {self}; do sleep 1; done; kill $x\"")
+                { UseShellExecute = false });
+            for (var i = 0; i < 100 && !File.Exists("/tmp/.X11-unix/X" + number); i++)
+                Thread.Sleep(100);
+            Environment.SetEnvironmentVariable("DISPLAY", ":" + number);
+        }
 
         public AddInHost()
         {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.SeltaBexAddIn
 {
-    public class AddInTests : IClassFixture<XDisplay>
+    public class AddInTests
     {
         [Fact]
         public void Start_LogsToTheCreatorLogAndLoadsTheRibbonInTheUiLanguage()
