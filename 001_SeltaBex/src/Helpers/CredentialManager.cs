@@ -2,8 +2,7 @@ using System;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.Security;
-using System.Security.Cryptography;
-using System.Text;
+using Alchemy.Cryptography;
 using Alchemy.Logging;
 using Alchemy.RestApi.Interfaces;
 using Alchemy.RestApi.Models;
@@ -126,7 +125,7 @@ namespace SeltaBex.Helpers
         {
             if (string.IsNullOrEmpty(value))
                 return value;
-            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(value), null, DataProtectionScope.CurrentUser));
+            return new Encryption().Encrypt(value);
         }
 
         private static string Unprotect(string value)
@@ -135,7 +134,7 @@ namespace SeltaBex.Helpers
                 return string.Empty;
             try
             {
-                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
+                return new Encryption().Decrypt(value);
             }
             catch (Exception ex)
             {
