@@ -104,7 +104,29 @@ namespace SeltaBex
             _pp.WindowDeactivate += PP_WindowDeactivate;
             _pp.PresentationClose += PresentationClose;
             _pp.SlideShowBegin += ch;
+            // Shapes, audio and video added while editing get the shape-warning test (it checks only
+            // the selected slide); the first warning makes the view control that shows them.
+            SlideEvents.ShapeAddedEventHandler warn = (slide, shapes) => _sWarnings.ShapeWarningTest(slide, false);
+            _sEvents.ShapeAddedEvent += warn;
+            _sEvents.AudioAddedEvent += warn;
+            _sEvents.VideoAddedEvent += warn;
+            _sWarnings.ShowWarning += ShowFirstShapeWarning;
             _sEvents.Start(SlideEvents.BuildCacheContext.fresh);
+        }
+
+        private void ShowFirstShapeWarning(string message)
+        {
+            if (_view != null)
+                return;
+            try
+            {
+                View.ShowShapeWarning(message);
+            }
+            // Without WPF (Mono) the view control cannot be made: the warning goes to the log.
+            catch (TypeLoadException e)
+            {
+                Logger.Log(e, GetType());
+            }
         }
 
         private void DurationChanged(object sender, DurationChangedEventArgs e)

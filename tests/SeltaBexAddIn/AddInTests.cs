@@ -1,9 +1,17 @@
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using Alchemy.Localization;
 using Alchemy.Logging;
 using Microsoft.Office.Interop.PowerPoint;
 using Microsoft.Office.Tools.Ribbon;
+using Microsoft.Win32;
 using SeltaBex.Constants;
+using SeltaBex.Helpers;
+using SeltaBex.SlideControl;
 using Xunit;
 
 namespace Tests.SeltaBexAddIn
@@ -72,6 +80,52 @@ namespace Tests.SeltaBexAddIn
                 host.Click("AboutButt");
                 Assert.True(box.Visible);
                 box.Hide();
+            }
+        }
+
+        [Fact]
+        public void ShapeAddedWhileEditing_WarnsOnceForTheSelectedSlideOnly()
+        {
+            using (var host = new AddInHost())
+            {
+                host.Click("AddQuestionButt");
+                Assert.Equal("1m", host.WaitForLabel("duration", "1m"));
+                var question = host.Pres.Slides.Cast<Slide>().Single();
+                var creator = ((global::SeltaBexAddIn.ThisAddIn)host.AddIn).Creator;
+                var warnings = (ShapeWarnings)typeof(SeltaBex.Creator).GetField("_sWarnings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(creator);
+                var shown = new List<string>();
+                warnings.ShowWarning += m => { lock (shown) shown.Add(m); };
+                var video = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".mp4");
+                File.WriteAllBytes(video, new byte[16]);
+
+                question.Shapes.AddMediaObject2(video);
+                Assert.True(SpinWait.SpinUntil(() => { lock (shown) return shown.Count > 0; }, 5000));
+                question.Shapes.AddMediaObject2(video);
+                host.Click("AddSlideButt");
+                Assert.Equal("2m", host.WaitForLabel("duration", "2m"));
+                question.Shapes.AddMediaObject2(video);
+                // The point slide is selected now: its warning comes, the question's does not again.
+                var point = host.Pres.Slides.Cast<Slide>().Single(s => s.Tags["TYPE"] == "Point");
+                point.Shapes.AddMediaObject2(video);
+                point.Shapes.AddMediaObject2(video);
+                Assert.True(SpinWait.SpinUntil(() => { lock (shown) return shown.Count > 1; }, 5000));
+                Thread.Sleep(1000);
+                Assert.Equal(new[] { Translations.GetText("VideoQuestionWarning"), Translations.GetText("VideoNumberWarning") }, shown);
+            }
+        }
+
+        [Fact]
+        public void EulaCheck_NeededUntilTheCreatorsVersionIsAccepted()
+        {
+            using (var host = new AddInHost())
+            using (var key = Registry.CurrentUser.CreateSubKey(Reg.UpdateSettings))
+            {
+                var needed = host.Ribbon.GetType().GetMethod("IsEulaDialogNeeded", BindingFlags.NonPublic | BindingFlags.Instance);
+                key.DeleteValue("Eula", false);
+                Assert.True((bool)needed.Invoke(host.Ribbon, null));
+                // What the EULA window stores on acceptance: 001's version.
+                RegistryManager.SetEula(typeof(SeltaBex.Creator).Assembly.GetName().Version.ToString());
+                Assert.False((bool)needed.Invoke(host.Ribbon, null));
             }
         }
     }
