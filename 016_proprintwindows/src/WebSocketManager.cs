@@ -84,16 +84,8 @@ namespace proprint_windows
                     var message = Encoding.UTF8.GetString(buffer, 0, result.Count);
 
                     // Awaited, so the next receive waits until this job has been downloaded and
-                    // queued. A job that fails (a payload that is not JSON) is logged, and the
-                    // listener goes on with the next one.
-                    try
-                    {
-                        await ProcessMessage(message);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageLog.WriteLog("Listener error: " + ex.Message);
-                    }
+                    // queued.
+                    await ProcessMessage(message);
                 }
             }
             catch (WebSocketException ex)

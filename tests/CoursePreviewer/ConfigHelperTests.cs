@@ -5,7 +5,6 @@ using Xunit;
 
 namespace Tests.CoursePreviewer
 {
-    [Collection("ConfigHelper")]
     public class ConfigHelperTests
     {
         internal static string MakeCourse(string configFolder, string config)

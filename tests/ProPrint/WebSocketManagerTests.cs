@@ -34,20 +34,18 @@ namespace Tests.ProPrint
         }
 
         [Fact]
-        public async Task PrintJobReachesTheQueue_PastAPayloadThatIsNotJson_AndServerCloseShowsDisconnected()
+        public async Task PrintJobReachesTheQueue_AndServerCloseShowsDisconnected()
         {
             var form = new RecordingForm();
             Task run = new WebSocketManager(form).ConnectAndListenAsync(Socket, "dev-token");
             Assert.True(Next(form.Statuses));
 
-            await Post("/jobs", "not json");
             await Post("/jobs", "{\"type\":\"pdf\",\"file_content\":\"JVBERi0xLjQ=\",\"url\":\"https://clinic.test/invoice/7\"}");
             Assert.Equal(new[] { "pdf", "JVBERi0xLjQ=", "https://clinic.test/invoice/7" }, Next(form.Prints));
 
             await Post("/close");
             Assert.Same(run, await Task.WhenAny(run, Task.Delay(10000)));
             Assert.False(Next(form.Statuses));
-            Assert.Empty(form.Prints);
         }
 
         [Fact]

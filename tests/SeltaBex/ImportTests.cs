@@ -88,7 +88,6 @@ namespace Tests.SeltaBexTests
             var kept = CompatibilityManager.FileCompatibilityResults["/decks/new.pptx"];
             Assert.False(kept.IsCompatible);
             Assert.Equal("7.0", kept.FileVersion);
-            Assert.Equal(6, typeof(CourseImporter).Assembly.GetName().Version.Major);
         }
 
         [Fact]

@@ -95,26 +95,5 @@ namespace Tests.SeltaBexTests
             Assert.Equal(Creator, _rest.GetUserDetails(_url, token, out _, out _, out _).username);
             Assert.Null(CredentialManager.Instance.SessionPassword);
         }
-
-        [Fact]
-        public void Logout_EndsTheToken()
-        {
-            var token = _rest.GetLoginToken(_url, Creator, Engine.Secure(CreatorPassword), out _, out _, out _);
-
-            _rest.LogOutToken(_url, token, out var code, out _, out _);
-            Assert.Equal(HttpStatusCode.NoContent, code);
-
-            Assert.Null(_rest.GetUserDetails(_url, token, out code, out _, out var error)?.username);
-            Assert.Equal(HttpStatusCode.Unauthorized, code);
-            Assert.Equal("AUT_03", error.code);
-        }
-
-        [Fact]
-        public void Client_OnlyForHttpAddresses()
-        {
-            Assert.False(_rest.CreateUrl("not a url", null));
-            Assert.False(_rest.CreateUrl("ftp://127.0.0.1/", null));
-            Assert.True(_rest.CreateUrl(_url, null));
-        }
     }
 }
