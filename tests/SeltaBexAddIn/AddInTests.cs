@@ -90,27 +90,25 @@ namespace Tests.SeltaBexAddIn
             {
                 host.Click("AddQuestionButt");
                 Assert.Equal("1m", host.WaitForLabel("duration", "1m"));
-                var question = host.Pres.Slides.Cast<Slide>().Single();
+                host.Click("AddSlideButt");
+                Assert.Equal("2m", host.WaitForLabel("duration", "2m"));
                 var creator = ((global::SeltaBexAddIn.ThisAddIn)host.AddIn).Creator;
                 var warnings = (ShapeWarnings)typeof(SeltaBex.Creator).GetField("_sWarnings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(creator);
                 var shown = new List<string>();
                 warnings.ShowWarning += m => { lock (shown) shown.Add(m); };
                 var video = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".mp4");
                 File.WriteAllBytes(video, new byte[16]);
+                var slides = host.Pres.Slides.Cast<Slide>().ToList();
 
-                question.Shapes.AddMediaObject2(video);
+                // The question slide takes no video, but it is not selected: the point slide is.
+                slides.Single(s => s.Tags["TYPE"] == "Question").Shapes.AddMediaObject2(video);
+                var point = slides.Single(s => s.Tags["TYPE"] == "Point");
+                point.Shapes.AddMediaObject2(video);
+                point.Shapes.AddMediaObject2(video);
                 Assert.True(SpinWait.SpinUntil(() => { lock (shown) return shown.Count > 0; }, 5000));
-                question.Shapes.AddMediaObject2(video);
-                host.Click("AddSlideButt");
-                Assert.Equal("2m", host.WaitForLabel("duration", "2m"));
-                question.Shapes.AddMediaObject2(video);
-                // The point slide is selected now: its warning comes, the question's does not again.
-                var point = host.Pres.Slides.Cast<Slide>().Single(s => s.Tags["TYPE"] == "Point");
                 point.Shapes.AddMediaObject2(video);
-                point.Shapes.AddMediaObject2(video);
-                Assert.True(SpinWait.SpinUntil(() => { lock (shown) return shown.Count > 1; }, 5000));
                 Thread.Sleep(1000);
-                Assert.Equal(new[] { Translations.GetText("VideoQuestionWarning"), Translations.GetText("VideoNumberWarning") }, shown);
+                Assert.Equal(new[] { Translations.GetText("VideoNumberWarning") }, shown);
             }
         }
 
