@@ -6,8 +6,6 @@ using Alchemy.Cryptography;
 using Alchemy.Logging;
 using Alchemy.RestApi.Interfaces;
 using Alchemy.RestApi.Models;
-using Microsoft.Win32;
-using SeltaBex.Constants;
 using SeltaBex.Rest;
 
 namespace SeltaBex.Helpers
@@ -143,24 +141,10 @@ namespace SeltaBex.Helpers
             }
         }
 
-        private static RegistryKey OpenKey() => Registry.CurrentUser.CreateSubKey(Reg.UpdateSettings);
+        private static string Read(string name) => RegistryManager.GetValue(name, null);
 
-        private static string Read(string name)
-        {
-            using (var key = OpenKey())
-                return key?.GetValue(name) as string;
-        }
+        private static void Write(string name, string value) => RegistryManager.SetValue(name, value ?? string.Empty);
 
-        private static void Write(string name, string value)
-        {
-            using (var key = OpenKey())
-                key?.SetValue(name, value ?? string.Empty);
-        }
-
-        private static void Delete(string name)
-        {
-            using (var key = OpenKey())
-                key?.DeleteValue(name, false);
-        }
+        private static void Delete(string name) => RegistryManager.DeleteValue(name);
     }
 }

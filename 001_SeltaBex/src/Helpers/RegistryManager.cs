@@ -5,7 +5,8 @@ namespace SeltaBex.Helpers
 {
     /// <summary>
     /// The per-user flags of the Creator: the accepted EULA version, the what's-new notices already
-    /// shown and the auto-update setting, all under the Creator's key that Updates also writes.
+    /// shown and the auto-update setting, all under the Creator's key that Updates also writes
+    /// (CredentialManager keeps the sign-in there through the same value access).
     /// </summary>
     public static class RegistryManager
     {
@@ -13,16 +14,22 @@ namespace SeltaBex.Helpers
         private const string NewExportPopUpValue = "NewExportPopUpShown";
         private const string NewInCreator620Value = "NewInCreator620Shown";
 
-        private static string GetValue(string name, string defaultValue)
+        internal static string GetValue(string name, string defaultValue)
         {
             using (var key = Registry.CurrentUser.CreateSubKey(Reg.UpdateSettings))
                 return key?.GetValue(name, defaultValue)?.ToString();
         }
 
-        private static void SetValue(string name, string value)
+        internal static void SetValue(string name, string value)
         {
             using (var key = Registry.CurrentUser.CreateSubKey(Reg.UpdateSettings))
                 key?.SetValue(name, value);
+        }
+
+        internal static void DeleteValue(string name)
+        {
+            using (var key = Registry.CurrentUser.CreateSubKey(Reg.UpdateSettings))
+                key?.DeleteValue(name, false);
         }
 
         public static string GetEula() => GetValue(EulaValue, null);
