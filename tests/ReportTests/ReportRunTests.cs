@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using Xunit;
 
 namespace Tests.ReportTestsTests
@@ -12,11 +11,7 @@ namespace Tests.ReportTestsTests
         [Fact]
         public void ReportRun_WritesTenReportsIntoOutput_WithHeadersFootersAndContents()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "Suite.slnx")))
-                root = Path.GetDirectoryName(root);
-            string dll = Directory.GetFiles(Path.Combine(root, "017_ReportTests", "bin"), "ReportTests.dll", SearchOption.AllDirectories)
-                .OrderByDescending(File.GetLastWriteTimeUtc).First();
+            string dll = Suite.NewestBuild("017_ReportTests", "ReportTests");
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 
             var start = new ProcessStartInfo("dotnet", $"\"{dll}\"") { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true };
