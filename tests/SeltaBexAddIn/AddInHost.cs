@@ -44,6 +44,11 @@ namespace Tests.SeltaBexAddIn
 
         public AddInHost()
         {
+            // PowerPoint starts add-ins on its UI thread, whose context is WinForms'. Without it,
+            // the Creator's update worker is counted by the test's own context, and the wait for it
+            // would resume in the WinForms context that the add-in's first control installs, which
+            // no one pumps.
+            SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
             Pres = App.Presentations.Add();
             AddIn = (AddInBase)Activator.CreateInstance(Type.GetType("SeltaBexAddIn.ThisAddIn, SeltaBexAddIn", true), new ApplicationFactory(), App);
             Ribbon = AddIn.CreateRibbons().Single();
