@@ -141,6 +141,17 @@ namespace Tests.SeltaBexTests
         }
 
         [Fact]
+        public void PointTextLineBreakHoldsNoTextAfterIt()
+        {
+            using (var deck = new CreatorDeck())
+            {
+                var p = Builder(deck).ConvertHtmlStringToXElement("Exit<br>now <strong>fast</strong>");
+
+                Assert.Equal("<p dir=\"ltr\">Exit<br />now <strong>fast</strong></p>", p.ToString(SaveOptions.DisableFormatting));
+            }
+        }
+
+        [Fact]
         public void ScriptBuildExportsThePdf()
         {
             using (var deck = new CreatorDeck())

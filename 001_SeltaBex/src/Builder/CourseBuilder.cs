@@ -565,6 +565,8 @@ namespace SeltaBex.Builder
                     {
                         Logger.Log(ex, GetType());
                         e.Cancel = true;
+                        _dialog.OkayDialog(Translations.GetText("ExportFailed") + Environment.NewLine + ex.Message,
+                            Translations.GetText("Warning"));
                     }
                 }
 
@@ -1084,6 +1086,7 @@ namespace SeltaBex.Builder
             _exportHtmlChunks.Clear();
 
             BuildEnded(null, EventArgs.Empty);
+            _slideEvents.Start(SlideEvents.BuildCacheContext.fresh);
         }
 
         private void ThrowUpdateBase(int progressBase)
@@ -2387,7 +2390,9 @@ namespace SeltaBex.Builder
                     // Append the new element to the current container.
                     current.Add(newElement);
                     // Descend into the new element so that subsequent content is added inside it.
-                    current = newElement;
+                    // A line break is void and holds no content.
+                    if (tagName != "br")
+                        current = newElement;
                 }
 
                 // Update lastIndex to the end of the matched tag.
