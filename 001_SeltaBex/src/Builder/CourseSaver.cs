@@ -195,7 +195,7 @@ namespace SeltaBex.Builder
         /// <returns>A value that indicates whether the user canceled the dialog box.</returns>
         public int SaveAs(string initialFileName)
         {
-            Microsoft.Office.Core.FileDialog dialog = _pp[MsoFileDialogType.msoFileDialogSaveAs];
+            Microsoft.Office.Core.FileDialog dialog = _pp.FileDialog[MsoFileDialogType.msoFileDialogSaveAs];
 
             dialog.InitialFileName = initialFileName;
             dialog.Title = Translations.GetText("SavePowerpointTitle");

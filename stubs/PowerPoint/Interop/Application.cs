@@ -27,9 +27,9 @@ namespace Microsoft.Office.Interop.PowerPoint
         int HWND { get; }
 
         /// <summary>
-        /// The file dialog of the given kind.
+        /// The file dialogs, reached as FileDialog[type] as through PowerPoint's indexed property.
         /// </summary>
-        FileDialog this[MsoFileDialogType Type] { get; }
+        FileDialogs FileDialog { get; }
 
         void StartNewUndoEntry();
 
@@ -38,6 +38,14 @@ namespace Microsoft.Office.Interop.PowerPoint
         event EApplication_PresentationCloseEventHandler PresentationClose;
         event EApplication_SlideShowBeginEventHandler SlideShowBegin;
         event EApplication_SlideSelectionChangedEventHandler SlideSelectionChanged;
+    }
+
+    public interface FileDialogs
+    {
+        /// <summary>
+        /// The file dialog of the given kind.
+        /// </summary>
+        FileDialog this[MsoFileDialogType Type] { get; }
     }
 
     public interface Presentations : Collection

@@ -11,7 +11,7 @@ using Microsoft.Office.Interop.PowerPoint;
 
 namespace PowerPointStandIn
 {
-    public class PowerPointApplication : Application
+    public class PowerPointApplication : Application, FileDialogs
     {
         private readonly PresentationList _presentations;
         private readonly CommandBarList _commandBars = new CommandBarList();
@@ -44,6 +44,8 @@ namespace PowerPointStandIn
         /// path the user picks, or null when the user cancels. Unset, every dialog is cancelled.
         /// </summary>
         public Func<MsoFileDialogType, string, string> FileDialogUser { get; set; }
+
+        public FileDialogs FileDialog => this;
 
         public FileDialog this[MsoFileDialogType Type] => new FileDialogModel(this, Type);
 
