@@ -94,9 +94,8 @@ namespace SeltaBex.Builder
             var short_content = linkText.Substring(0, charsLeft);
             charsLeft = 0;
 
-            // Replace swaps every occurrence of the link text inside the match, so an identical
-            // string in the URL part would be shortened as well.
-            return value.Replace(linkText, short_content);
+            // Only the link text right after the opening bracket is swapped; the URL part is kept.
+            return "[" + short_content + value.Substring(linkText.Length + 1);
         }
 
         /// <summary>
