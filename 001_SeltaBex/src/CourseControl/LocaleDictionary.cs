@@ -19,8 +19,8 @@ namespace SeltaBex.CourseControl {
             var KVPair = new KeyValuePair<char, string>(key, value);
 
             _locDict.Add(key, value);
-            // The index passed is the count after adding, so the first item reports index 1.
-            var index = _locDict.Count;
+            // The index passed is the position of the new item, so the first item reports index 0.
+            var index = _locDict.Count - 1;
 
             OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, KVPair, index));
         }
