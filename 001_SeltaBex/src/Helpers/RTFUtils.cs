@@ -242,7 +242,10 @@ namespace SeltaBex.Helpers
 
                             // Missing square bracket; stop parsing this line
                             if (j == -1)
+                            {
+                                paragraph.Inlines.Add(new Run(trimmedLine.Substring(counter)));
                                 break;
+                            }
 
                             // Found square bracket, but no opening parathesis. We are parsing regular text; break out and append
                             if (j + 1 >= trimmedLine.Length || trimmedLine[j + 1] != '(')
@@ -258,7 +261,10 @@ namespace SeltaBex.Helpers
 
                             // Unclosed link: no ')'
                             if (k == -1)
+                            {
+                                paragraph.Inlines.Add(new Run(trimmedLine.Substring(counter)));
                                 break;
+                            }
 
                             // Slice only the link contents (avoid reusing outer scan index)
                             var titleText = trimmedLine.Substring(i + 1, j - i - 1);
@@ -280,11 +286,17 @@ namespace SeltaBex.Helpers
 
                             // Validate URI
                             var linkTarget = ValidateAndModifyUri(urlText);
+                            if (!Uri.TryCreate(linkTarget, UriKind.Absolute, out var navigateUri))
+                            {
+                                paragraph.Inlines.Add(new Run(trimmedLine.Substring(i, k - i + 1)));
+                                counter = k + 1;
+                                continue;
+                            }
 
                             // Create hyperlink using safely sliced strings
                             Hyperlink hyperlink = new Hyperlink(new Run(titleText))
                             {
-                                NavigateUri = new Uri(linkTarget)
+                                NavigateUri = navigateUri
                             };
                             paragraph.Inlines.Add(hyperlink);
 
@@ -545,8 +557,8 @@ namespace SeltaBex.Helpers
                         if (!ns.Equals("http://schemas.microsoft.com/winfx/2006/xaml/presentation", StringComparison.Ordinal))
                             return false;
 
-                        // Deserialize as a FlowDocument
-                        var root = (FlowDocument)System.Windows.Markup.XamlReader.Parse(text);
+                        // Bad XAML throws here and is caught below
+                        System.Windows.Markup.XamlReader.Parse(text);
 
                         // Match our accepted root types (FlowDocument, Section, or Paragraph)
                         if (local == "FlowDocument" || local == "Section" || local == "Paragraph")
@@ -796,19 +808,19 @@ namespace SeltaBex.Helpers
                 // Check for bold
                 if (childNode.Name == "strong")
                 {
-                    paragraph.Inlines.Add(ProcessBoldNode(childNode, run));
+                    paragraph.Inlines.Add(ProcessBoldNode(childNode));
                 }
 
                 // Check for italic
                 if (childNode.Name == "em")
                 {
-                    paragraph.Inlines.Add(ProcessItalicNode(childNode, run));
+                    paragraph.Inlines.Add(ProcessItalicNode(childNode));
                 }
 
                 // Check for underline
                 if (childNode.Name == "u")
                 {
-                    paragraph.Inlines.Add(ProcessUnderlinedNode(childNode, run));
+                    paragraph.Inlines.Add(ProcessUnderlinedNode(childNode));
                 }
 
                 // Check for break
@@ -855,15 +867,15 @@ namespace SeltaBex.Helpers
             string linkTitle = node.ChildNodes.FirstOrDefault(child => child.Name == "#text")?.InnerText;
 
             // Extract link target
-            var htmlString = node.OuterHtml.Trim();
-            var tempLinkTarget = GetLinkTarget(htmlString);
+            var tempLinkTarget = node.GetAttributeValue("href", null);
             string linkTarget = ValidateAndModifyUri(tempLinkTarget);
 
             // Create hyperlink
-            Hyperlink hyperlink = new Hyperlink(new Run(linkTitle))
+            Hyperlink hyperlink = new Hyperlink(new Run(linkTitle));
+            if (Uri.TryCreate(linkTarget, UriKind.Absolute, out var navigateUri))
             {
-                NavigateUri = new Uri(linkTarget)
-            };
+                hyperlink.NavigateUri = navigateUri;
+            }
 
             return hyperlink;
         }
@@ -885,67 +897,67 @@ namespace SeltaBex.Helpers
             }
         }
 
-        private static Run ProcessBoldNode(HtmlNode node, Run run)
+        private static Span ProcessBoldNode(HtmlNode node)
         {
             // Check for bold
-            run.FontWeight = FontWeights.Bold;
+            Span span = new Span { FontWeight = FontWeights.Bold };
             foreach (var childNode in node.ChildNodes)
             {
                 if (childNode.Name == "#text")
                 {
-                    run.Text = childNode.InnerText;
+                    span.Inlines.Add(new Run(childNode.InnerText));
                 }
 
                 // Check for italic
                 if (childNode.Name == "em")
                 {
-                    ProcessItalicNode(childNode, run);
+                    span.Inlines.Add(ProcessItalicNode(childNode));
                 }
 
                 // Check for underline
                 if (childNode.Name == "u")
                 {
-                    ProcessUnderlinedNode(childNode, run);
+                    span.Inlines.Add(ProcessUnderlinedNode(childNode));
                 }
             }
 
-            return run;
+            return span;
         }
 
-        private static Run ProcessItalicNode(HtmlNode node, Run run)
+        private static Span ProcessItalicNode(HtmlNode node)
         {
             // Check for italic
-            run.FontStyle = FontStyles.Italic;
+            Span span = new Span { FontStyle = FontStyles.Italic };
             foreach (var childNode in node.ChildNodes)
             {
                 if (childNode.Name == "#text")
                 {
-                    run.Text = childNode.InnerText;
+                    span.Inlines.Add(new Run(childNode.InnerText));
                 }
 
                 // Check for underline
                 if (childNode.Name == "u")
                 {
-                    ProcessUnderlinedNode(childNode, run);
+                    span.Inlines.Add(ProcessUnderlinedNode(childNode));
                 }
             }
 
-            return run;
+            return span;
         }
 
-        private static Run ProcessUnderlinedNode(HtmlNode node, Run run)
+        private static Span ProcessUnderlinedNode(HtmlNode node)
         {
             // Check for underline
-            run.TextDecorations = TextDecorations.Underline;
+            Span span = new Span { TextDecorations = TextDecorations.Underline };
             foreach (var childNode in node.ChildNodes)
             {
                 if (childNode.Name == "#text")
                 {
-                    run.Text = childNode.InnerText;
+                    span.Inlines.Add(new Run(childNode.InnerText));
                 }
             }
 
-            return run;
+            return span;
         }
 
         #endregion Methods
