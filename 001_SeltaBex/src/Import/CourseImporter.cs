@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -820,7 +821,7 @@ namespace SeltaBex.Import
                 {
                     // The feedback question uses its own fbSlideStyle, but that override is only
                     // checked when the main question has a slideStyle.
-                    style = questions['A'].parts[p].questions[q].feedbackquestion.fbSlideStyle;
+                    style = questions['A'].parts[p].questions[q].feedbackquestion.fbSlideStyle ?? "";
                 }
                 else if (!isFbq)
                 {
@@ -1032,6 +1033,7 @@ namespace SeltaBex.Import
                         {
                             imgPath = Path.Combine(coursePath, "locale", _defaultLocale, "questions", "images", courseName + "_" + name + fbq + "e.jpg");
                         }
+                        _slideMedia.ImportImageShape(slide, imgPath, lo.Key, "Answer5", SlideWidth, SlideHeight);
 
                         slideModel.MediaContext = "Answer6";
                         imgPath = Path.Combine(coursePath, "locale", locDict[lo.Key], "questions", "images", courseName + "_" + name + fbq + "f.jpg");
@@ -1041,6 +1043,7 @@ namespace SeltaBex.Import
                         {
                             imgPath = Path.Combine(coursePath, "locale", _defaultLocale, "questions", "images", courseName + "_" + name + fbq + "f.jpg");
                         }
+                        _slideMedia.ImportImageShape(slide, imgPath, lo.Key, "Answer6", SlideWidth, SlideHeight);
                         break;
                     case SlideStyle.IjistQ2:
                     case SlideStyle.IjistQ3:
@@ -1125,6 +1128,7 @@ namespace SeltaBex.Import
                         {
                             imgPath = Path.Combine(coursePath, "locale", _defaultLocale, "questions", "images", courseName + "_" + name + fbq + "e.jpg");
                         }
+                        _slideMedia.ImportImageShape(slide, imgPath, lo.Key, "Answer5", SlideWidth, SlideHeight);
 
                         slideModel.MediaContext = "Answer6";
                         imgPath = Path.Combine(coursePath, "locale", locDict[lo.Key], "questions", "images", courseName + "_" + name + fbq + "f.jpg");
@@ -1134,6 +1138,7 @@ namespace SeltaBex.Import
                         {
                             imgPath = Path.Combine(coursePath, "locale", _defaultLocale, "questions", "images", courseName + "_" + name + fbq + "f.jpg");
                         }
+                        _slideMedia.ImportImageShape(slide, imgPath, lo.Key, "Answer6", SlideWidth, SlideHeight);
                         break;
                 }
 
@@ -1685,7 +1690,7 @@ namespace SeltaBex.Import
         private int ParseCcTime(string ccTime)
         {
             double result;
-            if (!double.TryParse(ccTime, out result))
+            if (!double.TryParse(ccTime, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out result))
             {
                 return 0;
             }
