@@ -984,6 +984,7 @@ namespace SeltaBex.SlideControl
             }
             catch (Exception exc)
             {
+                _write = true;
                 Logger.Log(exc, GetType());
             }
         }
@@ -1129,11 +1130,14 @@ namespace SeltaBex.SlideControl
 
         public void SetShortAnswersFromAnswerList(List<Answer> answers, char key)
         {
-            // Answers 1 and 2 are set only when there are at least three answers; with one or two,
-            // all short answers keep their old text.
-            if (answers.Count > 2)
+            // Each short answer is set only when the list holds that many answers; the others keep
+            // their old text.
+            if (answers.Count >= 1)
             {
                 QA1tShort[key] = answers[0].Value;
+            }
+            if (answers.Count >= 2)
+            {
                 QA2tShort[key] = answers[1].Value;
             }
             if (answers.Count >= 3)
