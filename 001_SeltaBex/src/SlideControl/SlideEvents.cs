@@ -55,7 +55,7 @@ namespace SeltaBex.SlideControl
         /// <summary>
         /// Runs on the STA thread made by Start. The first pass applies the pending add or delete
         /// to the cache, then the loop polls the active presentation every 400 ms until _cancel is
-        /// set.
+        /// set or _staThread no longer refers to this thread.
         /// </summary>
         private void PresWatch()
         {
@@ -94,7 +94,7 @@ namespace SeltaBex.SlideControl
 
                 #endregion
 
-                while (_cancel == false)
+                while (_cancel == false && _staThread == Thread.CurrentThread)
                 {
                     #region watch slide collection and add/delete slides if needed
 
@@ -181,12 +181,14 @@ namespace SeltaBex.SlideControl
             {
                 Thread.ResetAbort();
             }
+            catch (COMException)
+            {
+            }
         }
         
         /// <summary>
         /// Returns the cache item of the given slide when it holds a shape the cache does not know,
-        /// otherwise null. Shape events fire once per new shape, so the same item can appear more
-        /// than once in the result.
+        /// otherwise null. Shape events fire once for all new shapes on the slide.
         /// </summary>
         private SlideList CheckShapes(SlideList slideList, Slide slide)
         {
@@ -210,6 +212,7 @@ namespace SeltaBex.SlideControl
                     builCache = true;
                     ManageShapeAddedEvents(slide, slChk.ShapeIDs);
                     rSlideList.Add(slChk);
+                    break;
                 }
             }
 
