@@ -1,6 +1,7 @@
 using Microsoft.Office.Interop.PowerPoint;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.InteropServices;
 
 namespace SeltaBex.SlideControl
 {
@@ -36,7 +37,15 @@ namespace SeltaBex.SlideControl
         {
             foreach (var slideItem in this)
             {
-                var updatedSlide = pres.Slides.FindBySlideID(slideItem.SlideId);
+                Slide updatedSlide;
+                try
+                {
+                    updatedSlide = pres.Slides.FindBySlideID(slideItem.SlideId);
+                }
+                catch (COMException)
+                {
+                    updatedSlide = null;
+                }
                 // Entries whose slide is gone keep their old reference.
                 if (updatedSlide != null)
                 {
