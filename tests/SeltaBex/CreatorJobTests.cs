@@ -152,6 +152,22 @@ namespace Tests.SeltaBexTests
         }
 
         [Fact]
+        public void CancelledAudioPickerKeepsTheAudioItWouldReplace()
+        {
+            using (var deck = new CreatorDeck())
+            {
+                var question = deck.Spawn.InsertQ(deck.Pres);
+                deck.Media.ImportAudioShape(deck.MakeMedia("ask.wav", "sine=duration=1"), question, "Question");
+
+                // QuestionProperties' import button: the user agrees to replace the audio, then
+                // closes the file picker.
+                new SeltaBex.SlideControl.SlideMedia(deck.App, new Dialogs(), deck.Events).ImportAudio("Question");
+
+                Assert.Single(question.Shapes.Cast<Shape>(), s => s.Type == MsoShapeType.msoMedia);
+            }
+        }
+
+        [Fact]
         public void ScriptBuildExportsThePdf()
         {
             using (var deck = new CreatorDeck())

@@ -443,11 +443,12 @@ namespace SeltaBex.SlideControl
             {
                 // Existing audio with the same context is replaced only after the user confirms.
                 // The recorder gets the warning text and handles replacement itself.
+                var replace = false;
                 if (GetShapeByNameAndType(slide, audName, ShapeType.Audio) != null)
                 {
                     if (_dialog.YesNoDialog(warningMsg, Translations.GetText("Warning")) == DialogResult.No)
                         return;
-                    DeleteShape(slide, audName, ShapeType.Audio);
+                    replace = true;
                 }
 
                 // The string "null" is the default, meaning no path was supplied, so the user is
@@ -455,8 +456,12 @@ namespace SeltaBex.SlideControl
                 // nothing is imported.
                 if (filePath == "null")
                     filePath = _dialog.GetShapeFile(openMsg, FileFilters.AudioFilter);
-                if (filePath != string.Empty)
-                    ImportAudioShape(filePath, slide, audName);
+                if (!string.IsNullOrEmpty(filePath))
+                {
+                    if (replace)
+                        DeleteShape(slide, audName, ShapeType.Audio);
+                    ImportAudioShape(filePath, slide, audName, localeContext);
+                }
             }
         }
 
