@@ -67,6 +67,24 @@ namespace Tests.SeltaBexTests
         }
 
         [Fact]
+        public void ValidateListRemovesAnOrphanedFeedbackQuestion()
+        {
+            using (var deck = new CreatorDeck())
+            {
+                var point = deck.Spawn.InsertT(deck.Pres);
+                var question = deck.Spawn.InsertQ(deck.Pres, point);
+                var fbq = deck.Spawn.InsertFbq(deck.Pres, question);
+                // The question and its feedback point go while nothing watches the slides.
+                deck.Events.Stop();
+                deck.Pres.Slides[fbq.SlideIndex - 1].Delete();
+                question.Delete();
+
+                Assert.True(deck.Order.ValidateList(deck.Pres));
+                Assert.Equal(new[] { "Point" }, deck.Pres.Slides.Cast<Slide>().Select(s => s.Tags["TYPE"]));
+            }
+        }
+
+        [Fact]
         public void CourseSaverTakesOnlyASavedEditableDeckWithSlides()
         {
             using (var deck = new CreatorDeck())

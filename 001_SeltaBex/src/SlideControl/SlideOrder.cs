@@ -272,7 +272,7 @@ namespace SeltaBex.SlideControl
 
         /// <summary>
         /// Returns 0-based positions of slides that needed repair. The positions index a snapshot
-        /// of the slide list taken on entry, so they are positions before any repair moved slides.
+        /// of the slide list that is taken again whenever a repair restarts the scan.
         /// A repair restarts the scan. A position already recorded does not trigger another
         /// restart, and that is what makes the loop terminate.
         /// </summary>
@@ -283,7 +283,7 @@ namespace SeltaBex.SlideControl
             var restartValidation = false;
             var invalidSlides = new List<int>();
 
-            for (var i = 0; i < slideList.Count; i++)
+            for (var i = 0; i < slideList.Count && i < allSlides.Count; i++)
             {
                 var slide = allSlides[i];
                 switch (slide.Tags["TYPE"])
@@ -388,6 +388,8 @@ namespace SeltaBex.SlideControl
                 if (restartValidation)
                 {
                     restartValidation = false;
+                    allSlides.Clear();
+                    allSlides.AddRange(pres.Slides.Cast<Slide>());
                     // The loop increment runs after this, so the restarted scan resumes at
                     // position 1.
                     i = 0;
@@ -1029,7 +1031,7 @@ namespace SeltaBex.SlideControl
                 }
 
                 if (i == fb2Cnt)
-                    return index;
+                    return result + 1;
                 index++;
                 result++;
             }
@@ -1373,7 +1375,7 @@ namespace SeltaBex.SlideControl
             allSlides.AddRange(pres.Slides.Cast<Slide>());
             if (slideList.Count < 1) return false;
 
-            for (var i = 0; i < slideList.Count; i++)
+            for (var i = 0; i < slideList.Count && i < allSlides.Count; i++)
             {
                 var slide = allSlides[i];
                 if (slide.Tags["TYPE"] == "Question" || slide.Tags["TYPE"] == "FBQuestion")
