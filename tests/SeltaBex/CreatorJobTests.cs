@@ -152,6 +152,23 @@ namespace Tests.SeltaBexTests
         }
 
         [Fact]
+        public void SubtitleDeletedInItsPropertiesIsGoneFromTheSlide()
+        {
+            using (var deck = new CreatorDeck())
+            {
+                var video = deck.Spawn.InsertVt(deck.Pres);
+                var model = new SlideModel(video, "null");
+                model.Subtitles['A'].Add(new SubtitleItem { Text = "Walk to the exit." });
+                model.Subtitles['A'].Add(new SubtitleItem { Text = "Wait outside." });
+
+                // SubtitleProperties' delete button.
+                model.Subtitles['A'].Remove(model.Subtitles['A'][0]);
+
+                Assert.Equal(new[] { "Wait outside." }, new SlideItem(video).Subtitles['A'].Select(s => s.Text));
+            }
+        }
+
+        [Fact]
         public void CancelledAudioPickerKeepsTheAudioItWouldReplace()
         {
             using (var deck = new CreatorDeck())

@@ -170,17 +170,18 @@ namespace SeltaBex.SlideControl
             return true;
         }
         /// <summary>
-        /// The Remove event is raised while the item is still in the list. A bad index throws
+        /// The Remove event is raised after the item has left the list. A bad index throws
         /// before any event.
         /// </summary>
         public void RemoveAt(int index)
         {
+            var item = _subList[index];
+            _subList.RemoveAt(index);
             OnCollectionChanged(
                 new NotifyCollectionChangedEventArgs(
                     NotifyCollectionChangedAction.Remove,
-                    _subList[index],
+                    item,
                     index));
-            _subList.RemoveAt(index);
         }
         public int Count
         {
