@@ -184,8 +184,19 @@ namespace SeltaBex.SlideControl
                 if (_subtitleData.ContainsKey(key))
                 {
                     // Replacing an existing key through the setter raises only a property change
-                    // named "[key]", and does not wire the new list's events.
+                    // named "[key]", and wires the new list's events.
                     _subtitleData[key] = value;
+                    if (value != null)
+                    {
+                        value.CollectionChanged += (object a, NotifyCollectionChangedEventArgs v) =>
+                        {
+                            OnCollectionChanged(v.Action, v.NewItems);
+                        };
+                        value.PropertyChanged += (object o, PropertyChangedEventArgs e) =>
+                        {
+                            OnPropertyChanged(e.PropertyName);
+                        };
+                    }
                     OnPropertyChanged(key);
                 }
                 else
