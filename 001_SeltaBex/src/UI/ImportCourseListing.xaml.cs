@@ -74,14 +74,18 @@ namespace SeltaBex.UI
                 return;
             }
 
-            // The flag is set before the checks below. If one of them returns early, it stays true
-            // until OnClosing runs, and until then later Start calls only activate the window.
+            // The flag is set before the checks below. A check that returns early resets it, either
+            // directly or through OnClosing.
             _isImportCourseListingOpen = true;
             
 
             //Check for Internet connectivity
             var connection = new InternetConnectionHelper();
-            if (!connection.CheckForInternetConnection()) return;
+            if (!connection.CheckForInternetConnection())
+            {
+                _isImportCourseListingOpen = false;
+                return;
+            }
 
             //Disable Import Button
             ImportButton.IsEnabled = false;
@@ -184,6 +188,7 @@ namespace SeltaBex.UI
                 _simpleWebClient.CancelAsync();
                 Logger.Log($"Download of {_selectedCourse.name}({_selectedCourse.code}) was canceled by the user", GetType());
                 _fileUtils.DeleteFile(_destinationFile);
+                CleanupDownloadUi();
             }
 
             // This clears every leftover .quatetro download from the shared temp folder, including
@@ -211,7 +216,7 @@ namespace SeltaBex.UI
             if (listView == null) return;
 
             _selectedCourse = listView.SelectedItem as ICourse;
-            ImportButton.IsEnabled = true;
+            ImportButton.IsEnabled = _selectedCourse != null;
         }
 
         private void ImportButton_OnClick(object sender, RoutedEventArgs e)
@@ -301,12 +306,11 @@ namespace SeltaBex.UI
 
         private void Client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            // With an unknown length TotalBytesToReceive is -1, which gives a negative percentage.
-            // The ProgressBar clamps that to its 0 minimum.
+            // With an unknown length TotalBytesToReceive is -1 or 0, and the percentage is kept at 0.
             var bytesReceived = double.Parse(e.BytesReceived.ToString());
             var totalBytes = double.Parse(e.TotalBytesToReceive.ToString());
             // For example, 5,242,880 of 10,485,760 bytes gives 50.
-            var percentage = bytesReceived / totalBytes * 100;
+            var percentage = totalBytes > 0 ? bytesReceived / totalBytes * 100 : 0;
 
             Dispatcher.BeginInvoke((Action)(() =>
             {
@@ -360,10 +364,12 @@ namespace SeltaBex.UI
             //Extract the course to a temp directory before importing
             var extractedFolderPath = CourseImporterInstance.CourseImporter.ExtractCourse(_destinationFile);
 
-            // An empty path means extraction failed. The window and overlay are left as they are,
+            // An empty path means extraction failed. The download UI is reset and an error shown,
             // and the downloaded file is not deleted.
             if (extractedFolderPath == string.Empty)
             {
+                CleanupDownloadUi();
+                ShowDownloadError();
                 return;
             }
 
