@@ -223,9 +223,10 @@ namespace SeltaBex.UI
       Logger.Log("User clicked on Translate Button", GetType(), LoggingLevel.Warn);
       Mouse.OverrideCursor = Cursors.Wait;
 
-      // Only a lowercase ".pptx" in the path is replaced; for other names the copy path equals the
-      // original path. Example: "C:\a\deck.pptx" to "fr" gives "C:\a\deck translated fr.pptx".
-      var savePath = _presentation.FullName.Replace(".pptx", " translated " + TranslateToComboBox.SelectedValue + ".pptx");
+      // The file extension is replaced, so the copy path always differs from the original path.
+      // Example: "C:\a\deck.pptx" to "fr" gives "C:\a\deck translated fr.pptx".
+      var originalExtension = System.IO.Path.GetExtension(_presentation.FullName);
+      var savePath = _presentation.FullName.Substring(0, _presentation.FullName.Length - originalExtension.Length) + " translated " + TranslateToComboBox.SelectedValue + ".pptx";
       _presentation.SaveCopyAs(savePath, PpSaveAsFileType.ppSaveAsOpenXMLPresentation, MsoTriState.msoCTrue);
       // Opens the copy without a window so translation edits the copy and never the open original.
       var engineCopy = _presentation.Application.Presentations.Open(savePath, MsoTriState.msoFalse, MsoTriState.msoFalse, MsoTriState.msoFalse);
