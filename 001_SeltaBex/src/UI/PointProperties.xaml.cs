@@ -550,11 +550,18 @@ namespace SeltaBex.UI
                 return;
             }
             
+            // A target that cannot be read as an address is treated like a cancel
+            Uri linkUri;
+            if (!Uri.TryCreate(ValidateAndModifyUri(linkTarget), UriKind.Absolute, out linkUri))
+            {
+                return;
+            }
+            
             // If we're editing an existing hyperlink, update it in place
             if (isEditing)
             {
                 // Update the existing hyperlink
-                selectedHyperlink.NavigateUri = new Uri(ValidateAndModifyUri(linkTarget));
+                selectedHyperlink.NavigateUri = linkUri;
                 selectedHyperlink.Inlines.Clear();
                 selectedHyperlink.Inlines.Add(new Run(linkTitle));
                 return;
@@ -563,7 +570,7 @@ namespace SeltaBex.UI
             // Create new hyperlink
             Hyperlink hyperlink = new Hyperlink(new Run(linkTitle))
             {
-                NavigateUri = new Uri(ValidateAndModifyUri(linkTarget))
+                NavigateUri = linkUri
             };
             
             // Find the current position and context
