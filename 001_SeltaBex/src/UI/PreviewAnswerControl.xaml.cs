@@ -97,10 +97,9 @@ namespace SeltaBex.UI
         }
 
         /// <summary>
-        /// Registered under the name "AnswerText", which differs from the property name; bindings
-        /// in XAML still go through the CLR wrapper name.
+        /// Registered under the same name as the CLR wrapper, so XAML bindings and setters resolve it.
         /// </summary>
-        public static readonly DependencyProperty AnswerTextMarginProperty = DependencyProperty.Register("AnswerText", typeof(string), typeof(PreviewAnswerControl));
+        public static readonly DependencyProperty AnswerTextMarginProperty = DependencyProperty.Register("AnswerTextMargin", typeof(string), typeof(PreviewAnswerControl));
         public string AnswerTextMargin
         {
             get { return (string)GetValue(AnswerTextMarginProperty); }
@@ -108,9 +107,9 @@ namespace SeltaBex.UI
         }
 
         /// <summary>
-        /// Registered as "AnswerImage" rather than the wrapper name, like AnswerTextMargin.
+        /// Registered under the wrapper name, like AnswerTextMargin.
         /// </summary>
-        public static readonly DependencyProperty AnswerImageMarginProperty = DependencyProperty.Register("AnswerImage", typeof(string), typeof(PreviewAnswerControl));
+        public static readonly DependencyProperty AnswerImageMarginProperty = DependencyProperty.Register("AnswerImageMargin", typeof(string), typeof(PreviewAnswerControl));
         public string AnswerImageMargin
         {
             get { return (string)GetValue(AnswerImageMarginProperty); }
@@ -118,8 +117,8 @@ namespace SeltaBex.UI
         }
 
         /// <summary>
-        /// Shared change callback for Image, ShortText and LongText. Every branch currently assigns
-        /// LongText, so ShortText never reaches Text; the direction is then recomputed from the new
+        /// Shared change callback for Image, ShortText and LongText. With an image and a blank or
+        /// placeholder LongText, ShortText is shown; the direction is then recomputed from the new
         /// Text.
         /// </summary>
         public static void ResetText(DependencyObject d, DependencyPropertyChangedEventArgs e)
@@ -136,7 +135,7 @@ namespace SeltaBex.UI
             }
             else
             {
-                control.Text = control.LongText;
+                control.Text = control.ShortText;
             }
 
             UpdateOrientation(control);
