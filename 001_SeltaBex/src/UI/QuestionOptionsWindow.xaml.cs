@@ -319,7 +319,7 @@ namespace SeltaBex.UI
             char         oldSlideLocale;
 
             // Clear the unused answers
-            if ( this.HasWarnableChanges() )
+            if ( isSlideStyleChanged || (numberOfAnswers < cachedNumberOfAnswers) )
             {
                 int firstAnswerNumberToClear = numberOfAnswers + 1;
 
