@@ -566,6 +566,10 @@ public partial class QuestionProperties : UserControl
 				A3ViewRad.Visibility = Visibility.Visible;
 				A4InsertImageButt.Visibility = Visibility.Visible;
 				A4ViewRad.Visibility = Visibility.Visible;
+				A5InsertImageButt.Visibility = Visibility.Visible;
+				A5ViewRad.Visibility = Visibility.Visible;
+				A6InsertImageButt.Visibility = Visibility.Visible;
+				A6ViewRad.Visibility = Visibility.Visible;
 				_svm.MediaContext = "Question";
 				A1ShortTextStack.Visibility = Visibility.Hidden;
 				A2ShortTextStack.Visibility = Visibility.Hidden;
