@@ -38,6 +38,8 @@ namespace SeltaBex.UI
       InitializeComponent();
       RegisterHandlers();
       Localize();
+      // The window handle is created here on the creating thread so InvokeRequired works for callers on other threads.
+      var handle = this.Handle;
 
       // The form subscribes itself to the warning events, so the warnings object keeps it alive
       // for as long as it exists.
