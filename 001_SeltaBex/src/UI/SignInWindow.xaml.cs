@@ -44,6 +44,7 @@ namespace SeltaBex.UI
         public bool UseWebviewEvergreen = false;
 
         bool isSignInWebBrowserLoaded = false;
+        bool isSignInWebBrowserLoading = false;
         private CoreWebView2Environment webView2Environment;
 
         private SeltaBex.Constants.LoginType _loginType;
@@ -151,12 +152,15 @@ namespace SeltaBex.UI
         private string navigateWhenLoaded = null;
         private async void SignInWebBrowser_Load(object sender, EventArgs e)
         {
-            if (isSignInWebBrowserLoaded == true)
+            if (isSignInWebBrowserLoaded == true || isSignInWebBrowserLoading)
             {
                 Logger.Log("SignIn Load already executed", GetType(), LoggingLevel.Light);
                 return;
             }
 
+            isSignInWebBrowserLoading = true;
+            try
+            {
             Logger.Log("Attempting to load in CoreWebView2", GetType(), LoggingLevel.Light);
             if (UseWebviewEvergreen == false) 
             {
@@ -200,6 +204,29 @@ namespace SeltaBex.UI
             // Set only after the awaits succeed; if one throws, the flag stays false and the next
             // load event tries again.
             isSignInWebBrowserLoaded = true;
+            }
+            finally
+            {
+                isSignInWebBrowserLoading = false;
+            }
+        }
+
+        private static string GetAuthParameter(Uri uri)
+        {
+            foreach (var pair in uri.Query.TrimStart('?').Split('&'))
+            {
+                var parts = pair.Split(new[] { '=' }, 2);
+                if (parts[0] == "auth")
+                {
+                    return parts.Length > 1 ? parts[1] : string.Empty;
+                }
+            }
+            return null;
+        }
+
+        private static bool IsAuthRedirect(Uri uri)
+        {
+            return GetAuthParameter(uri) != null;
         }
 
         private void CoreWebView2_ProcessFailed(object sender, CoreWebView2ProcessFailedEventArgs e)
@@ -221,9 +248,8 @@ namespace SeltaBex.UI
             }
 
 
-            // A plain regex pattern is a substring test, so any query containing "auth" hides the
-            // window, since Close is canceled.
-            if (Regex.IsMatch(navigationUri.Query, "auth"))
+            // A query with an auth parameter hides the window, since Close is canceled.
+            if (IsAuthRedirect(navigationUri))
             {
                 this.Close();
             }
@@ -244,13 +270,13 @@ namespace SeltaBex.UI
 
         private void ReadToken(Uri tokenUri)
         {
-            if (Regex.IsMatch(tokenUri.Query, "auth"))
+            if (IsAuthRedirect(tokenUri))
             {
                 this.WebViewIsVisible = false;
      
-                // Takes the text after the last '=': ?auth=abc123 gives abc123; ?auth= gives an
+                // Takes the value of the auth parameter: ?auth=abc123 gives abc123; ?auth= gives an
                 // empty string, which is logged and not saved.
-                var token = tokenUri.Query.Split('=').Last();
+                var token = GetAuthParameter(tokenUri);
 
                 if(string.IsNullOrEmpty(token))
                 {
