@@ -62,8 +62,10 @@ namespace SeltaBex.UI
             // (indeterminate) box deletes immediately.
             if (isChecked != null && isChecked == false)
             {
-                _conSubDelWin.YesButt.Click += (s, rea) => RemoveSub();
+                RoutedEventHandler yesHandler = (s, rea) => RemoveSub();
+                _conSubDelWin.YesButt.Click += yesHandler;
                 _conSubDelWin.ShowDialog();
+                _conSubDelWin.YesButt.Click -= yesHandler;
             }
             else
             {
