@@ -9,17 +9,29 @@ namespace SeltaBex.UI
     /// </summary>
     public partial class UpdateProgressWindow : Window
     {
+        private bool _isClosed;
+
         public UpdateProgressWindow(Update.Updates updates)
         {
             InitializeComponent();
             updates.ShowUpdateSettingsEvent += ShowUpdateProgress;
             updates.DownloadProgress += UpdateProgress;
+            Closed += (s, e) =>
+            {
+                _isClosed = true;
+                updates.ShowUpdateSettingsEvent -= ShowUpdateProgress;
+                updates.DownloadProgress -= UpdateProgress;
+            };
         }
 
         public void ShowUpdateProgress()
         {
             if (Dispatcher.CheckAccess())
             {
+                // A closed window cannot be shown again; ViewControl still calls it directly.
+                if (_isClosed)
+                    return;
+
                 udProgress.Value = 0;
 
                 if (!IsVisible)
@@ -43,7 +55,7 @@ namespace SeltaBex.UI
                 if (udProgress.Value < prg)
                     udProgress.Value = prg;
                 // Reaching exactly 100 hides the window; values above 100 leave it open.
-                if (progress == 100)
+                if (progress == 100 && !_isClosed)
                     Hide();
 
                 return;
