@@ -358,7 +358,7 @@ namespace SeltaBex.UI.VoiceRecorder
 
         private void RecorderStop()
         {
-            if (_recorder.RecordingState == RecordingState.Recording)
+            if (_recorder.RecordingState == RecordingState.Recording || _recorder.RecordingState == RecordingState.Monitoring)
                 _recorder.Stop();
         }
 
@@ -593,7 +593,26 @@ namespace SeltaBex.UI.VoiceRecorder
                     Logger.Log(exception, GetType(), LoggingLevel.Warning);
                 }
             }
-            // Any running recording is stopped as the window closes.
+            // The window is closing, so a stopping recording must not re-render or resume monitoring.
+            _recorder.Stopped -= _recorder_Stopped;
+            if (_recorder.RecordingState == RecordingState.Recording || _recorder.RecordingState == RecordingState.RequestedStop)
+            {
+                // The recording file stays open until the recorder stops, so it is removed then.
+                var recordingPath = _waveFilePath;
+                _recorder.Stopped += (s, args) =>
+                {
+                    try
+                    {
+                        if (File.Exists(recordingPath))
+                            File.Delete(recordingPath);
+                    }
+                    catch (Exception exception)
+                    {
+                        Logger.Log(exception, GetType(), LoggingLevel.Warning);
+                    }
+                };
+            }
+            // Any running recording or monitoring is stopped as the window closes.
             RecorderStop();
         }
 

@@ -78,9 +78,16 @@ namespace SeltaBex.UI.VoiceRecorder.Audio
 
         /// <summary>
         /// Ends a recording; Stopped is raised once the device has handed over its last samples.
+        /// Monitoring alone is ended at once by closing the device, without Stopped.
         /// </summary>
         public void Stop()
         {
+            if (RecordingState == RecordingState.Monitoring)
+            {
+                CloseDevice();
+                RecordingState = RecordingState.Stopped;
+                return;
+            }
             if (RecordingState != RecordingState.Recording)
                 return;
             RecordingState = RecordingState.RequestedStop;
