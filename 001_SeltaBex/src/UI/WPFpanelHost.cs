@@ -66,23 +66,28 @@ namespace SeltaBex.UI
         }
 
         /// <summary>
-        /// Every host is cycled hidden and shown on each layout pass, so any visibility set before
-        /// a layout is lost.
+        /// Every visible host is cycled hidden and shown on each layout pass; hidden hosts stay hidden.
         /// </summary>
         private void WPFpanelHost_Layout(object sender, EventArgs e)
         {
+            var shown = new System.Collections.Generic.List<System.Windows.Forms.Integration.ElementHost>();
             // Restore the background color while hiding the hosts, to eliminate a bug 
             // of the ElementHost that causes the background to have a solid color after relayout.
             foreach (System.Windows.Forms.Integration.ElementHost host in Controls)
             {
                 host.BackColorTransparent = false;
-                host.Visible = false;
+                if (host.Visible)
+                {
+                    shown.Add(host);
+                    host.Visible = false;
+                }
             }
             // Restore the background color.
             foreach (System.Windows.Forms.Integration.ElementHost host in Controls)
             {
                 host.BackColorTransparent = true;
-                host.Visible = true;
+                if (shown.Contains(host))
+                    host.Visible = true;
             }
         }
 
