@@ -269,7 +269,10 @@ namespace SeltaBex.UI
                         }
                     }
 
-                    this.C00V2Video.Play();
+                    if (this.C00V2Video.Clock == null)
+                    {
+                        this.C00V2Video.Play();
+                    }
                 }
             }
             else
@@ -332,7 +335,10 @@ namespace SeltaBex.UI
                         C01V2Video.Clock.CurrentTimeInvalidated += (s2, e2) => UpdateSubtitle(slide, localeContext);
                     }
 
-                    C01V2Video.Play();
+                    if (C01V2Video.Clock == null)
+                    {
+                        C01V2Video.Play();
+                    }
                     C01V2Video.Visibility = Visibility.Visible;
                 }
 
@@ -703,7 +709,10 @@ namespace SeltaBex.UI
         /// </summary>
         private void StopVideoPlayback()
         {
-            C00V2Video.Stop();
+            if (C00V2Video.Clock == null)
+            {
+                C00V2Video.Stop();
+            }
             C00V2Video.Clock?.Controller?.Stop();
             C00V2Video.Clock = null;
             C00V2Video.Source = null;
