@@ -105,5 +105,16 @@ namespace Tests.SeltaBexTests
             Assert.False(updates.UpdateAvail);
             Assert.Empty(_dialogs.Messages);
         }
+
+        [Fact]
+        public void NoStoredUpdateAddress_TheDefaultAddressIsUsed()
+        {
+            using (var key = Registry.CurrentUser.CreateSubKey(Reg.UpdateSettings))
+                key.DeleteValue("UpdateUrl", false);
+
+            var updates = new Updates("6.2.0.0", _dialogs, unitTest: true);
+
+            Assert.Equal(Paths.DefaultUpdateUrl, updates.UpdateUrl);
+        }
     }
 }

@@ -325,7 +325,7 @@ namespace SeltaBex.Update
             try
             {
                 var key = GetUpdateKey();
-                _updateUrl = (string)key.GetValue("UpdateUrl", "null");
+                _updateUrl = (string)key.GetValue("UpdateUrl", Paths.DefaultUpdateUrl);
                 _updatesEnabled = (string)key.GetValue("UpdatesEnabled", "True") == "True";
                 ShowSettings = (string)key.GetValue("ShowSettings", "True") == "True";
                 _autoUpdate = (string)key.GetValue("AutoUpdate", "True") == "True";
@@ -559,7 +559,9 @@ namespace SeltaBex.Update
                 string env = Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User) ?? Path.GetTempPath();
                 var path = Path.Combine(env, patchName);
                 //install progress
+                _ud.DownloadProgress -= ud_DownloadProgress;
                 _ud.DownloadProgress += ud_DownloadProgress;
+                _ud.DownloadDone -= InstallUpdatePatch;
                 _ud.DownloadDone += InstallUpdatePatch;
                 ShowUpdateProgress();
                 var result = _ud.DownloadPackage(url, path, true);
