@@ -165,9 +165,18 @@ namespace DorveNex
                     // a full pipe. Stdout is redirected but never read.
                     Logger.Log(process.StandardError.ReadToEnd(), GetType(), LoggingLevel.Debug);
                     process.WaitForExit();
+                    var exitCode = process.ExitCode;
                     process.Close();
-                    RaiseEvent(EventType.Mp3Output, locale, outFile, srcPath);
-                    msg = srcPath + " sucessfully output to " + outPath + ".";
+                    if (exitCode != 0)
+                    {
+                        msg = "FFmpeg exited with code " + exitCode + " for " + srcPath + ".";
+                        RaiseEvent(EventType.Error, locale, outFile, srcPath, msg);
+                    }
+                    else
+                    {
+                        RaiseEvent(EventType.Mp3Output, locale, outFile, srcPath);
+                        msg = srcPath + " sucessfully output to " + outPath + ".";
+                    }
                 }
                 catch (Exception ex)
                 {
