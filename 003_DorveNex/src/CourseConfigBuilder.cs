@@ -94,8 +94,9 @@ namespace DorveNex
                 // Clear brackets and non-numeric dot separators.
                 version = string.Join(null, Regex.Split(version, @"[^.\d]"));
 
-                // The code below uses parts [0] and [1] of curVer, and [2] of the old version. The
-                // version text must have at least that many dot-separated parts.
+                // The code below uses parts [0] and [1] of curVer, so the version text must have at
+                // least two dot-separated parts. An old version without a third part (such as a
+                // creator date) restarts the package number at "000".
                 string[] curVer = version.Split('.');
 
                 if (oldVer != "null") { 
@@ -104,7 +105,7 @@ namespace DorveNex
                     // The package number goes up when either the major or the minor part matches
                     // the old version. For example, an old "1.2.007" with a new "1.3" gives
                     // "1.3.008". When neither matches, it resets to "000".
-                    if ((curVer[0] == baseVer[0]) || (curVer[1] == baseVer[1]))
+                    if (baseVer.Length > 2 && ((curVer[0] == baseVer[0]) || (curVer[1] == baseVer[1])))
                     {
                         // Major or Minor versions are the same so add one package version.
                         var vpackage = Convert.ToInt16(baseVer[2]);
@@ -173,6 +174,7 @@ namespace DorveNex
             }
 
             // Configure video.
+            config.videosupport.Clear();
             if (video)
             { 
                 // The HD video entry is added first. The web variant is added only when video is

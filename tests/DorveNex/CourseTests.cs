@@ -73,5 +73,14 @@ namespace Tests.DorveNexTests
 
             Assert.Throws<IndexOutOfRangeException>(() => WriteCourse(NewModule(), "7"));
         }
+
+        [Fact]
+        public void CourseFirstWrittenByTheCreatorIsRebuiltWithAVersion()
+        {
+            var module = NewModule();
+            WriteCourse(module, "creator");
+            WriteCourse(module, "1.3");
+            Assert.Equal("1.3.000", CourseConfig.Deserialize(Path.Combine(module, "xml", "config.xml")).version);
+        }
     }
 }
