@@ -263,6 +263,8 @@ namespace DorveNex
                             // Waiting for the converter to exit means the output file is finished
                             // before its creation time is recorded and the next image starts.
                             process.WaitForExit();
+                            if (process.ExitCode != 0)
+                                throw new Exception("Image Magick exited with code " + process.ExitCode + ".");
                         }
                     
                     RaiseEvent(EventType.JpGoutput, locale, Path.GetFileNameWithoutExtension(outPath), srcPath);
@@ -303,22 +305,24 @@ namespace DorveNex
                     var codecParams = new EncoderParameters(1) { Param = { [0] = ratio } };
                     var codec = getEncoderInfo("image/jpeg");
 
-                    var outImage = new System.Drawing.Bitmap(h, w);
-                    using (var inStream = Settings.GetReadStream(srcPath))
+                    using (var outImage = new System.Drawing.Bitmap(h, w))
                     {
-                        using (var inImage = new System.Drawing.Bitmap(inStream))
+                        using (var inStream = Settings.GetReadStream(srcPath))
                         {
-                            using (var graphics = System.Drawing.Graphics.FromImage(outImage))
+                            using (var inImage = new System.Drawing.Bitmap(inStream))
                             {
-                                graphics.DrawImage(inImage, new System.Drawing.Rectangle(0, 0, h, w));
+                                using (var graphics = System.Drawing.Graphics.FromImage(outImage))
+                                {
+                                    graphics.DrawImage(inImage, new System.Drawing.Rectangle(0, 0, h, w));
+                                }
                             }
                         }
-                    }
 
-                    // FileMode.Create replaces any existing output file.
-                    using (var outStream = File.Open(outPath, FileMode.Create, FileAccess.Write))
-                    {
-                        outImage.Save(outStream, codec, codecParams);
+                        // FileMode.Create replaces any existing output file.
+                        using (var outStream = File.Open(outPath, FileMode.Create, FileAccess.Write))
+                        {
+                            outImage.Save(outStream, codec, codecParams);
+                        }
                     }
 
                     RaiseEvent(EventType.JpGoutput, locale, Path.GetFileNameWithoutExtension(outPath), srcPath);
