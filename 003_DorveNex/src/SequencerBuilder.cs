@@ -217,7 +217,7 @@ namespace DorveNex
                 case "question_scenario":
                     {
                         // A question directly after a scenario gets no transition.
-                        if (section == "tool_question") { return; }
+                        if (section == "tool_question") { _addQtrans = true; return; }
                         tname += "Q_C01-to-";
                         break;
                     }
