@@ -199,7 +199,7 @@ namespace DorveNex
             try
             {
                 XDocument questions = XDocument.Load(ci.Locales[locale].QuestionsXml);
-                XElement x = questions.Root.XPathSelectElement($"./parts/part[{p}]/question[{q}]/firstquestion/FeedbackPoints/point[{n}]");
+                XElement x = questions.Root.XPathSelectElement($"./parts/part[{p}]/question[{q}]/firstquestion/feedbackPoints/point[{n}]");
                 string fb1Text = x.Value;
                 if (fb1Text != testText)
                 {
@@ -224,7 +224,7 @@ namespace DorveNex
             try
             {
                 XDocument questions = XDocument.Load(ci.Locales[locale].QuestionsXml);
-                XElement x = questions.Root.XPathSelectElement($"./parts/part[{p}]/question[{q}]/feedbackquestion/FeedbackPoints/point[{n}]");
+                XElement x = questions.Root.XPathSelectElement($"./parts/part[{p}]/question[{q}]/feedbackquestion/feedbackPoints/point[{n}]");
                 string fb2Text = x.Value;
                 if (fb2Text != testText)
                 {
