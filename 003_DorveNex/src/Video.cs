@@ -255,6 +255,7 @@ namespace DorveNex
 			{
 				Logger.Log(e, GetType(), LoggingLevel.Normal);
 				RaiseEvent(EventType.Error, locale, Path.GetFileNameWithoutExtension(outPath), srcPath, e.Message);
+				_started = false;
 				return ("Video Internal exception" + System.Environment.NewLine + e.Message);
 			}
 		}
@@ -264,6 +265,7 @@ namespace DorveNex
 			if (_started)
 			{
 				_ffmpeg.Start();
+				_ffmpeg.BeginOutputReadLine();
 				// Standard error is read to the end before WaitForExit. This drains the redirected
 				// stream while the script runs; waiting first could block once the pipe buffer
 				// fills.
@@ -305,9 +307,9 @@ namespace DorveNex
 			// "intro_en-US_CD.mov" first loses nothing to the culture test (a '_' follows the
 			// culture name) and then only the "_CD" is removed.
 			srcPath = srcPath.Replace(cd, "");
-			srcPath = srcPath.Replace(web, "");
 			srcPath = srcPath.Replace(web_med, "");
 			srcPath = srcPath.Replace(web_low, "");
+			srcPath = srcPath.Replace(web, "");
 			locale = "_" + locale;
 			var ext = Path.GetExtension(srcPath);
 			// Example: "intro.mov" with locale "de-DE" becomes "intro_de-DE.mov". If that file is
@@ -338,7 +340,9 @@ namespace DorveNex
 				var arguments = "\"" + srcPath + "\" \"" + outPath + "\"";
 				var filePath = Path.Combine(Settings.ContentToolsPath, "3rdParty", "CD.bat");
 
-				Logger.Log(FfmpegSetup(srcPath, outPath, locale, filePath, arguments), GetType(), LoggingLevel.FileDebug);
+				var result = FfmpegSetup(srcPath, outPath, locale, filePath, arguments);
+				Logger.Log(result, GetType(), LoggingLevel.FileDebug);
+				if (result != srcPath + " successfully output to " + outPath + ".") return;
 				Settings.SetCreationTime(srcPath, outPath);
 
 				RaiseEvent(EventType.Mp4Copied, locale, fileName,  srcPath);
@@ -373,7 +377,9 @@ namespace DorveNex
                 string arguments = "\"" + srcPath + "\" \"" + outPath + "\"";
                 string filePath = Path.Combine( Settings.ContentToolsPath , "3rdParty" , "Web.bat" );
 
-				Logger.Log(FfmpegSetup(srcPath, outPath, locale, filePath, arguments), GetType(), LoggingLevel.FileDebug);
+				var result = FfmpegSetup(srcPath, outPath, locale, filePath, arguments);
+				Logger.Log(result, GetType(), LoggingLevel.FileDebug);
+				if (result != srcPath + " successfully output to " + outPath + ".") return;
 				Settings.SetCreationTime(srcPath, outPath);
 
 				RaiseEvent(EventType.Mp4Copied, locale, fileName, srcPath);
@@ -407,7 +413,9 @@ namespace DorveNex
 				string arguments = "\"" + srcPath + "\" \"" + outPath + "\"";
 				string filePath = Path.Combine(Settings.ContentToolsPath, "3rdParty", "WebMed.bat");
 
-				Logger.Log(FfmpegSetup(srcPath, outPath, locale, filePath, arguments), GetType(), LoggingLevel.FileDebug);
+				var result = FfmpegSetup(srcPath, outPath, locale, filePath, arguments);
+				Logger.Log(result, GetType(), LoggingLevel.FileDebug);
+				if (result != srcPath + " successfully output to " + outPath + ".") return;
 				Settings.SetCreationTime(srcPath, outPath);
 
 				RaiseEvent(EventType.Mp4Copied, locale, fileName, srcPath);
@@ -441,7 +449,9 @@ namespace DorveNex
 				string arguments = "\"" + srcPath + "\" \"" + outPath + "\"";
 				string filePath = Path.Combine(Settings.ContentToolsPath, "3rdParty", "WebLow.bat");
 
-				Logger.Log(FfmpegSetup(srcPath, outPath, locale, filePath, arguments), GetType(), LoggingLevel.FileDebug);
+				var result = FfmpegSetup(srcPath, outPath, locale, filePath, arguments);
+				Logger.Log(result, GetType(), LoggingLevel.FileDebug);
+				if (result != srcPath + " successfully output to " + outPath + ".") return;
 				Settings.SetCreationTime(srcPath, outPath);
 
 				RaiseEvent(EventType.Mp4Copied, locale, fileName, srcPath);
@@ -481,9 +491,9 @@ namespace DorveNex
             }
 
             srcPath = srcPath.Replace( cd , "" );
-            srcPath = srcPath.Replace(web, "");
             srcPath = srcPath.Replace(web_med, "");
             srcPath = srcPath.Replace(web_low, "");
+            srcPath = srcPath.Replace(web, "");
 
             // Four candidates are derived from the base name "intro.mp4" with locale "fr-FR":
             // "intro_fr-FR.mp4", "intro_CD.mp4", "intro_fr-FR_CD.mp4", and the fallback
