@@ -323,14 +323,13 @@ namespace PPTXexporter
             switch (mType)
             {
                 case MediaType.Video:
-                    // Both branches use the same p14:media path, so version 12 video only differs
-                    // in its relationship type.
+                    // Video in the 12.0 layout is found through a:videoFile and r:link, like audio.
                     if (ppVer.Contains("12.0"))
                     {
                         mediaRelationshipType =
                             "http://schemas.openxmlformats.org/officeDocument/2006/relationships/video";
-                        xPath = "p:nvPr//p:extLst//p:ext//p14:media";
-                        attrib = "r:embed";
+                        xPath = "p:nvPr//a:videoFile";
+                        attrib = "r:link";
                     }
                     else
                     {

@@ -28,19 +28,21 @@ namespace Tests.PPTXexporterTests
         }
 
         /// <summary>A one-slide deck: a picture, an audio and a video shape (each with a poster image).</summary>
-        static string MakeDeck(string path)
+        static string MakeDeck(string path, string appVersion = "16.0000")
         {
+            // A 12.0 (PowerPoint 2007) deck links its video through a:videoFile and a video relationship.
+            var v12 = appVersion.StartsWith("12.");
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             using (var package = Package.Open(path, FileMode.Create))
             {
                 Add(package, "/docProps/app.xml", "application/vnd.openxmlformats-officedocument.extended-properties+xml",
-                    Encoding.UTF8.GetBytes("<Properties xmlns=\"http://schemas.openxmlformats.org/officeDocument/2006/extended-properties\"><AppVersion>16.0000</AppVersion></Properties>"));
+                    Encoding.UTF8.GetBytes("<Properties xmlns=\"http://schemas.openxmlformats.org/officeDocument/2006/extended-properties\"><AppVersion>" + appVersion + "</AppVersion></Properties>"));
                 Add(package, "/ppt/presentation.xml", "application/vnd.openxmlformats-officedocument.presentationml.presentation.main+xml",
                     Encoding.UTF8.GetBytes("<p:presentation xmlns:p=\"http://schemas.openxmlformats.org/presentationml/2006/main\"/>"));
                 Add(package, "/ppt/slides/slide1.xml", "application/vnd.openxmlformats-officedocument.presentationml.slide+xml",
                     Encoding.UTF8.GetBytes("<p:sld xmlns:a=\"http://schemas.openxmlformats.org/drawingml/2006/main\" xmlns:r=\"" + Rels.TrimEnd('/') +
                         "\" xmlns:p=\"http://schemas.openxmlformats.org/presentationml/2006/main\" xmlns:p14=\"http://schemas.microsoft.com/office/powerpoint/2010/main\"><p:cSld><p:spTree>" +
-                        Pic(2, "Picture 1", null) + Pic(3, "Narration", "rAud") + Pic(4, "Clip", "rVid") + "</p:spTree></p:cSld></p:sld>"));
+                        Pic(2, "Picture 1", null) + Pic(3, "Narration", "rAud") + (v12 ? Pic(4, "Clip", null).Replace("<p:nvPr>", "<p:nvPr><a:videoFile r:link=\"rVid\"/>") : Pic(4, "Clip", "rVid")) + "</p:spTree></p:cSld></p:sld>"));
                 Add(package, "/ppt/media/image1.png", "image/png", Png);
                 Add(package, "/ppt/media/media1.mp3", "audio/mpeg", Mp3);
                 Add(package, "/ppt/media/media2.mp4", "video/mp4", Mp4);
@@ -52,7 +54,7 @@ namespace Tests.PPTXexporterTests
                 var slide = package.GetPart(new Uri("/ppt/slides/slide1.xml", UriKind.Relative));
                 slide.CreateRelationship(new Uri("../media/image1.png", UriKind.Relative), TargetMode.Internal, Rels + "image", "rImg");
                 slide.CreateRelationship(new Uri("../media/media1.mp3", UriKind.Relative), TargetMode.Internal, Media, "rAud");
-                slide.CreateRelationship(new Uri("../media/media2.mp4", UriKind.Relative), TargetMode.Internal, Media, "rVid");
+                slide.CreateRelationship(new Uri("../media/media2.mp4", UriKind.Relative), TargetMode.Internal, v12 ? Rels + "video" : Media, "rVid");
             }
             return path;
         }
@@ -76,6 +78,13 @@ namespace Tests.PPTXexporterTests
             Assert.Equal(Path.Combine(outPath, "ppt", "media", "media2.mp4"), video);
             Assert.Equal("null", media.GetVideo(1, outPath, "Picture 1"));
             Assert.Equal("null", media.GetPic(2, outPath, "Picture 1"));
+        }
+
+        [Fact]
+        public void VideoOfAVersion12DeckIsFoundThroughItsVideoFileLink()
+        {
+            var deck = MakeDeck(Path.Combine(NewFolder(), "deck.pptx"), "12.0000");
+            Assert.Equal(Mp4, File.ReadAllBytes(new PptxMedia(deck).GetVideo(1, NewFolder(), "Clip")));
         }
 
         [Fact]
