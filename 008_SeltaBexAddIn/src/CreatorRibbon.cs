@@ -409,7 +409,10 @@ namespace SeltaBexAddIn
             }
 
             //Check if course code is there
-            CourseSaver cSaver = new CourseSaver(GetCurrentPresentation().Application);
+            var currentPres = GetCurrentPresentation();
+            if (currentPres == null)
+                return;
+            CourseSaver cSaver = new CourseSaver(currentPres.Application);
             // Translation goes on only when the course saver yields a value for the current
             // presentation.
             if (cSaver.GetPptxEx() == null)
