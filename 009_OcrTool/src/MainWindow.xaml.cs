@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
@@ -110,9 +111,9 @@ namespace OcrTool
             // Get any input values
             switch (currentFilter)
             {
-                case Filter.Rotate: value = int.Parse(RotateValue.Text); break;
-                case Filter.Deskew: value = int.Parse(DeskewValue.Text); break;
-                case Filter.Scale: value = int.Parse(ScaleValue.Text); break;
+                case Filter.Rotate: value = int.TryParse(RotateValue.Text, out var rotateParsed) ? rotateParsed : (int?)null; break;
+                case Filter.Deskew: value = int.TryParse(DeskewValue.Text, out var deskewParsed) ? deskewParsed : (int?)null; break;
+                case Filter.Scale: value = int.TryParse(ScaleValue.Text, out var scaleParsed) ? scaleParsed : (int?)null; break;
             }
 
             var filterInfo = new FilterInfo { filter = currentFilter, value = value };
@@ -442,8 +443,8 @@ namespace OcrTool
             if (hasFile)
             {
                 // GIF and TIFF files are treated as multi-frame even when they hold one frame.
-                var multiImage = Regex.IsMatch(fileName, @"\.gif|\.tif|\.tiff");
-                var pdf = Regex.IsMatch(fileName, @"\.pdf");
+                var multiImage = Regex.IsMatch(fileName, @"\.gif|\.tif|\.tiff", RegexOptions.IgnoreCase);
+                var pdf = Regex.IsMatch(fileName, @"\.pdf", RegexOptions.IgnoreCase);
                 PageNumberTextBlock.Content = $"{state.ActivePageNumber}";
 
                 if (pdf)
@@ -679,12 +680,16 @@ namespace OcrTool
             CanvasMouseY.Content = $"{y}";
         }
 
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         public static ImageSource GetImageSource(System.Drawing.Bitmap image) // Helper function for converting system.drawing.image to wpf
         {
             // GetHbitmap creates a GDI bitmap copy that the WPF source is built from.
             var source = image.GetHbitmap();
             BitmapSizeOptions s = BitmapSizeOptions.FromEmptyOptions();
             var result = Imaging.CreateBitmapSourceFromHBitmap(source, IntPtr.Zero, Int32Rect.Empty, s);
+            DeleteObject(source);
             // Freezing makes the bitmap usable across threads; the worker creates it and the UI
             // thread displays it.
             result.Freeze();
@@ -770,7 +775,7 @@ namespace OcrTool
                 foreach (var filterItem in state.QueuedFilters)
                 {
                     if (filterItem.FilterInfo.filter == Filter.Scale)
-                        state.ScaleFactor *= (filterItem.FilterInfo.value ?? 100) / 100.0;
+                        state.ScaleFactor *= (filterItem.FilterInfo.value ?? 200) / 100.0;
                 }
 
                 // Each canvas value is multiplied by 100 / ScaleFactor. With ScaleFactor 300, a
@@ -852,7 +857,7 @@ namespace OcrTool
                     // Only the first dropped file is used. Any failure reading the drop data is
                     // ignored.
                     var path = ((string[])e.Data.GetData(DataFormats.FileDrop)).ToList().First();
-                    if (File.Exists(path))
+                    if (File.Exists(path) && !workerUpdate.IsBusy)
                     {
                         state.Drop = path;
                         OpenFileAction(); // Same as clicking upload
