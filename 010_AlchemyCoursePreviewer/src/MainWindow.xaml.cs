@@ -102,6 +102,12 @@ namespace Alchemy.CoursePreviewer
         private void WebViewApi_ParserVersionsCheckedEvent(object sender, object[] e)
         {
             string courseConfigPath = ConfigHelper.GetCourseConfigPath(_courseArgs[0]);
+            if (string.IsNullOrEmpty(courseConfigPath))
+            {
+                Logger.Log("Course config path could not be found.", this.GetType(), LoggingLevel.Low);
+                MessageBox.Show("Course configuration could not be found for the provided course path.");
+                return;
+            }
             this._configValues = ConfigHelper.GetConfigValues(courseConfigPath);
             var isCreator = _configValues.IsCreator;
             string templatesPath = this._courseArgs.Length > 1 ? this._courseArgs[1] : TemplatesPath;
