@@ -467,10 +467,10 @@ namespace Dalranor {
       // written for this message inside an enclosing one won't match the bytes written.
       if (AnnotationIndex != 0) {
         // Each tag is the field number shifted left by three, ORed with the wire type. For
-        // example, 10 is field 1 as a varint (1 << 3 | 0), 18 is field 2 length-delimited (2 << 3
+        // example, 8 is field 1 as a varint (1 << 3 | 0), 18 is field 2 length-delimited (2 << 3
         // | 2), and 57 is field 7 as fixed 64-bit (7 << 3 | 1). These values must match the case
         // labels in InternalMergeFrom.
-        output.WriteRawTag(10);
+        output.WriteRawTag(8);
         output.WriteInt32(AnnotationIndex);
       }
       if (Name.Length != 0) {
@@ -735,6 +735,7 @@ namespace Dalranor {
             // schema doesn't know survive a parse-and-write round trip.
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
+          case 8:
           case 10: {
             AnnotationIndex = input.ReadInt32();
             break;
