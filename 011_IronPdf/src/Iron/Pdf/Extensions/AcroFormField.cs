@@ -250,6 +250,11 @@ namespace Iron.Pdf.Extensions
         private tagFORMFIELDPROPS lastSettings;
 
         /// <summary>
+        /// True when <see cref="LatestPointer"/> was allocated here rather than supplied by the caller.
+        /// </summary>
+        private bool ownsLatestPointer;
+
+        /// <summary>
         /// Implicit cast to property pointer. There is no need to call <see cref="GetPointer"/> as it is called here.
         /// </summary>
         /// <param name="settings">Instance to cast.</param>
@@ -470,6 +475,7 @@ namespace Iron.Pdf.Extensions
             lastSettings = settings;
 
             // Save a reference to the native address.
+            ownsLatestPointer = !adrsie.HasValue;
             adrsie ??= Marshal.AllocHGlobal(Marshal.SizeOf(settings));
             // The address is recorded even when the caller supplied it, so the same address is
             // reused as the target.
@@ -485,6 +491,68 @@ namespace Iron.Pdf.Extensions
         /// </summary>
         public void DeletePointer()
         {
+            if (LatestPointer == IntPtr.Zero)
+            {
+                return;
+            }
+
+            var s = lastSettings;
+            Marshal.FreeHGlobal(s.value);
+            Marshal.FreeHGlobal(s.richText);
+            Marshal.FreeHGlobal(s.defaultAppearance);
+            Marshal.FreeHGlobal(s.fullName);
+            Marshal.FreeHGlobal(s.type);
+            Marshal.FreeHGlobal(s.formType);
+            Marshal.FreeHGlobal(s.name);
+
+            if ((int)s.choiceCount > 0)
+            {
+                FreeStringArray(s.choicePtr, (int)s.choiceCount);
+                Marshal.FreeHGlobal(s.choiceValuePtr);
+            }
+
+            if ((int)s.annotationCount > 0)
+            {
+                var size = Marshal.SizeOf<tagFORMFIELDANNOTATIONPROPS>();
+                for (var i = 0; i < (int)s.annotationCount; i++)
+                {
+                    var a = Marshal.PtrToStructure<tagFORMFIELDANNOTATIONPROPS>(new IntPtr(s.annotationPtr.ToInt64() + (i * size)));
+                    Marshal.FreeHGlobal(a.appearanceState);
+                    Marshal.FreeHGlobal(a.onAppearance);
+                    Marshal.FreeHGlobal(a.javascript);
+                    if ((int)a.appearanceCount > 0)
+                    {
+                        FreeStringArray(a.appearanceNamePtr, (int)a.appearanceCount);
+                        Marshal.FreeHGlobal(a.appearancePtr);
+                    }
+                }
+
+                Marshal.FreeHGlobal(s.annotationPtr);
+            }
+
+            if (ownsLatestPointer)
+            {
+                Marshal.FreeHGlobal(LatestPointer);
+            }
+
+            LatestPointer = IntPtr.Zero;
+            ownsLatestPointer = false;
+            lastSettings = default;
+        }
+
+        /// <summary>
+        /// Frees each string in a native pointer array and then the array itself.
+        /// </summary>
+        private static void FreeStringArray(IntPtr array, int count)
+        {
+            var items = new IntPtr[count];
+            Marshal.Copy(array, items, 0, count);
+            foreach (var item in items)
+            {
+                Marshal.FreeHGlobal(item);
+            }
+
+            Marshal.FreeHGlobal(array);
         }
     } 
     #endregion
