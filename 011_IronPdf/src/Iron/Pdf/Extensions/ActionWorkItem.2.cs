@@ -20,9 +20,9 @@ namespace Iron.Pdf.Extensions
             this.action = action;
             Id = WorkItemIdGenerator.NextId();
             Name = callerName;
-            // The LongRunning option is passed to a TaskCompletionSource, so it only sets the
-            // creation options of the exposed task.
-            completionSource = new TaskCompletionSource<object>(TaskCreationOptions.LongRunning);
+            // No options are passed to the TaskCompletionSource, so the exposed task uses the
+            // default creation options.
+            completionSource = new TaskCompletionSource<object>(TaskCreationOptions.None);
         }
 
         /// <summary>
