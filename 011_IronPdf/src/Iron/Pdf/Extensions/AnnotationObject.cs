@@ -121,6 +121,15 @@ namespace Iron.Pdf.Extensions
             {
                 if (_nativeStruct.AppearanceValues != IntPtr.Zero)
                 {
+                    var appearanceStrings = new IntPtr[_nativeStruct.AppearanceCount];
+                    Marshal.Copy(_nativeStruct.AppearanceValues, appearanceStrings, 0, appearanceStrings.Length);
+                    foreach (var appearanceString in appearanceStrings)
+                    {
+                        if (appearanceString != IntPtr.Zero)
+                        {
+                            Marshal.FreeHGlobal(appearanceString);
+                        }
+                    }
                     Marshal.FreeHGlobal(_nativeStruct.AppearanceValues);
                 }
                 if (_nativeStruct.AppValueLengthPtr != IntPtr.Zero)
