@@ -27,11 +27,14 @@ internal class AppSettingsLoader
     public string SearchConfigFiles(string key, Assembly asm)
     {
         // Path.GetDirectoryName returns null for an assembly with an empty Location, as when it is
-        // loaded from bytes. The DirectoryInfo constructor then throws.
-        var appSettingsDirectory = new DirectoryInfo(Path.GetDirectoryName(asm.Location));
+        // loaded from bytes. No directory can be searched then, so an empty string is returned.
+        var asmDirectoryName = Path.GetDirectoryName(asm.Location);
+        if (string.IsNullOrEmpty(asmDirectoryName))
+            return "";
+        var appSettingsDirectory = new DirectoryInfo(asmDirectoryName);
         // Parent is null at a filesystem root, so an assembly placed directly in a root directory
-        // throws here.
-        var appParentDirectory   = appSettingsDirectory.Parent.FullName;
+        // searches its own directory in place of the parent.
+        var appParentDirectory   = appSettingsDirectory.Parent?.FullName ?? appSettingsDirectory.FullName;
 
         var value = "";
 
