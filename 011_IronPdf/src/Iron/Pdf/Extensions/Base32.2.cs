@@ -272,6 +272,7 @@ internal sealed class HashGeneratorMD5
     public byte [ ] ComputeHash ( byte [ ] message )
     {
         _message = message ;
+        _a0 = 0x67452301 ; _b0 = 0xefcdab89 ; _c0 = 0x98badcfe ; _d0 = 0x10325476 ;
         byte [ ] data = PadMessage ( ) ;
 
         uint wordCount = ( uint ) ( data.Length * 8 ) / 32 ;
