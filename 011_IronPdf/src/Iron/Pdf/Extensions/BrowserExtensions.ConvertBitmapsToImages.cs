@@ -30,11 +30,11 @@ namespace Iron.Pdf.Extensions
         /// <returns></returns>
         internal static string GetExtension(string mimetype)
         {
-            // The extension is the text after the last '.' of the mime type string. Null comes
-            // back when there is no dot or the dot is the last character.
+            // The extension is the text after the last '/' of the mime type string. Null comes
+            // back when there is no slash or the slash is the last character.
             if (mimetype == null)
                 return null;
-            int idx = mimetype.LastIndexOf('.');
+            int idx = mimetype.LastIndexOf('/');
             if (idx >=0 && idx < (mimetype.Length - 1))
                 return mimetype.Substring(idx + 1);
             return null;
