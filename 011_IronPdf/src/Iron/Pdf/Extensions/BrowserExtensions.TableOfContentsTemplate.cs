@@ -18,10 +18,10 @@ namespace Iron.Pdf.Extensions
         {
             get
             {
-                // With pages this yields an assignment statement, "onlyPages = [1,2];". Without
+                // With pages this yields an array literal, "[1,2]". Without
                 // pages it yields "null". The whole expression is spliced into a script argument
                 // list.
-                var onlyPagesExpr = onlyPages != null ? $"onlyPages = [{string.Join(",", onlyPages)}];" : "null";
+                var onlyPagesExpr = onlyPages != null ? $"[{string.Join(",", onlyPages)}]" : "null";
                 // The indent is emitted as a quoted, escaped JavaScript string literal.
                 var escapedLevelIndent = levelIndent != null ? System.Web.HttpUtility.JavaScriptStringEncode(levelIndent, true) : "null";
                 // The invariant culture keeps the number valid JavaScript under any current
