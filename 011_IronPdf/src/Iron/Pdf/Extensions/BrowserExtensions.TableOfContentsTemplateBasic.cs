@@ -6,9 +6,8 @@ namespace Iron.Pdf.Extensions
 
         public static string CreateAnchorToPagesRenderer(string[] links, string tocClass, string onlyPagesExpression)
         {
-            // The links are joined into one comma-separated string and serialized as a single JSON
-            // string literal, not as an array.
-            var linksArray = System.Text.Json.JsonSerializer.Serialize(string.Join(", ", links));
+            // The links are serialized as a JSON array of strings.
+            var linksArray = System.Text.Json.JsonSerializer.Serialize(links);
             // Page links use the zero-based index of elements with class "page". When onlyPages is
             // set, links are consumed in order for the listed pages only.
             return @"
