@@ -8,7 +8,7 @@ namespace Iron.Pdf.Extensions
 {
     /// <summary>
     /// Sizes here are in millimetres. Chrome measures in CSS pixels, which this class turns into
-    /// points with a factor of 0.75.
+    /// millimetres with <see cref="MillimetersPerPixel"/>.
     /// </summary>
     internal class BrowserExtensions
     {
@@ -120,9 +120,9 @@ namespace Iron.Pdf.Extensions
             };
             var size = chromeClient.MeasureHTML(html, baseUrl, browserWebDataFolder, renderOptions);
 
-            // The pixel height is turned into points at 0.75, for example 200 px gives 150. The
+            // The pixel height is turned into millimetres, for example 200 px gives about 52.9. The
             // result is then floored at MinHeight.
-            var height = Math.Max(size.Height * 0.75, MinHeight);
+            var height = Math.Max(size.Height * MillimetersPerPixel, MinHeight);
             return height;
 
         }
