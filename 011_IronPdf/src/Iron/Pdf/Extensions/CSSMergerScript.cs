@@ -9,7 +9,7 @@ namespace Iron.Pdf.Extensions
     {
 
         // Regular expression to locate id or class selectors
-        private const string REGEX_MATCH_TO_FIND_SELECTOR_SEGMENT = @"(.*){([^{}]+(?=}))";
+        private const string REGEX_MATCH_TO_FIND_SELECTOR_SEGMENT = @"([^{}\n]*){([^{}]+(?=}))";
 
         /// <summary>
         /// Update the values of styles for where exist the same selector,
