@@ -49,11 +49,12 @@ namespace Iron.Pdf.Extensions
             var pointNodes = document.SelectNodes(qisriv.iarhxy(250), namespaces);
             if (pointNodes != null)
             {
-                // The builder is created once for all points and never cleared, so each point's
-                // text also repeats every earlier point's values.
+                // The builder is created once for all points and cleared at the start of each
+                // point, so each point's text holds only its own values.
                 var points = new System.Text.StringBuilder();
                 foreach (XmlNode pointNode in pointNodes)
                 {
+                    points.Clear();
                     var offsetNode = pointNode.SelectSingleNode(qisriv.iarhxy(228), namespaces);
                     if (offsetNode != null)
                     {
@@ -214,11 +215,12 @@ namespace Iron.Pdf.Extensions
                         var fontNode = childNode.SelectSingleNode(qisriv.iarhxy(31024), namespaces);
                         if (fontNode != null)
                         {
-                            var fontValue = ValueOrDefault(fontNode.Attributes[qisriv.iarhxy(31012)]?.Value?.Length, "");
+                            var fontValue = ValueOrDefault(fontNode.Attributes[qisriv.iarhxy(31012)]?.Value, "");
                             var runFonts = new RunFonts()
                             {
                                 Ascii = fontValue
                             };
+                            runProperties.Append(runFonts);
                         }
 
                         var innerXml = childNode.InnerXml;
@@ -236,8 +238,8 @@ namespace Iron.Pdf.Extensions
         }
 
         /// <summary>
-        /// Every failure, including a null parent, is swallowed, and the document is then left
-        /// unchanged.
+        /// Every failure, including a null parent, is passed on to the caller, and the document is
+        /// then left unchanged.
         /// </summary>
         public void InsertChartParagraphAfter(OpenXmlElement element, string chartXml)
         {
@@ -251,6 +253,7 @@ namespace Iron.Pdf.Extensions
             }
             catch
             {
+                throw;
             }
         }
 
@@ -262,6 +265,7 @@ namespace Iron.Pdf.Extensions
             }
             catch
             {
+                throw;
             }
         }
     }

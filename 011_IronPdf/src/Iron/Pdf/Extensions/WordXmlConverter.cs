@@ -191,11 +191,12 @@ internal class WordXmlConverter
 					XmlNode xmlNode4 = childNode.SelectSingleNode("//w:rFonts", xmlNamespaceManager);
 					if (xmlNode4 != null)
 					{
-						string asciiFont = ToStringOrDefault(xmlNode4.Attributes["w:ascii"]?.Value?.Length);
-						new DocumentFormat.OpenXml.Wordprocessing.RunFonts
+						string asciiFont = ToStringOrDefault(xmlNode4.Attributes["w:ascii"]?.Value);
+						DocumentFormat.OpenXml.Wordprocessing.RunFonts runFonts = new DocumentFormat.OpenXml.Wordprocessing.RunFonts
 						{
 							Ascii = asciiFont
 						};
+						runProperties.Append(runFonts);
 					}
 					_ = childNode.InnerXml;
 					// InnerText drops all child markup, so the run holds only the plain text of
