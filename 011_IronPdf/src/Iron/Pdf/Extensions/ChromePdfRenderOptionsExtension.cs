@@ -51,10 +51,10 @@ internal static class ChromePdfRenderOptionsExtension
         // error.
         if (renderOptions != null && renderOptions.PaperSize == PdfPaperSize.Custom)
         {
-            // drvbox is compared with the top and bottom margins and drvboy with the left and
-            // right margins, so the page must be at least as large as its margins on each axis.
-            if (renderOptions.drvbox < renderOptions.MarginTop + renderOptions.MarginBottom ||
-                renderOptions.drvboy < renderOptions.MarginLeft + renderOptions.MarginRight)
+            // drvbox is compared with the left and right margins and drvboy with the top and
+            // bottom margins, so the page must be at least as large as its margins on each axis.
+            if (renderOptions.drvbox < renderOptions.MarginLeft + renderOptions.MarginRight ||
+                renderOptions.drvboy < renderOptions.MarginTop + renderOptions.MarginBottom)
             {
                 var errorMsg = $"Custom Page dimensions [{renderOptions.drvbox} x {renderOptions.drvboy}] or desired MarginTop [{renderOptions.MarginTop}], MarginBottom [{renderOptions.MarginBottom}], MarginLeft [{renderOptions.MarginLeft}], and MarginRight [{renderOptions.MarginRight}] are invalid. Dimension requests MUST be greater than or equal to minimum requirements for Chrome render engine." +
                   $"\nMinimum possible height and width that requests must adhere to per Chrome requirements are an absolute minimum of 127.0mm x 127.0mm (5in x 5in). Custom Size as a paper size is only supported by the newer Chrome Rendering Engine version 95.0.4638.0 and above." +
