@@ -9,7 +9,7 @@ namespace Iron.Pdf.Extensions
     /// <summary>
     /// Extensions to ChromePdfRenderOptions
     /// </summary>
-    internal static class ChromePdfRenderOptionsExtensions
+    internal static partial class ChromePdfRenderOptionsExtensions
     {
         internal static CefBrowserSettings ToCefBrowserSettings(this ChromePdfRenderOptions options,
             ChromeHttpLoginCredentials? login = null)
