@@ -17,8 +17,8 @@ namespace Iron.Pdf.Extensions
         }
 
         /// <summary>
-        /// Blank HTML gives null. The placeholders {Main_CSS}, {RENDERLOGO} and {IRONLOGO} are
-        /// never replaced and stay in the result. {CUSTOM_CSS_STYLE} does not occur in the
+        /// Blank HTML gives null. The placeholder {Main_CSS} is replaced with empty text; {RENDERLOGO}
+        /// and {IRONLOGO} are never replaced and stay in the result. {CUSTOM_CSS_STYLE} does not occur in the
         /// template, so customStyleBlock never reaches the output.
         /// </summary>
         private static string BuildHtmlHeaderFooter(string htmlString, string userStyle, string streamUrl, bool appendStyle, string appendStyleContent)
@@ -31,7 +31,7 @@ namespace Iron.Pdf.Extensions
             // 1. Remove bothersome strings
             htmlString = htmlString.ReplaceEndOfLineBreaksWithSpaces();
 
-            string template = "<!DOCTYPE html> <html><head><meta charset=\"utf-8\" /><style>{Main_CSS}</style>{DOC_TYPE};{CUSTOM_CSS}</head><body><main>{INPUT}</main>{RENDERLOGO}{IRONLOGO}</body></html>";
+            string template = "<!DOCTYPE html> <html><head><meta charset=\"utf-8\" /><style>{Main_CSS}</style>{DOC_TYPE}{CUSTOM_CSS}</head><body><main>{INPUT}</main>{RENDERLOGO}{IRONLOGO}</body></html>";
 
             string customCSSFileBlock = string.Empty;
             if (!string.IsNullOrWhiteSpace(userStyle))
@@ -62,7 +62,8 @@ namespace Iron.Pdf.Extensions
             {
             }
 
-            string result = template.Replace("{INPUT}", htmlString_1)
+            string result = template.Replace("{Main_CSS}", string.Empty)
+                                    .Replace("{INPUT}", htmlString_1)
                                     .Replace("{CUSTOM_CSS}", customCSSFileBlock)
                                     .Replace("{CUSTOM_CSS_STYLE}", customStyleBlock)
                                     .Replace("{DOC_TYPE}", docType);
