@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using IronSoftware.Chrome;
@@ -48,6 +49,11 @@ namespace Iron.Pdf.Extensions
         private IntPtr Pointer = IntPtr.Zero;
 
         /// <summary>
+        /// Addresses of earlier unmanaged structs, kept alive until Dispose
+        /// </summary>
+        private readonly List<IntPtr> EarlierPointers = new List<IntPtr>();
+
+        /// <summary>
         /// Parameterless constructor.
         /// </summary>
         internal Color(): base()
@@ -87,6 +93,11 @@ namespace Iron.Pdf.Extensions
         /// </summary>
         public void Dispose()
         {
+            foreach (var earlier in EarlierPointers)
+            {
+                Marshal.FreeHGlobal(earlier);
+            }
+            EarlierPointers.Clear();
             DeletePointer();
             GC.SuppressFinalize(this);
         }
@@ -96,9 +107,12 @@ namespace Iron.Pdf.Extensions
         /// </summary>
         public IntPtr GetPointer(IntPtr? _pointer = null)
         {
-            // Any block from an earlier call goes to DeletePointer first, so Pointer tracks only
+            // Any block from an earlier call is kept until Dispose, so Pointer tracks only
             // the latest allocation.
-            DeletePointer();
+            if (Pointer != IntPtr.Zero)
+            {
+                EarlierPointers.Add(Pointer);
+            }
             _Struct.UnmanagedStruct_r = R;
             _Struct.UnmanagedStruct_g = G;
             _Struct.UnmanagedStruct_b = B;
