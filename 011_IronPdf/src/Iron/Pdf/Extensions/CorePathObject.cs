@@ -277,13 +277,21 @@ namespace Iron.Pdf.Extensions
 
         /// <summary>
         /// Native memory is freed only when this object allocated it: the last struct must carry
-        /// the managed flag and the pointer must not be a buffer the caller passed in. The flag is
-        /// reset either way so the next GetPointer starts clean.
+        /// the managed flag, and for the struct block the pointer must not be a buffer the caller
+        /// passed in. The flag is reset either way so the next GetPointer starts clean.
         /// </summary>
         public void DeletePointer()
         {
             if (pointer != IntPtr.Zero && lastStruct.qlopmd != 0 && !isImplicitPointer)
                 Marshal.FreeHGlobal(pointer);
+            if (lastStruct.qlopmd != 0)
+            {
+                if (lastStruct.qlopmc != IntPtr.Zero)
+                    Marshal.FreeHGlobal(lastStruct.qlopmc);
+                if (lastStruct.qlopmj != IntPtr.Zero)
+                    Marshal.FreeHGlobal(lastStruct.qlopmj);
+                lastStruct = default(fsoxlf);
+            }
             pointer = IntPtr.Zero;
             isImplicitPointer = fsoxnm.jgnkqr(0) != 0;
         }
@@ -324,12 +332,12 @@ namespace Iron.Pdf.Extensions
             NET.qlopli = Scale.Y;
             NET.qloplj = Translate.X;
             NET.qloplk = Translate.Y;
-            // Left, Right, Top and Bottom are written as stored, mirroring the read side so a
-            // round trip gives back the same rectangle.
+            // Left, Right and Top are written as stored and bottom as top minus height, mirroring
+            // the read side so a round trip gives back the same rectangle.
             NET.qlopld = BoundingBox.Left;
             NET.qlople = BoundingBox.Right;
             NET.qloplf = BoundingBox.Top;
-            NET.qloplg = BoundingBox.Bottom;
+            NET.qloplg = BoundingBox.Top - BoundingBox.Height;
 
             NET.qlopmb = Points.Count;
             NET.qlopll = Matrix.A;
