@@ -23,9 +23,6 @@ namespace Iron.Pdf.Extensions
                 return html;
             }
 
-            // Comments are stripped first, so commented-out declarations are neither rewritten nor
-            // mistaken for blocks by the later scanners.
-            html = RemoveComments(html);
             html = ReplaceMatchedGroups(html);
             HtmlDocument document = new HtmlDocument();
             document.LoadHtml(html);
@@ -77,6 +74,10 @@ namespace Iron.Pdf.Extensions
             {
                 return css;
             }
+
+            // Comments are stripped first, so commented-out declarations are neither rewritten nor
+            // mistaken for blocks by the later scanners.
+            css = RemoveComments(css);
 
             if (isDeclarationList)
             {
