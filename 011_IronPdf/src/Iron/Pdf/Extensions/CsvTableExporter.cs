@@ -139,7 +139,7 @@ namespace Iron.Pdf.Extensions
                 }
 
                 // Replace newlines in cell values with the custom replacement. By design, else it breaks the CSV format and confuses all software that expects it
-                value = value.Replace("\n", csvOptions.CsvNewlineReplacement);
+                value = value.Replace("\r\n", "\n").Replace("\n", csvOptions.CsvNewlineReplacement);
 
                 // Escape if needed
                 if (csvOptions.CsvQuoteStrings || value.Contains(csvOptions.CsvDelimiter) || value.Contains("\""))
@@ -150,7 +150,7 @@ namespace Iron.Pdf.Extensions
                 }
 
                 // Newlines are replaced before the quote test, so a replacement containing the
-                // delimiter still causes quoting. Only "\n" is replaced, and a lone "\r" stays.
+                // delimiter still causes quoting. Only "\r\n" and "\n" are replaced, and a lone "\r" stays.
                 values.Add(value);
             }
 
