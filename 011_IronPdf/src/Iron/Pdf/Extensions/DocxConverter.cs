@@ -99,6 +99,13 @@ internal partial class DocxConverter
 		{
 			throw new IronPdfProductException(yoxoko.ivmygw(27204));
 		}
+		if (!source.CanSeek)
+		{
+			MemoryStream bufferedSource = new MemoryStream();
+			source.CopyTo(bufferedSource);
+			bufferedSource.Position = 0;
+			source = bufferedSource;
+		}
 		if (!IsZipPackage(source))
 		{
 			throw new IronPdfUnsupportedException(yoxoko.ivmygw(27581));
@@ -115,8 +122,8 @@ internal partial class DocxConverter
 
 	/// <summary>
 	/// Reads a fixed-length header to check the package signature and rewinds when the stream
-	/// allows it. A non-seekable stream is left advanced past the header, which the later parse
-	/// would then miss.
+	/// allows it. A non-seekable stream would be left advanced past the header, so FromStream
+	/// copies such a stream into memory first.
 	/// </summary>
 	private bool IsZipPackage(Stream source)
 	{
@@ -219,6 +226,10 @@ internal partial class DocxConverter
 		catch (Exception ex)
 		{
 			Logger.Log(ex.Message, ex, ConsoleColor.DarkRed);
+			if (ex is OpenXmlPackageException)
+			{
+				throw;
+			}
 			throw new OpenXmlPowerToolsException(ex.Message);
 		}
 	}
@@ -1062,7 +1073,7 @@ internal partial class DocxConverter
 				string value4 = item.Attributes[yoxoko.ivmygw(38880)].Value;
 				// Width is taken from the style entry holding the key, with the unit text removed
 				// before conversion, then scaled by a fixed divisor.
-				double num = Convert.ToDouble(value.Split((char)yoxokp.ivmygz(44), StringSplitOptions.None).ToList().Find((string x) => x.Contains(yoxoko.ivmygw(35200))).Split((char)yoxokp.ivmygz(69), StringSplitOptions.None)[yoxokp.ivmygz(0)].Replace(yoxoko.ivmygw(38826), "")) / yoxokp.ivmyhc(13);
+				double num = Convert.ToDouble(value.Split((char)yoxokp.ivmygz(44), StringSplitOptions.None).ToList().Find((string x) => x.Contains(yoxoko.ivmygw(35200))).Split((char)yoxokp.ivmygz(69), StringSplitOptions.None)[yoxokp.ivmygz(0)].Replace(yoxoko.ivmygw(38826), ""), CultureInfo.InvariantCulture) / yoxokp.ivmyhc(13);
 				text = text + yoxoko.ivmygw(38762) + value + yoxoko.ivmygw(38708);
 				text += string.Concat(yoxoko.ivmygw(35060), num, yoxoko.ivmygw(35006), num, yoxoko.ivmygw(34882), num, yoxoko.ivmygw(34821), value3, yoxoko.ivmygw(34837), value4, yoxoko.ivmygw(35311), value2, yoxoko.ivmygw(35270));
 			}
