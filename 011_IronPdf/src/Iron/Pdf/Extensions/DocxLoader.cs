@@ -258,6 +258,10 @@ namespace Iron.Pdf.Extensions
                     string extraValue = imageNode.Attributes[viveoi.abscde(32395)].Value;
 
                     string data = imageFile.Split(';').ToList().Find(x => x.Contains(viveoi.abscde(29630)));
+                    if (data == null)
+                    {
+                        continue;
+                    }
                     double size = Convert.ToDouble(data.Split(',')[1].Replace(viveoi.abscde(28940), "")) / 100;
                     result = result + viveoi.abscde(29004) + imageFile + viveoi.abscde(29173);
                     result = result + string.Format(viveoi.abscde(29178), size, size, size, height, extraValue, width);
