@@ -33,8 +33,10 @@ namespace Iron.Pdf.Extensions
 
             var html = string.Empty;
 
-            using (MemoryStream memoryStream = new MemoryStream(binaryFile))
+            using (MemoryStream memoryStream = new MemoryStream())
             {
+                memoryStream.Write(binaryFile, 0, binaryFile.Length);
+                memoryStream.Position = 0;
                 if (this.IsExcel(memoryStream) == true)
                     throw new IronPdfUnsupportedException("An Excel document is not supported");
 
@@ -85,7 +87,7 @@ namespace Iron.Pdf.Extensions
         private bool IsExcel(Stream file)
         {
             // Input shorter than this many bytes is never treated as a spreadsheet.
-            int peak = 18;
+            int peak = 33;
             byte[] buff = new byte[peak];
 
             var bytesRead = file.Read(buff, 0, peak);
@@ -97,8 +99,8 @@ namespace Iron.Pdf.Extensions
                     (buff[2] == 0x3) &&
                     (buff[3] == 0x4) &&
                     ((buff[6] == 0x8) || (buff[6] == 0x0)) &&
-                    (buff[8] == 0x0) &&
-                    (buff[9] == 0x8))
+                    (buff[8] == 0x8) &&
+                    (buff[9] == 0x0))
                 {
                     if (buff[30] == 'x' &&
                         buff[31] == 'l' &&
@@ -255,7 +257,7 @@ namespace Iron.Pdf.Extensions
                                     }
                                 })
                             });
-                            item.Parent.InsertAfter(after, item);
+                            item.Ancestors<Paragraph>().First().InsertAfterSelf(after);
                             flag = false;
                         }
                         foreach (HeaderPart headerPart2 in mainDocumentPart.HeaderParts)
@@ -338,7 +340,7 @@ namespace Iron.Pdf.Extensions
 
                 // At each last-rendered page break, the header markup is copied in ahead of it and
                 // the footer markup is attached to it. A paragraph holding a real page break is
-                // then inserted right after it, so the page split survives into the HTML. A
+                // then inserted right after its paragraph, so the page split survives into the HTML. A
                 // document without such markers gets no header or footer text at all.
                 foreach (LastRenderedPageBreak item in mainDocumentPart.Document.Descendants<LastRenderedPageBreak>())
                 {
@@ -378,7 +380,7 @@ namespace Iron.Pdf.Extensions
                             }
                         })
                     });
-                    item.Parent.InsertAfter(after, item);
+                    item.Ancestors<Paragraph>().First().InsertAfterSelf(after);
                     flag = false;
                 }
                 // Headers are emptied once their markup is in the body. This happens even when no
