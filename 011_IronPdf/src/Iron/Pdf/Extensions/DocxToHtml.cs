@@ -477,9 +477,8 @@ namespace Iron.Pdf.Extensions
                             {
                                 if (item.Text.Contains(prop.Name))
                                 {
-                                    // A property whose value is null throws here. The outer catch
-                                    // then returns that exception's message as the result.
-                                    string strReplace = prop.GetValue(model).ToString();
+                                    // A null property value is written as empty text.
+                                    string strReplace = prop.GetValue(model)?.ToString() ?? string.Empty;
                                     item.Text = strReplace;
                                 }
                             }

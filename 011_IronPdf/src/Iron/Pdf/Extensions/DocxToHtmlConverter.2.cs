@@ -27,8 +27,10 @@ namespace Iron.Pdf.Extensions
 
             string html = string.Empty;
 
-            using (MemoryStream ms = new MemoryStream(bytes))
+            using (MemoryStream ms = new MemoryStream())
             {
+                ms.Write(bytes, 0, bytes.Length);
+                ms.Position = 0;
                 // The first four bytes must be the ZIP local file header signature ("PK" followed
                 // by 3 and 4), which every Open XML package starts with. Anything else, including
                 // input shorter than four bytes, is rejected before the SDK tries to open it.
@@ -179,8 +181,8 @@ namespace Iron.Pdf.Extensions
                         bool first = true;
 
                         #region Adding page break and headerFooter  
-                        // Each last-rendered page break marks where Word ended a page. A paragraph
-                        // holding an explicit page break is inserted after it, so the HTML keeps
+                        // Each last-rendered page break marks where Word ended a page. An explicit
+                        // page break is inserted after it, so the HTML keeps
                         // the same page boundaries.
                         foreach (LastRenderedPageBreak pChild in mainPart.Document.Descendants<LastRenderedPageBreak>())
                         {
@@ -219,7 +221,10 @@ namespace Iron.Pdf.Extensions
                                     {new Break() { Type = (EnumValue<BreakValues>)BreakValues.Page } })};
 
                             Paragraph p = new Paragraph(openXmlElement);
-                            pChild.Parent.InsertAfter(p, pChild);
+                            if (pChild.Parent is Run)
+                                pChild.Parent.InsertAfter(new Break() { Type = (EnumValue<BreakValues>)BreakValues.Page }, pChild);
+                            else
+                                pChild.Parent.InsertAfter(p, pChild);
                             first = false;
                         }
 
@@ -359,7 +364,10 @@ namespace Iron.Pdf.Extensions
                             {new Break() { Type = (EnumValue<BreakValues>)BreakValues.Page } })};
 
                     Paragraph p = new Paragraph(openXmlElement);
-                    pChild.Parent.InsertAfter(p, pChild);
+                    if (pChild.Parent is Run)
+                        pChild.Parent.InsertAfter(new Break() { Type = (EnumValue<BreakValues>)BreakValues.Page }, pChild);
+                    else
+                        pChild.Parent.InsertAfter(p, pChild);
                     first = false;
                 }
                 #endregion
@@ -457,9 +465,8 @@ namespace Iron.Pdf.Extensions
                             {
                                 if (text.Text.Contains(property.Name))
                                 {
-                                    // A null property value makes ToString throw. The outer catch
-                                    // then returns the message.
-                                    string textvalue = property.GetValue(item).ToString();
+                                    // A null property value is written as empty text.
+                                    string textvalue = property.GetValue(item)?.ToString() ?? string.Empty;
                                     text.Text = textvalue;
                                 }
                             }

@@ -1181,7 +1181,7 @@ namespace Iron.Pdf.Extensions
                                 // property already replaced.
                                 if (text.Text.Contains(property.Name))
                                 {
-                                    string value = property.GetValue(data).ToString();
+                                    string value = property.GetValue(data)?.ToString() ?? string.Empty;
                                     text.Text = value;
                                 }
                             }
