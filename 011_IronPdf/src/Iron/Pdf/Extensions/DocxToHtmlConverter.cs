@@ -239,7 +239,7 @@ namespace Iron.Pdf.Extensions
 
         /// <summary>
         /// Converts a string that might be an invalid URI to a Uri: if it contains the hyperlink prefix,
-        /// that many leading characters are removed and the rest is used; otherwise a default address is used.
+        /// the quoted address after it is used; otherwise a default address is used.
         /// </summary>
         /// <param name="brokenUri">if a uri is broken it is passed as string</param>
         private static Uri ConvertToSafeUri(string brokenUri)
@@ -247,9 +247,10 @@ namespace Iron.Pdf.Extensions
             string converterationResult = string.Empty;
             if (brokenUri.Contains(@"HYPERLINK ""https://"))
             {
-                int lenghtOfRemovedString = @"HYPERLINK ""https://".Length;
-                brokenUri = brokenUri.Remove(0, lenghtOfRemovedString);
-                converterationResult = brokenUri;
+                int lenghtOfRemovedString = @"HYPERLINK """.Length;
+                brokenUri = brokenUri.Substring(brokenUri.IndexOf(@"HYPERLINK ""https://") + lenghtOfRemovedString);
+                int quoteIndex = brokenUri.IndexOf('"');
+                converterationResult = quoteIndex >= 0 ? brokenUri.Substring(0, quoteIndex) : brokenUri;
             }
             else
             {
@@ -295,13 +296,12 @@ namespace Iron.Pdf.Extensions
                     return ConvertDocumentToHtml(memoryStream, docxFileInfo.FullName);
                 }
             }
-            catch (Exception e)
+            catch (Exception e) when (!(e is OpenXmlPackageException))
             {
                 Logger.Log(e.Message, e, ConsoleColor.DarkRed);
-                // Every failure, including OpenXmlPackageException, is rethrown as
-                // OpenXmlPowerToolsException. The OpenXmlPackageException catch in
-                // ConvertDocxFileToHtmlByteArray therefore cannot see exceptions raised inside
-                // this method.
+                // Every other failure is rethrown as OpenXmlPowerToolsException.
+                // OpenXmlPackageException passes through to the catch in
+                // ConvertDocxFileToHtmlByteArray.
                 throw new OpenXmlPowerToolsException(e.Message);
             }
         }
@@ -404,9 +404,9 @@ namespace Iron.Pdf.Extensions
                 int footerIndex = inputHtml.LastIndexOf("<footer>", StringComparison.OrdinalIgnoreCase);
                 if (footerIndex >= 0)
                 {
-                    // The CSS text is inserted raw, not inside a style element, so it only takes
-                    // effect if the last "<footer>" occurrence lies inside a style block.
-                    return inputHtml.Insert(footerIndex, "\r\n span { display: inline-block; }");
+                    // The CSS text is inserted inside a style element just before the last
+                    // "<footer>" occurrence.
+                    return inputHtml.Insert(footerIndex, "\r\n<style> span { display: inline-block; }</style>");
                 }
                 return inputHtml;
             }
@@ -1223,7 +1223,7 @@ namespace Iron.Pdf.Extensions
                     string secondValue = node.Attributes[StringTable.Get(48637)].Value.Split((char)NumberTable.GetInt32(116))[0];
                     string thirdValue = node.Attributes[StringTable.Get(48625)].Value;
                     string sizeDeclaration = style.Split((char)NumberTable.GetInt32(117)).ToList().Find(x => x.Contains(StringTable.Get(48891)));
-                    double size = System.Convert.ToDouble(sizeDeclaration.Split((char)NumberTable.GetInt32(118))[1].Replace(StringTable.Get(48580), "")) / NumberTable.GetDouble(10);
+                    double size = System.Convert.ToDouble(sizeDeclaration.Split((char)NumberTable.GetInt32(118))[1].Replace(StringTable.Get(48580), ""), CultureInfo.InvariantCulture) / NumberTable.GetDouble(10);
                     html = html + StringTable.Get(48577) + style + StringTable.Get(48558);
                     html = html + string.Format(StringTable.Get(48555), size, size, size, secondValue, thirdValue, firstValue);
                 }
