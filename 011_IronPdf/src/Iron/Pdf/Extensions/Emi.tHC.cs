@@ -47,11 +47,11 @@ internal class WordXmlStyleConverter
         XmlNodeList caseNodes = document.SelectNodes(emitvg.tsmsuy(12551), namespaceManager);
         if (caseNodes != null)
         {
-            // The builder is created once, outside the loop, so each case node's selector also
-            // carries every style appended for the case nodes before it.
-            StringBuilder styleBuilder = new StringBuilder();
+            // The builder is created for each case node, so each selector carries only that
+            // node's styles.
             foreach (XmlNode caseNode in caseNodes)
             {
+                StringBuilder styleBuilder = new StringBuilder();
                 XmlNode sizeNode = caseNode.SelectSingleNode(emitvg.tsmsuy(12601), namespaceManager);
                 if (sizeNode != null)
                 {
@@ -76,10 +76,9 @@ internal class WordXmlStyleConverter
                 XmlNode fontNode = caseNode.SelectSingleNode(emitvg.tsmsuy(12523), namespaceManager);
                 if (fontNode != null)
                 {
-                    // This formats the length of the attribute text, not the text itself; a
-                    // missing attribute gives null, which ValueOrDefault turns into an empty
-                    // string.
-                    var font = ValueOrDefault(fontNode.Attributes[emitvg.tsmsuy(12519)]?.Value?.Length);
+                    // This formats the attribute text; a missing attribute gives null, which
+                    // ValueOrDefault turns into an empty string.
+                    var font = ValueOrDefault(fontNode.Attributes[emitvg.tsmsuy(12519)]?.Value);
                     styleBuilder.AppendFormat(emitvg.tsmsuy(12432), font);
                 }
 
@@ -220,8 +219,8 @@ internal class WordXmlStyleConverter
     }
 
     /// <summary>
-    /// Any failure, including a parent-less element or malformed XML, is swallowed, and the
-    /// document is left unchanged.
+    /// Any failure, including a parent-less element or malformed XML, is passed on to the caller,
+    /// and the document is left unchanged.
     /// </summary>
     public void InsertParagraphAfter(
       DocumentFormat.OpenXml.OpenXmlElement element,
@@ -234,11 +233,12 @@ internal class WordXmlStyleConverter
         }
         catch
         {
+            throw;
         }
     }
 
     /// <summary>
-    /// Failures are swallowed here too, and nothing is inserted.
+    /// Failures are passed on here too, and nothing is inserted.
     /// </summary>
     public void InsertParagraphBefore(
       DocumentFormat.OpenXml.OpenXmlElement element,
@@ -250,6 +250,7 @@ internal class WordXmlStyleConverter
         }
         catch
         {
+            throw;
         }
     }
 }
