@@ -193,8 +193,8 @@ internal partial class WordDocumentLoader
                         {
                             if (text.Text.Contains(property.Name))
                             {
-                                // Throws NullReferenceException when the property value is null.
-                                var value = property.GetValue(recipient).ToString();
+                                // A null property value is written as an empty string.
+                                var value = property.GetValue(recipient)?.ToString() ?? string.Empty;
                                 text.Text = value;
                             }
                         }
