@@ -124,7 +124,7 @@ namespace Iron.Pdf.Extensions
                             (cell.Text ?? "").Split(new[] { '\n' }, StringSplitOptions.None).Max(line => line.Length);
                         // Integer division spreads the longest line over the spanned columns and
                         // drops the remainder. For example, 10 characters over ColSpan 3 gives 3
-                        // per column, and the printed span then has 3 × (3 + 2) − 1 = 14
+                        // per column, and the printed span then has 3 × (3 + 2) + 2 − 1 = 16
                         // characters of text room. ColSpan must be at least 1.
                         int spanWidth = Math.Max(1, maxLineLength / cell.ColSpan);
                         for (int span = 0; span < cell.ColSpan && colIndex + span < row.CellCount; span++)
@@ -196,7 +196,7 @@ namespace Iron.Pdf.Extensions
                             if (originCell != null && originCell.RowSpan > 1)
                             {
                                 // Check if origin cell has remaining lines for this span
-                                var originLines = originCell.Text.Split(new[] { '\n' }, StringSplitOptions.None);
+                                var originLines = (originCell.Text ?? "").Split(new[] { '\n' }, StringSplitOptions.None);
                                 // Covered rows never print the origin's text; this only decides
                                 // whether the span's columns are drawn as one blank or one by one.
                                 if (lineIndex < originLines.Length)
@@ -208,9 +208,10 @@ namespace Iron.Pdf.Extensions
                                     {
                                         totalSpanWidth += columnWidths[colIndex + span] + 2;
                                     }
-                                    // Each spanned column counts as its width plus 2. For example,
-                                    // two columns of width 3 give 10, printed as a space, 9 blanks
-                                    // and a bar.
+                                    totalSpanWidth += colSpan - 1;
+                                    // Each spanned column counts as its width plus 2, and each inner
+                                    // bar adds 1. For example, two columns of width 3 give 11,
+                                    // printed as a space, 10 blanks and a bar.
                                     content.Append(" " + new string(' ', totalSpanWidth - 1) + "|");
                                     colIndex += colSpan - 1; // -1 because loop will increment
                                 }
@@ -235,6 +236,7 @@ namespace Iron.Pdf.Extensions
                             {
                                 totalWidth += columnWidths[colIndex + span] + 2;
                             }
+                            totalWidth += colSpan - 1;
                             
                             string cellText = "";
                             // Only an origin's text is printed, and only in its own row; a cell
