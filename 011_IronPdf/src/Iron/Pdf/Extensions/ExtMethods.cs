@@ -116,13 +116,13 @@ namespace Iron.Pdf.Extensions
         }
 
         /// <summary>
-        /// Callers pass the file path here; it is HTML-encoded before being placed in the inline
-        /// style.
+        /// The computed content width is placed in the inline style as the width of the options
+        /// div.
         /// </summary>
         internal static HtmlNode CreateDivWithTableOptions(string pdfFilePath, IronPdf.HtmlFormatOptions? htmlFormatOptions, bool isSinglePage, int contentWidth)
         {
             HtmlNode tableOptionsDiv = HtmlNode.CreateNode("<div>");
-            tableOptionsDiv.AppendChild(HtmlNode.CreateNode("<body>                     <div class=\"table-options\" style=\"width:" + HttpUtility.HtmlEncode(pdfFilePath) + "px;\">"));
+            tableOptionsDiv.AppendChild(HtmlNode.CreateNode("<body>                     <div class=\"table-options\" style=\"width:" + contentWidth + "px;\">"));
             tableOptionsDiv.AppendChild(AddCssFormatOptionsToToHtml(htmlFormatOptions, isSinglePage, contentWidth));
             return tableOptionsDiv;
         }
