@@ -51,8 +51,8 @@ namespace Iron.Pdf.Extensions
             return builder.ToString();
         }
         /// <summary>
-        /// Token positions are read from the parser's text, not from the builder. They index the
-        /// builder correctly only while edits earlier in the text keep their length.
+        /// Token positions are read from the parser's text, not from the builder. They are moved by
+        /// the length change of the edits already made earlier in the text.
         /// </summary>
         private void ReplaceInTree(qfmtoi node, int tokenType, string oldText, string newText, System.Text.StringBuilder builder)
         {
@@ -61,8 +61,9 @@ namespace Iron.Pdf.Extensions
             if (node.svebvl != null) ReplaceInTree(node.svebvl,tokenType,oldText,newText,builder);
             if (node.svebvi == tokenType && parser.rrnwov().Substring(node.svebvm.iyvlpl, node.svebvm.yrtduw) == oldText)
             {
-                builder.Remove(node.svebvm.iyvlpl, node.svebvm.yrtduw);
-                builder.Insert(node.svebvm.iyvlpl, newText);
+                var start = node.svebvm.iyvlpl + builder.Length - parser.rrnwov().Length;
+                builder.Remove(start, node.svebvm.yrtduw);
+                builder.Insert(start, newText);
             }
             else
             {
@@ -78,16 +79,18 @@ namespace Iron.Pdf.Extensions
             {
                 // Convert.ToInt32 throws if the token text is not an integer.
                 var row = Convert.ToInt32(parser.rrnwov().Substring(node.svebvm.iyvlpl, node.svebvm.yrtduw));
-                builder.Remove(node.svebvm.iyvlpl, node.svebvm.yrtduw);
-                builder.Insert(node.svebvm.iyvlpl, System.Convert.ToString(row + rowOffset));
+                var start = node.svebvm.iyvlpl + builder.Length - parser.rrnwov().Length;
+                builder.Remove(start, node.svebvm.yrtduw);
+                builder.Insert(start, System.Convert.ToString(row + rowOffset));
             }
             else
             {
                 if (node.svebvi == qfmtyp.kpksvl(113) && parser.rrnwov().Substring(node.svebvm.iyvlpl, qfmtyp.kpksvl(0))!=qfmtyp.kpksvi(608222))
                 {
                     var column = ColumnToNumber(parser.rrnwov().Substring(node.svebvm.iyvlpl, node.svebvm.yrtduw));
-                    builder.Remove(node.svebvm.iyvlpl, node.svebvm.yrtduw);
-                    builder.Insert(node.svebvm.iyvlpl, NumberToColumn(column + columnOffset));
+                    var start = node.svebvm.iyvlpl + builder.Length - parser.rrnwov().Length;
+                    builder.Remove(start, node.svebvm.yrtduw);
+                    builder.Insert(start, NumberToColumn(column + columnOffset));
                 }
                 else
                 {
