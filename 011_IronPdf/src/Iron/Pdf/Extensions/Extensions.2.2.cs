@@ -13,6 +13,7 @@ internal class FormFieldObject : IronSoftware.Forms.IFormFieldObject, IronSoftwa
 {
     private nint nativePointer;
     private FormFieldInfo nativeSettings;
+    private bool usesExternalMemory;
 
     /// <summary>
     /// The conversion calls GetPointer, so every conversion builds a new native record.
@@ -203,6 +204,7 @@ internal class FormFieldObject : IronSoftware.Forms.IFormFieldObject, IronSoftwa
 
         // The managed copy keeps the native pointers this record refers to.
         nativeSettings = settings;
+        usesExternalMemory = memory.HasValue;
 
         memory ??= Marshal.AllocHGlobal(Marshal.SizeOf(settings));
 
@@ -216,6 +218,26 @@ internal class FormFieldObject : IronSoftware.Forms.IFormFieldObject, IronSoftwa
     }
     public void DeletePointer()
     {
+        var s = nativeSettings;
+        Marshal.FreeHGlobal(s.ValuePointer);
+        Marshal.FreeHGlobal(s.RichTextPointer);
+        Marshal.FreeHGlobal(s.DefaultAppearancePointer);
+        Marshal.FreeHGlobal(s.FullNamePointer);
+        Marshal.FreeHGlobal(s.ObjTypePointer);
+        Marshal.FreeHGlobal(s.FormTypePointer);
+        Marshal.FreeHGlobal(s.NamePointer);
+        if (s.ChoicePointer != IntPtr.Zero)
+        {
+            for (int i = 0; i < s.ChoiceCount; i++)
+                Marshal.FreeHGlobal(Marshal.ReadIntPtr(s.ChoicePointer, i * IntPtr.Size));
+            Marshal.FreeHGlobal(s.ChoicePointer);
+        }
+        Marshal.FreeHGlobal(s.ChoiceStringSizePointer);
+        Marshal.FreeHGlobal(s.AnnotationsPointer);
+        if (!usesExternalMemory)
+            Marshal.FreeHGlobal(nativePointer);
+        nativeSettings = default;
+        nativePointer = IntPtr.Zero;
     }
 }
 
