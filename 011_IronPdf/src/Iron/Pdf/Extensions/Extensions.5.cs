@@ -475,19 +475,19 @@ namespace Iron.Pdf.Extensions
         public static ImageType ToImageType(this string filePath)
         {
             // Path.GetExtension includes the leading dot and gives an empty string when there is
-            // no extension. String == compares ordinally and case-sensitively, so only the exact
-            // spellings listed match, and everything else becomes Png.
+            // no extension. The comparison is ordinal and ignores case, so only the spellings
+            // listed match, in any letter case, and everything else becomes Png.
             string datatype = Path.GetExtension(filePath);
             ImageType type;
             // Jpeg, Tiff and Bitmap each accept two spellings.
-            if (datatype == emitvg.tsmsuy(22383)) type = ImageType.Png;
-            else if (datatype == emitvg.tsmsuy(22373)) type = ImageType.Jpeg;
-            else if (datatype == emitvg.tsmsuy(22302)) type = ImageType.Jpeg;
-            else if (datatype == emitvg.tsmsuy(22288)) type = ImageType.Tiff;
-            else if (datatype == emitvg.tsmsuy(22286)) type = ImageType.Tiff;
-            else if (datatype == emitvg.tsmsuy(22272)) type = ImageType.Gif;
-            else if (datatype == emitvg.tsmsuy(22277)) type = ImageType.Bitmap;
-            else if (datatype == emitvg.tsmsuy(22214)) type = ImageType.Bitmap;
+            if (string.Equals(datatype, emitvg.tsmsuy(22383), StringComparison.OrdinalIgnoreCase)) type = ImageType.Png;
+            else if (string.Equals(datatype, emitvg.tsmsuy(22373), StringComparison.OrdinalIgnoreCase)) type = ImageType.Jpeg;
+            else if (string.Equals(datatype, emitvg.tsmsuy(22302), StringComparison.OrdinalIgnoreCase)) type = ImageType.Jpeg;
+            else if (string.Equals(datatype, emitvg.tsmsuy(22288), StringComparison.OrdinalIgnoreCase)) type = ImageType.Tiff;
+            else if (string.Equals(datatype, emitvg.tsmsuy(22286), StringComparison.OrdinalIgnoreCase)) type = ImageType.Tiff;
+            else if (string.Equals(datatype, emitvg.tsmsuy(22272), StringComparison.OrdinalIgnoreCase)) type = ImageType.Gif;
+            else if (string.Equals(datatype, emitvg.tsmsuy(22277), StringComparison.OrdinalIgnoreCase)) type = ImageType.Bitmap;
+            else if (string.Equals(datatype, emitvg.tsmsuy(22214), StringComparison.OrdinalIgnoreCase)) type = ImageType.Bitmap;
             else type = ImageType.Png;
             return type;
         }

@@ -20,9 +20,9 @@ internal static class ImageSharpImageExtensions
 {
     public static ImageType ToImageType(this string value)
     {
-        // GetExtension keeps the leading dot. The match is case-sensitive, so ".JPG" or a missing
+        // GetExtension keeps the leading dot. The match ignores case; a missing or unlisted
         // extension yields Png.
-        var t = System.IO.Path.GetExtension(value);
+        var t = System.IO.Path.GetExtension(value)?.ToLowerInvariant();
         return t switch
         {
             ".png" => ImageType.Png,

@@ -25,13 +25,13 @@ using IronSoftware.Logger;
 internal static class ImageTypeExtensions
 {
     /// <summary>
-    /// Matching is case-sensitive. An unlisted extension, or none at all, yields Png.
+    /// Matching ignores case. An unlisted extension, or none at all, yields Png.
     /// </summary>
     public static ImageType ToImageType(this string filePath)
     {
         var ext = System.IO.Path.GetExtension(filePath);
 
-        return ext switch
+        return ext?.ToLowerInvariant() switch
         {
             ".bmp" => ImageType.Bmp,
             ".gif" => ImageType.Gif,
