@@ -27,9 +27,9 @@ namespace Iron.Pdf.Extensions
         public int MaxLength { get; set; }
         public string Name { get; set; }
         /// <summary>
-        /// The setter only ever adds the ReadOnly flag. Assigning false does not clear it.
+        /// The setter adds the ReadOnly flag when true and clears it when false.
         /// </summary>
-        public bool ReadOnly { get => this.FormFlags.HasFlag(PdfFormFieldFlags.ReadOnly); set { this.FormFlags = this.FormFlags | PdfFormFieldFlags.ReadOnly; } }
+        public bool ReadOnly { get => this.FormFlags.HasFlag(PdfFormFieldFlags.ReadOnly); set { this.FormFlags = value ? this.FormFlags | PdfFormFieldFlags.ReadOnly : this.FormFlags & ~PdfFormFieldFlags.ReadOnly; } }
         public string RichText { get; set; }
         public uint ObjNum { get; set; }
         public string ObjType { get; internal set; }
@@ -214,7 +214,28 @@ namespace Iron.Pdf.Extensions
 
         public void DeletePointer()
         {
-            
+            if (_pointer == IntPtr.Zero)
+                return;
+            Marshal.FreeHGlobal(_nativeStruct.ValueRef);
+            Marshal.FreeHGlobal(_nativeStruct.RichTextRef);
+            Marshal.FreeHGlobal(_nativeStruct.DefaultAppearanceRef);
+            Marshal.FreeHGlobal(_nativeStruct.FullName);
+            Marshal.FreeHGlobal(_nativeStruct.OjbType);
+            Marshal.FreeHGlobal(_nativeStruct.FormTypeRef);
+            Marshal.FreeHGlobal(_nativeStruct.NameRef);
+            if (_nativeStruct.ChoicesValue != IntPtr.Zero)
+            {
+                for (int n = 0; n < _nativeStruct.ChoiceCount; n++)
+                    Marshal.FreeHGlobal(Marshal.ReadIntPtr(_nativeStruct.ChoicesValue, n * IntPtr.Size));
+                Marshal.FreeHGlobal(_nativeStruct.ChoicesValue);
+            }
+            if (_nativeStruct.ChoiceValueLenPtr != IntPtr.Zero)
+                Marshal.FreeHGlobal(_nativeStruct.ChoiceValueLenPtr);
+            if (_nativeStruct.AnnotArrayData != IntPtr.Zero)
+                Marshal.FreeHGlobal(_nativeStruct.AnnotArrayData);
+            Marshal.FreeHGlobal(_pointer);
+            _pointer = IntPtr.Zero;
+            _nativeStruct = default(NativeStructs.FS_FORMFIELD);
         }
     }
 }
