@@ -20,7 +20,7 @@ namespace Iron.Pdf.Extensions
             function = funcProcess;
             Id = WorkItemIdGenerator.NextId();
             Name = callerName;
-            completionSource = new TaskCompletionSource<T>(TaskCreationOptions.LongRunning);
+            completionSource = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
         }
 
         /// <summary>
