@@ -119,7 +119,7 @@ namespace Iron.Pdf.Extensions
             html = ReplaceIgnoreCase(html, "gb_F\">Images<",                  "Images");
             html = ReplaceIgnoreCase(html, "gb_F\">Maps<",                    "Maps");
             html = ReplaceIgnoreCase(html, "gb_F\">Videos<",                  "Videos");
-            html = ReplaceIgnoreCase(html, "gb_F\">News<",                    "Videos");
+            html = ReplaceIgnoreCase(html, "gb_F\">News<",                    "News");
             return html;
         }
         /// <summary>
