@@ -84,7 +84,7 @@ internal class HeadingPageLocator
                         list.Add((page + ConstantTable.GetInt32(0)));
                         if (headings.Count == 0)
                         {
-                            break;
+                            return list;
                         }
 
                         text = headings.Dequeue().Trim();
@@ -128,10 +128,13 @@ internal class HeadingPageLocator
             page += ConstantTable.GetInt32(0);
         }
 
-        // Headings left over after the last page were never found, and the error lists them.
-        if (headings.Count > ConstantTable.GetInt32(1))
+        // The heading being searched for when the pages ran out, and any left after it, were never
+        // found, and the error lists them.
+        var missing = new List<string> { text2 ?? text };
+        missing.AddRange(headings);
+        if (missing.Count > ConstantTable.GetInt32(1))
         {
-            throw new IronPdfProductException(StringTable.Get(143240) + string.Join(StringTable.Get(143331), headings));
+            throw new IronPdfProductException(StringTable.Get(143240) + string.Join(StringTable.Get(143331), missing));
         }
 
         return list;
