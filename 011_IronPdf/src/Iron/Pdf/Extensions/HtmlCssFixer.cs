@@ -25,9 +25,6 @@ namespace Iron.Pdf.Extensions
                 return html;
             }
 
-            // Remove CSS comments
-            html = ProcessComment(html);
-
             // This works on the raw text before parsing, so the rewrite applies anywhere in the
             // document, not only inside style attributes and style elements.
             html = ConvertFlexCSS(html);
@@ -42,7 +39,8 @@ namespace Iron.Pdf.Extensions
 
             foreach (var node in nodesWithStyle)
             {
-                var style = node.Attributes[mqergm.iuroxh(167131)].Value;
+                // Remove CSS comments
+                var style = ProcessComment(node.Attributes[mqergm.iuroxh(167131)].Value);
                 node.Attributes[mqergm.iuroxh(167131)].Value = ConvertCss(style, mqergn.iuroxk(0) != 0); // inline style
             }
 
@@ -54,7 +52,7 @@ namespace Iron.Pdf.Extensions
                 {
                     // The text of a style element takes the stylesheet path, because isInlineStyle
                     // defaults to false.
-                    node.InnerHtml = ConvertCss(node.InnerHtml);
+                    node.InnerHtml = ConvertCss(ProcessComment(node.InnerHtml));
                 }
             }
 
