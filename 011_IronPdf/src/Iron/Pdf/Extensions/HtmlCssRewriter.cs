@@ -17,9 +17,6 @@ namespace Iron.Pdf.Extensions
 			{
 				return html;
 			}
-			// Comments are stripped from the raw text before parsing, so a comment can never hide
-			// or split a declaration that the later passes look at.
-			html = RemoveComments(html);
 			html = WrapPatternMatches(html);
 			// The document is parsed only after the regex pass, so that pass's output is what gets
 			// walked and saved.
@@ -77,6 +74,9 @@ namespace Iron.Pdf.Extensions
 			{
 				return css;
 			}
+			// Comments are stripped from the CSS text before it is rewritten, so a comment can
+			// never hide or split a declaration that the later passes look at.
+			css = RemoveComments(css);
 			if (isDeclarationList)
 			{
 				return RewriteDeclarations(css);
