@@ -27,7 +27,7 @@ namespace Iron.Pdf.Extensions
             input = ReplaceAll(input, StringConstants.HtmlFind5, StringConstants.HtmlReplacement5);
             input = ReplaceAll(input, StringConstants.HtmlFind6, StringConstants.HtmlReplacement6);
             input = ReplaceAll(input, StringConstants.HtmlFind7, StringConstants.HtmlReplacement7);
-            input = ReplaceAll(input, StringConstants.HtmlFind8, StringConstants.HtmlReplacement7);
+            input = ReplaceAll(input, StringConstants.HtmlFind8, StringConstants.HtmlReplacement8);
 
             return input;
         }
