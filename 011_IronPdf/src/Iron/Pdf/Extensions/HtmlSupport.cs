@@ -99,11 +99,10 @@ internal static class HtmlSupport
             foreach (var element in htmlElement)
             {
                 string langAttr = element.GetAttributeValue("lang", "");
-                // The lang value is checked against the stylesheet pattern, and the value returned
-                // comes from a content attribute.
-                if (!string.IsNullOrEmpty(langAttr) && LinkStylesheetRegex.IsMatch(langAttr))
+                // The value returned comes from the lang attribute.
+                if (!string.IsNullOrEmpty(langAttr))
                 {
-                    string content = element.GetAttributeValue("content", "");
+                    string content = langAttr;
                     if (!string.IsNullOrEmpty(content))
                     {
                         // Only the first hyphen-separated part is returned, for example "en" from
@@ -134,7 +133,7 @@ internal static class HtmlSupport
             return null;
         }
 
-        // The lazy pattern keeps only the text up to the first backslash or quote after lang=\.
+        // The lazy pattern keeps only the text up to the first backslash or quote after the opening quote.
         var match = LanguageCultureRegex.Match(languageCode);
         if (match.Success)
         {
@@ -176,6 +175,6 @@ internal static class HtmlSupport
     }
 
     private static readonly Regex RegionalLanguageSpecificationRegionFinder = new Regex("(?<=lang=\\\\)(.*)(?=(\\\\|\"))", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-    private static readonly Regex LanguageCultureRegex = new Regex(@"(?<=lang=\\)(.*?)(?=(\\|"")", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+    private static readonly Regex LanguageCultureRegex = new Regex(@"^""?(.*?)(?=(\\|""))", RegexOptions.IgnoreCase | RegexOptions.Compiled);
     private static readonly Regex LinkStylesheetRegex = new Regex(@"stylesheet", RegexOptions.Compiled | RegexOptions.IgnoreCase);
 }
