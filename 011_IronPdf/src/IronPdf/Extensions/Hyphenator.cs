@@ -82,6 +82,7 @@ namespace IronPdf.Extensions
                 {
                     list.Add(1);
                     hyphenSeen = false;
+                    continue;
                 }
 
                 list.Add(0);
@@ -240,6 +241,7 @@ namespace IronPdf.Extensions
             foreach (var value in target.Root.Children.Values)
             {
                 value.Failure = target.Root;
+                value.Outputs.AddRange(value.Patterns);
                 queue.Enqueue(value);
             }
 

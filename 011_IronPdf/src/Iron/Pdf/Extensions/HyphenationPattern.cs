@@ -58,8 +58,8 @@ internal sealed partial class HyphenationPattern
 
     /// <summary>
     /// Turns an exception entry into one slot per letter: a '-' sets 1 on the slot of the letter
-    /// that follows it, every letter gets a 0. For "ta-ble" this gives [0,0,1,0,0,0], as 1 is added
-    /// before the 0 of 'b'.
+    /// that follows it, every other letter gets a 0. For "ta-ble" this gives [0,0,1,0,0], the 1
+    /// taking the slot of 'b'.
     /// </summary>
     private int[] GetHyphenationPositions(string word)
     {
@@ -76,6 +76,7 @@ internal sealed partial class HyphenationPattern
             {
                 positions.Add(1);
                 nextDigit = false;
+                continue;
             }
             positions.Add(0);
         }
@@ -237,6 +238,7 @@ internal sealed partial class HyphenationPattern
         foreach (PatternTrieEntry node in trieRoot.Root.Children.Values)
         {
             node.FallbackLink = trieRoot.Root;
+            node.MatchedPatterns.AddRange(node.MatchedPattern);
             queue.Enqueue(node);
         }
 
