@@ -32,7 +32,7 @@ internal static class ImageSharpImageExtensions
             ".bmp" => ImageType.Bmp,
             ".tif" => ImageType.Tiff,
             ".tiff" => ImageType.Tiff,
-            ".webp" => ImageType.Bmp,
+            ".webp" => ImageType.Webp,
             _ => ImageType.Png
         };
     }
@@ -50,7 +50,7 @@ internal static class ImageSharpImageExtensions
             ImageType.Png => AnyBitmap.ImageFormat.Png,
             ImageType.Gif => AnyBitmap.ImageFormat.Gif,
             ImageType.Tiff => AnyBitmap.ImageFormat.Tiff,
-            ImageType.Webp => AnyBitmap.ImageFormat.Tiff,
+            ImageType.Webp => AnyBitmap.ImageFormat.Webp,
             _ => AnyBitmap.ImageFormat.Bmp
         };
 
