@@ -54,7 +54,7 @@ internal static class ImageTypeExtensions
             ImageType.Gif => AnyBitmap.ImageFormat.Gif,
             ImageType.Bmp => AnyBitmap.ImageFormat.Bmp,
             ImageType.Tiff => AnyBitmap.ImageFormat.Tiff,
-            ImageType.Webp => AnyBitmap.ImageFormat.Tiff,
+            ImageType.Webp => AnyBitmap.ImageFormat.Webp,
             _ => AnyBitmap.ImageFormat.Bmp,
         };
 
