@@ -411,13 +411,20 @@ namespace Iron.Pdf.Extensions
 
 
             /// <summary>
-            /// A short stream read is not retried, so fewer bytes than asked may be copied while
-            /// the caller still counts the full amount.
+            /// A short stream read is retried until all bytes asked for are copied; a stream that
+            /// ends first is rejected as invalid data.
             /// </summary>
             internal void ReadBytes(byte[] target, int offset, int count)
             {
-                int num = stream.Read(target, offset, count);
-                Position += (long)(num << 3);
+                while (count > 0)
+                {
+                    int num = stream.Read(target, offset, count);
+                    if (num <= 0)
+                        throw new InvalidDataException();
+                    Position += (long)(num << 3);
+                    offset += num;
+                    count -= num;
+                }
             }
         }
 
