@@ -540,14 +540,22 @@ internal sealed class Inflater
 		/// <summary>
 		///     Reads bytes from the stream straight into the output buffer starting
 		///     at output[offset]. The buffer must be byte aligned. If not enough
-		///     bytes are available, fewer bytes are read.
+		///     bytes are available, an InvalidDataException is thrown.
 		/// </summary>
 		internal void ReadBytes(byte[] output, int offset, int count)
 		{
-			var read = stream.Read(output, offset, count);
-			// TotalBits counts the bytes actually read, which may be fewer than requested at the
-			// end of the stream.
-			TotalBits += read << 3;
+			var total = 0;
+			while (total < count)
+			{
+				var read = stream.Read(output, offset + total, count - total);
+				if (read <= 0)
+				{
+					throw new InvalidDataException("Unexpected end of stored block.");
+				}
+				total += read;
+				// TotalBits counts the bytes actually read.
+				TotalBits += read << 3;
+			}
 		}
 	}
 
@@ -607,11 +615,11 @@ internal sealed class Inflater
 		internal void Write(byte[] source, int offset, int count)
 		{
 			TotalWritten += count;
-			// When count fills the whole window only its first Size bytes are kept and position
+			// When count fills the whole window only its last Size bytes are kept and position
 			// returns to 0.
 			if (count >= Size)
 			{
-				Array.Copy(source, offset, buffer, 0, Size);
+				Array.Copy(source, offset + count - Size, buffer, 0, Size);
 				position = 0;
 				return;
 			}
