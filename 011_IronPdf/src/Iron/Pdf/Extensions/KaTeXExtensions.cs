@@ -37,6 +37,9 @@ namespace Iron.Pdf.Extensions
         /// <summary>
         /// Order matters: the library script is defined before the render script that uses it.
         /// </summary>
-        public override string Script => KaTeXMinJs.Value + KaTeXMinCss.Value + KaTeXRenderJs.Value;
+        public override string Script => KaTeXMinJs.Value + ";\n"
+            + "(function(){var s=document.createElement('style');s.textContent=" + KaTeXMinCss.Value
+            + ";(document.head||document.documentElement).appendChild(s);})();\n"
+            + KaTeXRenderJs.Value + ";\n";
     }
 }
