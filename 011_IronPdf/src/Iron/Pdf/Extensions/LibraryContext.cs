@@ -306,6 +306,12 @@ namespace Iron.Pdf.Extensions
                         }
                         System.Threading.Interlocked.Increment(ref _completedCount);
                     }
+                    catch (System.Exception ex)
+                    {
+                        // A faulted job must not end the worker loop; it is counted neither as
+                        // completed nor as timed out.
+                        fsoxlq.gobafu(job, string.Format("Faulted: {0}", ex.GetBaseException().Message));
+                    }
                     finally
                     {
                         if (!semaphoreReleasedByWatchdog)
