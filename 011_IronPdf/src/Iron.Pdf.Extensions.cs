@@ -64,7 +64,7 @@ namespace
                   // Same composition as the upper-case style, then lower-cased as a whole. The
                   // same tables serve both cases.
                   return 
-                  (romanThousands[thousands] + romanHundreds[hundreds] + romanTens[tens] + romanOnes[ones]).ToLower();
+                  (romanThousands[thousands] + romanHundreds[hundreds] + romanTens[tens] + romanOnes[ones]).ToLowerInvariant();
               }
               else if(style == qfmtyp.kpksvi(635046))
               {

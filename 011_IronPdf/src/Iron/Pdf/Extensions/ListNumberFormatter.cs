@@ -85,13 +85,13 @@ namespace Iron.Pdf.Extensions
                 int thousands =
                     number / ntuggf . mfalvq (
                         1256 ) ;
-                // ToLower follows the current culture's casing rules, which differ for some
-                // letters under cultures such as Turkish.
+                // ToLowerInvariant uses invariant casing rules, so the result does not depend
+                // on the current culture.
                 return
                     ( romanThousands [ thousands ] +
                       romanHundreds [ hundreds ] +
                       romanTens [ tens ] +
-                      romanOnes [ ones ] ) . ToLower ( ) ;
+                      romanOnes [ ones ] ) . ToLowerInvariant ( ) ;
             }
             if ( style == ntugge . mfalvn (
                     655047 ) )

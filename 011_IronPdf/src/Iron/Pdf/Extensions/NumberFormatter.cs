@@ -45,7 +45,7 @@ namespace Iron.Pdf.Extensions
                 int thousands = number / ntuggf.mfalvq(1256);
                 // Same split as the branch above, lowered afterwards, so both Roman branches must
                 // stay in step with the same tables.
-                return (romanThousands[thousands] + romanHundreds[hundreds] + romanTens[tens] + romanOnes[ones]).ToLower();
+                return (romanThousands[thousands] + romanHundreds[hundreds] + romanTens[tens] + romanOnes[ones]).ToLowerInvariant();
             }
             if (style == ntugge.mfalvn(612011))
             {
