@@ -98,7 +98,9 @@ internal class LocalHyphenationLoaderBridge : IHyphenationLoader
         // Validate URL is not pointing to internal/private networks
         ValidateUrl(url);
 
-        using var httpClient = new HttpClient();
+        // Redirects are followed below, so that every address a redirect leads to is checked too.
+        using var handler = new HttpClientHandler { AllowAutoRedirect = false };
+        using var httpClient = new HttpClient(handler);
         httpClient.Timeout = TimeSpan.FromSeconds(30);
         httpClient.MaxResponseContentBufferSize = MAX_CONTENT_SIZE;
 
@@ -108,6 +110,18 @@ internal class LocalHyphenationLoaderBridge : IHyphenationLoader
         try
         {
             var response = httpClient.GetAsync(url).GetAwaiter().GetResult();
+            for (int redirects = 0; redirects < handler.MaxAutomaticRedirections && (int)response.StatusCode >= 300 && (int)response.StatusCode < 400 && response.Headers.Location != null; redirects++)
+            {
+                var target = new Uri(url, response.Headers.Location);
+                if (target.Scheme != Uri.UriSchemeHttp && target.Scheme != Uri.UriSchemeHttps)
+                {
+                    break;
+                }
+                ValidateUrl(target);
+                response.Dispose();
+                url = target;
+                response = httpClient.GetAsync(url).GetAwaiter().GetResult();
+            }
             response.EnsureSuccessStatusCode();
 
             // Validate content type
