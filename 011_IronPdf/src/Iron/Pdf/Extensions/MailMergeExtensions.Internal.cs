@@ -298,11 +298,11 @@ namespace Iron.Pdf.Extensions
                     break;
 
                 case MeasurementUnit.Millimeter:
-                    convertToInches = value;
+                    convertToInches = value / 25.4D;
                     break;
 
                 case MeasurementUnit.Centimeter:
-                    convertToInches = value * 10D;
+                    convertToInches = value / 2.54D;
                     break;
 
                 case MeasurementUnit.Pixel:
@@ -334,11 +334,11 @@ namespace Iron.Pdf.Extensions
                     break;
 
                 case MeasurementUnit.Millimeter:
-                    inches = convertToInches;
+                    inches = convertToInches * 25.4D;
                     break;
 
                 case MeasurementUnit.Centimeter:
-                    inches = convertToInches / 10D;
+                    inches = convertToInches * 2.54D;
                     break;
 
                 case MeasurementUnit.Pixel:
