@@ -34,10 +34,9 @@ internal class MarshaledFormFieldObject : IFormFieldObject, IMarshalableStruct, 
     public string Name { get; set; }
     public bool ReadOnly
     {
-        // ReadOnly tests one flag bit from the constant table; its setter can only turn that bit
-        // on and never clears it.
+        // ReadOnly tests one flag bit from the constant table; its setter sets or clears that bit.
         get => FormFlags.HasFlag((PdfFormFieldFlags)EmbeddedConstants.GetInt32(0));
-        set => FormFlags |= (PdfFormFieldFlags)EmbeddedConstants.GetInt32(0);
+        set => FormFlags = value ? FormFlags | (PdfFormFieldFlags)EmbeddedConstants.GetInt32(0) : FormFlags & ~(PdfFormFieldFlags)EmbeddedConstants.GetInt32(0);
     }
     public string RichText { get; set; }
     public uint ObjNum { get; set; }
@@ -151,5 +150,23 @@ internal class MarshaledFormFieldObject : IFormFieldObject, IMarshalableStruct, 
 
     public void DeletePointer()
     {
+        if (structValue.pcvyvb != IntPtr.Zero) Marshal.FreeHGlobal(structValue.pcvyvb);
+        if (structValue.pcvyvd != IntPtr.Zero) Marshal.FreeHGlobal(structValue.pcvyvd);
+        if (structValue.pcvyuv != IntPtr.Zero) Marshal.FreeHGlobal(structValue.pcvyuv);
+        if (structValue.pcvyuz != IntPtr.Zero) Marshal.FreeHGlobal(structValue.pcvyuz);
+        if (structValue.pcvyvh != IntPtr.Zero) Marshal.FreeHGlobal(structValue.pcvyvh);
+        if (structValue.pcvyvf != IntPtr.Zero) Marshal.FreeHGlobal(structValue.pcvyvf);
+        if (structValue.pcvyux != IntPtr.Zero) Marshal.FreeHGlobal(structValue.pcvyux);
+        if (structValue.pcvyut != IntPtr.Zero)
+        {
+            for (int i = 0; i < structValue.pcvyur; i++)
+                Marshal.FreeHGlobal(Marshal.ReadIntPtr(structValue.pcvyut, i * IntPtr.Size));
+            Marshal.FreeHGlobal(structValue.pcvyut);
+        }
+        if (structValue.pcvyus != IntPtr.Zero) Marshal.FreeHGlobal(structValue.pcvyus);
+        if (structValue.pcvyvj != IntPtr.Zero) Marshal.FreeHGlobal(structValue.pcvyvj);
+        structValue = default(tjuyfx);
+        if (ptr != IntPtr.Zero) Marshal.FreeHGlobal(ptr);
+        ptr = IntPtr.Zero;
     }
 }
