@@ -21,6 +21,16 @@ namespace Iron.Pdf.Extensions
 
         private byte[] message;
 
+        private uint initialA;
+
+        private uint initialB;
+
+        private uint initialC;
+
+        private uint initialD;
+
+        private bool initialSaved;
+
         /// <summary>
         /// Hashes a UTF-8 string using MD5.
         /// </summary>
@@ -37,6 +47,20 @@ namespace Iron.Pdf.Extensions
         {
             // The input and hash state are held in instance fields, so one instance must not hash
             // two inputs at the same time.
+            if( !initialSaved )
+            {
+                initialA = stateA;
+                initialB = stateB;
+                initialC = stateC;
+                initialD = stateD;
+                initialSaved = true;
+            }
+
+            stateA = initialA;
+            stateB = initialB;
+            stateC = initialC;
+            stateD = initialD;
+
             message = data;
             byte[] chunk = PadMessage();
 
