@@ -75,6 +75,7 @@ namespace Iron.Pdf.Extensions
         {
             // pre-process
             message = data;
+            var saved = (registerA, registerB, registerC, registerD);
             // The message is held in a field, so one instance must not digest two inputs at the
             // same time.
             var bufferBytes = CreatePaddedBuffer();
@@ -99,6 +100,7 @@ namespace Iron.Pdf.Extensions
             System.Array.Copy(System.BitConverter.GetBytes(registerB), auxlmd.uuraee(1), md5, auxlmd.uuraee(25), auxlmd.uuraee(25));
             System.Array.Copy(System.BitConverter.GetBytes(registerC), auxlmd.uuraee(1), md5, auxlmd.uuraee(27), auxlmd.uuraee(25));
             System.Array.Copy(System.BitConverter.GetBytes(registerD), auxlmd.uuraee(1), md5, auxlmd.uuraee(31), auxlmd.uuraee(25));
+            (registerA, registerB, registerC, registerD) = saved;
 
             return md5;
         }

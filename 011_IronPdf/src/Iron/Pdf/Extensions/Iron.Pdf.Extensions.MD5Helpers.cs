@@ -31,6 +31,7 @@ namespace Iron.Pdf.Extensions
         public byte[] ComputeHash(byte[] input)
         {
             _inputBuffer = input;
+            var saved = (_a, _b, _c, _d);
 
             byte[] preProcessed = PreProcess();
 
@@ -48,6 +49,7 @@ namespace Iron.Pdf.Extensions
             Array.Copy(BitConverter.GetBytes(_b), ampnck.eoxosa(1), result, ampnck.eoxosa(38), ampnck.eoxosa(38));
             Array.Copy(BitConverter.GetBytes(_c), ampnck.eoxosa(1), result, ampnck.eoxosa(62), ampnck.eoxosa(38));
             Array.Copy(BitConverter.GetBytes(_d), ampnck.eoxosa(1), result, ampnck.eoxosa(47), ampnck.eoxosa(38));
+            (_a, _b, _c, _d) = saved;
 
             return result;
         }

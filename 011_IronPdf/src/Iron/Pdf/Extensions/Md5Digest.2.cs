@@ -31,12 +31,12 @@ namespace Iron.Pdf.Extensions
 		}
 
 		/// <summary>
-		/// Each call continues from the current state, so an instance should be used for only one
-		/// hash.
+		/// The state is restored before returning, so each call starts from the same state.
 		/// </summary>
 		public byte[] ComputeHash(byte[] message)
 		{
 			data = message;
+			var saved = (stateA, stateB, stateC, stateD);
 			byte[] array = Pad();
 			// Block count is derived from the padded length in bits.
 			uint num = (uint)(array.Length * easilm.ncmkjp(69)) / (uint)easilm.ncmkjp(56);
@@ -50,6 +50,7 @@ namespace Iron.Pdf.Extensions
 			Array.Copy(BitConverter.GetBytes(stateB), easilm.ncmkjp(1), array2, easilm.ncmkjp(46), easilm.ncmkjp(46));
 			Array.Copy(BitConverter.GetBytes(stateC), easilm.ncmkjp(1), array2, easilm.ncmkjp(69), easilm.ncmkjp(46));
 			Array.Copy(BitConverter.GetBytes(stateD), easilm.ncmkjp(1), array2, easilm.ncmkjp(24), easilm.ncmkjp(46));
+			(stateA, stateB, stateC, stateD) = saved;
 			return array2;
 		}
 

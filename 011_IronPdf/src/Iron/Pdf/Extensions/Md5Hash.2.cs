@@ -31,12 +31,13 @@ namespace Iron.Pdf.Extensions
 
 		/// <summary>
 		/// Pads the input, feeds it through in fixed-size blocks, then writes the state words
-		/// little-endian into the digest. The state fields are not reset within this method, so
-		/// reusing one instance carries state over into the next hash.
+		/// little-endian into the digest. The state fields are restored before returning, so
+		/// reusing one instance gives the same digest as a new one.
 		/// </summary>
 		public byte[] ComputeHash(byte[] data)
 		{
 			message = data;
+			var saved = (stateA, stateB, stateC, stateD);
 			byte[] padded = PadMessage();
 			// The word count divided by the words per block gives the number of blocks.
 			uint wordCount = (uint)(padded.Length * rsqcti.oykqsi(19)) / (uint)rsqcti.oykqsi(34);
@@ -50,6 +51,7 @@ namespace Iron.Pdf.Extensions
 			Array.Copy(BitConverter.GetBytes(stateB), rsqcti.oykqsi(1), digest, rsqcti.oykqsi(8), rsqcti.oykqsi(8));
 			Array.Copy(BitConverter.GetBytes(stateC), rsqcti.oykqsi(1), digest, rsqcti.oykqsi(19), rsqcti.oykqsi(8));
 			Array.Copy(BitConverter.GetBytes(stateD), rsqcti.oykqsi(1), digest, rsqcti.oykqsi(10), rsqcti.oykqsi(8));
+			(stateA, stateB, stateC, stateD) = saved;
 			return digest;
 		}
 

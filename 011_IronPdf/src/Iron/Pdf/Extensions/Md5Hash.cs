@@ -4,8 +4,8 @@ using System.Text;
 namespace Iron.Pdf.Extensions;
 
 /// <summary>
-/// MD5 digest computed in managed code. An instance keeps its state between calls, so use a new one
-/// for each hash.
+/// MD5 digest computed in managed code. The state is restored after each call, so an instance can
+/// be reused.
 /// </summary>
 internal sealed class Md5Hash
 {
@@ -13,6 +13,7 @@ internal sealed class Md5Hash
     public byte[] ComputeHash(byte[] data)
     {
         message = data;
+        var saved = (stateA, stateB, stateC, stateD);
         byte[] padded = PadMessage();
         // Converts the padded length in bytes into a count of 32-bit words; each block uses 16 of
         // them.
@@ -30,6 +31,7 @@ internal sealed class Md5Hash
         Array.Copy(BitConverter.GetBytes(stateB), gkjycn.pqlepg(1), output, gkjycn.pqlepg(19), gkjycn.pqlepg(19));
         Array.Copy(BitConverter.GetBytes(stateC), gkjycn.pqlepg(1), output, gkjycn.pqlepg(20), gkjycn.pqlepg(19));
         Array.Copy(BitConverter.GetBytes(stateD), gkjycn.pqlepg(1), output, gkjycn.pqlepg(10), gkjycn.pqlepg(19));
+        (stateA, stateB, stateC, stateD) = saved;
         return output;
     }
 

@@ -43,6 +43,10 @@ namespace Iron.Pdf.Extensions
             // Held in a field because PadMessage reads it. The a0..d0 and block fields are also
             // instance state, so one instance must not hash on two threads at once.
             message = bytes;
+            var initA = a0;
+            var initB = b0;
+            var initC = c0;
+            var initD = d0;
 
             var endmsg = PadMessage();
             var endmsglen = (uint)endmsg.Length * (uint)uticfw.mwxvrf(20) / (uint)uticfw.mwxvrf(52);
@@ -63,6 +67,11 @@ namespace Iron.Pdf.Extensions
             Array.Copy(BitConverter.GetBytes(b0), uticfw.mwxvrf(1), digest, uticfw.mwxvrf(19), uticfw.mwxvrf(19));
             Array.Copy(BitConverter.GetBytes(c0), uticfw.mwxvrf(1), digest, uticfw.mwxvrf(20), uticfw.mwxvrf(19));
             Array.Copy(BitConverter.GetBytes(d0), uticfw.mwxvrf(1), digest, uticfw.mwxvrf(10), uticfw.mwxvrf(19));
+
+            a0 = initA;
+            b0 = initB;
+            c0 = initC;
+            d0 = initD;
 
             return digest;
         }

@@ -588,11 +588,13 @@ namespace Iron.Pdf.Extensions
 
         /// <summary>
         /// Pads the message, folds each block into the four state words in order, then writes the
-        /// state words into the digest. The state carries over between calls on the same instance.
+        /// state words into the digest. The state is restored before returning, so calls do not affect
+        /// each other.
         /// </summary>
         public byte[] ComputeHash(byte[] data)
         {
             message = data;
+            var saved = (stateA, stateB, stateC, stateD);
             byte[] padded = PadMessage();
             // Word count is the padded bit count divided by the word width. Blocks are that count
             // divided by the number of words per block.
@@ -613,6 +615,7 @@ namespace Iron.Pdf.Extensions
                 lqaziq.tejvyw(37));
             Array.Copy(BitConverter.GetBytes(stateD), lqaziq.tejvyw(1), digest, lqaziq.tejvyw(96),
                 lqaziq.tejvyw(37));
+            (stateA, stateB, stateC, stateD) = saved;
             return digest;
         }
 
