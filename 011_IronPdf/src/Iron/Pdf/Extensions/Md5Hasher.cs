@@ -17,6 +17,18 @@ namespace Iron.Pdf.Extensions
 
 		public byte[] ComputeHash(byte[] data)
 		{
+			if (!initialStateSaved)
+			{
+				initialA=stateA;
+				initialB=stateB;
+				initialC=stateC;
+				initialD=stateD;
+				initialStateSaved=true;
+			}
+			stateA=initialA;
+			stateB=initialB;
+			stateC=initialC;
+			stateD=initialD;
 			// Pad reads this field, so it must be set first.
 			input = data;
 			byte[] array = Pad();
@@ -136,6 +148,16 @@ namespace Iron.Pdf.Extensions
 		private uint stateC;
 
 		private uint stateD;
+
+		private uint initialA;
+
+		private uint initialB;
+
+		private uint initialC;
+
+		private uint initialD;
+
+		private bool initialStateSaved;
 
 		private readonly uint[] blockWords;
 
