@@ -110,7 +110,7 @@ namespace Iron.Pdf.Extensions
             }
 
             // When one name is a prefix of the other, the shorter name sorts first.
-            return length ? -1 : easilm.ncmkjp(0);
+            return first.name.Length == second.name.Length ? 0 : (length ? -1 : easilm.ncmkjp(0));
         }
 
         /// <summary>
