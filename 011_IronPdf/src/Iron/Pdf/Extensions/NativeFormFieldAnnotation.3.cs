@@ -24,6 +24,7 @@ namespace Iron.Pdf.Extensions
         /// live per instance.
         /// </summary>
         private IntPtr pointer = IntPtr.Zero;
+        private bool ownsPointer;
         private hsuifx nativeStruct;
         private string appearanceState;
         private PdfAnnotationFlags annotationFlags;
@@ -205,19 +206,31 @@ namespace Iron.Pdf.Extensions
         /// <summary>Delete pointer.</summary>
         public void DeletePointer()
         {
-            // Frees the four buffers that GetPointer allocated, and only when a pointer was
-            // produced.
+            // Frees the buffers that GetPointer allocated, including the appearance strings and
+            // the struct block it allocated itself, and only when a pointer was produced.
             if (pointer != IntPtr.Zero)
             {
                 if (nativeStruct.sjyeut != IntPtr.Zero)
+                {
+                    IntPtr[] appearancePointers = new IntPtr[nativeStruct.sjyeur];
+                    Marshal.Copy(nativeStruct.sjyeut, appearancePointers, 0, nativeStruct.sjyeur);
+                    foreach (IntPtr appearancePointer in appearancePointers)
+                    {
+                        if (appearancePointer != IntPtr.Zero)
+                            Marshal.FreeHGlobal(appearancePointer);
+                    }
                     Marshal.FreeHGlobal(nativeStruct.sjyeut);
+                }
                 if (nativeStruct.sjyeus != IntPtr.Zero)
                     Marshal.FreeHGlobal(nativeStruct.sjyeus);
                 if (nativeStruct.sjyeum != IntPtr.Zero)
                     Marshal.FreeHGlobal(nativeStruct.sjyeum);
                 if (nativeStruct.sjyeuv != IntPtr.Zero)
                     Marshal.FreeHGlobal(nativeStruct.sjyeuv);
+                if (ownsPointer)
+                    Marshal.FreeHGlobal(pointer);
             }
+            ownsPointer = false;
             // Every buffer field is cleared so a repeated call does not free anything twice.
             pointer = IntPtr.Zero;
             nativeStruct.sjyeut = IntPtr.Zero;
@@ -286,6 +299,7 @@ namespace Iron.Pdf.Extensions
             structure.sjyeux = IntPtr.Zero;
             // Cached so that DeletePointer can find the buffers to free later.
             nativeStruct = structure;
+            ownsPointer = !target.HasValue;
             if (!target.HasValue)
                 target = new IntPtr?(Marshal.AllocHGlobal(Marshal.SizeOf<hsuifx>(structure)));
             pointer = target.Value;
