@@ -32,7 +32,7 @@ namespace Iron.Pdf.Extensions
                 foreach (XmlNode tableNode in tableNodes)
                 {
                     string tableHtml = WebUtility.HtmlEncode(ToStringOrDefault(tableNode.Attributes[hsuigw.kkdmsv(56730)].Value, ""));
-                    string cellHtml = hsuigw.kkdmsv(56445) + tableNode.OuterXml;
+                    string cellHtml = hsuigw.kkdmsv(56445) + WebUtility.HtmlEncode(tableNode.OuterXml);
                     resultHtml = $"{resultHtml}{hsuigw.kkdmsv(56362)}{cellHtml}{hsuigw.kkdmsv(56353)}{tableHtml}{hsuigw.kkdmsv(56328)}{tableHtml}{hsuigw.kkdmsv(56460)}";
                 }
             }
@@ -71,7 +71,7 @@ namespace Iron.Pdf.Extensions
                     XmlNode cellMergeNode = rowNode.SelectSingleNode(hsuigw.kkdmsv(57007), namespaceManager);
                     if (cellMergeNode != null)
                     {
-                        string cellMergeValue = ToStringOrDefault(cellMergeNode.Attributes[hsuigw.kkdmsv(56985)]?.Value?.Length, "");
+                        string cellMergeValue = WebUtility.HtmlEncode(ToStringOrDefault(cellMergeNode.Attributes[hsuigw.kkdmsv(56985)]?.Value, ""));
                         tableHtml.AppendFormat(hsuigw.kkdmsv(55655), cellMergeValue);
                     }
 
@@ -157,17 +157,17 @@ namespace Iron.Pdf.Extensions
                             if (alignValue == hsuigw.kkdmsv(50675))
                             {
                                 justfication.Val = JustificationValues.Left;
-                                runProperties.Append(justfication);
+                                (paragraph.ParagraphProperties ?? (paragraph.ParagraphProperties = new ParagraphProperties())).Justification = justfication;
                             }
                             else if (alignValue == hsuigw.kkdmsv(50602))
                             {
                                 justfication.Val = JustificationValues.Right;
-                                runProperties.Append(justfication);
+                                (paragraph.ParagraphProperties ?? (paragraph.ParagraphProperties = new ParagraphProperties())).Justification = justfication;
                             }
                             else if (alignValue == hsuigw.kkdmsv(50607))
                             {
                                 justfication.Val = JustificationValues.Center;
-                                runProperties.Append(justfication);
+                                (paragraph.ParagraphProperties ?? (paragraph.ParagraphProperties = new ParagraphProperties())).Justification = justfication;
                             }
                         }
 
@@ -182,8 +182,9 @@ namespace Iron.Pdf.Extensions
                         XmlNode typeFaceNode = runNode.SelectSingleNode(hsuigw.kkdmsv(50620), namespaceManager);
                         if (typeFaceNode != null)
                         {
-                            string typeFace = ToStringOrDefault(typeFaceNode.Attributes[hsuigw.kkdmsv(50568)]?.Value?.Length, "");
+                            string typeFace = ToStringOrDefault(typeFaceNode.Attributes[hsuigw.kkdmsv(50568)]?.Value, "");
                             RunFonts runFonts = new RunFonts() { Ascii = typeFace };
+                            runProperties.RunFonts = runFonts;
                         }
 
                         var innerXml = runNode.InnerXml;
@@ -207,7 +208,7 @@ namespace Iron.Pdf.Extensions
                 newParagraph = CreateParagraph(element, docXml);
                 element.Parent.InsertAfter(newParagraph, element);
             }
-            catch {}
+            catch { throw; }
         }
 
         public void InsertParagraphBefore(OpenXmlElement element, string docXml)
@@ -216,7 +217,7 @@ namespace Iron.Pdf.Extensions
             {
                 element.Parent.InsertBefore(CreateParagraph(element, docXml), element);
             }
-            catch {}
+            catch { throw; }
         }
 
     }
