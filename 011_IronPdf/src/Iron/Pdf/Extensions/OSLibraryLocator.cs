@@ -29,10 +29,12 @@ namespace Iron.Pdf.Extensions
 
         public string LibraryFullPath(string nativeLibaryName, Assembly containingAssembly)
         {
-            // Location is empty for assemblies loaded from memory, where GetDirectoryName gives
-            // null and the DirectoryInfo constructor throws; Parent is null at a root directory.
+            // Location is empty for assemblies loaded from memory, so an empty path is returned;
+            // Parent is null at a root directory, where the directory itself is used instead.
+            if (string.IsNullOrEmpty(containingAssembly.Location))
+                return "";
             DirectoryInfo currentRuntime = new DirectoryInfo(Path.GetDirectoryName(containingAssembly.Location));
-            string parent = currentRuntime.Parent.FullName;
+            string parent = currentRuntime.Parent?.FullName ?? currentRuntime.FullName;
             string searchAbleDriectory = "";
 
             // The parent directory is searched before the assembly's own directory, so a match one
@@ -73,8 +75,8 @@ namespace Iron.Pdf.Extensions
         {
             pathOrEmpty = "";
 
-            // The combined path must exist as a file, not a directory, before Find is asked.
-            if (File.Exists(Path.Combine(fullDirectoryName, baseName)))
+            // The combined path must exist as a directory before Find is asked.
+            if (Directory.Exists(Path.Combine(fullDirectoryName, baseName)))
                 pathOrEmpty = _defaultOperatingSystemProperties.Find(
                     nativeLibaryName,
                     Path.Combine(fullDirectoryName, baseName),
