@@ -25,8 +25,10 @@ internal class OpenXmlHelper
         if (docx.Length == 0) throw new IronPdfProductException("OpenXml file contains no data");
 
         var html = string.Empty;
-        using (var stream = new MemoryStream(docx))
+        using (var stream = new MemoryStream())
         {
+            stream.Write(docx, 0, docx.Length);
+            stream.Position = 0;
             // Anything that is not a ZIP package is rejected before any Open XML parsing is
             // attempted.
             var format = IsAllowablePageSize(stream) ? 1 : 0;
@@ -210,11 +212,10 @@ internal class OpenXmlHelper
 
                         var divBreak = new Paragraph(new Run(new Break { Type = BreakValues.Page }));
 
-                        // A paragraph holding a hard page break goes right after each
-                        // rendered-break marker. This is how the converted output keeps the
+                        // A paragraph holding a hard page break goes right after the paragraph
+                        // of each rendered-break marker. This is how the converted output keeps the
                         // original page boundaries.
-                        pageBreak.Parent.InsertAfter(divBreak,
-                            pageBreak);
+                        pageBreak.Ancestors<Paragraph>().First().InsertAfterSelf(divBreak);
                         // This flag is set only after the first marker has been handled, so the
                         // branch above never runs for the first page.
                         docHasDivBreak = true;
@@ -343,7 +344,7 @@ internal class OpenXmlHelper
 
                 var divBreak = new Paragraph(new Run(new Break { Type = BreakValues.Page }));
 
-                pageBreak.Parent.InsertAfter(divBreak, pageBreak);
+                pageBreak.Ancestors<Paragraph>().First().InsertAfterSelf(divBreak);
                 docHasDivBreak = true;
             });
 
@@ -524,7 +525,7 @@ internal class OpenXmlHelper
         xmlns.AddNamespace(string.Empty, "http://www.w3.org/1999/xhtml");
         xmlns.AddNamespace("o", "urn:schemas-microsoft-com:office:office");
         xmlns.AddNamespace("v", "urn:schemas-microsoft-com:vml");
-        xmlns.AddNamespace("v", "http://www.w3.org/1999/xhtml");
+        xmlns.AddNamespace("xhtml", "http://www.w3.org/1999/xhtml");
 
         var props = document.SelectNodes("//o:shapelayout", xmlns);
         if (props != null)
@@ -549,8 +550,8 @@ internal class OpenXmlHelper
                 var imageDimensionH = node.Attributes["style"].Value.Split(';')[0];
                 var imageStyle = node.Attributes["style"].Value;
                 // The margin-left entry is looked up among the semicolon-separated pieces of the
-                // id value. If none is found, the next line throws.
-                var imageWin = imagelink.Split(';').ToList()
+                // style value. If none is found, the next line throws.
+                var imageWin = imageStyle.Split(';').ToList()
                     .Find(x => x.Contains("margin-left"));
                 var imageH = Convert.ToDouble(imageWin.Split(':')[1].Replace("margin-left:", "")) / 96;
                 body += "<img src=\"" + imagelink + "\" style=\" width:";

@@ -21,8 +21,10 @@ namespace Obmeren.Pdf.Extensions
             if (docx == null) throw new ObmerenPdfProductException("Document byte array is null");
             if (docx.Length == 0) throw new ObmerenPdfProductException("Document byte array does not contain enough data");
             string stringRslt = string.Empty;
-            using (MemoryStream ms = new MemoryStream(docx))
+            using (MemoryStream ms = new MemoryStream())
             {
+                ms.Write(docx, 0, docx.Length);
+                ms.Position = 0;
                 // Only zip-based packages are read. A flat XML document has no zip signature and
                 // is refused before the package reader sees it.
                 if (!IsZipPackage(ms)) throw new ObmerenPdfUnsupportedException("FlatXml is not supported");
