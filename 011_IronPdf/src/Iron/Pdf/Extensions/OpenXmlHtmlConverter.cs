@@ -31,9 +31,9 @@ namespace Iron.Pdf.Extensions
 			{
 				foreach (XmlNode imgNode in lstImages)
 				{
-					string width = WebUtility.HtmlEncode(ValueOrDefault(imgNode.Attributes["width"].Value, ""));
-					string imgSourceHtml = WebUtility.HtmlEncode("<img " + imgNode.OuterXml);
-					returnValue = returnValue + "<div width='" + imgSourceHtml + "' style='width:" + width + "pt'>" + width + "</div>";
+					string width = WebUtility.HtmlEncode(ValueOrDefault(imgNode.Attributes["width"]?.Value, ""));
+					string imgSourceHtml = imgNode.OuterXml;
+					returnValue = returnValue + "<div style='width:" + width + "pt'>" + imgSourceHtml + "</div>";
 				}
 			}
 
@@ -44,36 +44,38 @@ namespace Iron.Pdf.Extensions
 
 				foreach (XmlNode tbl in lstTbl)
 				{
-					var xnWidth = tbl.SelectSingleNode("//w:tblW", nameSpaceManager);
+					returnValueTbl.Clear();
+					string tblWidthStyle = string.Empty;
+					var xnWidth = tbl.SelectSingleNode(".//w:tblW", nameSpaceManager);
 					if (xnWidth != null)
 					{
 						double tblWidth = Convert.ToDouble(xnWidth.Attributes["w:val"].Value) / 20.00;
-						returnValueTbl.AppendFormat("<table style='width:{0}pt;'>", tblWidth);
+						tblWidthStyle = string.Format(" style='width:{0}pt;'", tblWidth);
 					}
 
-					var xnExtTblStyle = tbl.SelectSingleNode("//w:tblStyle", nameSpaceManager);
+					var xnExtTblStyle = tbl.SelectSingleNode(".//w:tblStyle", nameSpaceManager);
 					if (xnExtTblStyle != null)
 					{
 						string tblExtStyle = ValueOrDefault(xnExtTblStyle.Attributes["w:val"].Value, "");
 						returnValueTbl.AppendFormat(@"<style type='text/css'>.iip-table,.iip-table td{{{0}}}</style>", tblExtStyle);
 					}
 
-					var xnTblStyle = tbl.SelectSingleNode("//w:tbl.Style", nameSpaceManager);
+					var xnTblStyle = tbl.SelectSingleNode(".//w:tbl.Style", nameSpaceManager);
 					if (xnTblStyle != null)
 					{
 						string tblStyle = ValueOrDefault(xnTblStyle.Attributes["w:val"].Value, "");
 						returnValueTbl.AppendFormat(@"<style type='text/css'>.iip-table,.iip-table td{{{0}}}</style>", tblStyle);
 					}
 
-					var xnTblFont = tbl.SelectSingleNode("//w:tbl.Font", nameSpaceManager);
+					var xnTblFont = tbl.SelectSingleNode(".//w:tbl.Font", nameSpaceManager);
 					if (xnTblFont != null)
 					{
-						string tblFont = ValueOrDefault((object)xnTblFont.Attributes["CSS"]?.Value?.Length, "");
+						string tblFont = ValueOrDefault(xnTblFont.Attributes["CSS"]?.Value, "");
 						returnValueTbl.AppendFormat(@"<style type='text/css'>.iip-table td{{font-family:{0}}}</style>", tblFont);
 					}
 
-					string res1 = "<table class='iip-table'" + returnValueTbl.ToString();
-					XmlNode tblBorders = tbl.SelectSingleNode("//w:tblBorders", nameSpaceManager);
+					string res1 = returnValueTbl.ToString() + "<table class='iip-table'" + tblWidthStyle;
+					XmlNode tblBorders = tbl.SelectSingleNode(".//w:tblBorders", nameSpaceManager);
 					string tableBorders = string.Empty;
 					if (tblBorders != null)
 					{
@@ -94,9 +96,10 @@ namespace Iron.Pdf.Extensions
 					string th_backGrounfColor = tblHeader.Attributes["w:fill"].Value.Split('#')[0];
 					string th_border = tblHeader.Attributes["w:border"].Value.Split('#')[0];
 					string th_style = tblHeader.Attributes["w:style"].Value;
-					double padding = Convert.ToDouble(th_rgbColor.Split(';').ToList().Find(x => x.Contains("padding:")).Split(new char[] { ':' })[1].Replace("padding:", "")) / 20.00;
+					string paddingEntry = th_style.Split(';').ToList().Find(x => x.Contains("padding:"));
+					double padding = paddingEntry == null ? 0 : Convert.ToDouble(paddingEntry.Split(new char[] { ':' })[1].Replace("padding:", "")) / 20.00;
 
-					returnValue = returnValue + "<style>" + th_rgbColor + "{";
+					returnValue = returnValue + "<style>th{color:" + th_rgbColor + ";";
 					returnValue = returnValue + string.Format("padding: {0}pt {1}pt {2}pt;border-collapse:collapse;border-color:#{3};{4};background-color:#{5};text-align:center;font-weight: bold;white-space: pre-line;}}</style>", padding, padding, padding, th_border, th_style, th_backGrounfColor);
 				}
 			}
@@ -144,7 +147,7 @@ namespace Iron.Pdf.Extensions
 					run.InsertBefore(runProperties, run.FirstChild);
 
 					///To get font size
-					XmlNode xnFontSz = spanNode.SelectSingleNode("//span.Size", nameSpaceManager);
+					XmlNode xnFontSz = spanNode.SelectSingleNode(".//span.Size", nameSpaceManager);
 					if (xnFontSz != null)
 					{
 						double fontSize = Convert.ToDouble(xnFontSz.Attributes["CSS"].Value);
@@ -153,7 +156,7 @@ namespace Iron.Pdf.Extensions
 					}
 
 					///To get vertical align
-					var xnVertical = spanNode.SelectSingleNode("//span.VertAlign", nameSpaceManager);
+					var xnVertical = spanNode.SelectSingleNode(".//span.VertAlign", nameSpaceManager);
 					if (xnVertical != null)
 					{
 						string vertAlign = ValueOrDefault(xnVertical.Attributes["CSS"].Value, "");
@@ -177,7 +180,7 @@ namespace Iron.Pdf.Extensions
 					}
 
 					///To get color
-					var xnColor = spanNode.SelectSingleNode("//span.Content", nameSpaceManager);
+					var xnColor = spanNode.SelectSingleNode(".//span.Content", nameSpaceManager);
 					if (xnColor != null)
 					{
 						string colr = ValueOrDefault(xnColor.Attributes["CSS"].Value, "");
@@ -186,11 +189,12 @@ namespace Iron.Pdf.Extensions
 					}
 
 					///To get font family
-					var xnFontFamily = spanNode.SelectSingleNode("//span.Font", nameSpaceManager);
+					var xnFontFamily = spanNode.SelectSingleNode(".//span.Font", nameSpaceManager);
 					if (xnFontFamily != null)
 					{
-						string fontFamily = ValueOrDefault((object)xnFontFamily.Attributes["CSS"]?.Value?.Length, "");
+						string fontFamily = ValueOrDefault(xnFontFamily.Attributes["CSS"]?.Value, "");
 						var font = new RunFonts { Ascii = fontFamily };
+						runProperties.PrependChild(font);
 					}
 
 					var text = new Text(spanNode.InnerText);
@@ -217,6 +221,7 @@ namespace Iron.Pdf.Extensions
 			}
 			catch
 			{
+				throw;
 			}
 		}
 
@@ -235,6 +240,7 @@ namespace Iron.Pdf.Extensions
 			}
 			catch
 			{
+				throw;
 			}
 		}
 	}
