@@ -52,6 +52,7 @@ namespace Iron.Pdf.Extensions
                 StringBuilder styles = new StringBuilder();
                 foreach (xml.XmlNode node in styledNodes)
                 {
+                    styles.Clear();
                     xml.XmlNode sizeNode = node.SelectSingleNode(wtagqe.oivqyb(62683), namespaces);
                     if (sizeNode != null)
                     {
@@ -213,8 +214,8 @@ namespace Iron.Pdf.Extensions
             return paragraph;
         }
         /// <summary>
-        /// Every exception is caught and dropped. On malformed markup or an anchor without a
-        /// parent, the document is left unchanged and the caller gets no signal.
+        /// Every exception is passed on to the caller. On malformed markup or an anchor without a
+        /// parent, the document is left unchanged.
         /// </summary>
         public void InsertParagraphAfter(OpenXmlElement anchor, string markup)
         {
@@ -226,11 +227,12 @@ namespace Iron.Pdf.Extensions
             }
             catch
             {
+                throw;
             }
         }
         /// <summary>
         /// Same contract as InsertParagraphAfter: any failure leaves the document unchanged and is
-        /// not reported.
+        /// passed on to the caller.
         /// </summary>
         public void InsertParagraphBefore(OpenXmlElement anchor, string markup)
         {
@@ -240,6 +242,7 @@ namespace Iron.Pdf.Extensions
             }
             catch
             {
+                throw;
             }
         }
     }
