@@ -127,13 +127,13 @@ namespace Iron.Pdf.Extensions
             string distribution;
             string versionText;
             bool parsed = false;
-            // Only lines that start with "VERSION=" or "PRETTY_NAME=" reach the loop body, so each
+            // Only lines that start with "NAME=", "VERSION=" or "PRETTY_NAME=" reach the loop body, so each
             // check below applies only to lines that pass this filter.
-            foreach (string line in lines.Where(l => l.StartsWith("VERSION=") || l.StartsWith("PRETTY_NAME=")))
+            foreach (string line in lines.Where(l => l.StartsWith("NAME=") || l.StartsWith("VERSION=") || l.StartsWith("PRETTY_NAME=")))
             {
                 if (line.StartsWith("NAME=", StringComparison.OrdinalIgnoreCase))
                 {
-                    string value = line.Substring(3);
+                    string value = line.Substring(5);
                     distribution = Capitalize(value.Trim(new char[] { '"', '\'' }).Replace(@"\n", string.Empty));
                     name = distribution is not null and not "" ? distribution : "Linux";
                 }
@@ -145,21 +145,30 @@ namespace Iron.Pdf.Extensions
                     // rather than an empty string.
                     versionText = versionText == "" ? "0.0" : versionText;
                     // When the text has no "LTS" anywhere (case-insensitive), ".LTS" is appended
-                    // before parsing. Version.TryParse accepts only dotted integers, so "22.04"
-                    // becomes "22.04.LTS" and fails, while text that already contains "LTS" is
-                    // parsed as it stands.
+                    // before parsing. Version.TryParse accepts only dotted integers, so only the
+                    // first run of digits and dots in the text is parsed.
                     if (versionText.IndexOf("LTS", StringComparison.OrdinalIgnoreCase) < 0)
                     {
                         versionText += ".LTS";
                     }
                     // Only the last matching line decides the result, because each PRETTY_NAME
                     // line overwrites both version and the parsed flag.
-                    parsed = System.Version.TryParse(versionText, out version);
+                    parsed = System.Version.TryParse(ExtractVersionNumber(versionText), out version);
                 }
             }
             // Success needs both a name and a parsed version. When false, the out values may still
             // hold partial data and callers must ignore them.
             return name is not null && parsed;
+        }
+
+        private static string ExtractVersionNumber(string text)
+        {
+            int start = 0;
+            while (start < text.Length && !char.IsDigit(text[start])) start++;
+            int end = start;
+            while (end < text.Length && (char.IsDigit(text[end]) || text[end] == '.')) end++;
+            string number = text.Substring(start, end - start).TrimEnd('.');
+            return number.IndexOf('.') >= 0 ? number : number + ".0";
         }
 
         private static string GetAndroidCodename(System.Version version)
