@@ -59,8 +59,8 @@ internal class PaperEnhancement
             {
                 var paperSize = PdfPaperSizeConverter.ToMillimeters(renderOption.PaperSize);
                 paperWidth = isPageOrientationPortrait
-                    ? paperSize.Item2.Value
-                    : paperSize.Item1.Value;
+                    ? paperSize.Item1.Value
+                    : paperSize.Item2.Value;
             }
             // Margins are applied to headers and footers on all pages, so the width below is the
             // paper width minus the left and right margins.
