@@ -335,8 +335,8 @@ namespace Iron.Pdf.Extensions
             // Bounding box.
             settings.positionL = BoundingBox.Left;
             settings.positionR = BoundingBox.Right;
-            settings.positionT = BoundingBox.Top;
-            settings.positionB = BoundingBox.Bottom;
+            settings.positionT = BoundingBox.Bottom;
+            settings.positionB = BoundingBox.Top;
 
             // Matrix.
             settings.matrixA = Matrix.A;
