@@ -117,13 +117,12 @@ namespace Iron.Pdf.Extensions
             Scale = new PointF((float) entry.ScaleX, (float) entry.ScaleY);
             Translate = new PointF((float) entry.TranslateX, (float) entry.TranslateY);
             Rotation = 0;
-            // Height is twice the top-to-bottom distance, not the distance itself: Top 700 and
-            // Bottom 680 give a height of 40, so converting back through GetPointer does not
-            // reproduce the native Bottom.
+            // Height is bottom minus top: Top 700 and Bottom 680 give a height of -20, so converting
+            // back through GetPointer reproduces the native Bottom.
             BoundingBox = new RectangleF((float) entry.Left,
                 (float) entry.Top,
                 (float) entry.Right - (float) entry.Left,
-                2 * ((float) entry.Top - (float) entry.Bottom));
+                (float) entry.Bottom - (float) entry.Top);
             FillMode = (PathFillModes) entry.FillMode;
             IsStroked = Convert.ToBoolean(entry.IsStroked);
             Matrix = new MatrixStruct
@@ -192,13 +191,18 @@ namespace Iron.Pdf.Extensions
         public static implicit operator IntPtr(PdfPathObject settings) => settings.GetPointer();
 
         /// <summary>
-        /// Only the block holding the object itself is freed; the segment array allocated in
-        /// GetPointer is not released here. Memory passed in by the caller is never freed.
+        /// The segment array allocated in GetPointer is freed, as is the block holding the
+        /// object itself. Memory passed in by the caller is never freed.
         /// </summary>
         public void DeletePointer()
         {
             if (_pathObjectPointer != IntPtr.Zero && _pathObject.HasMarshaled != 0)
             {
+                if ((IntPtr)_pathObject.Points != IntPtr.Zero)
+                {
+                    Marshal.FreeHGlobal((IntPtr)_pathObject.Points);
+                    _pathObject.Points = IntPtr.Zero;
+                }
                 if (!_isPathObjectPointerExternal)
                     Marshal.FreeHGlobal(_pathObjectPointer);
             }
