@@ -126,9 +126,8 @@ namespace Iron.Pdf.Extensions
             Scale = new PointF((float) entry.ScaleX, (float) entry.ScaleY);
             Translate = new PointF((float) entry.TranslateX, (float) entry.TranslateY);
             Rotation = 0;
-            // Height is twice the native top-to-bottom distance, the same convention used for path
-            // objects, so the box does not convert back to the original edges.
-            BoundingBox = new RectangleF((float) entry.Left, (float) entry.Top, (float) entry.Right - (float) entry.Left, 2 * ((float) entry.Top - (float) entry.Bottom));
+            // Height is bottom minus top, so Top + Height gives back the native Bottom in GetPointer.
+            BoundingBox = new RectangleF((float) entry.Left, (float) entry.Top, (float) entry.Right - (float) entry.Left, (float) entry.Bottom - (float) entry.Top);
             Matrix = new MatrixStruct
             {
                 A = entry.A,
