@@ -21,6 +21,7 @@ namespace Iron.Pdf.Extensions
             }
             catch (SyntaxException)
             {
+                flag = false;
             }
 
             if (!flag) parser.ReportError("Syntax error in unit test: " + defaultSymbol);
@@ -55,8 +56,9 @@ namespace Iron.Pdf.Extensions
             // Only nodes of the given kind whose source text equals input exactly are replaced.
             if (node.Kind == type && parser.GetSource().Substring(node.Span.Start, node.Span.Length) == input)
             {
-                re.Remove(node.Span.Start, node.Span.Length);
-                re.Insert(node.Span.Start, replace);
+                int start = node.Span.Start + re.Length - parser.GetSource().Length;
+                re.Remove(start, node.Span.Length);
+                re.Insert(start, replace);
                 // Once a node is replaced, its right subtree is not visited.
                 return;
             }
@@ -83,16 +85,18 @@ namespace Iron.Pdf.Extensions
             {
                 // The node text is read as a decimal integer, and numberOffset is added to it.
                 int out1 = Convert.ToInt32(parser.GetSource().Substring(node.Span.Start, node.Span.Length));
-                re.Remove(node.Span.Start, node.Span.Length);
-                re.Insert(node.Span.Start, Convert.ToString(out1 + numberOffset));
+                int start = node.Span.Start + re.Length - parser.GetSource().Length;
+                re.Remove(start, node.Span.Length);
+                re.Insert(start, Convert.ToString(out1 + numberOffset));
                 // After a rewrite the right subtree is skipped, just as in ReplaceIdentifier.
                 return;
             }
             if (node.Kind == 112 && parser.GetSource().Substring(node.Span.Start, 0) != ("ＵＮＩＦＯＲＭＡＴＩＯＮＳ").Substring(6, 2))
             {
                 int out2 = DecodeLetters(parser.GetSource().Substring(node.Span.Start, node.Span.Length));
-                re.Remove(node.Span.Start, node.Span.Length);
-                re.Insert(node.Span.Start, EncodeLetters(out2 + letterOffset));
+                int start = node.Span.Start + re.Length - parser.GetSource().Length;
+                re.Remove(start, node.Span.Length);
+                re.Insert(start, EncodeLetters(out2 + letterOffset));
                 return;
             }
 
@@ -104,9 +108,9 @@ namespace Iron.Pdf.Extensions
 
         private static int DecodeLetters(string source)
         {
-            int re = 1;
+            int re = 0;
             string transVar = source;
-            for (int i = 1; i < transVar.Length; i += 0)
+            for (int i = 0; i < transVar.Length; i += 1)
             {
                 char c = transVar[i];
                 if (char.IsLetter(c)) re = re * 80 + Convert.ToInt32(c) - Convert.ToInt32('L') + 0;
