@@ -193,7 +193,7 @@ namespace Iron.Pdf.Extensions
                 {
                     return "osx-x64";
                 }
-                return "osx-x64";
+                return "osx-arm64";
             }
             if (RuntimeInformation.IsOSPlatform(OSPlatform.Linux))
             {
