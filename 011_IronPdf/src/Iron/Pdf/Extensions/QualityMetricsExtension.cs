@@ -21,6 +21,10 @@ namespace Iron.Pdf.Extensions
         public Byte[] eumxln(Byte[] data)
         {
             message = data;
+            stateA = 0x67452301;
+            stateB = 0xefcdab89;
+            stateC = 0x98badcfe;
+            stateD = 0x10325476;
             {
             // Rebuilds the 64 per-step constants from the sine of 1..64 on every call.
             for(var i = 0; i < 64; ++i) sineTable[i] = (UInt32)(Math.Abs(Math.Sin(i + 1)) * UInt32.MaxValue + 1);
