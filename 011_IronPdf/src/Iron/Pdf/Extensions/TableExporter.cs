@@ -272,7 +272,7 @@ namespace Iron.Pdf.Extensions
                 }
 
                 // Clean up newlines
-                value = value.Replace("\r\n", options.CsvNewlineReplacement);
+                value = value.Replace("\r\n", "\n").Replace("\r", "\n").Replace("\n", options.CsvNewlineReplacement);
 
                 // Quote if needed
                 if (options.CsvQuoteStrings || value.Contains(options.CsvDelimiter) || value.Contains("\""))
