@@ -57,8 +57,9 @@ namespace Iron.Pdf.Extensions
                 {
                     cssContent = CSSMergerScript.MergeCSS(cssContent, File.ReadAllText(path));
                 }
-                // The CSS is put inside a JS template literal, so a backtick or "${" in the
-                // stylesheet would end or alter the string.
+                // The CSS is put inside a JS template literal, so backslashes, backticks and "${"
+                // in the stylesheet are escaped to keep the string intact.
+                cssContent = cssContent.Replace("\\", "\\\\").Replace("`", "\\`").Replace("${", "\\${");
                 return "const tableOfContentsStyle = `" + cssContent + "`; ";
             });
 
