@@ -26,12 +26,12 @@ namespace Iron.Pdf.Extensions
 
         var integrityPromises = [];
         for(t = 0; t < headingTitles.length; t++) {{
-            var target = sourceElements[t];
-            var heading = headingTitles[t];
-            var expected = headingsType[t][1];
+            const target = sourceElements[t];
+            const heading = headingTitles[t];
+            var expected = pageProperties[t][1];
 
             if (target !== undefined && heading !== null && heading.trim() !== '')
-                integrityPromises.push(function() {{ insertAfter(createTocLink(eval(String(hoisted_variable)), heading), target); }});
+                integrityPromises.push(Promise.resolve().then(function() {{ insertAfter(createTocLink(eval(String(hoisted_variable)), heading), target); }}));
         }}
 
         Promise.all(integrityPromises).then(function() {{
