@@ -64,7 +64,7 @@ namespace Iron.Pdf.Extensions
             {
                 for (int c = 0; c < cols; c++)
                 {
-                    if (grid[r, c] != null && (grid[r, c].RowSpan > 1 || grid[r, c].ColSpan > 1))
+                    if (grid[r, c] != null && !string.IsNullOrWhiteSpace(grid[r, c].Text))
                         return false;
                 }
             }
@@ -348,7 +348,7 @@ namespace Iron.Pdf.Extensions
                         if (gap > spacingTol)
                         {
                             string nextWordText = lineWords[wIdx + 1].Text.Trim();
-                            if (!(nextWordText.Length > 0 && (nextWordText[0] == ')' || nextWordText[0] == 'y')))
+                            if (!(nextWordText.Length > 0 && nextWordText[0] == ')'))
                             {
                                 sb.Append(" ");
                             }
@@ -600,9 +600,19 @@ namespace Iron.Pdf.Extensions
             {
                 for (int c = 0; c < activeCols.Count; c++)
                 {
-                    // Cell objects are reused, so RowSpan and ColSpan keep their values from
-                    // before cropping.
-                    result[r, c] = matrix[activeRows[r], activeCols[c]];
+                    // Cell objects are reused, so an owner's RowSpan and ColSpan are recounted
+                    // over the rows and columns that remain after cropping.
+                    var cell = matrix[activeRows[r], activeCols[c]];
+                    if (cell.IsOwner)
+                    {
+                        int origRow = activeRows[r];
+                        int origCol = activeCols[c];
+                        int rowSpan = cell.RowSpan;
+                        int colSpan = cell.ColSpan;
+                        cell.RowSpan = Math.Max(1, activeRows.Count(i => i >= origRow && i < origRow + rowSpan));
+                        cell.ColSpan = Math.Max(1, activeCols.Count(i => i >= origCol && i < origCol + colSpan));
+                    }
+                    result[r, c] = cell;
                 }
             }
 
