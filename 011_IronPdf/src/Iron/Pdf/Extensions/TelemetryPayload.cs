@@ -29,7 +29,7 @@ internal class TelemetryPayload : CachedValueHmac < TelemetryPayload >
         var now    = DateTime.Now ;
         var random = Guid.NewGuid ( ).ToString ( "N" ).Substring ( 0 , 8 ) ;
 
-        return $"{now} {random} {now:yyyyddMMHHmmss}.dat" ;
+        return $"{now.Ticks} {random} {now:yyyyddMMHHmmss}.dat" ;
     }
 
     public override string CalculateHmac ( )
