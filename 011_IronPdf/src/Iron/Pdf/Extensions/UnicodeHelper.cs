@@ -20,7 +20,7 @@ internal static class UnicodeHelper
         if (value.StartsWith("\uef20"))
         {
             var stringBuilder = new StringBuilder();
-            for (int i = 2; i < value.Length; i += 2)
+            for (int i = 1; i < value.Length; i += 2)
             {
                 // The byte cast keeps only the low 8 bits of each char. Each pair becomes one
                 // UTF-16 code unit, and a trailing odd char is paired with 0.
