@@ -80,7 +80,7 @@ namespace Iron.Pdf.Extensions
                 // cannot leak into the next one.
                 pooled.jnlejt = null;
                 pooled.jnleju = null;
-                pooled.jnlejv?.Clear();
+                pooled.jnlejv = null;
                 pooled.jnlejw = default;
                 return pooled;
             }
