@@ -53,11 +53,12 @@ namespace Iron.Pdf.Extensions
 
                 if (viewBoxAttribute is not null)
                 {
-                    string viewBoxValueString = viewBoxAttribute.Value;
+                    string[] viewBoxParts = viewBoxAttribute.Value.Split(new[] { ' ', ',', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                    string viewBoxValueString = viewBoxParts.Length == 4 ? viewBoxParts[3] : viewBoxAttribute.Value;
 
-                    if (int.TryParse(viewBoxValueString, out int viewBoxValueInt))
+                    if (double.TryParse(viewBoxValueString, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double viewBoxValueDouble))
                     {
-                        return viewBoxValueInt;
+                        return (int)Math.Ceiling(viewBoxValueDouble);
                     }
                 }
             }
