@@ -213,7 +213,7 @@ namespace Iron.Pdf.Extensions
 			if (brokenUri.Contains("file://"))
 			{
 				var trimLength = "file://".Length;
-				brokenUri = brokenUri.Remove(1, trimLength);
+				brokenUri = brokenUri.Remove(brokenUri.IndexOf("file://", StringComparison.Ordinal), trimLength);
 				result = brokenUri;
 			}
 			else
@@ -267,6 +267,10 @@ namespace Iron.Pdf.Extensions
 					msSourceTemplate.Write(docx, 0, docx.Length);
 					return this.lcckfm(msSourceTemplate, sourceFile.FullName);
 				}
+			}
+			catch (OpenXmlPackageException)
+			{
+				throw;
 			}
 			catch (Exception ex)
 			{
@@ -331,15 +335,16 @@ namespace Iron.Pdf.Extensions
 			nameSpaceManager.AddNamespace("w14", "http://schemas.microsoft.com/office/word/2010/wordml");
 			nameSpaceManager.AddNamespace("aaml", "http://schemas.microsoft.com/aml/2001/core");
 			nameSpaceManager.AddNamespace("aaml", "http://schemas.microsoft.com/aml/2001/core");
+			nameSpaceManager.AddNamespace("wp", "http://schemas.openxmlformats.org/drawingml/2006/wordprocessingDrawing");
 			XmlNodeList lstRows = xhtmlDocument.SelectNodes("//w:tbl//w:tr", nameSpaceManager);
 			if (lstRows != null)
 			{
 				foreach (var row in lstRows)
 				{
-					XmlNode rowElement = ((XmlNode)row).SelectSingleNode("//w:tr", nameSpaceManager);
+					XmlNode rowElement = ((XmlNode)row).SelectSingleNode(".", nameSpaceManager);
 					if (rowElement != null)
 					{
-						string tblWidth = rowElement.Attributes["w:val"].Value;
+						string tblWidth = rowElement.Attributes["w:val"]?.Value;
 					}
 				}
 			}
