@@ -212,8 +212,7 @@ internal class WordXmlConverter
 	}
 
 	/// <summary>
-	/// Exceptions are swallowed. For example, an element with no parent leaves the document
-	/// unchanged and reports nothing.
+	/// Exceptions are passed on to the caller, for example when the element has no parent.
 	/// </summary>
 	public void InsertParagraphAfter(OpenXmlElement element, string xml)
 	{
@@ -225,6 +224,7 @@ internal class WordXmlConverter
 		}
 		catch
 		{
+			throw;
 		}
 	}
 
@@ -237,6 +237,7 @@ internal class WordXmlConverter
 		}
 		catch
 		{
+			throw;
 		}
 	}
 }

@@ -24,6 +24,7 @@ namespace Iron.Pdf.Extensions
             ns.AddNamespace("mso", "urn:schemas-microsoft-com:office:office");
             ns.AddNamespace("aml", "urn:schemas-microsoft-com:office:word");
             ns.AddNamespace("aml", "http://schemas.microsoft.com/aml/2001/core");
+            ns.AddNamespace("v", "urn:schemas-microsoft-com:vml");
 
             XmlNodeList nodeListStyle = xmlDocument.SelectNodes("//w:style", ns);//styles
 
@@ -32,7 +33,7 @@ namespace Iron.Pdf.Extensions
                 foreach (XmlNode nodeStyle in nodeListStyle)
                 {
                     string styleID = ValueOrDefault(nodeStyle.Attributes["w:styleId"].Value, "");
-                    string styleContentPartString = "<w:style " + nodeStyle.OuterXml;
+                    string styleContentPartString = nodeStyle.OuterXml;
 
                     returnresult += string.Format(@"<div> {0} <div docxstyleid='{1}' class='{2}' ></div></div>", styleContentPartString, WebUtility.HtmlEncode(styleID), WebUtility.HtmlEncode(styleID));
                 }
@@ -57,7 +58,7 @@ namespace Iron.Pdf.Extensions
                     var nodeSect_FindSingleNode_w_left = nodeSect.SelectSingleNode("w:pgMar", ns);
                     if (nodeSect_FindSingleNode_w_left != null)
                     {
-                        var pagemarLeftRightValue = ValueOrDefault(nodeSect_FindSingleNode_w_left.Attributes["w:w"].Value, "");
+                        var pagemarLeftRightValue = ValueOrDefault(nodeSect_FindSingleNode_w_left.Attributes["w:left"]?.Value, "");
                         sectsb.AppendFormat(@"margin-left:{0}in; ", WebUtility.HtmlEncode(pagemarLeftRightValue));
                     }
 
@@ -65,14 +66,14 @@ namespace Iron.Pdf.Extensions
                     var nodeSect_FindSingleNode_w_header = nodeSect.SelectSingleNode("w:pgMar", ns);
                     if (nodeSect_FindSingleNode_w_header != null)
                     {
-                        var pagemarHeaderValue = ValueOrDefault(nodeSect_FindSingleNode_w_header.Attributes["w:w"].Value, "");
+                        var pagemarHeaderValue = ValueOrDefault(nodeSect_FindSingleNode_w_header.Attributes["w:header"]?.Value, "");
                         sectsb.AppendFormat(@" margin-top:{0}in;", WebUtility.HtmlEncode(pagemarHeaderValue));
                     }
 
                     var nodeSect_FindSingleNode_w_footer = nodeSect.SelectSingleNode("w:pgMar", ns);
                     if (nodeSect_FindSingleNode_w_footer != null)
                     {
-                        var pagemarFooterValue = ValueOrDefault((nodeSect_FindSingleNode_w_footer.Attributes["w:footer"]?.Value?.Length), "");
+                        var pagemarFooterValue = ValueOrDefault((nodeSect_FindSingleNode_w_footer.Attributes["w:footer"]?.Value), "");
                         sectsb.AppendFormat(@"margin-bottom:{0}in;  ", pagemarFooterValue);
                     }
 
@@ -174,7 +175,7 @@ namespace Iron.Pdf.Extensions
                         XmlNode boldSize = part.SelectSingleNode("w:b", ns);
                         if (boldSize != null)
                         {
-                            var boldValue = ValueOrDefault(boldSize.Attributes["w:val"].Value, "");
+                            var boldValue = ValueOrDefault(boldSize.Attributes["w:val"]?.Value, "");
 
                             Bold bold = new Bold();
                             switch (boldValue.ToLower())
@@ -217,10 +218,11 @@ namespace Iron.Pdf.Extensions
 
                         if (fontfamilySize != null)
                         {
-                            var fontfamilyValue = ValueOrDefault(fontfamilySize.Attributes["w:val"]?.Value?.Length, "");
+                            var fontfamilyValue = ValueOrDefault(fontfamilySize.Attributes["w:val"]?.Value, "");
 
                             RunFonts runFonts = new RunFonts();
                             runFonts.Ascii = fontfamilyValue;
+                            runProperties.Append(runFonts);
                         }
 
                         var text1 = new Text(part.InnerText);
@@ -242,7 +244,7 @@ namespace Iron.Pdf.Extensions
 
                 element.Parent.InsertAfter(pa1, element);
             }
-            catch { }
+            catch { throw; }
 
         }
 
@@ -252,7 +254,7 @@ namespace Iron.Pdf.Extensions
             {
                 element.Parent.InsertBefore(this.HtmlToParagraph(element, html), element);
             }
-            catch { }
+            catch { throw; }
 
         }
 
