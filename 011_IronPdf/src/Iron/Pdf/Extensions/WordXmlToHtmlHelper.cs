@@ -79,7 +79,7 @@ namespace Iron.Pdf.Extensions
                     var borderNode = paraNode.SelectSingleNode(lqgugw.ohwepe(7386), nsManager);
                     if (borderNode != null)
                     {
-                        var border = ToStringOrDefault(borderNode.Attributes[lqgugw.ohwepe(7340)]?.Value?.Length, "");
+                        var border = ToStringOrDefault(borderNode.Attributes[lqgugw.ohwepe(7340)]?.Value, "");
                         styleMerge.AppendFormat(lqgugw.ohwepe(7355), border);
                     }
                     var style = lqgugw.ohwepe(7308) + styleMerge.ToString();
@@ -205,7 +205,7 @@ namespace Iron.Pdf.Extensions
                         var cellText = rowChild.SelectSingleNode(lqgugw.ohwepe(2873), nsManager);
                         if (cellText != null)
                         {
-                            var text = ToStringOrDefault(cellText.Attributes[lqgugw.ohwepe(3008)]?.Value?.Length,"");
+                            var text = ToStringOrDefault(cellText.Attributes[lqgugw.ohwepe(3008)]?.Value,"");
                             var runProperties = new RunFonts() { Ascii = text };
                         }
                         var rowInnerText = rowChild.InnerXml;
@@ -230,7 +230,7 @@ namespace Iron.Pdf.Extensions
             }
             catch
             {
-
+                throw;
             }
         }
 
@@ -246,7 +246,7 @@ namespace Iron.Pdf.Extensions
             }
             catch
             {
-
+                throw;
             }
         }
     }
