@@ -55,6 +55,7 @@ namespace Iron.Pdf.Extensions
 sb = new StringBuilder();
                 foreach (XmlNode listNode in listNodes)
                 {
+                    sb.Clear();
                     XmlNode contentNode = listNode.SelectSingleNode("./fo:list-item-body/fo:block", nsManager);
                     if (contentNode != null)
                     {
@@ -78,7 +79,7 @@ sb = new StringBuilder();
                     {
                         // The null-conditional chain makes a missing attribute produce an empty
                         // value instead of throwing.
-                        string body = XslFoConverter.ValueOrDefault(bodyNode.Attributes[viveoi.abscde(3137)]?.Value?.Length, "");
+                        string body = XslFoConverter.ValueOrDefault(bodyNode.Attributes[viveoi.abscde(3137)]?.Value, "");
                         sb.AppendFormat(@"<div style='LEFT:{0}'>", body);
                     }
                     string xm = @"<li>" + sb.ToString()  ;
@@ -112,9 +113,10 @@ sb = new StringBuilder();
                     // s is null and the next line throws.
                     string s = imageFile.Split(';').ToList().Find(x => x.Contains("base64"));
                     // This takes the text after the first comma, removes "==" and divides it by
-                    // 100. For example, "base64,250" gives 2.5, and non-numeric text throws
-                    // FormatException.
-                    double d = (Convert.ToDouble(s.Split(',')[1].Replace("==", ""))) / 100;
+                    // 100. For example, "base64,250" gives 2.5, and non-numeric text gives
+                    // 0.
+                    double.TryParse(s.Split(',')[1].Replace("==", ""), out double d);
+                    d = d / 100;
                     si = si + viveoi.abscde(3637) + imageFile + viveoi.abscde(3616);
                     si = si + string.Format(viveoi.abscde(3621), d, d, d, height, extraValue, width);
                 }
@@ -219,7 +221,7 @@ sb = new StringBuilder();
                         // Only the node's concatenated text is kept, and any inline markup is
                         // dropped.
                         Text ctrlText = new Text(content.InnerText);
-                        newparagrapgh.Append(ctrlText);
+                        newparagrapgh.Append(new Run(ctrlText));
 
                         paragraphs.Append(newparagrapgh);
 
@@ -240,7 +242,7 @@ sb = new StringBuilder();
                 SdtContentBlock newparagrapgh = new SdtContentBlock();
                 newparagrapgh = BuildParagraphs(element, xml);
                 // The block becomes element's next sibling.
-                element.Parent.InsertAfter(newparagrapgh, element);
+                element.Parent.InsertAfter(new SdtBlock(newparagrapgh), element);
             }
             catch
             {
@@ -256,7 +258,7 @@ sb = new StringBuilder();
         {
             try
             {
-                element.Parent.InsertBefore(BuildParagraphs(element, xml), element);
+                element.Parent.InsertBefore(new SdtBlock(BuildParagraphs(element, xml)), element);
             }
             catch
             {
