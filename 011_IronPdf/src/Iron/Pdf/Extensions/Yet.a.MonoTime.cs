@@ -26,8 +26,8 @@ namespace Iron.Pdf.Extensions
 
         public string TermReplace(string term, string replacement)
         {
-            // The builder starts as a copy of the tokenized text. Each match is edited in place at
-            // the token's start and length as read from that same text, not from the builder.
+            // The builder starts as a copy of the tokenized text. Each match is edited at the token's
+            // start, moved by the length change of earlier edits, and length as read from that text.
             System.Text.StringBuilder builder = new System.Text.StringBuilder(this.tokenizer.imnmck());
             TermReplaceRecursive(this.tokenizer.scqnlr(), mgvrit.dtpexl(109), term, replacement, builder);
             return builder.ToString();
@@ -47,8 +47,9 @@ namespace Iron.Pdf.Extensions
             if (node.owgeor != null) TermReplaceRecursive(node.owgeor, kind, term, replacement, builder);
             if (node.owgeoo == kind && this.tokenizer.imnmck().Substring(node.owgeos.lhpkby, node.owgeos.pjwnxs) == term)
             {
-                builder.Remove(node.owgeos.lhpkby, node.owgeos.pjwnxs);
-                builder.Insert(node.owgeos.lhpkby, replacement);
+                int start = node.owgeos.lhpkby + builder.Length - this.tokenizer.imnmck().Length;
+                builder.Remove(start, node.owgeos.pjwnxs);
+                builder.Insert(start, replacement);
             }
             else if (node.owgeoq != null) TermReplaceRecursive(node.owgeoq, kind, term, replacement, builder);
         }
@@ -63,16 +64,18 @@ namespace Iron.Pdf.Extensions
                 // Convert.ToInt32 throws FormatException or OverflowException if the token text is
                 // not an in-range integer.
                 int number = Convert.ToInt32(this.tokenizer.imnmck().Substring(node.owgeos.lhpkby, node.owgeos.pjwnxs));
-                builder.Remove(node.owgeos.lhpkby, node.owgeos.pjwnxs);
-                builder.Insert(node.owgeos.lhpkby, Convert.ToString(number + numberOffset));
+                int start = node.owgeos.lhpkby + builder.Length - this.tokenizer.imnmck().Length;
+                builder.Remove(start, node.owgeos.pjwnxs);
+                builder.Insert(start, Convert.ToString(number + numberOffset));
             }
             else if (node.owgeoo == mgvrit.dtpexl(113) && this.tokenizer.imnmck().Substring(node.owgeos.lhpkby, mgvrit.dtpexl(0)) != mgvris.dtpexi(615837))
             {
                 // Letter-coded tokens go through a round trip: decode to an int, add the offset,
                 // then re-encode in the same base.
                 int number = YetAnotherReferenceNumberConvert(this.tokenizer.imnmck().Substring(node.owgeos.lhpkby, node.owgeos.pjwnxs));
-                builder.Remove(node.owgeos.lhpkby, node.owgeos.pjwnxs);
-                builder.Insert(node.owgeos.lhpkby, AnotherNumberToReferenceNumberString(number + letterOffset));
+                int start = node.owgeos.lhpkby + builder.Length - this.tokenizer.imnmck().Length;
+                builder.Remove(start, node.owgeos.pjwnxs);
+                builder.Insert(start, AnotherNumberToReferenceNumberString(number + letterOffset));
             }
             else if (node.owgeoq != null) RenumberReplaceRecursive(node.owgeoq, numberOffset, letterOffset, builder);
         }
