@@ -122,13 +122,14 @@ namespace Iron.Pdf.Extensions
             {
                 var mailToCount = ("mailto:").Length;
                 brokenUri = brokenUri.Remove(0, mailToCount);
-                newUri = brokenUri;
+                newUri = "mailto:" + brokenUri;
             }
             else
             {
                 newUri = "http://broken-link/";
             }
-            return new Uri(newUri);
+            Uri fixedUri;
+            return Uri.TryCreate(newUri, UriKind.Absolute, out fixedUri) ? fixedUri : new Uri("http://broken-link/");
         }
 
         #endregion
@@ -220,8 +221,8 @@ namespace Iron.Pdf.Extensions
                             {
                                 if (t.Text.Contains(prop.Name))
                                 {
-                                    var propertyValue = prop.GetValue(data).ToString();
-                                    t.Text = propertyValue;                                    
+                                    var propertyValue = prop.GetValue(data)?.ToString() ?? string.Empty;
+                                    t.Text = t.Text.Replace(prop.Name, propertyValue);
                                 }
                             }
                         }
@@ -267,16 +268,16 @@ namespace Iron.Pdf.Extensions
             {
                 foreach (XmlNode node in zoomNodeList)
                 {
-                    string pAttribute = node.Attributes["w:rsidR"].Value;
+                    string pAttribute = node.Attributes["w:rsidR"]?.Value ?? string.Empty;
 
-                    string rAttribute = node.Attributes["w:rsidRDefault"].Value.Split(new char[] { ' ' }, StringSplitOptions.None)[0];
-                    string defaultValue = node.Attributes["w:rsidP"].Value.Split(new char[] { ' ' }, StringSplitOptions.None)[0];
+                    string rAttribute = (node.Attributes["w:rsidRDefault"]?.Value ?? string.Empty).Split(new char[] { ' ' }, StringSplitOptions.None)[0];
+                    string defaultValue = (node.Attributes["w:rsidP"]?.Value ?? string.Empty).Split(new char[] { ' ' }, StringSplitOptions.None)[0];
 
-                    string widthPt = node.Attributes["w:rsidRPr"].Value;
-                    double widthValue = Convert.ToDouble(pAttribute.Split(new char[] { '&' }, StringSplitOptions.None).ToList().Find(x => x.Contains("w:type=\"Letter\"")).Split(new char[] { '=' }, StringSplitOptions.None)[1].Replace("\"", "")) / 28;
+                    string widthPt = node.Attributes["w:rsidRPr"]?.Value ?? string.Empty;
+                    double widthValue = Convert.ToDouble(pAttribute.Split(new char[] { '&' }, StringSplitOptions.None).ToList().Find(x => x.Contains("w:type=\"Letter\""))?.Split(new char[] { '=' }, StringSplitOptions.None)[1].Replace("\"", "")) / 28;
 
-                    outputstring += "<p " + pAttribute + ">";
-                    outputstring += $"<span style=\"width: {widthValue}pt;height: {widthValue}pt;\" data-width=\"{widthValue}\"> </span><span {defaultValue} title=\"{WebUtility.HtmlEncode(widthPt)}\">{WebUtility.HtmlEncode(rAttribute)}</span></p>";
+                    outputstring += "<p " + new string(pAttribute.Where(char.IsLetterOrDigit).ToArray()) + ">";
+                    outputstring += $"<span style=\"width: {widthValue}pt;height: {widthValue}pt;\" data-width=\"{widthValue}\"> </span><span {new string(defaultValue.Where(char.IsLetterOrDigit).ToArray())} title=\"{WebUtility.HtmlEncode(widthPt)}\">{WebUtility.HtmlEncode(rAttribute)}</span></p>";
                 }
             }
             return outputstring;
