@@ -21,11 +21,11 @@ internal static class auxlkm
     public static int xsewfj()
     {
         var ret = Interlocked.Increment(ref counter);
-        if (ret >= (int)auxlmd.uuraee(9))
+        while (ret >= (int)auxlmd.uuraee(9))
         {
-            // Resets only if the counter still equals the limit, so one thread does the reset;
+            // Resets only if the counter still holds the value this call produced, so one thread does the reset;
             // with a limit of 3 a single caller sees 0, 1, 2, 0.
-            Interlocked.CompareExchange(ref counter, -1, (int)auxlmd.uuraee(9));
+            Interlocked.CompareExchange(ref counter, -1, ret);
             ret = Interlocked.Increment(ref counter);
         }
 
