@@ -69,7 +69,7 @@ internal sealed class auxlko
         {
             Name = mbrtkp[103],
             Priority = ThreadPriority.Highest,
-            IsBackground = false
+            IsBackground = true
         };
         workerThread.Start();
     }
