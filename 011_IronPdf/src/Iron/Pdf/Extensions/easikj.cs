@@ -205,6 +205,7 @@ namespace Iron.Pdf.Extensions
             foreach (TrieNode value in trie.Root.Children.Values)
             {
                 value.Failure = trie.Root;
+                value.Outputs.AddRange(value.Patterns);
                 queue.Enqueue(value);
             }
             while (queue.Count > 0)
