@@ -77,7 +77,36 @@ namespace Iron.Pdf.Extensions
             // is restricted, the whole download is refused.
             EnsureAllowedHost(address);
 
-            using var client = new System.Net.Http.HttpClient();
+            // Every connection, including ones opened for redirects, resolves and checks the addresses
+            // of the host it requests; without a proxy it connects only to those checked addresses.
+            var handler = new System.Net.Http.SocketsHttpHandler
+            {
+                ConnectCallback = async (context, cancellationToken) =>
+                {
+                    var host = context.InitialRequestMessage.RequestUri.Host;
+                    var addrs = await Dns.GetHostAddressesAsync(host).ConfigureAwait(false);
+                    foreach (var ip in addrs)
+                    {
+                        if (IsRestricted(ip))
+                            throw new UnauthorizedAccessException($"SSRF Protection: Host resolution failed security check. Target IP {ip} is restricted.");
+                    }
+                    // Through a proxy, the connection goes to the proxy.
+                    if (host != context.DnsEndPoint.Host)
+                        addrs = await Dns.GetHostAddressesAsync(context.DnsEndPoint.Host).ConfigureAwait(false);
+                    var socket = new Socket(SocketType.Stream, ProtocolType.Tcp) { NoDelay = true };
+                    try
+                    {
+                        await socket.ConnectAsync(addrs, context.DnsEndPoint.Port, cancellationToken).ConfigureAwait(false);
+                        return new NetworkStream(socket, ownsSocket: true);
+                    }
+                    catch
+                    {
+                        socket.Dispose();
+                        throw;
+                    }
+                }
+            };
+            using var client = new System.Net.Http.HttpClient(handler);
             client.Timeout = TimeSpan.FromSeconds(15);
             // Responses larger than the cap fail while buffering, so they never load fully.
             client.MaxResponseContentBufferSize = MaxFileSize;
@@ -155,7 +184,8 @@ namespace Iron.Pdf.Extensions
         private static bool IsRestricted(IPAddress address)
         {
             // Loopback, private, link-local and 0.x IPv4 ranges are blocked, along with
-            // unique-local and link-local IPv6.
+            // unique-local, link-local and unspecified IPv6; IPv4-mapped IPv6 is checked as IPv4.
+            if (address.IsIPv4MappedToIPv6) address = address.MapToIPv4();
             if (IPAddress.IsLoopback(address)) return true;
 
             byte[] bytes = address.GetAddressBytes();
@@ -173,6 +203,7 @@ namespace Iron.Pdf.Extensions
             // IPv6 Checks
             if (address.AddressFamily == AddressFamily.InterNetworkV6)
             {
+                if (address.Equals(IPAddress.IPv6Any)) return true; // ::
                 if ((bytes[0] & 0xfe) == 0xfc) return true; // fc00::/7
                 if (bytes[0] == 0xfe && (bytes[1] & 0xc0) == 0x80) return true; // fe80::/10
             }
