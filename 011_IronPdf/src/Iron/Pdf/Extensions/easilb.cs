@@ -221,7 +221,7 @@ namespace Iron.Pdf.Extensions
         /// </summary>
         private static Queue<string> ExtractTocEntries(string html)
         {
-            var regex = new Regex(@"(<td.*?(?:class=""brilalio_TOCElement"".*?)>.*?<\/td>)", RegexOptions.IgnoreCase);
+            var regex = new Regex(@"(<td.*?(?:class=""brilalio_TOCElement"".*?)>.*?<\/td>)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             var matches = regex.Matches(html);
 
             var entries = new Queue<string>();
