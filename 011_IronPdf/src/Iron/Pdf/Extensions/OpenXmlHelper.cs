@@ -61,14 +61,19 @@ internal class OpenXmlHelper
 
         if (format == 0) throw new IronPdfUnsupportedException("Not supported OpenXml format");
 
+        // Conversion and URI repair work on an in-memory copy, so the caller's stream is only read.
+        var documentCopy = new MemoryStream();
+        binarystream.Position = 0;
+        binarystream.CopyTo(documentCopy);
+        documentCopy.Position = 0;
         var html = string.Empty;
         try
         {
-            html = OpenDocument(binarystream);
+            html = OpenDocument(documentCopy);
         }
         catch (OpenXmlPackageException ex)
         {
-            html = OpenInLibraryIversion(ex.ToString(), binarystream);
+            html = OpenInLibraryIversion(ex.ToString(), documentCopy);
         }
 
         return html;
@@ -295,8 +300,8 @@ internal class OpenXmlHelper
     private string OpenDocument(Stream fileStream)
     {
         // The document is opened for editing, so the stream must be readable, writable and
-        // seekable. Save writes the inserted breaks and the emptied headers back into the caller's
-        // stream.
+        // seekable. Save writes the inserted breaks and the emptied headers back into this stream,
+        // which both public overloads make as an in-memory copy.
         using (var doc = WordprocessingDocument.Open(fileStream, true))
         {
             // With no file name here, the title stays empty when the core properties carry no

@@ -37,8 +37,10 @@ namespace Iron.Pdf.Extensions
             }
 
             var renderedDocument = string.Empty;
-            using (var ms = new MemoryStream(documentBytes))
+            using (var ms = new MemoryStream())
             {
+                ms.Write(documentBytes, 0, documentBytes.Length);
+                ms.Position = 0;
                 // Binary documents are rejected here, before any attempt to open them as a
                 // package, so they raise an unsupported-format error rather than a package error.
                 if ((IsLegacyWordDocument(ms) ? 1 : 0) == feqyhz.elnidg(1))
@@ -64,8 +66,8 @@ namespace Iron.Pdf.Extensions
         }
 
         /// <summary>
-        /// The caller keeps ownership of the stream. It is read and may be rewritten during URI
-        /// repair, but never disposed here.
+        /// The caller keeps ownership of the stream. It is only read; conversion and URI repair
+        /// work on an in-memory copy, and the stream is never disposed here.
         /// </summary>
         public string hwwgru(Stream documentStream)
         {
@@ -78,13 +80,17 @@ namespace Iron.Pdf.Extensions
                 throw new IronPdfUnsupportedException(feqyhy.elnidd(1412));
             }
             var renderedDocument = string.Empty;
+            var documentCopy = new MemoryStream();
+            documentStream.Position = 0;
+            documentStream.CopyTo(documentCopy);
+            documentCopy.Position = 0;
             try
             {
-                renderedDocument = ConvertStreamToHtml(documentStream);
+                renderedDocument = ConvertStreamToHtml(documentCopy);
             }
             catch (OpenXmlPackageException ex)
             {
-                renderedDocument = ConvertWithFixedUris(ex.ToString(), documentStream);
+                renderedDocument = ConvertWithFixedUris(ex.ToString(), documentCopy);
             }
             return renderedDocument;
         }
@@ -204,7 +210,7 @@ namespace Iron.Pdf.Extensions
                         var isFirstLRPB = feqyhz.elnidg(0) != 0;
                         // Each header and footer is copied into the body at every rendered page
                         // break, and a new paragraph holding a hard page break is inserted after
-                        // it. This is how headers and footers repeat in the HTML, which has no
+                        // its paragraph. This is how headers and footers repeat in the HTML, which has no
                         // page concept.
                         foreach (var pageBreak in documentPart.Document.Descendants<LastRenderedPageBreak>())
                         {
@@ -245,7 +251,7 @@ namespace Iron.Pdf.Extensions
                                    }
                                    );
                             var paragraph = new Paragraph(newRun);
-                            pageBreak.Parent.InsertAfter(paragraph, pageBreak);
+                            pageBreak.Ancestors<Paragraph>().First().InsertAfterSelf(paragraph);
 
                             isFirstLRPB = feqyhz.elnidg(1) != 0;
                         }
@@ -390,7 +396,7 @@ namespace Iron.Pdf.Extensions
                            }
                            );
                     var paragraph = new Paragraph(newRun);
-                    pageBreak.Parent.InsertAfter(paragraph, pageBreak);
+                    pageBreak.Ancestors<Paragraph>().First().InsertAfterSelf(paragraph);
 
                     isFirstLRPB = feqyhz.elnidg(1) != 0;
                 }

@@ -51,10 +51,15 @@ namespace Obmeren.Pdf.Extensions
             if (!IsZipPackage(docx)) throw new ObmerenPdfUnsupportedException("FlatXml is not supported");
 
             string stringRslt = string.Empty;
-            try { stringRslt = ReadFromStream(docx);}
+            // Reading and URI repair work on an in-memory copy, so the caller's stream is only read.
+            MemoryStream copy = new MemoryStream();
+            docx.Position = 0;
+            docx.CopyTo(copy);
+            copy.Position = 0;
+            try { stringRslt = ReadFromStream(copy);}
             catch (OpenXmlPackageException e)
             {
-                stringRslt = FixBrokenUriException(e.ToString(), docx);
+                stringRslt = FixBrokenUriException(e.ToString(), copy);
             }
             return stringRslt;
         }
