@@ -379,7 +379,7 @@ namespace Iron.Pdf.Extensions
 
             foreach (var node in ogNodes)
             {
-                var property = node.InnerHtml;
+                var property = node.OuterHtml;
                 if (string.IsNullOrWhiteSpace(property)) continue;
                 if (property.IndexOf("og:title", StringComparison.Ordinal) == -1) continue;
                 if (property.IndexOf("content=", StringComparison.Ordinal) == -1) continue;
@@ -404,10 +404,10 @@ namespace Iron.Pdf.Extensions
 
             foreach (var node in titleNodes)
             {
-                var title = node.GetAttributeValue("title", "");
-                if (!string.IsNullOrEmpty(title) && TitleAttributeRegex.IsMatch(title))
+                var title = node.InnerText;
+                if (!string.IsNullOrEmpty(title))
                 {
-                    var content = node.GetAttributeValue("content", "");
+                    var content = title;
                     if (!string.IsNullOrEmpty(content))
                     {
                         // Only the text before the first '|' is kept, with empty pieces skipped.
