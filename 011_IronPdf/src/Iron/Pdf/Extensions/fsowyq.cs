@@ -59,12 +59,13 @@ namespace Iron.Pdf.Extensions
             {
 
 
-                // This builder is created once outside the loop and never cleared, so each node's
-                // text includes the properties of every earlier node.
+                // This builder is created once outside the loop and cleared at the start of each
+                // node, so each node's text holds only its own properties.
                 StringBuilder innerXml = new StringBuilder();
 
                 foreach (var ahNode in ahNodesProp)
                 {
+                    innerXml.Clear();
                     var sizeNodes = ((XmlNode)ahNode).SelectSingleNode(fsoxnl.jgnkqo(23025), nsmgr);
                     if (sizeNodes != null)
                     {
@@ -92,9 +93,9 @@ namespace Iron.Pdf.Extensions
                     var color1Nodes = ((XmlNode)ahNode).SelectSingleNode(fsoxnl.jgnkqo(23400), nsmgr);
                     if (color1Nodes != null)
                     {
-                        // This formats the length of the attribute value, not the value itself; a
-                        // missing attribute gives an empty string.
-                        string color1Value = wsocgn(color1Nodes.Attributes[fsoxnl.jgnkqo(23420)]?.Value?.Length);
+                        // This formats the attribute value itself; a missing attribute gives an
+                        // empty string.
+                        string color1Value = wsocgn(color1Nodes.Attributes[fsoxnl.jgnkqo(23420)]?.Value);
                         innerXml.AppendFormat(fsoxnl.jgnkqo(23375), color1Value);
                     }
                     string innerXmlText = fsoxnl.jgnkqo(23355) + innerXml.ToString();
@@ -215,17 +216,17 @@ namespace Iron.Pdf.Extensions
                             if (direction == fsoxnl.jgnkqo(24349))
                             {
                                 justification.Val = new EnumValue<JustificationValues>(JustificationValues.Both);
-                                rp.Append(justification);
+                                wsocgr(paragraph, justification);
                             }
                             else if (direction == fsoxnl.jgnkqo(24559))
                             {
                                 justification.Val = new EnumValue<JustificationValues>(JustificationValues.Left);
-                                rp.Append(justification);
+                                wsocgr(paragraph, justification);
                             }
                             else if (direction == fsoxnl.jgnkqo(24554))
                             {
                                 justification.Val = new EnumValue<JustificationValues>(JustificationValues.End);
-                                rp.Append(justification);
+                                wsocgr(paragraph, justification);
                             }
                         }
 
@@ -240,11 +241,12 @@ namespace Iron.Pdf.Extensions
                         var ntNodes = ((XmlNode)grNode).SelectSingleNode(fsoxnl.jgnkqo(24563), nsmgr);
                         if (ntNodes != null)
                         {
-                            // As in the text builder, this takes the length of the attribute
-                            // value; the fonts object is never appended to the run properties.
-                            string NumberOfTraversals = wsocgn(ntNodes.Attributes[fsoxnl.jgnkqo(24519)]?.Value?.Length);
+                            // As in the text builder, this takes the attribute value itself; the
+                            // fonts object is placed in the run properties.
+                            string NumberOfTraversals = wsocgn(ntNodes.Attributes[fsoxnl.jgnkqo(24519)]?.Value);
                             RunFonts runFonts = new RunFonts();
                             runFonts.Ascii = NumberOfTraversals;
+                            rp.RunFonts = runFonts;
                         }
 
                         // InnerText flattens all descendant text of the node into one text
@@ -259,6 +261,13 @@ namespace Iron.Pdf.Extensions
             return paragraph;
         }
 
+        private static void wsocgr(Paragraph paragraph, Justification justification)
+        {
+            if (paragraph.ParagraphProperties == null)
+                paragraph.ParagraphProperties = new ParagraphProperties();
+            paragraph.ParagraphProperties.Justification = justification;
+        }
+
         public void wsocgp(OpenXmlElement element, string xml)
         {
             try
@@ -266,13 +275,13 @@ namespace Iron.Pdf.Extensions
                 Paragraph paragraph = new Paragraph();
                 paragraph = wsocgo(element, xml);
 
-                // Any failure, including a null parent or bad XML, is swallowed, so nothing is
-                // inserted and the caller gets no signal.
+                // Any failure, including a null parent or bad XML, is passed on to the caller, and
+                // nothing is inserted.
                 element.Parent.InsertAfter(paragraph, element);
             }
             catch
             {
-
+                throw;
             }
         }
         public void wsocgq(OpenXmlElement element, string xml)
@@ -280,12 +289,12 @@ namespace Iron.Pdf.Extensions
             try
             {
                 // The paragraph goes directly before the element, and as above all errors are
-                // silently ignored.
+                // passed on.
                 element.Parent.InsertBefore(wsocgo(element, xml), element);
             }
             catch
             {
-
+                throw;
             }
         }
     }
