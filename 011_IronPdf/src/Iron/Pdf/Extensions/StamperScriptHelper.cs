@@ -14,7 +14,7 @@ namespace Iron.Pdf.Extensions
       .Replace(StringTable.Get(179675), StringTable.Get(179673))
       .Replace(StringTable.Get(179662), StringTable.Get(179697))).ToList();
   
-  var script = StringTable.Get(176701) + pageWidthMm + StringTable.Get(177186) + pageHeightMm + StringTable.Get(178142);
+  var script = StringTable.Get(176701) + pageWidthMm.ToString(System.Globalization.CultureInfo.InvariantCulture) + StringTable.Get(177186) + pageHeightMm.ToString(System.Globalization.CultureInfo.InvariantCulture) + StringTable.Get(178142);
   
   for (var index = 0; index < stamperScripts.Count; index++)
   {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using IronPdf.Editing;
 using IronPdf.Rendering;
@@ -17,7 +18,7 @@ namespace Iron.Pdf.Extensions
                                                                        .Replace(fsoxnl.jgnkqo(228979), fsoxnl.jgnkqo(228977))
                                                                        .Replace(fsoxnl.jgnkqo(228942), fsoxnl.jgnkqo(228940))).ToList();
 
-            string watermarksConfigurationJs = fsoxnl.jgnkqo(222423) + pageWidthMm + fsoxnl.jgnkqo(223036) + pageHeightMm + fsoxnl.jgnkqo(223144);
+            string watermarksConfigurationJs = fsoxnl.jgnkqo(222423) + pageWidthMm.ToString(CultureInfo.InvariantCulture) + fsoxnl.jgnkqo(223036) + pageHeightMm.ToString(CultureInfo.InvariantCulture) + fsoxnl.jgnkqo(223144);
             for (int i = 0; i < listEquationsHtmls.Count; i++)
             {
                 watermarksConfigurationJs += string.Format(fsoxnl.jgnkqo(223135), i, i);
