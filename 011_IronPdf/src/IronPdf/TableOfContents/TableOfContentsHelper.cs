@@ -79,7 +79,7 @@ internal class TableOfContentsHelper
 
                         // Check if we're done
                         if (headerQueue.Count == 0)
-                            break;
+                            return pageNumbers;
 
                         // Otherwise reset header and read next line
                         header = headerQueue.Dequeue().Trim();
@@ -90,6 +90,7 @@ internal class TableOfContentsHelper
                         // No more lines to read
                         if (lineQueue.Count == 0)
                         {
+                            header = partialMatch ?? header;
                             partialMatch = null;
                             break;
                         }
@@ -124,14 +125,9 @@ internal class TableOfContentsHelper
             i++;
         }
 
-        if (headerQueue.Count > 0)
-        {
-            // Throws when headings are still queued after the last page, listing those still
-            // queued.
-            throw new IronPdfProductException("Failed to find headers in page: " + string.Join(", ", headerQueue));
-        }
-
-        return pageNumbers;
+        // Reaching the end of the pages means the current heading was never found; the exception
+        // lists it and every heading still queued.
+        throw new IronPdfProductException("Failed to find headers in page: " + string.Join(", ", new[] { partialMatch ?? header }.Concat(headerQueue)));
     }
 
     private static HashSet<int> GetTableOnContentsPageIndices(PdfDocument document)

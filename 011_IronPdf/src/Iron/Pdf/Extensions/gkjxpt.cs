@@ -60,6 +60,8 @@ internal partial class gkjxpt
 						pageNumbers.Add(pageIndex + gkjycn.pqlepg(0));
 						if (headings.Count == gkjycn.pqlepg(1))
 						{
+							heading = null;
+							pageIndex = document.PageCount;
 							break;
 						}
 						heading = headings.Dequeue().Trim();
@@ -70,6 +72,7 @@ internal partial class gkjxpt
 					// and matching resumes on the next page.
 					if (lineQueue.Count == gkjycn.pqlepg(1))
 					{
+						heading = fullHeading ?? heading;
 						fullHeading = null;
 						break;
 					}
@@ -94,11 +97,11 @@ internal partial class gkjxpt
 			}
 			pageIndex += gkjycn.pqlepg(0);
 		}
-		// Any heading still left in the queue was never found, and the exception lists all of
-		// them.
-		if (headings.Count > gkjycn.pqlepg(1))
+		// The heading being searched and any heading still left in the queue were never found,
+		// and the exception lists all of them.
+		if (heading != null)
 		{
-			throw new IronPdfProductException(gkjycm.pqlepd(27169) + string.Join(gkjycm.pqlepd(27381), headings));
+			throw new IronPdfProductException(gkjycm.pqlepd(27169) + string.Join(gkjycm.pqlepd(27381), new[] { fullHeading ?? heading }.Concat(headings)));
 		}
 		return pageNumbers;
 	}
