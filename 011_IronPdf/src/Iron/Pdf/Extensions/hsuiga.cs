@@ -75,7 +75,7 @@ namespace Iron.Pdf.Extensions
     public bool ReadOnly
     {
       get => FormFlags.HasFlag(PdfFormFieldFlags.ReadOnly);
-      set => FormFlags = FormFlags | PdfFormFieldFlags.ReadOnly;
+      set => FormFlags = value ? FormFlags | PdfFormFieldFlags.ReadOnly : FormFlags & ~PdfFormFieldFlags.ReadOnly;
     }
 
     public string RichText
