@@ -71,7 +71,7 @@ internal partial class lqkcjb
                         pageNumbers.Add(pageIndex + hvjunw(0));
                         if (searchTexts.Count == hvjunw(1))
                         {
-                            break;
+                            return pageNumbers;
                         }
 
                         searchText = searchTexts.Dequeue().Trim();
@@ -82,6 +82,7 @@ internal partial class lqkcjb
 
                     if (lineQueue.Count == hvjunw(1))
                     {
+                        searchText = originalSearchText ?? searchText;
                         originalSearchText = null;
                         break;
                     }
@@ -109,11 +110,11 @@ internal partial class lqkcjb
             pageIndex += hvjunw(0);
         }
 
-        // Any fragment left unmatched after the last page is an error that lists every remaining
-        // fragment.
-        if (searchTexts.Count > hvjunw(1))
+        // Reaching the end of the pages means the current fragment was never matched; the error
+        // lists it and every remaining fragment.
+        if (searchTexts.Count >= hvjunw(1))
         {
-            throw new IronPdfProductException(lqkcuv.hvjunt(28268) + string.Join(lqkcuv.hvjunt(28171), searchTexts));
+            throw new IronPdfProductException(lqkcuv.hvjunt(28268) + string.Join(lqkcuv.hvjunt(28171), searchTexts.Prepend(originalSearchText ?? searchText)));
         }
 
         return pageNumbers;
