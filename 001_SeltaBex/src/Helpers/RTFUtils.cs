@@ -880,23 +880,6 @@ namespace SeltaBex.Helpers
             return hyperlink;
         }
 
-        /// <summary>
-        /// Extracts the link target from an anchor tag.
-        /// </summary>
-        private static string GetLinkTarget(string input)
-        {
-            string pattern = @"<a\s+href=[""'](?<linkTarget>[^""']+)[""']>(?<linkTitle>.*?)</a>";
-            Match match = Regex.Match(input, pattern, RegexOptions.IgnoreCase);
-            if (match.Success)
-            {
-                return match.Groups["linkTarget"].Value;
-            }
-            else
-            {
-                return null;
-            }
-        }
-
         private static Span ProcessBoldNode(HtmlNode node)
         {
             // Check for bold
