@@ -220,6 +220,12 @@ namespace DorveNex
             ProcessWebLow( srcPath, outPath, locale, overwrite);
 		}
 
+        // What FfmpegSetup returns when the script has run to its end.
+        private static string OutputMessage(string srcPath, string outPath)
+		{
+			return srcPath + " successfully output to " + outPath + ".";
+		}
+
         private string FfmpegSetup(string srcPath, string outPath, string locale, string filePath, string arguments)
 		{
 			try
@@ -249,7 +255,7 @@ namespace DorveNex
 				// The flag is cleared after a normal finish so that a later Kill does not act on a
 				// process that has already been closed.
 				_started = false;
-				return srcPath + " successfully output to " + outPath + ".";
+				return OutputMessage(srcPath, outPath);
 			}
 			catch (System.Exception e)
 			{
@@ -342,7 +348,7 @@ namespace DorveNex
 
 				var result = FfmpegSetup(srcPath, outPath, locale, filePath, arguments);
 				Logger.Log(result, GetType(), LoggingLevel.FileDebug);
-				if (result != srcPath + " successfully output to " + outPath + ".") return;
+				if (result != OutputMessage(srcPath, outPath)) return;
 				Settings.SetCreationTime(srcPath, outPath);
 
 				RaiseEvent(EventType.Mp4Copied, locale, fileName,  srcPath);
@@ -379,7 +385,7 @@ namespace DorveNex
 
 				var result = FfmpegSetup(srcPath, outPath, locale, filePath, arguments);
 				Logger.Log(result, GetType(), LoggingLevel.FileDebug);
-				if (result != srcPath + " successfully output to " + outPath + ".") return;
+				if (result != OutputMessage(srcPath, outPath)) return;
 				Settings.SetCreationTime(srcPath, outPath);
 
 				RaiseEvent(EventType.Mp4Copied, locale, fileName, srcPath);
@@ -415,7 +421,7 @@ namespace DorveNex
 
 				var result = FfmpegSetup(srcPath, outPath, locale, filePath, arguments);
 				Logger.Log(result, GetType(), LoggingLevel.FileDebug);
-				if (result != srcPath + " successfully output to " + outPath + ".") return;
+				if (result != OutputMessage(srcPath, outPath)) return;
 				Settings.SetCreationTime(srcPath, outPath);
 
 				RaiseEvent(EventType.Mp4Copied, locale, fileName, srcPath);
@@ -451,7 +457,7 @@ namespace DorveNex
 
 				var result = FfmpegSetup(srcPath, outPath, locale, filePath, arguments);
 				Logger.Log(result, GetType(), LoggingLevel.FileDebug);
-				if (result != srcPath + " successfully output to " + outPath + ".") return;
+				if (result != OutputMessage(srcPath, outPath)) return;
 				Settings.SetCreationTime(srcPath, outPath);
 
 				RaiseEvent(EventType.Mp4Copied, locale, fileName, srcPath);
