@@ -37,9 +37,9 @@ namespace Iron.Pdf.Extensions
                 foreach (XmlNode item in mathNodes)
                 {
                     // The attribute indexer returns null when the attribute is absent, and then
-                    // .Value throws. GetValueOrDefault only covers a null Value. The text is
+                    // the ?. chain and GetValueOrDefault give an empty string. The text is
                     // encoded because it is written into the HTML twice.
-                    string value = WebUtility.HtmlEncode(GetValueOrDefault(item.Attributes[lqkcuv.hvjunt(8398)].Value, string.Empty));
+                    string value = WebUtility.HtmlEncode(GetValueOrDefault(item.Attributes[lqkcuv.hvjunt(8398)]?.Value, string.Empty));
                     // OuterXml is appended without encoding, so the math node's markup is kept as
                     // markup in the output.
                     string? mathXml = lqkcuv.hvjunt(8423) + item.OuterXml;
@@ -53,11 +53,12 @@ namespace Iron.Pdf.Extensions
             XmlNodeList? fractionNodes = document.SelectNodes(lqkcuv.hvjunt(8299), namespaceManager);
             if (fractionNodes != null)
             {
-                // This builder is shared across iterations, so each node's style also carries the
-                // fragments appended for every earlier node.
+                // This builder is shared across iterations and is cleared at the start of each
+                // one, so each node's style carries only its own fragments.
                 StringBuilder styleBuilder = new StringBuilder();
                 foreach (XmlNode item in fractionNodes)
                 {
+                    styleBuilder.Clear();
                     XmlNode? sizeNode = item.SelectSingleNode(lqkcuv.hvjunt(8293), namespaceManager);
                     if (sizeNode != null)
                     {
@@ -159,7 +160,7 @@ namespace Iron.Pdf.Extensions
                     foreach (XmlNode childItem in item.ChildNodes)
                     {
                         // A new RunProperties is built for each child node and appended to the
-                        // same run. The Text is placed inside that properties element.
+                        // same run. The Text is appended to the run after that properties element.
                         RunProperties runProperties = new RunProperties();
                         RunPropertiesBaseStyle styleProperties = new RunPropertiesBaseStyle();
                         // The base style is placed first so that later appends stay after it.
@@ -211,8 +212,8 @@ namespace Iron.Pdf.Extensions
                             styleProperties.Append(color);
                         }
                         Text text = new Text(childItem.InnerText);
-                        runProperties.Append(text);
                         run.Append(runProperties);
+                        run.Append(text);
                     }
                 }
             }
