@@ -45,7 +45,7 @@ namespace Iron.Pdf.Extensions
                 {
                       html = ConvertToHtml(memoryStream);
                 }
-                catch (OpenXmlPackageException ex)
+                catch (OpenXmlPackageException ex) when (ex.ToString().Contains("'http://schemas.openxmlformats.org/markup-compatibility/2006'"))
                 {
                      html = this.HandleExceptionMessage(ex.ToString(), memoryStream);
                 }
@@ -72,7 +72,7 @@ namespace Iron.Pdf.Extensions
             {
                 html = ConvertToHtml(stream);
             }
-            catch (OpenXmlPackageException ex)
+            catch (OpenXmlPackageException ex) when (ex.ToString().Contains("'http://schemas.openxmlformats.org/markup-compatibility/2006'"))
             {
                 html = this.HandleExceptionMessage(ex.ToString(), stream);
             }
@@ -127,8 +127,7 @@ namespace Iron.Pdf.Extensions
         }
         /// <summary>
         /// Only a package error that names the markup-compatibility namespace is repaired and
-        /// converted again on the same stream. Every other package error yields an empty string, so
-        /// the caller gets "" instead of an exception.
+        /// converted again on the same stream. Callers catch no other package error.
         /// </summary>
         private string HandleExceptionMessage(string message, Stream memoryStream)
         {
@@ -307,11 +306,9 @@ namespace Iron.Pdf.Extensions
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // Any failure is turned into its message and returned as the result string, not
-                // thrown.
-                result = ex.Message;
+                throw;
             }
             return result;
         }
@@ -543,11 +540,9 @@ namespace Iron.Pdf.Extensions
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // Any failure, including a null property value, is returned as its message instead
-                // of HTML.
-                return ex.Message;
+                throw;
             }
         }
 

@@ -40,11 +40,10 @@ namespace Iron.Pdf.Extensions
                 {
                     html = ConvertDocxToHtml(ms);
                 }
-                catch (OpenXmlPackageException ex)
+                catch (OpenXmlPackageException ex) when (ex.ToString().Contains("Invalid Uri:"))
                 {
                     // Only a package exception whose text contains "Invalid Uri:" is repaired and
-                    // converted again. Any other package exception yields an empty string, not an
-                    // exception.
+                    // converted again. Any other package exception reaches the caller.
                     html = FixInValidUri(ex.ToString(), ms);
                 }
             }
@@ -62,7 +61,7 @@ namespace Iron.Pdf.Extensions
             {
                 html = ConvertDocxToHtml(stream);
             }
-            catch (OpenXmlPackageException ex)
+            catch (OpenXmlPackageException ex) when (ex.ToString().Contains("Invalid Uri:"))
             {
                 // This is the same repair path as the byte overload. The stream must be writable,
                 // because UriFixer and the converter both change the package in place.
@@ -91,8 +90,8 @@ namespace Iron.Pdf.Extensions
         private string FixInValidUri(string message, Stream stream)
         {
             string html = string.Empty;
-            // The exception text is the only signal used, so the repair never runs for any other
-            // package failure, and the result stays empty.
+            // The exception text is the only signal used; callers catch no other package
+            // failure.
             if (message.Contains("Invalid Uri:"))
             {
                 // Each URI the package cannot parse is passed through Refine, and the package is
@@ -298,11 +297,9 @@ namespace Iron.Pdf.Extensions
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // Any failure is returned as the exception message instead of being thrown.
-                // Callers cannot tell an error text from converted HTML by type.
-                return ex.Message;
+                throw;
             }
         }
 
@@ -545,9 +542,9 @@ namespace Iron.Pdf.Extensions
                     }
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return e.Message;
+                throw;
             }
         }
 

@@ -39,9 +39,9 @@ internal class OpenXmlHelper
             {
                 html = OpenDocument(stream);
             }
-            catch (OpenXmlPackageException ex)
+            catch (OpenXmlPackageException ex) when (ex.ToString().Contains("contains the URI"))
             {
-                // Only package-level failures get a second attempt. Any other exception type
+                // Only broken-URI package failures get a second attempt. Any other exception
                 // propagates to the caller.
                 html = OpenInLibraryIversion(ex.ToString(), stream);
             }
@@ -71,7 +71,7 @@ internal class OpenXmlHelper
         {
             html = OpenDocument(documentCopy);
         }
-        catch (OpenXmlPackageException ex)
+        catch (OpenXmlPackageException ex) when (ex.ToString().Contains("contains the URI"))
         {
             html = OpenInLibraryIversion(ex.ToString(), documentCopy);
         }
@@ -95,8 +95,8 @@ internal class OpenXmlHelper
     private string OpenInLibraryIversion(string ex, Stream rdr)
     {
         var html = string.Empty;
-        // Only broken-URI failures are repaired and reopened. For any other package error this
-        // returns an empty string.
+        // Only broken-URI failures are repaired and reopened; callers catch no other package
+        // error.
         if (ex.Contains(
                 "contains the URI"))
         {
@@ -291,9 +291,9 @@ internal class OpenXmlHelper
                 }
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            return ex.Message;
+            throw;
         }
     }
 
@@ -505,9 +505,9 @@ internal class OpenXmlHelper
                 }
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            return ex.Message;
+            throw;
         }
     }
 

@@ -49,12 +49,11 @@ namespace Iron.Pdf.Extensions
                 }
                 try
                 {
-                    // Only an OpenXmlPackageException leads to the URI-repair retry. Any other
-                    // exception reaches the caller, unlike the file-based methods, which return
-                    // the message as text.
+                    // Only an OpenXmlPackageException whose text holds the marker leads to the
+                    // URI-repair retry. Any other exception reaches the caller.
                     renderedDocument = ConvertStreamToHtml(ms);
                 }
-                catch (OpenXmlPackageException ex)
+                catch (OpenXmlPackageException ex) when (ex.ToString().Contains(feqyhy.elnidd(1350)))
                 {
                     // The retry reuses the same stream, so the repair and the second conversion
                     // work on the bytes the first attempt opened.
@@ -88,7 +87,7 @@ namespace Iron.Pdf.Extensions
             {
                 renderedDocument = ConvertStreamToHtml(documentCopy);
             }
-            catch (OpenXmlPackageException ex)
+            catch (OpenXmlPackageException ex) when (ex.ToString().Contains(feqyhy.elnidd(1350)))
             {
                 renderedDocument = ConvertWithFixedUris(ex.ToString(), documentCopy);
             }
@@ -121,8 +120,8 @@ namespace Iron.Pdf.Extensions
         private string ConvertWithFixedUris(string exceptionText, Stream documentStream)
         {
             var renderedDocument = string.Empty;
-            // Only package errors whose text contains this marker are repaired. Any other package
-            // error yields an empty string, not an exception.
+            // Only package errors whose text contains this marker are repaired; callers catch no
+            // other package error.
             if (exceptionText.Contains(feqyhy.elnidd(1350)))
             {
                 // UriFixer rewrites the invalid relationship URIs inside the package stream,
@@ -330,11 +329,9 @@ namespace Iron.Pdf.Extensions
                     }
                 }
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                // Any failure comes back as the exception message in place of HTML, so callers
-                // cannot tell an error from output by type.
-                return exception.Message;
+                throw;
             }
         }
 
@@ -503,8 +500,8 @@ namespace Iron.Pdf.Extensions
                                 // across several Text elements is never found.
                                 if (itext.Text.Contains(property.Name))
                                 {
-                                    // A property whose value is null throws here. The outer catch
-                                    // turns that into the exception message as the result.
+                                    // A property whose value is null throws here, and the
+                                    // exception reaches the caller.
                                     string replace = property.GetValue(model).ToString();
                                     itext.Text = replace;
                                 }
@@ -573,9 +570,9 @@ namespace Iron.Pdf.Extensions
                     }
                 }
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                return exception.Message;
+                throw;
             }
         }
 

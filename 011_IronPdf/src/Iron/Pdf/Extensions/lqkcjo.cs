@@ -36,7 +36,7 @@ namespace Iron.Pdf.Extensions
                 {
                     html = lacgax(stream, "");
                 }
-                catch (OpenXmlPackageException ex)
+                catch (OpenXmlPackageException ex) when (ex.ToString().Contains(lqkcuv.hvjunt(9394)))
                 {
                     // Only OpenXmlPackageException triggers the URI repair. ex.ToString includes
                     // the message, inner exceptions and stack text.
@@ -55,7 +55,7 @@ namespace Iron.Pdf.Extensions
             {
                 html = lacgax(stream, "");
             }
-            catch (OpenXmlPackageException ex)
+            catch (OpenXmlPackageException ex) when (ex.ToString().Contains(lqkcuv.hvjunt(9394)))
             {
                 html = ConvertWithFixedUris(ex.ToString(), stream);
             }
@@ -89,8 +89,8 @@ namespace Iron.Pdf.Extensions
         private string ConvertWithFixedUris(string message, Stream stream)
         {
             string html = string.Empty;
-            // When the exception text lacks the marker, no repair is attempted and an empty string
-            // is returned.
+            // Callers catch only package exceptions whose text holds the marker; any other one
+            // reaches their caller.
             if (message.Contains(lqkcuv.hvjunt(9394)))
             {
                 // The stream is modified in place before the second conversion attempt.
@@ -161,14 +161,13 @@ namespace Iron.Pdf.Extensions
                 using (MemoryStream mstream = new MemoryStream())
                 {
                     mstream.Write(bytes, 0, bytes.Length);
-                    // Exceptions are turned into their message text and returned as if they were
-                    // HTML.
+                    // Exceptions are passed on to the caller.
                     return lacgax(mstream, file.FullName);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                return ex.Message;
+                throw;
             }
         }
 
@@ -263,9 +262,9 @@ namespace Iron.Pdf.Extensions
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                result = ex.Message;
+                throw;
             }
             return result;
         }

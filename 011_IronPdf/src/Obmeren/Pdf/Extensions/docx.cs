@@ -28,11 +28,11 @@ namespace Obmeren.Pdf.Extensions
                 // Only zip-based packages are read. A flat XML document has no zip signature and
                 // is refused before the package reader sees it.
                 if (!IsZipPackage(ms)) throw new ObmerenPdfUnsupportedException("FlatXml is not supported");
-                // If the package reader raises a package exception, the same stream is handed to
-                // the broken-URI repair path. That path returns an empty string for any other kind
-                // of package exception.
+                // If the package reader raises a package exception that names UriFormatException,
+                // the same stream is handed to the broken-URI repair path. Any other kind of
+                // package exception reaches the caller.
                 try {stringRslt = ReadFromStream(ms); }
-                catch(OpenXmlPackageException e)
+                catch(OpenXmlPackageException e) when (e.ToString().Contains("System.UriFormatException"))
                 {
                     stringRslt = FixBrokenUriException(e.ToString(), ms);
                 }
@@ -57,7 +57,7 @@ namespace Obmeren.Pdf.Extensions
             docx.CopyTo(copy);
             copy.Position = 0;
             try { stringRslt = ReadFromStream(copy);}
-            catch (OpenXmlPackageException e)
+            catch (OpenXmlPackageException e) when (e.ToString().Contains("System.UriFormatException"))
             {
                 stringRslt = FixBrokenUriException(e.ToString(), copy);
             }
@@ -78,8 +78,7 @@ namespace Obmeren.Pdf.Extensions
         }
         /// <summary>
         /// Repairs only failures whose text names UriFormatException: invalid relationship URIs are
-        /// rewritten, and then the stream is read again. Any other exception text yields an empty
-        /// string.
+        /// rewritten, and then the stream is read again. Callers catch no other package exception.
         /// </summary>
         private string FixBrokenUriException(string exception, Stream docx)
         {
@@ -263,11 +262,9 @@ namespace Obmeren.Pdf.Extensions
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // Any failure comes back as the exception message in place of HTML, so callers
-                // receive a string in every case.
-                return ex.Message;
+                throw;
             }
 
         }
@@ -397,8 +394,8 @@ namespace Obmeren.Pdf.Extensions
                             {
                                 if (item.Text.Contains(prop.Name))
                                 {
-                                    // A null property value throws here, and the outer catch turns
-                                    // that into the returned message.
+                                    // A null property value throws here, and the exception
+                                    // reaches the caller.
                                     var x = prop.GetValue(docxFile).ToString();
                                     item.Text = x;
                                 }
@@ -462,8 +459,8 @@ namespace Obmeren.Pdf.Extensions
                     }
                 }
             }
-            catch (Exception ex) {
-                return ex.Message;
+            catch (Exception) {
+                throw;
             }
             
         }
