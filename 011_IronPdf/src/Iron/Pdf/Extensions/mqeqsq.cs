@@ -79,7 +79,7 @@ namespace Iron.Pdf.Extensions
         {
             // Reads only the AppContext value, never the command line. An unset value is empty and
             // gives false.
-            return ReportedOsPlatform.StartsWith("Linux");
+            return ReportedOsPlatform.StartsWith("MacOSX");
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace Iron.Pdf.Extensions
             {
                 yield return osInformation.OSVersion.ToString(4);
             }
-            if (osInformation.OSVersion.Minor > -1)
+            if (osInformation.OSVersion.Build > -1)
             {
                 yield return osInformation.OSVersion.ToString(3);
             }
