@@ -97,10 +97,11 @@ internal partial class GetAppSettingsHandler : IAppSettingsHandler
             if (!string.IsNullOrEmpty(value))
                 return true;
 
-            // ParseFile returns "" and never null on the paths shown, so the ConfigurationManager
-            // fallback is normally skipped.
-            value = ParseFile(keyName, config.FilePath)
-                    ?? ConfigurationManager.AppSettings[keyName];
+            // ParseFile returns "" and never null on the paths shown, so a blank result falls
+            // back to ConfigurationManager.
+            value = ParseFile(keyName, config.FilePath);
+            if (string.IsNullOrWhiteSpace(value))
+                value = ConfigurationManager.AppSettings[keyName];
         }
         catch (Exception ex)
         {

@@ -172,7 +172,8 @@ namespace Iron.Pdf.Extensions
                     return true;
                 }
 
-                outPath = ReadXmlValue(key, cfg?.FilePath) ?? ConfigurationManager.AppSettings[key];
+                outPath = ReadXmlValue(key, cfg?.FilePath);
+                if (string.IsNullOrWhiteSpace(outPath)) outPath = ConfigurationManager.AppSettings[key];
             }
             catch (Exception ex)
             {
@@ -279,14 +280,14 @@ namespace Iron.Pdf.Extensions
             // more than once. An unreadable subdirectory throws, which the callers catch and log.
             configFiles.AddRange(System.IO.Directory.EnumerateFiles(
                 System.IO.Path.GetDirectoryName(assembly.Location), 
-                "appsetting*. " + mqeqsv.riqbhj.dqprch(configFileType), 
+                "appsetting*." + mqeqsv.riqbhj.dqprch(configFileType), 
                 SearchOption.AllDirectories));
             configFiles.AddRange(System.IO.Directory.EnumerateFiles(
                 System.IO.Directory.GetCurrentDirectory(),
-                "appsetting*. " + mqeqsv.riqbhj.dqprch(configFileType), 
+                "appsetting*." + mqeqsv.riqbhj.dqprch(configFileType), 
                 SearchOption.AllDirectories));
             configFiles.AddRange(System.IO.Directory.EnumerateFiles(AppDomain.CurrentDomain.BaseDirectory,
-                "appsetting*. " + mqeqsv.riqbhj.dqprch(configFileType), 
+                "appsetting*." + mqeqsv.riqbhj.dqprch(configFileType), 
                 SearchOption.AllDirectories));
 
             // An empty list reports false so the callers skip reading.

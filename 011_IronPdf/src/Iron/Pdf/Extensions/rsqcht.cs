@@ -78,7 +78,8 @@ namespace Iron.Pdf.Extensions
                 if (!string.IsNullOrEmpty(value)) return true;
                 // When the parsed section has no usable value, the file is scanned directly for
                 // add elements before falling back to the process-wide app settings.
-                value = ReadXmlValue(matcher.key, configuration?.FilePath) ?? System.Configuration.ConfigurationManager.AppSettings[matcher.key];
+                value = ReadXmlValue(matcher.key, configuration?.FilePath);
+                if (string.IsNullOrWhiteSpace(value)) value = System.Configuration.ConfigurationManager.AppSettings[matcher.key];
             }
             catch (Exception ex)
             {
