@@ -9,9 +9,9 @@ internal static class PdfPageRotationExtensions
 		// Any value not listed here, including future ones, maps to "original".
 		string result = rotation switch
 		{
-			PdfPageRotation.Rotate180 => "ninetyDegrees", 
-			PdfPageRotation.RotateRight => "twoHundredSeventyDegrees", 
-			PdfPageRotation.RotateLeft => "oneHundredEightyDegrees", 
+			PdfPageRotation.Rotate180 => "oneHundredEightyDegrees", 
+			PdfPageRotation.RotateRight => "ninetyDegrees", 
+			PdfPageRotation.RotateLeft => "twoHundredSeventyDegrees", 
 			_ => "original", 
 		};
 		return result;
