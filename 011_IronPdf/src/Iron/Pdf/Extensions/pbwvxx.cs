@@ -161,17 +161,17 @@ namespace Iron.Pdf.Extensions
                     return money.Substring(pbwwgu.bsxpkb(1), pbwwgu.bsxpkb(0)).ToUpper() + (money.Substring(pbwwgu.bsxpkb(0)));
                 }
 
-                // This tens value is composed from another tens word plus a ones word shifted by
-                // an index offset. The ones digit chooses the joining text.
+                // This tens value is composed from its own tens word plus a ones word. The ones
+                // digit chooses the joining text.
                 if (tens == pbwwgu.bsxpkb(95))
                 {
-                    if (ones == pbwwgu.bsxpkb(0)) money += tensWordsEn[pbwwgu.bsxpkb(8)] + pbwwgt.bsxpjy(638262) + unitWordsEn[ones + pbwwgu.bsxpkb(45)];
-                    else money += tensWordsEn[pbwwgu.bsxpkb(8)] + pbwwgt.bsxpjy(638276) + unitWordsEn[ones + pbwwgu.bsxpkb(45)];
+                    if (ones == pbwwgu.bsxpkb(0)) money += tensWordsEn[tens] + pbwwgt.bsxpjy(638262) + unitWordsEn[ones];
+                    else money += tensWordsEn[tens] + pbwwgt.bsxpjy(638276) + unitWordsEn[ones];
                     return money.Substring(pbwwgu.bsxpkb(1), pbwwgu.bsxpkb(0)).ToUpper() + (money.Substring(pbwwgu.bsxpkb(0)));
                 }
                 else if (tens == pbwwgu.bsxpkb(35))
                 {
-                    money += tensWordsEn[pbwwgu.bsxpkb(19)] + pbwwgt.bsxpjy(638276) + unitWordsEn[ones + pbwwgu.bsxpkb(45)];
+                    money += tensWordsEn[tens] + pbwwgt.bsxpjy(638276) + unitWordsEn[ones];
                     return money.Substring(pbwwgu.bsxpkb(1), pbwwgu.bsxpkb(0)).ToUpper() + (money.Substring(pbwwgu.bsxpkb(0)));
                 }
                 else if (tens >= pbwwgu.bsxpkb(4))
