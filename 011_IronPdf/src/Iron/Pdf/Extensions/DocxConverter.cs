@@ -1018,7 +1018,8 @@ internal partial class DocxConverter
 			_ = wordDoc.CoreFilePropertiesPart;
 			MainDocumentPart mainDocumentPart = wordDoc.MainDocumentPart;
 			Body body = mainDocumentPart.Document.Body;
-			PropertyInfo[] properties = typeof(T).GetProperties();
+			PropertyInfo[] properties = typeof(T).GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+			var replacedTexts = new HashSet<Text>();
 			IEnumerable<Text> enumerable = body.Descendants<Text>();
 			if (enumerable.Any())
 			{
@@ -1030,10 +1031,10 @@ internal partial class DocxConverter
 					PropertyInfo propertyInfo = array[i];
 					foreach (Text item in enumerable)
 					{
-						// A text node is replaced whole when it contains a property name anywhere,
-						// and a later property whose name also appears replaces it again. Null
+						// A text node is replaced whole when it contains a property name anywhere.
+						// Longer names are tried first, and a node is replaced at most once. Null
 						// property values become empty text.
-						if (item.Text.Contains(propertyInfo.Name))
+						if (item.Text.Contains(propertyInfo.Name) && replacedTexts.Add(item))
 						{
 							string text = propertyInfo.GetValue(model)?.ToString() ?? string.Empty;
 							item.Text = text;

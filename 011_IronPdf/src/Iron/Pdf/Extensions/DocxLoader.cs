@@ -195,17 +195,18 @@ namespace Iron.Pdf.Extensions
                 {
                     MainDocumentPart mainPart = document.MainDocumentPart;
                     Body body = mainPart.Document.Body;
-                    PropertyInfo[] properties = typeof(TRecipientsDataModel).GetProperties();
+                    PropertyInfo[] properties = typeof(TRecipientsDataModel).GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                    var replacedTexts = new HashSet<Text>();
                     IEnumerable<Text> texts = body.Descendants<Text>();
                     if (texts.Any())
                     {
                         foreach (PropertyInfo property in properties)
                         {
-                            // Properties are applied in reflection order. After a Text has been
-                            // replaced, later properties are matched against the new value.
+                            // Longer property names are tried first. A Text that has been
+                            // replaced is not matched again.
                             foreach (Text text in texts)
                             {
-                                if (text.Text.Contains(property.Name))
+                                if (text.Text.Contains(property.Name) && replacedTexts.Add(text))
                                 {
                                     text.Text = property.GetValue(model).ToString();
                                 }

@@ -351,7 +351,8 @@ namespace Iron.Pdf.Extensions
 
                     // Only public instance properties of the static type T are used, not the
                     // runtime type of obj.
-                    System.Reflection.PropertyInfo[] properties = typeof(T).GetProperties();
+                    System.Reflection.PropertyInfo[] properties = typeof(T).GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                    var replacedTexts = new HashSet<Text>();
 
                     IEnumerable<Text> elements = body.Descendants<Text>();
 
@@ -364,7 +365,7 @@ namespace Iron.Pdf.Extensions
                                 // The whole text run is replaced when it merely contains the
                                 // property name; a run "Dear Name," becomes just the value, losing
                                 // the surrounding text.
-                                if (item.Text.Contains(param.Name))
+                                if (item.Text.Contains(param.Name) && replacedTexts.Add(item))
                                 {
                                     // A property whose value is null throws a
                                     // NullReferenceException here.

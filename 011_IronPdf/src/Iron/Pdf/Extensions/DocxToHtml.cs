@@ -466,13 +466,14 @@ namespace Iron.Pdf.Extensions
                         Body body = mainDocumentPart.Document.Body;
 
                         Type type = typeof(T);
-                        PropertyInfo[] properties = type.GetProperties();
+                        PropertyInfo[] properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                        var replacedTexts = new HashSet<Text>();
                         foreach (var prop in properties)
                         {
                             var texts = mainDocumentPart.Document.Body.Descendants<Text>();
                             foreach (Text item in texts)
                             {
-                                if (item.Text.Contains(prop.Name))
+                                if (item.Text.Contains(prop.Name) && replacedTexts.Add(item))
                                 {
                                     // A null property value is written as empty text.
                                     string strReplace = prop.GetValue(model)?.ToString() ?? string.Empty;

@@ -450,7 +450,8 @@ namespace Iron.Pdf.Extensions
                         var body = mainPart.Document.Body;
 
                         Type type = typeof(TRecipientsDataModel);
-                        var properties = type.GetProperties();
+                        var properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                        var replacedTexts = new System.Collections.Generic.HashSet<Text>();
 
                         // This works by substring match. Any text run that contains a property
                         // name has its whole text replaced by the value, not just the matching
@@ -460,7 +461,7 @@ namespace Iron.Pdf.Extensions
                         {
                             foreach (var text in body.Descendants<Text>())
                             {
-                                if (text.Text.Contains(property.Name))
+                                if (text.Text.Contains(property.Name) && replacedTexts.Add(text))
                                 {
                                     // A null property value is written as empty text.
                                     string textvalue = property.GetValue(item)?.ToString() ?? string.Empty;

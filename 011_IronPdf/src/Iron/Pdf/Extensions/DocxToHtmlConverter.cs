@@ -1167,7 +1167,8 @@ namespace Iron.Pdf.Extensions
                 {
                     MainDocumentPart mainDocumentPart = document.MainDocumentPart;
                     Body body = mainDocumentPart.Document.Body;
-                    PropertyInfo[] properties = typeof(T).GetProperties();
+                    PropertyInfo[] properties = typeof(T).GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                    var replacedTexts = new HashSet<Text>();
                     IEnumerable<Text> texts = body.Descendants<Text>();
                     if (texts.Any())
                     {
@@ -1177,9 +1178,9 @@ namespace Iron.Pdf.Extensions
                             {
                                 // The match is a plain substring test, so a run reading
                                 // "NameExtra" is replaced by the value of a property called
-                                // "Name", and a later property can overwrite a run an earlier
-                                // property already replaced.
-                                if (text.Text.Contains(property.Name))
+                                // "Name" unless a longer name matched first; a run is replaced at
+                                // most once.
+                                if (text.Text.Contains(property.Name) && replacedTexts.Add(text))
                                 {
                                     string value = property.GetValue(data)?.ToString() ?? string.Empty;
                                     text.Text = value;

@@ -180,18 +180,19 @@ internal partial class WordDocumentLoader
                 MainDocumentPart mainPart = wordDocument.MainDocumentPart;
                 Body body = mainPart.Document.Body;
                 var modelType = typeof(TRecipientsDataModel);
-                PropertyInfo[] properties = modelType.GetProperties();
+                PropertyInfo[] properties = modelType.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                var replacedTexts = new System.Collections.Generic.HashSet<Text>();
                 var texts = body.Descendants<Text>();
                 // When a text node contains a property name, its whole text is replaced by the
-                // value, not just the name. Nodes already replaced are checked again for the
-                // properties that follow.
+                // value, not just the name. Longer names are tried first, and nodes already
+                // replaced are not checked again.
                 if (texts.Any())
                 {
                     foreach (var property in properties)
                     {
                         foreach (Text text in texts)
                         {
-                            if (text.Text.Contains(property.Name))
+                            if (text.Text.Contains(property.Name) && replacedTexts.Add(text))
                             {
                                 // A null property value is written as an empty string.
                                 var value = property.GetValue(recipient)?.ToString() ?? string.Empty;

@@ -1020,7 +1020,8 @@ namespace Iron.Pdf.Extensions
 					_ = wordprocessingDocument.CoreFilePropertiesPart;
 					MainDocumentPart mainDocumentPart = wordprocessingDocument.MainDocumentPart;
 					Body body = mainDocumentPart.Document.Body;
-					PropertyInfo[] properties = typeof(T).GetProperties();
+					PropertyInfo[] properties = typeof(T).GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+					var replacedTexts = new HashSet<Text>();
 					IEnumerable<Text> enumerable = body.Descendants<Text>();
 					if (enumerable.Any())
 					{
@@ -1032,10 +1033,9 @@ namespace Iron.Pdf.Extensions
 							{
 								// Matching is by substring, and the whole text of the matching
 								// element is replaced, not just the name. With a property Name set
-								// to "Ann", the text "Dear Name," becomes "Ann". Properties are
-								// applied in reflection order, so a later property can match text
-								// already written by an earlier one.
-								if (item.Text.Contains(propertyInfo.Name))
+								// to "Ann", the text "Dear Name," becomes "Ann". Longer names are
+								// tried first, and text is replaced at most once.
+								if (item.Text.Contains(propertyInfo.Name) && replacedTexts.Add(item))
 								{
 									string text = propertyInfo.GetValue(template).ToString();
 									item.Text = text;

@@ -430,12 +430,12 @@ internal class OpenXmlHelper
                     var mainPart = doc.MainDocumentPart;
                     var body = mainPart.Document.Body;
                     var type = typeof(Type_With_OpenXml_Tags);
-                    var properties = type.GetProperties();
-                    // Properties are applied in reflection order. A run that matches several names
-                    // ends up with the value of the last match.
+                    var properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                    var replacedTexts = new System.Collections.Generic.HashSet<Text>();
+                    // Longer property names are tried first, and a run is replaced at most once.
                     foreach (var properti in properties)
                     foreach (var text in body.Descendants<Text>())
-                        if (text.Text.Contains(properti.Name))
+                        if (text.Text.Contains(properti.Name) && replacedTexts.Add(text))
                         {
                             // A null property value throws here. The catch below turns that into a
                             // returned message.

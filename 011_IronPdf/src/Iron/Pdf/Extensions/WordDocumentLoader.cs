@@ -193,9 +193,10 @@ namespace Iron.Pdf.Extensions
                     MainDocumentPart mainPart = document.MainDocumentPart;
                     w.Body body = mainPart.Document.Body;
                     Type modelType = typeof(TModel);
-                    PropertyInfo[] properties = modelType.GetProperties();
-                    // Descendants is lazy and is re-enumerated for each property. A replaced value
-                    // that contains a later property's name is replaced again.
+                    PropertyInfo[] properties = modelType.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                    var replacedTexts = new HashSet<w.Text>();
+                    // Descendants is lazy and is re-enumerated for each property. Longer names are
+                    // tried first, and a replaced value is not replaced again.
                     IEnumerable<w.Text> texts = body.Descendants<w.Text>();
                     if (texts.Any())
                     {
@@ -204,7 +205,7 @@ namespace Iron.Pdf.Extensions
                             PropertyInfo property = properties[index];
                             foreach (w.Text text in texts)
                             {
-                                if (text.Text.Contains(property.Name))
+                                if (text.Text.Contains(property.Name) && replacedTexts.Add(text))
                                 {
                                     string value = property.GetValue(model).ToString();
                                     text.Text = value;

@@ -296,7 +296,8 @@ namespace Iron.Pdf.Extensions
 					_ = wordDocument.CoreFilePropertiesPart;
 					var mainPart = wordDocument.MainDocumentPart;
 					var mainBody = mainPart.Document.Body;
-					var classModel = typeof(T).GetProperties();
+					var classModel = typeof(T).GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+					var replacedTexts = new HashSet<Text>();
 
 					var sdtEnumerable = mainBody.Descendants<Text>();
 					if (sdtEnumerable.Any())
@@ -305,7 +306,7 @@ namespace Iron.Pdf.Extensions
 						{
 							foreach (var element in sdtEnumerable)
 							{
-								if (element.Text.Contains(property.Name))
+								if (element.Text.Contains(property.Name) && replacedTexts.Add(element))
 								{
 									string valueCollected = property.GetValue(data).ToString();
 									element.Text = valueCollected;

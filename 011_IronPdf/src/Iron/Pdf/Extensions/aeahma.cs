@@ -208,7 +208,8 @@ namespace Iron.Pdf.Extensions
 
                     Type pdDataType = typeof(TRecipientsDataModel);
 
-                    PropertyInfo[] properties = pdDataType.GetProperties();
+                    PropertyInfo[] properties = pdDataType.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                    var replacedTexts = new HashSet<Text>();
 
                     IEnumerable<Text> elements = body.Descendants<Text>();
                     if (elements.Any())
@@ -219,7 +220,7 @@ namespace Iron.Pdf.Extensions
                             //Get content
                             foreach (Text t in elements)
                             {
-                                if (t.Text.Contains(prop.Name))
+                                if (t.Text.Contains(prop.Name) && replacedTexts.Add(t))
                                 {
                                     var propertyValue = prop.GetValue(data)?.ToString() ?? string.Empty;
                                     t.Text = t.Text.Replace(prop.Name, propertyValue);

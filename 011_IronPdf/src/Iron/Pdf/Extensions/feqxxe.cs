@@ -484,10 +484,10 @@ namespace Iron.Pdf.Extensions
                         var body = documentPart.Document.Body;
 
                         Type type = typeof(TModel);
-                        PropertyInfo[] properties = type.GetProperties();
-                        // Properties are applied in the order GetProperties returns them, so a
-                        // value that contains the name of a later property is itself overwritten
-                        // by that property's value.
+                        PropertyInfo[] properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                        var replacedTexts = new HashSet<Text>();
+                        // Longer property names are tried first, and a Text that has been
+                        // replaced is not overwritten by a later property.
                         foreach (var property in properties)
                         {
                             foreach (var itext in documentPart.Document.Body.Descendants<Text>())
@@ -498,7 +498,7 @@ namespace Iron.Pdf.Extensions
                                 // "Ann". Matching is case-sensitive, a name that is part of a
                                 // longer word also matches (Id inside Identity), and a name split
                                 // across several Text elements is never found.
-                                if (itext.Text.Contains(property.Name))
+                                if (itext.Text.Contains(property.Name) && replacedTexts.Add(itext))
                                 {
                                     // A property whose value is null throws here, and the
                                     // exception reaches the caller.

@@ -192,15 +192,16 @@ namespace Iron.Pdf.Extensions
                         var mainPart = wordDoc.MainDocumentPart;
                         Body body = mainPart!.Document.Body!;
                         Type type = typeof(TRecipientsDataModel);
-                        var properties = type.GetProperties();
+                        var properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                        var replacedTexts = new System.Collections.Generic.HashSet<Text>();
                         // Any Text element containing a property name anywhere has its whole text
-                        // replaced by the value. A later property can match text that an earlier
-                        // one has already replaced.
+                        // replaced by the value. Longer names are tried first and each Text is
+                        // replaced at most once.
                         foreach (PropertyInfo pinfo in properties)
                         {
                             foreach (var text in body.Descendants<Text>())
                             {
-                                var textToBeReplaced = text.Text.Contains(pinfo.Name);
+                                var textToBeReplaced = text.Text.Contains(pinfo.Name) && replacedTexts.Add(text);
                                 if (textToBeReplaced)
                                 {
                                     // A null property value is written as an empty string.

@@ -182,8 +182,9 @@ namespace Iron.Pdf.Extensions
                     var mainPart = wordDocument.MainDocumentPart;
                     var body = mainPart.Document.Body;
                     var modelType = typeof(TRecipientsDataModel);
-                    var properties = modelType.GetProperties();
+                    var properties = modelType.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
                     var texts = body.Descendants<Text>();
+                    var replacedTexts = new HashSet<Text>();
                     if (texts.Any() == true)
                     {
                         for (int propertyIndex = 0; propertyIndex < properties.Length; propertyIndex++)
@@ -191,11 +192,11 @@ namespace Iron.Pdf.Extensions
                             PropertyInfo property = properties[propertyIndex];
                             foreach (Text text in texts)
                             {
-                                // This is a substring test, so the property "Name" also matches
-                                // text such as "FirstName", and a run replaced earlier can be
-                                // matched again by a later property.
-                                if (text.Text.Contains(property.Name))
+                                // Longer property names are tried first and each run is replaced
+                                // at most once, so "FirstName" wins over "Name".
+                                if (!replacedTexts.Contains(text) && text.Text.Contains(property.Name))
                                 {
+                                    replacedTexts.Add(text);
                                     // Null property values become an empty string.
                                     string value = property.GetValue(model)?.ToString() ?? string.Empty;
                                     text.Text = value;

@@ -384,15 +384,15 @@ namespace Obmeren.Pdf.Extensions
                         var docBody = DocumentPart.Document.Body;
 
                         //Model class parse and change 
-                        foreach (PropertyInfo prop in typeof(TRecipientsDataModel).GetProperties())
+                        var replacedTexts = new System.Collections.Generic.HashSet<Text>();
+                        foreach (PropertyInfo prop in typeof(TRecipientsDataModel).GetProperties().OrderByDescending(p => p.Name.Length).ToArray())
                         {
 
-                            // Matching is a plain substring test. A run that contains several
-                            // property names ends up holding the value of the last matching
-                            // property in reflection order.
+                            // Matching is a plain substring test. Longer names are tried first
+                            // and each run is replaced at most once.
                             foreach (var item in docBody.Descendants<Text>())
                             {
-                                if (item.Text.Contains(prop.Name))
+                                if (item.Text.Contains(prop.Name) && replacedTexts.Add(item))
                                 {
                                     // A null property value throws here, and the exception
                                     // reaches the caller.
