@@ -65,7 +65,7 @@ namespace Iron.Pdf.Extensions
         {
             input = input.Trim().Replace(Separator, "");
             input = Regex.Replace(input, "[^A-Za-z0-9]", "");
-            input = input.ToUpper();
+            input = input.ToUpperInvariant();
 
             if (input.Length == 0)
                 return new byte[0];
