@@ -234,9 +234,8 @@ internal partial class GetAppSettingsHandler : IAppSettingsHandler
 
         try
         {
-            // The reader is never disposed, so the file handle stays open until finalisation.
-            var rdrConfigFile = XmlReader.Create(sourcePath);
-
+            // The reader is disposed after the scan, so the file handle is released.
+            using (var rdrConfigFile = XmlReader.Create(sourcePath))
             while (rdrConfigFile.Read())
             {
                 if (!rdrConfigFile.Name.Equals(XmlConfigurationManagerKeyName))

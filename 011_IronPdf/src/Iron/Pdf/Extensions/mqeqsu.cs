@@ -316,7 +316,7 @@ namespace Iron.Pdf.Extensions
                 if (System.IO.File.Exists(configPath))
                 {
                     var builder = new ConfigurationBuilder()
-                                  .AddJsonFile(configPath);
+                                  .AddJsonFile(System.IO.Path.GetFullPath(configPath));
 
                     //returns the ConfigurationRoot
                     IConfigurationRoot objForConfigRoot = builder.Build();

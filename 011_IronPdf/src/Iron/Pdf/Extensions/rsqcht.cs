@@ -159,7 +159,7 @@ namespace Iron.Pdf.Extensions
             {
                 if (File.Exists(path))
                 {
-                    IConfigurationBuilder builder = new ConfigurationBuilder().AddJsonFile(path);
+                    IConfigurationBuilder builder = new ConfigurationBuilder().AddJsonFile(Path.GetFullPath(path));
                     IConfigurationRoot root = builder.Build();
                     // Nested keys use the ':' separator of Microsoft.Extensions.Configuration. A
                     // missing key yields null rather than "".
@@ -183,7 +183,7 @@ namespace Iron.Pdf.Extensions
             if (string.IsNullOrWhiteSpace(path)) return result;
             try
             {
-                XmlReader reader = XmlReader.Create(path);
+                using (XmlReader reader = XmlReader.Create(path))
                 while (reader.Read())
                 {
                     if (reader.Name.Equals("add"))
