@@ -231,6 +231,10 @@ namespace Iron.Pdf.Extensions
             if (_resetTimer == null)
                 return;
 
+            // Events named in the ignore list, by method or declaring class name, are not counted.
+            if (method != null && (_eventsToIgnore.Contains(method.Name) || _eventsToIgnore.Contains(method.DeclaringType?.Name)))
+                return;
+
             string methodName = GetMethodName(method);
             Dictionary<string, object?> parameterValues = hvmaut(method, parameters);
             string key = hvmauo(methodName, parameterValues);
