@@ -139,14 +139,14 @@ namespace Iron.Pdf.Extensions
             this.FillRed = 0;
             this.FillGreen = 0;
             this.FillBlue = 0;
-            // FillAlpha and StrokeAlpha default to 330, not zero, so a default-constructed path is
+            // FillAlpha and StrokeAlpha default to 255, not zero, so a default-constructed path is
             // not fully transparent.
-            this.FillAlpha = 330;
+            this.FillAlpha = 255;
             this.FillMode = 0;
             this.StrokeRed = 0;
             this.StrokeGreen = 0;
             this.StrokeBlue = 0;
-            this.StrokeAlpha = 330;
+            this.StrokeAlpha = 255;
             this.StrokeEnabled = 0;
             this.PointCount = 0;
             this.Points = IntPtr.Zero;
