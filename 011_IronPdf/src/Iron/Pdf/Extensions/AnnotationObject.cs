@@ -17,6 +17,7 @@ namespace Iron.Pdf.Extensions
     {
         private NativeStructs.FS_FORMFIELDANNOTATION _nativeStruct;
         private IntPtr _pointer = IntPtr.Zero;
+        private bool _ownsPointer = false;
 
         /// <summary>
         /// Each conversion calls GetPointer, which frees the previous native block, so an earlier
@@ -112,8 +113,8 @@ namespace Iron.Pdf.Extensions
 
         /// <summary>
         /// Frees the native buffers owned by the last GetPointer call and clears their fields, so a
-        /// second call frees nothing twice. The struct block at _pointer is not freed here, and it
-        /// may belong to a caller-supplied array.
+        /// second call frees nothing twice. The struct block at _pointer is freed only when
+        /// GetPointer allocated it, not when it belongs to a caller-supplied array.
         /// </summary>
         public void DeletePointer()
         {
@@ -148,10 +149,15 @@ namespace Iron.Pdf.Extensions
                 {
                     Marshal.FreeHGlobal(_nativeStruct.Javascript);
                 }
+                if (_ownsPointer)
+                {
+                    Marshal.FreeHGlobal(_pointer);
+                }
             }
             // These are cleared even when nothing was allocated, so a later call never frees stale
             // addresses.
             _pointer = IntPtr.Zero;
+            _ownsPointer = false;
             _nativeStruct.AppearanceValues = IntPtr.Zero;
             _nativeStruct.AppValueLengthPtr = IntPtr.Zero;
             _nativeStruct.AppStateRef = IntPtr.Zero;
@@ -177,7 +183,7 @@ namespace Iron.Pdf.Extensions
         /// <summary>
         /// Writes this annotation to native memory. When existingPtr is given, the struct goes
         /// there, for example as one slot of a field's annotation array. Otherwise a new block is
-        /// allocated and the caller must free it.
+        /// allocated, which DeletePointer or Dispose frees.
         /// </summary>
         public IntPtr GetPointer(IntPtr? existingPtr = null)
         {
@@ -230,6 +236,7 @@ namespace Iron.Pdf.Extensions
             if (existingPtr == null)
             {
                 existingPtr = Marshal.AllocHGlobal(Marshal.SizeOf(subject));
+                _ownsPointer = true;
             }
             _pointer = existingPtr.Value;
             // fDeleteOld is false because the target memory is new or belongs to a caller, and it

@@ -38,6 +38,7 @@ namespace Iron.Pdf.Extensions
         /// Not using GlobalAlloc since strings have to use AllocHGlobal
         /// </summary>
         private IntPtr _pointer = IntPtr.Zero;
+        private bool _ownsPointer = false;
         private umbcrf marshalableStruct = default;
 
         #endregion
@@ -118,7 +119,14 @@ namespace Iron.Pdf.Extensions
             if (_pointer != IntPtr.Zero)
             {
                 if (marshalableStruct.gbrbpb != IntPtr.Zero)
+                {
+                    var addrs = new IntPtr[marshalableStruct.gbrboz];
+                    Marshal.Copy(marshalableStruct.gbrbpb, addrs, 0, addrs.Length);
+                    foreach (var addr in addrs)
+                        if (addr != IntPtr.Zero)
+                            Marshal.FreeHGlobal(addr);
                     Marshal.FreeHGlobal(marshalableStruct.gbrbpb);
+                }
                 if (marshalableStruct.gbrbpa != IntPtr.Zero)
                     Marshal.FreeHGlobal(marshalableStruct.gbrbpa);
                 if (marshalableStruct.gbrbou != IntPtr.Zero)
@@ -127,9 +135,12 @@ namespace Iron.Pdf.Extensions
                     Marshal.FreeHGlobal(marshalableStruct.gbrbpd);
                 if (marshalableStruct.gbrbpf != IntPtr.Zero)
                     Marshal.FreeHGlobal(marshalableStruct.gbrbpf);
+                if (_ownsPointer)
+                    Marshal.FreeHGlobal(_pointer);
             }
             // The recorded pointers are cleared so that a repeated call frees nothing twice.
             _pointer = IntPtr.Zero;
+            _ownsPointer = false;
             marshalableStruct.gbrbpb = IntPtr.Zero;
             marshalableStruct.gbrbpa = IntPtr.Zero;
             marshalableStruct.gbrbou = IntPtr.Zero;
@@ -216,7 +227,10 @@ namespace Iron.Pdf.Extensions
 
             // alloc the unmanged block if need be
             if (pointer == null)
+            {
                 pointer = Marshal.AllocHGlobal(Marshal.SizeOf(data));
+                _ownsPointer = true;
+            }
             // When a pointer is passed in, the struct is written there. umbcri uses this to fill
             // its contiguous annotation array.
             this._pointer = pointer.Value;
