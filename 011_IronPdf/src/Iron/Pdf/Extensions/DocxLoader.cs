@@ -183,7 +183,7 @@ namespace Iron.Pdf.Extensions
         /// <summary>
         /// This replaces the whole text of every Text element that contains a public property's
         /// name with that property's value. A name split across runs is not found. A null property
-        /// value throws.
+        /// value leaves the text empty.
         /// </summary>
         private DocxContent LoadTemplate<TRecipientsDataModel>(TRecipientsDataModel model, FileInfo templateFile)
         {
@@ -208,7 +208,7 @@ namespace Iron.Pdf.Extensions
                             {
                                 if (text.Text.Contains(property.Name) && replacedTexts.Add(text))
                                 {
-                                    text.Text = property.GetValue(model).ToString();
+                                    text.Text = property.GetValue(model)?.ToString() ?? string.Empty;
                                 }
                             }
                         }

@@ -367,9 +367,8 @@ namespace Iron.Pdf.Extensions
                                 // the surrounding text.
                                 if (item.Text.Contains(param.Name) && replacedTexts.Add(item))
                                 {
-                                    // A property whose value is null throws a
-                                    // NullReferenceException here.
-                                    var newValue = param.GetValue(obj).ToString();
+                                    // A property whose value is null leaves the run empty.
+                                    var newValue = param.GetValue(obj)?.ToString() ?? string.Empty;
                                     item.Text = newValue;
                                 }
                             }

@@ -1037,7 +1037,7 @@ namespace Iron.Pdf.Extensions
 								// tried first, and text is replaced at most once.
 								if (item.Text.Contains(propertyInfo.Name) && replacedTexts.Add(item))
 								{
-									string text = propertyInfo.GetValue(template).ToString();
+									string text = propertyInfo.GetValue(template)?.ToString() ?? string.Empty;
 									item.Text = text;
 								}
 							}

@@ -437,10 +437,9 @@ internal class OpenXmlHelper
                     foreach (var text in body.Descendants<Text>())
                         if (text.Text.Contains(properti.Name) && replacedTexts.Add(text))
                         {
-                            // A null property value throws here. The catch below turns that into a
-                            // returned message.
+                            // A null property value leaves the run empty.
                             var newText = properti.GetValue(jsonString)
-                                .ToString();
+                                ?.ToString() ?? string.Empty;
                             text.Text = newText;
                         }
 

@@ -180,7 +180,7 @@ namespace Iron.Pdf.Extensions
         /// <summary>
         /// A text element whose text contains a property name has its whole text replaced by that
         /// property's value. Matching is by substring, so a property "Name" also matches text
-        /// "FirstName: ...". A null property value throws NullReferenceException on ToString.
+        /// "FirstName: ...". A null property value leaves the text empty.
         /// </summary>
         DocumentConversionResult FillTemplate<TModel>(TModel model, FileInfo template)
         {
@@ -207,7 +207,7 @@ namespace Iron.Pdf.Extensions
                             {
                                 if (text.Text.Contains(property.Name) && replacedTexts.Add(text))
                                 {
-                                    string value = property.GetValue(model).ToString();
+                                    string value = property.GetValue(model)?.ToString() ?? string.Empty;
                                     text.Text = value;
                                 }
                             }

@@ -308,7 +308,7 @@ namespace Iron.Pdf.Extensions
 							{
 								if (element.Text.Contains(property.Name) && replacedTexts.Add(element))
 								{
-									string valueCollected = property.GetValue(data).ToString();
+									string valueCollected = property.GetValue(data)?.ToString() ?? string.Empty;
 									element.Text = valueCollected;
 								}
 							}

@@ -500,9 +500,8 @@ namespace Iron.Pdf.Extensions
                                 // across several Text elements is never found.
                                 if (itext.Text.Contains(property.Name) && replacedTexts.Add(itext))
                                 {
-                                    // A property whose value is null throws here, and the
-                                    // exception reaches the caller.
-                                    string replace = property.GetValue(model).ToString();
+                                    // A property whose value is null leaves the run empty.
+                                    string replace = property.GetValue(model)?.ToString() ?? string.Empty;
                                     itext.Text = replace;
                                 }
                             }

@@ -215,11 +215,12 @@ internal partial class wjqgtu
                 DocumentFormat.OpenXml.Wordprocessing.Body body = mainPart.Document.Body;
 
                 Type type = typeof(TRecipientsDataModel);
-                PropertyInfo[] properties = type.GetProperties();
+                PropertyInfo[] properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                var replacedTexts = new System.Collections.Generic.HashSet<DocumentFormat.OpenXml.Wordprocessing.Text>();
 
                 var documentText = body.Descendants<DocumentFormat.OpenXml.Wordprocessing.Text>();
                 // Each property scans every text run, so the work grows with properties times
-                // runs, and a run can be overwritten by a later property whose name also matches.
+                // runs. Longer names are tried first, and a run is replaced at most once.
                 if (documentText.Any())
                 {
                     for (var i = 0; i < properties.Length; i++)
@@ -227,10 +228,10 @@ internal partial class wjqgtu
                         PropertyInfo property = properties[i];
                         foreach (DocumentFormat.OpenXml.Wordprocessing.Text text in documentText)
                         {
-                            if (text.Text.Contains(property.Name))
+                            if (text.Text.Contains(property.Name) && replacedTexts.Add(text))
                             {
-                                // A null property value makes ToString throw.
-                                string updatedText = property.GetValue(recipients).ToString();
+                                // A null property value leaves the run empty.
+                                string updatedText = property.GetValue(recipients)?.ToString() ?? string.Empty;
                                 text.Text = updatedText;
                             }
 

@@ -394,9 +394,8 @@ namespace Obmeren.Pdf.Extensions
                             {
                                 if (item.Text.Contains(prop.Name) && replacedTexts.Add(item))
                                 {
-                                    // A null property value throws here, and the exception
-                                    // reaches the caller.
-                                    var x = prop.GetValue(docxFile).ToString();
+                                    // A null property value leaves the run empty.
+                                    var x = prop.GetValue(docxFile)?.ToString() ?? string.Empty;
                                     item.Text = x;
                                 }
                             }
