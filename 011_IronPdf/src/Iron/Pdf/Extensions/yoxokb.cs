@@ -332,9 +332,9 @@ namespace Iron.Pdf.Extensions
 			}
 			foreach (string heading in distinctHeadings)
 			{
-				// Candidates are sorted by TopY descending, then by block index descending, then
-				// by page ascending. The occurrence index selects from this order.
-				matches[heading] = matches[heading].OrderByDescending((m) => m.Item2).ThenByDescending((m) => m.Item3).ThenBy((m) => m.Item1).ToList();
+				// Candidates are sorted by page ascending, then by TopY descending, then by block
+				// index ascending. The occurrence index selects from this order.
+				matches[heading] = matches[heading].OrderBy((m) => m.Item1).ThenByDescending((m) => m.Item2).ThenBy((m) => m.Item3).ToList();
 			}
 			List<int?> result = new List<int?>();
 			foreach (string heading in headingList)
