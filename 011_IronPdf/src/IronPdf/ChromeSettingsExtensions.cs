@@ -119,11 +119,11 @@ internal static class ChromeSettingsExtensions
                 options.CustomCssUrl, tableOfContentsPageNumbers));
         }
 
-        // The injected scripts need time to run after load, so a render delay below 3000 ms is
-        // raised to 3000; other wait types are left alone.
+        // The injected scripts need time to run after load, so a page-load wait or a render delay
+        // below 3000 ms is raised to a 3000 ms render delay; other wait types are left alone.
         if (javaScriptExtensions.Any())
         {
-            if (options.WaitFor.Type == WaitForType.RenderDelay || options.WaitFor.Type == WaitForType.RenderDelay)
+            if (options.WaitFor.Type == WaitForType.PageLoad || options.WaitFor.Type == WaitForType.RenderDelay)
                 if (options.WaitFor.RenderDelayDuration < 3000)
                     options.WaitFor.RenderDelay(3000);
         }
