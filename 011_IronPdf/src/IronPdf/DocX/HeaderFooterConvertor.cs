@@ -27,7 +27,7 @@ internal class HeaderFooterConvertor
         ns.AddNamespace("w", "http://schemas.openxmlformats.org/wordprocessingml/2006/main");
         ns.AddNamespace("v", "urn:schemas-microsoft-com:vml");
         ns.AddNamespace("o", "urn:schemas-microsoft-com:office:office");
-        ns.AddNamespace("o", "urn:schemas-microsoft-com:office:word");
+        ns.AddNamespace("w10", "urn:schemas-microsoft-com:office:word");
 
         // Handle image
         var imagedataInsanceList = xmlDoc.SelectNodes("//v:imagedata[@o:title]", ns);
@@ -184,15 +184,15 @@ internal class HeaderFooterConvertor
                         {
                             case "center":
                                 justification.Val = JustificationValues.Center;
-                                runProperties.Append(justification);
+                                (par.ParagraphProperties ??= new ParagraphProperties()).Justification = justification;
                                 break;
                             case "left":
                                 justification.Val = JustificationValues.Left;
-                                runProperties.Append(justification);
+                                (par.ParagraphProperties ??= new ParagraphProperties()).Justification = justification;
                                 break;
                             case "right":
                                 justification.Val = JustificationValues.Right;
-                                runProperties.Append(justification);
+                                (par.ParagraphProperties ??= new ParagraphProperties()).Justification = justification;
                                 break;
                         }
                     }
@@ -210,8 +210,9 @@ internal class HeaderFooterConvertor
                     var fonts = subNode.SelectSingleNode(".//w:rFonts", ns);
                     if (fonts != null)
                     {
-                        var val = IfNull(fonts.Attributes["w:asciiTheme"]?.Value?.Length, "");
+                        var val = IfNull(fonts.Attributes["w:asciiTheme"]?.Value, "");
                         RunFonts runFont = new RunFonts() { Ascii = val };
+                        runProperties.RunFonts = runFont;
                     }
 
                     // Content
