@@ -1769,22 +1769,22 @@ namespace IronPdf.Engines.Pdfium
 
                 if (widthGood)
                 {
-                    // When both limits apply, the larger page dimension decides the scale. With
-                    // 1275 × 1650 px and limits of 800 × 1000, height is the larger, so the result
+                    // When both limits apply, the tighter limit decides the scale. With
+                    // 1275 × 1650 px and limits of 800 × 1000, height is the tighter, so the result
                     // is 1000 high and 1275/1650 × 1000 ≈ 772.7 wide.
                     if (heightGood)
                     {
                         // Our desired width and height are both smaller than the default, we must figure
-                        // out which dimension is larger because that is the way we need to base our calculation
-                        if (height_pt > width_pt)
+                        // out which limit is tighter because that is the way we need to base our calculation
+                        if (maxHeightPx.Value / height_pt <= maxWidthPx.Value / width_pt)
                         {
-                            // Height is the larger dimension, base width on it
+                            // Height is the tighter limit, base width on it
                             finalHeight = maxHeightPx.Value;
                             finalWidth = ratio * maxHeightPx.Value;
                         }
                         else
                         {
-                            // Width is the larger dimension, base height on it
+                            // Width is the tighter limit, base height on it
                             finalWidth = maxWidthPx.Value;
                             finalHeight = maxWidthPx.Value / ratio;
                         }
