@@ -108,13 +108,16 @@ namespace IronPdf
                     {
                         try
                         {
-                            var response = SendRequest(value).GetResponse() as HttpWebResponse;
-
-                            // A response that is not an HttpWebResponse is not a result, so the
-                            // loop tries again while retries remain.
-                            if (response != null)
+                            using (var webResponse = SendRequest(value).GetResponse())
                             {
-                                return (int)response.StatusCode == 200;
+                                var response = webResponse as HttpWebResponse;
+
+                                // A response that is not an HttpWebResponse is not a result, so the
+                                // loop tries again while retries remain.
+                                if (response != null)
+                                {
+                                    return (int)response.StatusCode == 200;
+                                }
                             }
                         }
                         catch (WebException ex)

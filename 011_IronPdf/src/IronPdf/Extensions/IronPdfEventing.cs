@@ -122,7 +122,7 @@ namespace IronPdf.Extensions
                     try
                     {
                         // A new request, with a fresh auth header, is built on each attempt.
-                        HttpWebResponse response = SendApiRequest(settings).GetResponse() as HttpWebResponse;
+                        using (HttpWebResponse response = SendApiRequest(settings).GetResponse() as HttpWebResponse)
                         if (response != null)
                         {
                             // Only an exact 200 counts as success. Other 2xx codes return false.

@@ -150,6 +150,7 @@ namespace IronPdf.Extensions
                         // success nor failure and the loop moves on to the next retry.
                         var hasResponse = null != webResponse;
 
+                        using (webResponse)
                         if (true == hasResponse)
                         {
                             return HttpStatusCode.OK == webResponse.StatusCode;
@@ -239,6 +240,7 @@ namespace IronPdf.Extensions
 
                         var hasResponse = null != webResponse;
 
+                        using (webResponse)
                         if (true == hasResponse)
                         {
                             return HttpStatusCode.OK == webResponse.StatusCode;

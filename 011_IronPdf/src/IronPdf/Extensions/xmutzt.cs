@@ -151,7 +151,7 @@ namespace IronPdf.Extensions
 				{
 					try
 					{
-						HttpWebResponse httpWebResponse = this.CreateRequest(message).GetResponse() as HttpWebResponse;
+						using (HttpWebResponse httpWebResponse = this.CreateRequest(message).GetResponse() as HttpWebResponse)
 						if (httpWebResponse != null)
 						{
 							return httpWebResponse.StatusCode == HttpStatusCode.OK;

@@ -133,8 +133,8 @@ namespace IronPdf.Extensions
                 {
                     try
                     {
-                        HttpWebResponse response;
-                        if ((response = (CreateRequest(context).GetResponse() as HttpWebResponse)) != null)
+                        using (HttpWebResponse response = CreateRequest(context).GetResponse() as HttpWebResponse)
+                        if (response != null)
                         {
                             return response.StatusCode == System.Net.HttpStatusCode.OK;
                         }
