@@ -26,6 +26,7 @@ namespace IronPdf.Extensions
         });
         bool disposed;
         Engines.Chrome.DefaultDelegate errorDelegate;
+        static Engines.Chrome.DefaultDelegate errorCallback;
 
         public static ChromeRuntime Instance => instance.Value;
 
@@ -76,7 +77,8 @@ namespace IronPdf.Extensions
 
             // The error callback is registered before initialization so messages raised while the
             // engine starts are also logged.
-            Engines.Chrome.ChromeInterop.SetErrorEvent(OnInteropError);
+            errorCallback = OnInteropError;
+            Engines.Chrome.ChromeInterop.SetErrorEvent(errorCallback);
             if ((uint)Engines.Chrome.ChromeInterop.InitializeSync((IntPtr)settings, fvedlp.igfdbs(55)) <= (uint)fvedlp.igfdbs(0))
             {
                 throw new Exception(fvedlo.igfdbp(7527));
