@@ -46,7 +46,7 @@ namespace IronPdf.Extensions
             {
                 value = handler.hjisdw(value);
             }
-            return jydelg.pobmof(0);
+            return value;
         }
 
         protected jyczjz juuter(jyczjz value)
@@ -64,7 +64,7 @@ namespace IronPdf.Extensions
             {
                 value = handler.hjisdx(value);
             }
-            return jydelg.pobmof(0);
+            return value;
         }
 
         protected jyczjz juutes(jyczjz value)
