@@ -14,11 +14,14 @@ namespace IronPdf.Extensions
 		private bool ivComplete;
 		private int ivPosition;
 		/// <summary>
-		/// Vector state persists on the instance, so a second call skips vector collection and
-		/// reuses the first decryptor.
+		/// Vector state is reset on every call, so each buffer supplies its own vector and gets
+		/// a new decryptor.
 		/// </summary>
 		public byte[] tudlev(byte[] data, bool forEncryption)
 		{
+			ivComplete = false;
+			ivPosition = 0;
+			decryptor = null;
 			MemoryStream memoryStream = new MemoryStream();
 			byte[] array = DecryptUpdate(data, 0, data.Length, forEncryption);
 			// Null means the data held only part of the vector, or exactly the vector.
@@ -41,14 +44,14 @@ namespace IronPdf.Extensions
 			// Copying the key gives the encryptor its own array, so later changes to key do not
 			// reach it.
 			byte[] array = new byte[key.Length];
-			// A new random vector for every call, fed to the encryptor ahead of the data.
+			// A new random vector for every call, written in the clear ahead of the data.
 			byte[] array2 = RandomBytes.GetBytes(lvmxrj.dykfqh(35));
 			Array.Copy(key, 0, array, 0, key.Length);
 			MemoryStream memoryStream = new MemoryStream();
 			encryptor = new AesCipher(true, array, array2);
 			try
 			{
-				WriteEncrypted(memoryStream, array2, 0, array2.Length);
+				memoryStream.Write(array2, 0, array2.Length);
 				WriteEncrypted(memoryStream, data, 0, data.Length);
 			}
 			catch (IOException ex)

@@ -90,7 +90,7 @@ namespace IronPdf.Extensions
 
 		public byte[] spsyma(byte[] data)
 		{
-			// The same random bytes set up the cipher and are written through it ahead of the
+			// The same random bytes set up the cipher and are written in the clear ahead of the
 			// data.
 			byte[] array = curbje.lyapph(35);
 			// The cipher gets its own copy of the key.
@@ -100,7 +100,7 @@ namespace IronPdf.Extensions
 			this.encryptor = new curbiz(true, array2, array);
 			try
 			{
-				this.WriteEncrypted(memoryStream, array, 0, array.Length);
+				memoryStream.Write(array, 0, array.Length);
 				this.WriteEncrypted(memoryStream, data, 0, data.Length);
 			}
 			catch (global::System.IO.IOException ex)
@@ -121,6 +121,9 @@ namespace IronPdf.Extensions
 
 		public byte[] tkmysh(byte[] data, bool forEncryption)
 		{
+			this.initialized = false;
+			this.headerLength = 0;
+			this.decryptor = null;
 			System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
 			byte[] array = this.DecryptBlock(data, 0, data.Length, forEncryption);
 			if (array != null)

@@ -138,7 +138,7 @@ namespace IronPdf.Extensions
             encryptCipher = new AesCipher(true, keyCopy, initVector);
             try
             {
-                WriteEncrypted(memoryStream, initVector, 0, initVector.Length);
+                memoryStream.Write(initVector, 0, initVector.Length);
                 WriteEncrypted(memoryStream, data, 0, data.Length);
             }
             catch (System.IO.IOException ex)
@@ -151,6 +151,7 @@ namespace IronPdf.Extensions
         }
         public byte[] Decrypt(byte[] data, bool forEncryption)
         {
+            Reset();
             System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
             byte[] updated = DecryptUpdate(data, 0, data.Length, forEncryption);
             if (updated != null)
