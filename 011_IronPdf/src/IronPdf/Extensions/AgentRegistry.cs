@@ -69,9 +69,12 @@ namespace IronPdf.Extensions
         {
             RegistryKey rootKey = GetRootKey(this.registryHive);
             string id = GetAssemblyId(assembly);
-            // OpenSubKey returns null when no entry was ever set for this assembly, so the next
-            // line dereferences null in that case.
+            // OpenSubKey returns null when no entry was ever set for this assembly, so null is
+            // returned in that case.
             RegistryKey asmKey = rootKey.OpenSubKey(id);
+            if (asmKey == null) {
+                return null;
+            }
             // A value stored as a non-string type reads back as null because of the as cast.
             string key = asmKey.GetValue(valueName) as string;
             return key;
