@@ -74,12 +74,15 @@ namespace IronPdf.Extensions
                     {
                         // A fresh request is built for each attempt, because its body stream can
                         // be written only once.
-                        var response = CreateRequest(requestData).GetResponse() as HttpWebResponse;
-                        // A response that is not an HttpWebResponse leaves exception unchanged and
-                        // moves on to the next attempt.
-                        if (null != response)
+                        using (var webResponse = CreateRequest(requestData).GetResponse())
                         {
-                            return 200 == (int)response.StatusCode;
+                            var response = webResponse as HttpWebResponse;
+                            // A response that is not an HttpWebResponse leaves exception unchanged and
+                            // moves on to the next attempt.
+                            if (null != response)
+                            {
+                                return 200 == (int)response.StatusCode;
+                            }
                         }
                     }
                     catch (WebException webException)
