@@ -99,7 +99,7 @@ namespace IronPdf.Extensions {
             double distance = Math.Sqrt(radiusY * radiusY - halfLength * halfLength);
             // When the radius is shorter than half the chord the root is NaN; the center then
             // falls on the chord midpoint.
-            if (double.IsNaN(distance)) distance = 0;
+            if (double.IsNaN(distance)) { distance = 0; radiusX *= halfLength / radiusY; radiusY = halfLength; }
             jydayw center = middle + distance * normal;
             double startAngle = Math.Atan2(first.avtowt - center.avtowt, first.avtows - center.avtows);
             double endAngle = Math.Atan2(second.avtowt - center.avtowt, second.avtows - center.avtows);
