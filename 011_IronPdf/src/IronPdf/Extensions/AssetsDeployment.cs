@@ -57,8 +57,16 @@ namespace IronPdf.Extensions
 
       // Unpacking targets the parent folder, which holds the folders for every architecture of
       // this platform.
-      var parent = Directory.GetParent(Path).ToString();
-      ggachk.ivjloq(parent, ggakdc.aibjvo(44152), false);
+      try
+      {
+        var parent = Directory.GetParent(Path).ToString();
+        ggachk.ivjloq(parent, ggakdc.aibjvo(44152), false);
+      }
+      catch
+      {
+        try { Directory.Delete(Path, true); } catch { }
+        throw;
+      }
       // The flag is set only after unpacking returns, so a failure there leaves it false.
       exists = true;
     }
