@@ -97,6 +97,9 @@ namespace IronPdf.Extensions
                     return value.StartsWith(StringTable.Get(3937)) && value.Contains((char)NumberTable.Get(78));
                 }).ToList().ForEach(node => {
                     string attributeValue = node.GetAttribute(StringTable.Get(3995), null);
+                    if (attributeValue == null || !attributeValue.Contains((char)NumberTable.Get(78))) {
+                        return;
+                    }
                     // Only the text before and after the first separator is kept, so anything
                     // following a second separator is dropped.
                     string srcValue = attributeValue.Split((char)NumberTable.Get(78))[NumberTable.Get(0)];
