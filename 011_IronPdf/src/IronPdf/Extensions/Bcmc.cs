@@ -478,7 +478,7 @@ namespace IronPdf.Extensions
             }
             if ((flags & 1) == 1)
             {
-                SetFormat(6, styleCode, size, color);
+                SetFormat(4, styleCode, size, color);
             }
             if ((flags & 8) == 8)
             {
@@ -508,7 +508,7 @@ namespace IronPdf.Extensions
             }
             if ((flags & 1) == 1)
             {
-                formats.Remove(6);
+                formats.Remove(4);
             }
             if ((flags & 8) == 8)
             {
