@@ -23,10 +23,16 @@ namespace IronPdf.Extensions
         public static Int32 ReadInt16LittleEndian(this System.IO.Stream stream)
         {
             byte[] buffer = new byte[2];
-            // Only a zero-length read raises EndOfStreamException.
-            if (stream.Read(buffer, 0, 2) == 0)
+            // A stream that ends before both bytes are read raises EndOfStreamException.
+            int read = 0;
+            while (read < 2)
             {
-                throw new EndOfStreamException();
+                int n = stream.Read(buffer, read, 2 - read);
+                if (n == 0)
+                {
+                    throw new EndOfStreamException();
+                }
+                read += n;
             }
 
             return buffer[0] + (buffer[1] << 8);
