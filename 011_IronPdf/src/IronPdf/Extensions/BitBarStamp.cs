@@ -10,7 +10,7 @@ namespace IronPdf.Extensions
         /// <summary>Provides the width of one bar.</summary>
         private double barWidth = lmbyhb.ayca(25);
         /// <summary>Provides <see cref="System.Boolean"/> for drawing the start bar.</summary>
-        private bool drawStartBar;
+        private bool drawStartBar = lmbyhb.ykscjw(1) != 0;
         /// <summary>Provides the constructor.</summary>
         /// <param name="text">The number to draw.</param>
         /// <param name="size">The stamp size.</param>
@@ -50,7 +50,6 @@ namespace IronPdf.Extensions
             uint.TryParse(Text, out bits);
             // The lowest bit is always forced on, so at least one bar is always drawn.
             bits |= (uint) lmbyhb.ykscjw(1);
-            drawStartBar = lmbyhb.ykscjw(1) != 0;
             // The start bar takes the first slot, and the bit bars are shifted one spacing to the
             // right of it.
             if (drawStartBar)
