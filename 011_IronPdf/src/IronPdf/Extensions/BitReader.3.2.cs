@@ -78,7 +78,7 @@ namespace IronPdf.Extensions
         /// </summary>
         public void SkipBits(uint inBits)
         {
-            int bits = checked((int)inBits);
+            int bits = checked((int)inBits + BitOffset);
 
             BytePosition += (bits >> tomokh.bfpxhg(7));
 
