@@ -47,8 +47,8 @@ namespace IronPdf.Extensions
             }
 
             Seek(position);
-            // Tests mask 64, the second-highest bit of the shifted byte, rather than the highest.
-            return (CurrentBits(out var _) & 64) > 0;
+            // Tests mask 128, the highest bit of the shifted byte.
+            return (CurrentBits(out var _) & 128) > 0;
         }
 
         /// <summary>
