@@ -83,7 +83,7 @@ namespace IronPdf.Extensions
                 byte[] block = null;
                 // Spreads what is left evenly over the free slots, with a floor on the block size.
                 // Requests smaller than the floor still get at least one block.
-                uint block_size = System.Math.Max(remaining / (uint)(this.blocks.Length - x), (uint)tomokh.bfpxhg(238));
+                uint block_size = System.Math.Min(System.Math.Max(remaining / (uint)(this.blocks.Length - x), (uint)tomokh.bfpxhg(238)), remaining);
 
                 for (; remaining >= block_size; remaining -= remaining / (uint)tomokh.bfpxhg(38))
                 {
