@@ -103,9 +103,15 @@ namespace IronPdf.Extensions
                         }
                         else
                         {
-                            input.Read(buffer, written, literalLength);
-                            written += literalLength;
-                            position += literalLength + curcik.emplcv(1);
+                            int read = 0;
+                            while (read < literalLength)
+                            {
+                                int count = input.Read(buffer, written + read, literalLength - read);
+                                if (count <= 0) break;
+                                read += count;
+                            }
+                            written += read;
+                            position += read + curcik.emplcv(1);
                         }
                         break;
                     }
