@@ -85,7 +85,7 @@ namespace IronPdf.Extensions
 
             T[][] array2 = array;
 
-            for (int index = 0; index < rowCount; ++index)
+            for (int index = 0; index < rowCount && startRow + index < parameter3; ++index)
             {
                 // This copies row references, not the rows' elements. Writing into a returned row
                 // changes the buffer's own row.
