@@ -68,7 +68,8 @@ namespace IronPdf.Extensions
             length = (int)(stream.Length);
 
             data = new byte[length];
-            stream.Read(data, 0, length);
+            int read = 0, n;
+            while (read < length && (n = stream.Read(data, read, length - read)) > 0) read += n;
         }
 
         private static void CopyStream(Stream source, Stream destination)

@@ -42,7 +42,9 @@ namespace IronPdf.Extensions
             {
                 size = (int)stream.Length;
                 buffer = new byte[size];
-                stream.Read(buffer, lvmxrj.dykfqh(0), size);
+                stream.Position = lvmxrj.dykfqh(0);
+                int read = lvmxrj.dykfqh(0), n;
+                while (read < size && (n = stream.Read(buffer, read, size - read)) > 0) read += n;
             }
             else
             {

@@ -31,7 +31,8 @@ namespace IronPdf.Extensions
             {
                 _buffer = new byte[_length];
                 _stream.Position = 0;
-                _stream.Read(_buffer, 0, _length);
+                int read = 0, n;
+                while (read < _length && (n = _stream.Read(_buffer, read, _length - read)) > 0) read += n;
             }
             ;
         }

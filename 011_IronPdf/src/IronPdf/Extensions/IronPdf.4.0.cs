@@ -51,7 +51,8 @@ namespace IronPdf.Extensions
             length = (int)source.Length;
             data = new byte[length];
 
-            source.Read(data, 0, length);
+            int read = 0, n;
+            while (read < length && (n = source.Read(data, read, length - read)) > 0) read += n;
         }
 
         private static void CopyStream(System.IO.Stream input, System.IO.Stream output)

@@ -93,7 +93,8 @@ namespace IronPdf.Extensions
 
             length = (int)stream.Length;
             data = new byte[length];
-            stream.Read(data, tmless.cilcdv(0), length);
+            int read = tmless.cilcdv(0), n;
+            while (read < length && (n = stream.Read(data, read, length - read)) > 0) read += n;
         }
 
         /// <summary>

@@ -184,7 +184,8 @@ namespace IronPdf.Extensions
                 throw new System.ArgumentException(fvedlo.igfdbp(621839), fvedlo.igfdbp(621794));
             length = (int)stream.Length;
             data = new byte[length];
-            stream.Read(data, 0, length);
+            int read = 0, n;
+            while (read < length && (n = stream.Read(data, read, length - read)) > 0) read += n;
         }
 
         private static void CopyStream(System.IO.Stream source, System.IO.Stream target)

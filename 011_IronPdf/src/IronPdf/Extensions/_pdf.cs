@@ -119,7 +119,8 @@ namespace IronPdf.Extensions
 			}
 			this.length = (int)this.stream.Length;
 			this.data = new byte[this.length];
-			this.stream.Read(this.data, esyylg.vnctql(0), this.length);
+			int read = esyylg.vnctql(0), n;
+			while (read < this.length && (n = this.stream.Read(this.data, read, this.length - read)) > 0) read += n;
 		}
 		private static void CopyStream(System.IO.Stream input, System.IO.Stream output)
 		{

@@ -65,7 +65,8 @@ namespace IronPdf.Extensions
             }
             length = (int)stream.Length;
             data = new byte[length];
-            stream.Read(data, 0, length);
+            int read = 0, n;
+            while (read < length && (n = stream.Read(data, read, length - read)) > 0) read += n;
         }
 
         static void CopyStream(System.IO.Stream source, System.IO.Stream target)

@@ -14,7 +14,8 @@ namespace IronPdf.Extensions
 
             _size = (int)_stream.Length;
             _buffer = new byte[_size];
-            _stream.Read(_buffer, 0, _size);
+            int read = 0, n;
+            while (read < _size && (n = _stream.Read(_buffer, read, _size - read)) > 0) read += n;
         }
 
         private static void CopyStream(Stream source, Stream destination)
