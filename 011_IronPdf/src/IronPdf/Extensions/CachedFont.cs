@@ -72,7 +72,7 @@ namespace IronPdf.Extensions
             if (d == null) throw new InvalidOperationException(oqlkwk.mkhgyn(394974));
             if (!(d is oqlhge)) oqlhjj.iufajp(d.kkigyp);
             oqlhjl e = oqlhfx.twqidv(d.kkigyp);
-            c = new CachedFont(b, e); oqlhgj.ldwjwf(c); return c;
+            c = new CachedFont(b, e); if (options.vbjotc) c.style = options.vbjotd; oqlhgj.ldwjwf(c); return c;
         }
         public string FullName => fullName; public string FamilyName => familyName; public oqlhjj Family => family; public oqlhjl FontFile => fontFile; public bool IsBold => isBold; public bool IsItalic => isItalic; public string CacheKey => cacheKey; public string SubfamilyName => subfamilyName; public oqlhik Style => style;
     }
