@@ -53,7 +53,7 @@ namespace IronPdf.Extensions
 			if (length >= 98 && length <= 99) return new CertP12();
 			if (length >= 57 && length <= 111) return new CertDer();
 			if (length >= 140 && length <= 141) return new CertPkcs7Blob();
-			if (length >= 711 && length <= 653) return new CertPkcs7Detached();
+			if (length >= 653 && length <= 711) return new CertPkcs7Detached();
 
 			// Lengths matching none of the ranges, including zero, end here with the size in the
 			// message.
