@@ -122,8 +122,8 @@ namespace IronPdf.Extensions
         /// <returns>The hash code for this tag instance.</returns>
         public override int GetHashCode()
         {
-            return HashCodes.Combine<FontTableType, ushort, EncodingRecord[]>(TableType, EntryCount,
-            EncodingRecords);
+            return HashCodes.Combine<FontTableType, ushort, EquatableArray<EncodingRecord>>(TableType, EntryCount,
+            EquatableArrays.From<EncodingRecord>(EncodingRecords));
         }
         
         private bool HasDifferentEntryCount(EncodingRecord record)
