@@ -196,10 +196,10 @@ namespace IronPdf.Extensions
         public override BaseNode CloneNode(bool deep) => Document.CreateDeclaration(Version, Encoding, Standalone);
 
         /// <summary>
-        /// The declaration is written through the writer as a named attribute carrying the whole
+        /// The declaration is written through the writer as a processing instruction carrying the whole
         /// Value text.
         /// </summary>
-        public override void RetrieveSource(DocumentWriter writer) => writer.WriteAttribute(Name, Value);
+        public override void RetrieveSource(DocumentWriter writer) => writer.WriteProcessingInstruction(Name, Value);
 
         public override void RetrieveValue(DocumentWriter serializer)
         {
