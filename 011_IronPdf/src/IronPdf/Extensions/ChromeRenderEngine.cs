@@ -13,10 +13,11 @@ namespace IronPdf.Extensions
 
         private ChromePdfPrintOptions createEnginePrintOptions(ChromeHttpLoginCredentials oLogin, ChromePdfRenderOptions oOptions)
         {
-            // RenderDelay is taken from EnableJavaScript, not from a delay value.
+            // RenderDelay and EnableJavaScript are taken from the matching render options.
             return new ChromePdfPrintOptions
             {
-                RenderDelay = oOptions.EnableJavaScript,
+                EnableJavaScript = oOptions.EnableJavaScript,
+                RenderDelay = oOptions.RenderDelay,
                 NetworkPassword = oLogin.NetworkPassword,
                 NetworkUsername = oLogin.NetworkUsername,
                 HeightInPx = oOptions.ViewPortHeight,
