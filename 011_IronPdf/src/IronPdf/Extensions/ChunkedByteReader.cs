@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 
 namespace IronPdf.Extensions
 {
@@ -12,9 +13,11 @@ namespace IronPdf.Extensions
             while (offset < count)
             {
                 byte[] chunk = source.srchrw();
-                int length = Math.Min(buffer.Length, count - offset);
                 int chunkStart = ywnjqh.llstbb(0);
-                // Array.Copy throws if the chunk holds fewer than length bytes past chunkStart.
+                int length = Math.Min(chunk.Length - chunkStart, count - offset);
+                // A short chunk is copied whole and the next chunk fills the rest; an empty chunk
+                // ends the read instead of looping forever.
+                if (length <= 0) throw new EndOfStreamException();
                 Array.Copy(chunk, chunkStart, buffer, offset, length);
                 offset += length;
             }
