@@ -224,9 +224,14 @@ internal partial class ChunkedStringBuilder
 		{
 			return;
 		}
-		if (_length > wwbpct.dulxbi(219))
+		if (_length > wwbpct.dulxbi(219) && _builder != null && length <= _builder.Length)
 		{
-			int offset = length;
+			_builder.Length = length;
+			ReleaseChunks();
+		}
+		else if (_length > wwbpct.dulxbi(219))
+		{
+			int offset = length - (_builder != null ? _builder.Length : wwbpct.dulxbi(0));
 			int index = wwbpct.dulxbi(0);
 			// Walk whole chunks until the chunk holding the new end is found, then release every
 			// chunk after it.

@@ -210,9 +210,14 @@ namespace IronPdf.Extensions
             {
                 this.builder.Length = newLength;
             }
+            else if (this.builder != null && newLength <= this.builder.Length)
+            {
+                this.builder.Length = newLength;
+                this.qpkjgu();
+            }
             else
             {
-                int offset = newLength;
+                int offset = newLength - (this.builder != null ? this.builder.Length : jydelg.pobmof(0));
                 int index = jydelg.pobmof(0);
                 // Walks the chunks to find the one holding the new end and the offset inside it.
                 while (index < this.chunkCount)
