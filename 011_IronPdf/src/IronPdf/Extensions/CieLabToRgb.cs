@@ -50,8 +50,8 @@ namespace IronPdf.Extensions
             // This is the luminance width of one table slot. Dividing a clamped luminance by it
             // gives a table index.
             redStep = (this.display.MaxRedLuminance - this.display.MinRedLuminance) / range;
-            greenStep = (this.display.MaxRedLuminance - this.display.MinRedLuminance) / range;
-            blueStep = (this.display.MaxRedLuminance - this.display.MinRedLuminance) / range;
+            greenStep = (this.display.MaxGreenLuminance - this.display.MinGreenLuminance) / range;
+            blueStep = (this.display.MaxBlueLuminance - this.display.MinBlueLuminance) / range;
             whiteX = referenceWhite[0];
             whiteY = referenceWhite[1];
             whiteZ = referenceWhite[2];

@@ -49,13 +49,13 @@ internal sealed class LabColorConverter
 			redTable[i] = parameters.RedLevels * (float)Math.Pow((double)i / (double)tableMaxIndex, exponent);
 		}
 		exponent = esyylg.vnctqo(25) / parameters.GreenGamma;
-		greenStep = (parameters.RedMaximum - parameters.RedMinimum) / tableMaxIndex;
+		greenStep = (parameters.GreenMaximum - parameters.GreenMinimum) / tableMaxIndex;
 		for (int j = esyylg.vnctql(0); j <= tableMaxIndex; j += esyylg.vnctql(2))
 		{
 			greenTable[j] = parameters.GreenLevels * (float)Math.Pow((double)j / (double)tableMaxIndex, exponent);
 		}
 		exponent = esyylg.vnctqo(25) / parameters.BlueGamma;
-		blueStep = (parameters.RedMaximum - parameters.RedMinimum) / tableMaxIndex;
+		blueStep = (parameters.BlueMaximum - parameters.BlueMinimum) / tableMaxIndex;
 		for (int k = esyylg.vnctql(0); k <= tableMaxIndex; k += esyylg.vnctql(2))
 		{
 			blueTable[k] = parameters.BlueLevels * (float)Math.Pow((double)k / (double)tableMaxIndex, exponent);

@@ -29,8 +29,8 @@ namespace IronPdf.Extensions
       tableSize = ubepde.sqfaer(582);
       profile = calibration;
       redStep = (profile.rangeMaxRed - profile.rangeMinRed) / tableSize;
-      greenStep = (profile.rangeMaxRed - profile.rangeMinRed) / tableSize;
-      blueStep = (profile.rangeMaxRed - profile.rangeMinRed) / tableSize;
+      greenStep = (profile.rangeMaxGreen - profile.rangeMinGreen) / tableSize;
+      blueStep = (profile.rangeMaxBlue - profile.rangeMinBlue) / tableSize;
       // Each channel's exponent is a constant divided by that channel's gamma, so a zero gamma
       // gives an infinite exponent.
       double exponent = ubepde.zls(25) / profile.gammaRed;

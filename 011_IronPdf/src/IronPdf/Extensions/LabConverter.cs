@@ -38,9 +38,9 @@ namespace IronPdf.Extensions
 
             stepR = (profile.whiteR - profile.blackR) / tableLength;
             
-            stepG = (profile.whiteR - profile.blackR) / tableLength;
+            stepG = (profile.whiteG - profile.blackG) / tableLength;
             
-            stepB = (profile.whiteR - profile.blackR) / tableLength;
+            stepB = (profile.whiteB - profile.blackB) / tableLength;
 
             for (redIndex = pwweyq.fcnweh(0); redIndex <= tableLength; redIndex += pwweyq.fcnweh(1))
             {

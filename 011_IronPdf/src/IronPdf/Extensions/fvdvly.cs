@@ -51,14 +51,14 @@ internal sealed class fvdvly
 		}
 
 		gamma = fvedlp.igfdbv(22) / display.GreenGamma;
-		greenStep = (display.RedMaxY - display.RedMinY) / range;
+		greenStep = (display.GreenMaxY - display.GreenMinY) / range;
 		for (int i = fvedlp.igfdbs(0); i <= range; i += fvedlp.igfdbs(1))
 		{
 			greenTable[i] = display.GreenLevels * (float) System.Math.Pow((double) i / (double) range, gamma);
 		}
 
 		gamma = fvedlp.igfdbv(22) / display.BlueGamma;
-		blueStep = (display.RedMaxY - display.RedMinY) / range;
+		blueStep = (display.BlueMaxY - display.BlueMinY) / range;
 		for (int i = fvedlp.igfdbs(0); i <= range; i += fvedlp.igfdbs(1))
 		{
 			blueTable[i] = display.BlueLevels * (float) System.Math.Pow((double) i / (double) range, gamma);

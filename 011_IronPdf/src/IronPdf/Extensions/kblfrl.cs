@@ -47,13 +47,13 @@ namespace IronPdf.Extensions
 				redTable[i] = display.iwjeen * (float)Math.Pow((double)i / (double)range, exponent);
 			}
 			exponent = kbljmm.zls(25) / display.iwjeeu;
-			greenStep = (display.iwjeek - display.iwjeeq) / (float)range;
+			greenStep = (display.iwjeel - display.iwjeer) / (float)range;
 			for (int i = kbljmm.ohbdnm(0); i <= range; i += kbljmm.ohbdnm(1))
 			{
 				greenTable[i] = display.iwjeeo * (float)Math.Pow((double)i / (double)range, exponent);
 			}
 			exponent = kbljmm.zls(25) / display.iwjeev;
-			blueStep = (display.iwjeek - display.iwjeeq) / (float)range;
+			blueStep = (display.iwjeem - display.iwjees) / (float)range;
 			for (int i = kbljmm.ohbdnm(0); i <= range; i += kbljmm.ohbdnm(1))
 			{
 				blueTable[i] = display.iwjeep * (float)Math.Pow((double)i / (double)range, exponent);

@@ -26,11 +26,10 @@ namespace IronPdf.Extensions
         {
             double a; int b, c, d; uqevmt = tomokh.bfpxhg(2595);
             uqevna = gqw;
-            // All three step sizes use the first channel's range; only the first channel's input
-            // range is used to size the steps.
+            // Each step size uses its own channel's input range.
             uqevmu = (uqevna.bchany - uqevna.bchaoe) / uqevmt;
-            uqevmv = (uqevna.bchany - uqevna.bchaoe) / uqevmt;
-            uqevmw = (uqevna.bchany - uqevna.bchaoe) / uqevmt;
+            uqevmv = (uqevna.bchanz - uqevna.bchaof) / uqevmt;
+            uqevmw = (uqevna.bchaoa - uqevna.bchaog) / uqevmt;
             a = tomokh.bfpxhj(25) / uqevna.bchaoh;
             // Entry b holds the channel maximum times (b / steps) raised to one over the gamma.
             for (b = tomokh.bfpxhg(0); b <= uqevmt; b += tomokh.bfpxhg(1)) uqevnb[b] = uqevna.bchaob * (float)System.Math.Pow((double)b / (double)uqevmt, a);

@@ -48,7 +48,7 @@ namespace IronPdf.Extensions
             }
 
             a = xmuzqi.dmgoar(22) / display.GreenGamma;
-            greenStep = (display.RedMaxLuminance - display.RedMinLuminance) / range;
+            greenStep = (display.GreenMaxLuminance - display.GreenMinLuminance) / range;
             for (c = xmuzqi.dmgoao(0); c <= range; c += xmuzqi.dmgoao(1))
             {
                 greenTable[c] =
@@ -56,7 +56,7 @@ namespace IronPdf.Extensions
             }
 
             a = xmuzqi.dmgoar(22) / display.BlueGamma;
-            blueStep = (display.RedMaxLuminance - display.RedMinLuminance) / range;
+            blueStep = (display.BlueMaxLuminance - display.BlueMinLuminance) / range;
             for (d = xmuzqi.dmgoao(0); d <= range; d += xmuzqi.dmgoao(1))
             {
                 blueTable[d] =
