@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace IronPdf.Extensions
 {
@@ -19,6 +20,11 @@ namespace IronPdf.Extensions
         /// <returns>Object</returns>
         private static object SerializeHelper(object objToCopy)
         {
+            return SerializeHelper(objToCopy, new Dictionary<object, object>(new ReferenceComparer()));
+        }
+
+        private static object SerializeHelper(object objToCopy, Dictionary<object, object> visited)
+        {
             if (objToCopy == null)
                 return null;
 
@@ -31,16 +37,21 @@ namespace IronPdf.Extensions
             if (objTypePrimitive || objTypeEnum || objTypeString)
                 return objToCopy;
 
+            object existing;
+            if (visited.TryGetValue(objToCopy, out existing))
+                return existing;
+
             if (originalType.IsArray)
             {
                 var arrType = originalType.GetElementType();
                 var curArr = objToCopy as Array;
                 var newArr = Array.CreateInstance(arrType, curArr.Length);
+                visited[objToCopy] = newArr;
 
                 for (int i = 0; i < curArr.Length; i++)
                 {
                     // Each element is copied recursively; a null element stays null.
-                    newArr.SetValue(SerializeHelper(curArr.GetValue(i)), i);
+                    newArr.SetValue(SerializeHelper(curArr.GetValue(i), visited), i);
                 }
 
                 return newArr;
@@ -50,9 +61,10 @@ namespace IronPdf.Extensions
             {
                 // Requires a parameterless constructor; a type without one makes this call throw.
                 var copy = Activator.CreateInstance(objToCopy.GetType());
-                // Only fields declared on or visible from this type are listed; private fields of
-                // base classes are not copied.
-                var fields = originalType.GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+                if (!originalType.IsValueType)
+                    visited[objToCopy] = copy;
+                // Fields declared on this type and on all of its base classes are listed.
+                var fields = GetAllFields(originalType);
                 for (var i = 0; i < fields.Length; i++)
                 {
                     var field = fields[i];
@@ -63,13 +75,34 @@ namespace IronPdf.Extensions
                     if (fieldValue == null)
                         continue;
 
-                    field.SetValue(copy, SerializeHelper(fieldValue));
+                    field.SetValue(copy, SerializeHelper(fieldValue, visited));
                 }
 
                 return copy;
             }
 
             return objToCopy;
+        }
+
+        private static System.Reflection.FieldInfo[] GetAllFields(Type type)
+        {
+            var result = new List<System.Reflection.FieldInfo>();
+            for (var t = type; t != null; t = t.BaseType)
+                result.AddRange(t.GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly));
+            return result.ToArray();
+        }
+
+        internal sealed class ReferenceComparer : IEqualityComparer<object>
+        {
+            public new bool Equals(object x, object y)
+            {
+                return ReferenceEquals(x, y);
+            }
+
+            public int GetHashCode(object obj)
+            {
+                return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj);
+            }
         }
     }
 }

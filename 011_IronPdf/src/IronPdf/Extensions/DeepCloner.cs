@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 
 namespace IronPdf.Extensions
@@ -16,10 +17,10 @@ namespace IronPdf.Extensions
             {
                 throw new ArgumentNullException("value");
             }
-            return (T)CloneObject(value);
+            return (T)CloneObject(value, new Dictionary<object, object>(new Cloning.ReferenceComparer()));
         }
 
-        private static object CloneObject(object source)
+        private static object CloneObject(object source, Dictionary<object, object> visited)
         {
             if (source == null)
             {
@@ -30,14 +31,20 @@ namespace IronPdf.Extensions
             {
                 return source;
             }
+            object existing;
+            if (visited.TryGetValue(source, out existing))
+            {
+                return existing;
+            }
             if (type.IsArray)
             {
                 Type elementType = type.GetElementType();
                 Array sourceArray = source as Array;
                 Array copy = Array.CreateInstance(elementType, sourceArray.Length);
+                visited[source] = copy;
                 for (int i = 0; i < sourceArray.Length; i++)
                 {
-                    copy.SetValue(CloneObject(sourceArray.GetValue(i)), i);
+                    copy.SetValue(CloneObject(sourceArray.GetValue(i), visited), i);
                 }
                 return copy;
             }
@@ -46,14 +53,23 @@ namespace IronPdf.Extensions
                 return source;
             }
             object clone = Activator.CreateInstance(source.GetType());
-            FieldInfo[] fields = type.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy);
+            if (!type.IsValueType)
+            {
+                visited[source] = clone;
+            }
+            List<FieldInfo> fieldList = new List<FieldInfo>();
+            for (Type t = type; t != null; t = t.BaseType)
+            {
+                fieldList.AddRange(t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy));
+            }
+            FieldInfo[] fields = fieldList.ToArray();
             for (int i = 0; i < fields.Length; i++)
             {
                 FieldInfo fieldInfo = fields[i];
                 object value = fieldInfo.GetValue(source);
                 if (value != null)
                 {
-                    fieldInfo.SetValue(clone, CloneObject(value));
+                    fieldInfo.SetValue(clone, CloneObject(value, visited));
                 }
             }
             return clone;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 
 namespace IronPdf.Extensions
@@ -12,10 +13,10 @@ namespace IronPdf.Extensions
                 throw new ArgumentNullException("objectToClone");
             }
 
-            return (T)DeepCloneWorker(objectToClone);
+            return (T)DeepCloneWorker(objectToClone, new Dictionary<object, object>(new Cloning.ReferenceComparer()));
         }
 
-        private static object DeepCloneWorker(object objectToClone)
+        private static object DeepCloneWorker(object objectToClone, Dictionary<object, object> visited)
         {
 
             if (objectToClone == null) return null;
@@ -24,16 +25,22 @@ namespace IronPdf.Extensions
             {
                 return objectToClone;
             }
+            object existing;
+            if (visited.TryGetValue(objectToClone, out existing))
+            {
+                return existing;
+            }
             if (typeToClone.IsArray)
             {
                 int i = 0;
                 var elementType = typeToClone.GetElementType();
                 var array = objectToClone as Array;
                 var cloneArray = Array.CreateInstance(elementType, array.Length);
+                visited[objectToClone] = cloneArray;
 
                 while (i < array.Length)
                 {
-                    cloneArray.SetValue(DeepCloneWorker(array.GetValue(i)), i);
+                    cloneArray.SetValue(DeepCloneWorker(array.GetValue(i), visited), i);
                     i++;
                 }
 
@@ -43,7 +50,16 @@ namespace IronPdf.Extensions
             if (typeToClone.IsClass || typeToClone.IsValueType)
             {
                 var objectNew = Activator.CreateInstance(objectToClone.GetType());
-                var FieldInfos = typeToClone.GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+                if (!typeToClone.IsValueType)
+                {
+                    visited[objectToClone] = objectNew;
+                }
+                var fieldList = new List<FieldInfo>();
+                for (var t = typeToClone; t != null; t = t.BaseType)
+                {
+                    fieldList.AddRange(t.GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly));
+                }
+                var FieldInfos = fieldList.ToArray();
                 int i = 0;
 
                 while (i < FieldInfos.Length)
@@ -52,7 +68,7 @@ namespace IronPdf.Extensions
                     object objectValue = FieldInfo.GetValue(objectToClone);
                     if (!(objectValue == null))
                     {
-                        FieldInfo.SetValue(objectNew, DeepCloneWorker(objectValue));
+                        FieldInfo.SetValue(objectNew, DeepCloneWorker(objectValue, visited));
                     }
 
                     i++;
