@@ -7,8 +7,8 @@ namespace IronPdf.Extensions
     internal class CodeTable
     {
         /// <summary>
-        /// Stays null until Initialize runs, and only GetValue triggers that. IndexOf and Contains
-        /// read it directly and throw on null if no GetValue call came first.
+        /// Stays null until Initialize runs, which GetValue, IndexOf and Contains each trigger on
+        /// first use.
         /// </summary>
         internal static uint[] values;
 
@@ -175,6 +175,10 @@ namespace IronPdf.Extensions
         /// </summary>
         public static lmbusp IndexOf(uint value)
         {
+            if (values == null)
+            {
+                Initialize();
+            }
             // Every slot is scanned, including unassigned ones, so looking up 0 can match an empty
             // slot.
             for (int i = lmbyhb.ykscjw(0); i < values.Length; i += lmbyhb.ykscjw(1))
@@ -192,6 +196,10 @@ namespace IronPdf.Extensions
         /// </summary>
         public static bool Contains(uint value)
         {
+            if (values == null)
+            {
+                Initialize();
+            }
             for (int i = lmbyhb.ykscjw(0); i < values.Length; i += lmbyhb.ykscjw(1))
             {
                 if (values[i] == value)
@@ -209,7 +217,7 @@ namespace IronPdf.Extensions
         public static uint GetValue(lmbusp index)
         {
             uint[] table = values;
-            // The null check is the only place the table gets filled.
+            // Fills the table here if no earlier call has done so.
             if (table == null)
             {
                 Initialize();

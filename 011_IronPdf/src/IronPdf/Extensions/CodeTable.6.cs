@@ -159,28 +159,30 @@ namespace IronPdf.Extensions {
             codes =a;
         }
         /// <summary>
-        /// Reads codes without initializing it, so GetCode must have run once before this is
-        /// called. The search is linear and returns the lowest matching position, or -1 when no
-        /// slot matches. Searching for zero matches the first unassigned slot.
+        /// Builds the table on first use, like GetCode. The search is linear and returns the
+        /// lowest matching position, or -1 when no slot matches. Searching for zero matches the
+        /// first unassigned slot.
         /// </summary>
         public static int IndexOf(uint code) {
+            if (codes == null) Initialize();
             for (int a = ofoxdg.ryfcoj(0);a < codes.Length;a += ofoxdg.ryfcoj(1)) {
                 if (codes[a] == code) return a;
             }
             return -1;
         }
         /// <summary>
-        /// Same scan as IndexOf and the same need for GetCode to have run first. Zero counts as
+        /// Same scan as IndexOf, and it also builds the table on first use. Zero counts as
         /// present because unassigned slots hold zero.
         /// </summary>
         public static bool Contains(uint code) {
+            if (codes == null) Initialize();
             for (int a = ofoxdg.ryfcoj(0);a < codes.Length;a += ofoxdg.ryfcoj(1)) {
                 if (codes[a] == code) return ofoxdg.ryfcoj(1) != 0;
             }
             return ofoxdg.ryfcoj(0) != 0;
         }
         /// <summary>
-        /// This is the only method that builds the table, on first call.
+        /// Builds the table on first call if no earlier call has done so.
         /// </summary>
         public static uint GetCode(int position) {
             if (codes == null) Initialize();

@@ -27,11 +27,15 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Reads Codes without initializing it, so GetCode must have run first or Codes.Length
-        /// throws on null.
+        /// Builds Codes on first use, like GetCode.
         /// </summary>
         public static bool Contains(uint code)
         {
+            if (Codes == null)
+            {
+                Initialize();
+            }
+
             // A linear scan, O(n) over every slot. Slots that were never assigned are zero, so a
             // lookup of zero matches them.
             for (int i = lvmxrj.dykfqh(0); i < Codes.Length; i += lvmxrj.dykfqh(1))
@@ -47,10 +51,15 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Same precondition as Contains: Codes must already be set.
+        /// Like Contains, builds Codes on first use.
         /// </summary>
         public static int IndexOf(uint code)
         {
+            if (Codes == null)
+            {
+                Initialize();
+            }
+
             for (int i = lvmxrj.dykfqh(0); i < Codes.Length; i += lvmxrj.dykfqh(1))
             {
                 var value1 = Codes[i];

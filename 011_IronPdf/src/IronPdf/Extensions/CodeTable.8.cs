@@ -12,6 +12,7 @@ namespace IronPdf.Extensions
         }
         public static bool ContainsCode(uint code)
         {
+            if (codes is null) Initialize();
             for (var i = dttmln.egwpxv(0); i < codes.Length; i += dttmln.egwpxv(2))
             {
                 var entry = codes[i];
@@ -22,6 +23,7 @@ namespace IronPdf.Extensions
         }
         public static int IndexOfCode(uint code)
         {
+            if (codes is null) Initialize();
             for (var i = dttmln.egwpxv(0); i < codes.Length; i += dttmln.egwpxv(2))
             {
                 var entry = codes[i];

@@ -32,6 +32,9 @@ namespace IronPdf.Extensions {
 			codes = table;
 		}
 		public static wxfajm ToKind(uint code) {
+			if (codes == null) {
+				Initialize();
+			}
 			for (int i = wxfbbf.ohecwr(0); i < codes.Length; i += wxfbbf.ohecwr(1)) {
 				if (codes[i] == code) {
 					return (wxfajm)i;
@@ -40,6 +43,9 @@ namespace IronPdf.Extensions {
 			return (wxfajm)(-1);
 		}
 		public static bool Contains(uint code) {
+			if (codes == null) {
+				Initialize();
+			}
 			for (int i = wxfbbf.ohecwr(0); i < codes.Length; i += wxfbbf.ohecwr(1)) {
 				if (codes[i] == code) {
 					return wxfbbf.ohecwr(1) != 0;
