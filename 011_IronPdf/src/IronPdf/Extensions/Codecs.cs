@@ -40,8 +40,8 @@ namespace IronPdf.Extensions
             profile = colorProfile;
 
             stepX = (profile.MaxX - profile.MinX) / steps;
-            stepY = (profile.MaxX - profile.MinX) / steps;
-            stepZ = (profile.MaxX - profile.MinX) / steps;
+            stepY = (profile.MaxY - profile.MinY) / steps;
+            stepZ = (profile.MaxZ - profile.MinZ) / steps;
 
             // The ramp uses the inverse of the gamma as its exponent. With gamma 2.0, i = 375
             // gives ScaleX * sqrt(0.25), which is ScaleX * 0.5.
