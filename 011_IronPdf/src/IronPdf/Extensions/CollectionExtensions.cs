@@ -12,7 +12,7 @@ namespace IronPdf.Extensions
                 return;
             foreach (ofotnw current in collection.pywvlo)
             {
-                action(current);
+                action?.Invoke(current);
             }
         }
 

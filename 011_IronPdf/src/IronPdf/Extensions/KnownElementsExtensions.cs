@@ -11,7 +11,7 @@ namespace IronPdf.Extensions
 
             foreach (var element in pdfKnownElements.emflsg)
             {
-                action(element);
+                action?.Invoke(element);
             }
         }
 
