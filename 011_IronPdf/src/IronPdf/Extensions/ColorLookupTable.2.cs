@@ -91,12 +91,11 @@ namespace IronPdf.Extensions
 			lmbvlb.nydqyz<int>(InputCount, lmbyhb.ykscjw(1), lmbyhb.ykscjw(46), lmbyha.ykscjw(440290));
 			lmbvlb.nydqyz<int>(OutputCount, lmbyhb.ykscjw(1), lmbyhb.ykscjw(46), lmbyha.ykscjw(440102));
 			lmbvlb.nydqza(Samples.Any(HasWrongWidth), lmbyha.ykscjw(440304), lmbyha.ykscjw(440265));
-			// Each grid entry is raised to the input count, then the total is divided by the input
-			// count. Example: grid {2,2,2} with 3 inputs gives (8+8+8)/3 = 8 rows.
-			int expected = lmbyhb.ykscjw(0);
+			// The expected row count is the product of all grid entries. Example: grid {2,2,2}
+			// with 3 inputs gives 2*2*2 = 8 rows.
+			int expected = lmbyhb.ykscjw(1);
 			for (int index = lmbyhb.ykscjw(0); index < InputCount; index += lmbyhb.ykscjw(1))
-				expected += (int)Math.Pow(GridPoints[index], InputCount);
-			expected /= InputCount;
+				expected *= GridPoints[index];
 			lmbvlb.nydqyz(Samples.Length == expected, lmbyha.ykscjw(440304), lmbyha.ykscjw(440115));
 		}
 		/// <summary>
