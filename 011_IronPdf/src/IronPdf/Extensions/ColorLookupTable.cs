@@ -97,14 +97,11 @@ namespace IronPdf.Extensions
             wwbmgt.puqbjg<int>(this.OutputChannelCount, wwbpct.dulxbi(1), wwbpct.dulxbi(46), "byteRepresentationSize");
             // HasWrongLength is true for any entry whose length differs from OutputChannelCount.
             wwbmgt.puqbjh(this.Entries.Any(this.HasWrongLength), "ENTRYCOUNT", "ENTRYLENGTH");
-            int expectedCount = 0;
-            // Sums gridPoints[i] raised to InputChannelCount over all inputs, then averages; with
-            // grid 3,3 and two inputs: (9+9)/2 = 9 entries expected.
+            int expectedCount = 1;
+            // Multiplies gridPoints[i] over all inputs; with grid 3,3 and two inputs: 3*3 = 9
+            // entries expected.
             for (int index = 0; index < this.InputChannelCount; ++index)
-                expectedCount += (int) Math.Pow((double) this.GridPoints[index], (double) this.InputChannelCount);
-            // Integer division truncates, so unequal grid sizes can give a non-integral average
-            // rounded down.
-            expectedCount /= this.InputChannelCount;
+                expectedCount *= this.GridPoints[index];
             wwbmgt.puqbjg(this.Entries.Length == expectedCount, "ENTRYCOUNT", "ENTRYSIZE");
         }
 

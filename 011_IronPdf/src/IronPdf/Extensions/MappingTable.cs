@@ -108,13 +108,11 @@ namespace IronPdf.Extensions
             // Every row must have exactly OutputLength entries. The first row sets the expected
             // length.
             lvmvat.adsixh(Mappings.Any(HasWrongLength), lvmxri.dykfqh(407850), lvmxri.dykfqh(407843));
-            var value = lvmxrj.dykfqh(0);
-            // Each data byte is raised to the power Size and the results are summed, then divided
-            // by Size. The row count must equal that quotient. For example, Data {2, 2} gives Size
-            // 2, so (4 + 4) / 2 = 4, and Mappings must hold 4 rows.
+            var value = lvmxrj.dykfqh(1);
+            // The row count must equal the product of the data bytes. For example, Data {2, 4}
+            // gives 2 * 4 = 8, and Mappings must hold 8 rows.
             for (var i = lvmxrj.dykfqh(0); i < Size; i += lvmxrj.dykfqh(1))
-                value += (int)Math.Pow(Data[i], Size);
-            value /= Size;
+                value *= Data[i];
             lvmvat.adsixg(Mappings.Length == value, lvmxri.dykfqh(407850), lvmxri.dykfqh(408041));
         }
 
