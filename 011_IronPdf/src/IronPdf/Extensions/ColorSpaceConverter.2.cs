@@ -117,7 +117,7 @@ namespace IronPdf.Extensions
                         switch (selector)
                         {
                             case -167:
-                                secondStep = (profile.firstMax - profile.firstMin) / steps;
+                                secondStep = (profile.secondMax - profile.secondMin) / steps;
                                 selector = -13;
                                 break;
                             case -166:
@@ -147,7 +147,7 @@ namespace IronPdf.Extensions
                                 inner = oqlkwl.mkhgyn(75);
                                 break;
                             case 172:
-                                thirdStep = (profile.firstMax - profile.firstMin) / steps;
+                                thirdStep = (profile.thirdMax - profile.thirdMin) / steps;
                                 inner = 10;
                                 break;
                             case 173:
