@@ -140,9 +140,9 @@ namespace IronPdf.Extensions
             hashCode.Add(Matrix);
             hashCode.Add(Offset);
             hashCode.Add(Dimensions);
-            hashCode.Add(Items);
-            hashCode.Add(Sources);
-            hashCode.Add(Targets);
+            foreach (var item in Items ?? Array.Empty<oqlioo>()) hashCode.Add(item);
+            foreach (var item in Sources ?? Array.Empty<oqlioo>()) hashCode.Add(item);
+            foreach (var item in Targets ?? Array.Empty<oqlioo>()) hashCode.Add(item);
             return hashCode.awfq();
         }
 
