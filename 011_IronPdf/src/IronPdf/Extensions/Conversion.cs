@@ -403,7 +403,7 @@ namespace IronPdf.Extensions
                         }
                     }
 
-                    if (Uri.IsWellFormedUriString(header.BaseUrl, UriKind.Absolute) && header.BaseUrl.StartsWith("E:\\") && !header.BaseUrl.EndsWith(@"\"))
+                    if (Uri.IsWellFormedUriString(header.BaseUrl, UriKind.Absolute) && new Uri(header.BaseUrl).IsFile && !header.BaseUrl.EndsWith(@"\") && !header.BaseUrl.EndsWith("/"))
                     {
                         var filePath = new Uri(header.BaseUrl).LocalPath;
                         var isDirectory = Directory.Exists(filePath);
@@ -440,7 +440,7 @@ namespace IronPdf.Extensions
                         }
                     }
 
-                    if (Uri.IsWellFormedUriString(footer.BaseUrl, UriKind.Absolute) && footer.BaseUrl.StartsWith("E:\\") && !footer.BaseUrl.EndsWith(@"\"))
+                    if (Uri.IsWellFormedUriString(footer.BaseUrl, UriKind.Absolute) && new Uri(footer.BaseUrl).IsFile && !footer.BaseUrl.EndsWith(@"\") && !footer.BaseUrl.EndsWith("/"))
                     {
                         var filePath = new Uri(footer.BaseUrl).LocalPath;
                         var isDirectory = Directory.Exists(filePath);
