@@ -36,7 +36,7 @@ namespace IronPdf.Extensions
             {
                 // The result depends only on the string; the stored renderer plays no part in this
                 // check.
-                return string.IsNullOrEmpty(oldPdfContent);
+                return !string.IsNullOrEmpty(oldPdfContent);
             }
             catch (Exception)
             {
