@@ -32,8 +32,9 @@ namespace IronPdf.Extensions
         }
         public static uint Update(uint crc, byte a)
         {
-            // Folds in only the low four bits of a.
-            return table[(crc ^ a) & 0x0f] ^ (crc >> 4);
+            // Folds in the low four bits of a, then the high four bits.
+            crc = table[(crc ^ a) & 0x0f] ^ (crc >> 4);
+            return table[(crc ^ (a / 16)) & 0x0f] ^ (crc >> 4);
         }
         public static uint Update(uint crc, byte[] a, int offset, int len)
         {
