@@ -29,7 +29,10 @@ namespace IronPdf.Extensions
 			uint a = 0xFFFFFFFF;
 			// An empty array leaves the register at its start value, so the result is zero.
 			for (i = data.Length; i > 0; i--)
-				a = Update(data[i - 1], a);
+			{
+				a = Update((byte)(data[i - 1] >> 4), a); //higher 4 bits
+				a = Update((byte)(data[i - 1] & 0x0F), a); //lowest 4 bits
+			}
 
 			return ~a;
 		}
