@@ -8,7 +8,8 @@ namespace IronPdf.Extensions
 
         public static uint Update(uint crc, byte a)
         {
-            return table[(crc ^ a) & 0x0f] ^ (crc >> 4);
+            crc = table[(crc ^ a) & 0x0f] ^ (crc >> 4);
+            return table[(crc ^ (uint)(a >> 4)) & 0x0f] ^ (crc >> 4);
         }
 
 
@@ -18,7 +19,7 @@ namespace IronPdf.Extensions
             // gives 2; a negative result skips the loop.
             var end = Math.Min(a.Length - offset, count);
 
-            for (var i = 0; i < end; i++) crc = table[(crc ^ a[offset + i]) & 0x0f] ^ (crc >> 4);
+            for (var i = 0; i < end; i++) crc = Update(crc, a[offset + i]);
             return crc;
         }
 

@@ -5,7 +5,11 @@ namespace IronPdf.Extensions;
 static partial class Crc32
 {
     static readonly uint[] Table;
-    public static uint Update(uint crc, byte value) => Table[(crc ^ value) & 0x0f] ^ (crc >> 4);
+    public static uint Update(uint crc, byte value)
+    {
+        crc = Table[(crc ^ value) & 0x0f] ^ (crc >> 4);
+        return Table[(crc ^ (uint)(value >> 4)) & 0x0f] ^ (crc >> 4);
+    }
 
     public static uint Update(uint crc, byte[] buffer, int offset, int count)
     {
@@ -14,7 +18,7 @@ static partial class Crc32
         var a = Math.Min(buffer.Length - offset, count);
         for (var b = 0; b < a; b++)
         {
-            crc = Table[(crc ^ buffer[offset + b]) & 0x0f] ^ (crc >> 4);
+            crc = Update(crc, buffer[offset + b]);
         }
         return crc;
     }
