@@ -47,7 +47,7 @@ namespace IronPdf.Extensions
 			{
 				if (this.openedStream == null)
 				{
-					this.openedStream = this.OpenStream();
+					this.OpenStream();
 				}
 				StreamValidator.Validate(this.openedStream);
 				ConfiguredStream configured = this.openedStream as ConfiguredStream;
