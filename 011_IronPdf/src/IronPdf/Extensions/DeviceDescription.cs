@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 
@@ -100,9 +101,18 @@ namespace IronPdf.Extensions
 
         public override int GetHashCode()
         {
-            // Passes the arrays themselves to the hash helper, while Equals compares their
-            // contents.
-            return HashHelpers.Combine(Manufacturer, Model, Attributes, Technology, ManufacturerInfo, ModelInfo);
+            // Hashes the contents of the text arrays, in order, to match Equals.
+            return HashHelpers.Combine(Manufacturer, Model, Attributes, Technology, GetContentHash(ManufacturerInfo), GetContentHash(ModelInfo));
+        }
+
+        private static int GetContentHash(LocalizedText[] items)
+        {
+            int hash = 17;
+            foreach (LocalizedText item in items)
+            {
+                hash = unchecked(hash * 31 + EqualityComparer<LocalizedText>.Default.GetHashCode(item));
+            }
+            return hash;
         }
     }
 }
