@@ -119,7 +119,19 @@ namespace IronPdf.Extensions
 
         bool ICertVerifier.VerifySignature(byte[] hash, byte[] signature)
         {
-            return VerifySignature();
+            return GetRequiredKey().VerifyHash(hash, signature, GetHashAlgorithmName(hash), RSASignaturePadding.Pkcs1);
+        }
+
+        private static HashAlgorithmName GetHashAlgorithmName(byte[] hash)
+        {
+            switch (hash.Length)
+            {
+                case 20: return HashAlgorithmName.SHA1;
+                case 32: return HashAlgorithmName.SHA256;
+                case 48: return HashAlgorithmName.SHA384;
+                case 64: return HashAlgorithmName.SHA512;
+                default: throw new ArgumentException("Unsupported hash length");
+            }
         }
 
         /// <summary>
