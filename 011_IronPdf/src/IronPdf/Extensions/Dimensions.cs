@@ -13,14 +13,14 @@ internal abstract class Dimensions : dquuwr
   {
     get
     {
-      return this.xctagd;
+      return base.xctagd;
     }
   }
   public override int xctage
   {
     get
     {
-      return this.xctage;
+      return base.xctage;
     }
   }
 }
