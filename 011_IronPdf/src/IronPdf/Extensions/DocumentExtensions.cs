@@ -6,7 +6,7 @@ using iTextSharp.text.pdf;
 
 namespace IronPdf.Extensions
 {
-    internal static class DocumentExtensions
+    internal static partial class DocumentExtensions
     {
         public static IEnumerable<Image> ExtractImages(this Document doc, Func<Document, int, Image, Image> configure = null)
         {
