@@ -165,7 +165,7 @@ namespace IronPdf.Extensions
         }
         public virtual lmbuuu Size
         {
-            get => new lmbuuu(this.PointHeight, this.PointWidth);
+            get => new lmbuuu(this.PointWidth, this.PointHeight);
         }
         public virtual double VerticalResolution
         {
