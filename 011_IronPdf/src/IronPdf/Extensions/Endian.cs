@@ -9,11 +9,11 @@ namespace IronPdf.Extensions
         public static int BigEndianInt32(this BinaryReader reader)
         {
             byte[] b = reader.ReadBytes(4);
-            // b[0] is the lowest byte here, so bytes 01 02 00 00 give 0x0201, which is 513.
-            int val = b[0] +
-                (b[1] << 8) +
-                (b[2] << 16) +
-                (b[3] << 24);
+            // b[0] is the highest byte here, so bytes 00 00 02 01 give 0x0201, which is 513.
+            int val = (b[0] << 24) +
+                (b[1] << 16) +
+                (b[2] << 8) +
+                b[3];
 
             return val;
         }
@@ -31,10 +31,10 @@ namespace IronPdf.Extensions
             if (stream.Read(val, 0, val.Length) == 0)
                 throw new EndOfStreamException();
 
-            int val2 = val[0] +
-                (val[1] << 8) +
-                (val[2] << 16) +
-                (val[3] << 24);
+            int val2 = (val[0] << 24) +
+                (val[1] << 16) +
+                (val[2] << 8) +
+                val[3];
 
             return val2;
         }
