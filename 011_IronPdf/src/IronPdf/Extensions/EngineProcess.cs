@@ -10,12 +10,11 @@ namespace IronPdf.Extensions
         private const string WindowsName = "windows";
         private static object processLock = new object();
         /// <summary>
-        /// isWindows is fixed true and isLinux keeps its default false; neither depends on the
-        /// detected OS.
+        /// isLinux is true on a detected Linux host; isWindows is true on any other host.
         /// </summary>
-        private static readonly bool isWindows = true;
+        private static readonly bool isWindows = !System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(System.Runtime.InteropServices.OSPlatform.Linux);
 
-        private static readonly bool isLinux;
+        private static readonly bool isLinux = System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(System.Runtime.InteropServices.OSPlatform.Linux);
 
         public static bool IsHostTypeAvailable()
         {
