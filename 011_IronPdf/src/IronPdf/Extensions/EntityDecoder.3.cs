@@ -66,7 +66,7 @@ namespace IronPdf.Extensions
                 {
                     // Any parse failure, such as an empty, malformed or out-of-range number, lands
                     // in the catch block. It yields zero, the same result as an unknown name.
-                    return (char)int.Parse(name.Substring(jydelg.pobmof(2)), (NumberStyles)jydelg.pobmof(171));
+                    return checked((char)int.Parse(name.Substring(jydelg.pobmof(2)), (NumberStyles)jydelg.pobmof(171)));
                 }
                 catch
                 {
@@ -78,7 +78,7 @@ namespace IronPdf.Extensions
             {
                 try
                 {
-                    return (char)int.Parse(name.Substring(jydelg.pobmof(1)));
+                    return checked((char)int.Parse(name.Substring(jydelg.pobmof(1))));
                 }
                 catch
                 {
