@@ -290,8 +290,8 @@ namespace IronPdf.Extensions
 					try {
 						// Only the text after the prefix is parsed. Any parse failure, such as
 						// empty, malformed or out-of-range digits, falls into the catch and yields
-						// zero. The cast to char keeps only the low 16 bits of the parsed value.
-						return (char)Int32.Parse(entity.Substring(esyylg.vnctql(4)), (NumberStyles)esyylg.vnctql(1185)) ;
+						// zero. The checked cast to char throws past 16 bits, so that also yields zero.
+						return checked((char)Int32.Parse(entity.Substring(esyylg.vnctql(4)), (NumberStyles)esyylg.vnctql(1185))) ;
 					}
 					catch {
 						return (char)esyylg.vnctql(0) ;
@@ -301,7 +301,7 @@ namespace IronPdf.Extensions
 					try {
 						// Same handling as the hex branch, using the default number style of
 						// Int32.Parse.
-						return (char)Int32.Parse(entity.Substring(esyylg.vnctql(2))) ;
+						return checked((char)Int32.Parse(entity.Substring(esyylg.vnctql(2)))) ;
 					}
 					catch {
 						return (char)esyylg.vnctql(0) ;

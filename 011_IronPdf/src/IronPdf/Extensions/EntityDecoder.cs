@@ -321,10 +321,10 @@ namespace IronPdf.Extensions
             {
                 try
                 {
-                    // The cast to char keeps only the low 16 bits. A code above the char range
-                    // wraps rather than fails, and a code that needs a surrogate pair cannot come
+                    // The checked cast to char rejects a code above the char range, which then
+                    // resolves to zero, because a code that needs a surrogate pair cannot come
                     // out whole.
-                    return (char)int.Parse(entity.Substring(ConstantPool.Get(2)), (NumberStyles)ConstantPool.Get(1201));
+                    return checked((char)int.Parse(entity.Substring(ConstantPool.Get(2)), (NumberStyles)ConstantPool.Get(1201)));
                 }
                 catch
                 {
@@ -336,9 +336,9 @@ namespace IronPdf.Extensions
                 try
                 {
                     // This uses the current culture and the default integer style, so leading or
-                    // trailing white space and a sign are accepted. The same 16-bit truncation as
+                    // trailing white space and a sign are accepted. The same range check as
                     // above applies.
-                    return (char)int.Parse(entity.Substring(ConstantPool.Get(1)));
+                    return checked((char)int.Parse(entity.Substring(ConstantPool.Get(1))));
                 }
                 catch
                 {

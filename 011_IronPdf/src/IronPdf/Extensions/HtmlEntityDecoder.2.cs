@@ -296,7 +296,7 @@ namespace IronPdf.Extensions
 			{
 				try
 				{
-					return (char)int.Parse(entity.Substring(curcik.emplcv(3)), (NumberStyles)curcik.emplcv(240));
+					return checked((char)int.Parse(entity.Substring(curcik.emplcv(3)), (NumberStyles)curcik.emplcv(240)));
 				}
 				catch
 				{
@@ -308,7 +308,7 @@ namespace IronPdf.Extensions
 			{
 				try
 				{
-					return (char)int.Parse(entity.Substring(curcik.emplcv(1)));
+					return checked((char)int.Parse(entity.Substring(curcik.emplcv(1))));
 				}
 				catch
 				{

@@ -12,7 +12,7 @@ namespace IronPdf.Extensions
 			{
 				try
 				{
-					return (char)int.Parse(entity.Substring(wxfbbf.ohecwr(6)), (System.Globalization.NumberStyles)wxfbbf.ohecwr(233));
+					return checked((char)int.Parse(entity.Substring(wxfbbf.ohecwr(6)), (System.Globalization.NumberStyles)wxfbbf.ohecwr(233)));
 				}
 				catch
 				{
@@ -23,7 +23,7 @@ namespace IronPdf.Extensions
 			{
 				try
 				{
-					return (char)int.Parse(entity.Substring(wxfbbf.ohecwr(1)));
+					return checked((char)int.Parse(entity.Substring(wxfbbf.ohecwr(1))));
 				}
 				catch
 				{

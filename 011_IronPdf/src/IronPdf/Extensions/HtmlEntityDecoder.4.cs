@@ -292,7 +292,7 @@ namespace IronPdf.Extensions
 			{
 				try
 				{
-					return (char)int.Parse(entity.Substring(2), NumberStyles.HexNumber);
+					return checked((char)int.Parse(entity.Substring(2), NumberStyles.HexNumber));
 				}
 				catch
 				{
@@ -303,7 +303,7 @@ namespace IronPdf.Extensions
 			{
 				try
 				{
-					return (char)int.Parse(entity.Substring(1));
+					return checked((char)int.Parse(entity.Substring(1)));
 				}
 				catch
 				{

@@ -328,12 +328,11 @@ namespace IronPdf.Extensions
                 {
                     // int.Parse accepts only decimal digits, with optional surrounding white space
                     // and a leading sign. A hex form such as "x41" throws and falls through to the
-                    // catch, as does any value beyond the int range. The cast to ushort keeps only
-                    // the low 16 bits, so 65601 (0x10041) becomes 65 (0x41) rather than failing.
-                    ushort res = (ushort)int.Parse(entity);
+                    // catch, as does any value beyond the int range. The checked cast to ushort
+                    // throws past 16 bits, so 65601 (0x10041) also falls through to the catch.
+                    ushort res = checked((ushort)int.Parse(entity));
                     // The cast yields exactly one UTF-16 code unit, so a code point above 65535
-                    // cannot come out as one character here. The bits above 16 have already been
-                    // dropped by the ushort cast.
+                    // cannot come out as one character here.
                     string content = ((char)res).ToString() ?? "";
                     // The numeric result keeps the surrounding style as passed in, unlike the
                     // named case above.

@@ -490,7 +490,7 @@ namespace IronPdf.Extensions
 			{
 				try
 				{
-					return (char)int.Parse(name.Substring(xmuzqi.dmgoao(3)), (NumberStyles)xmuzqi.dmgoao(262));
+					return checked((char)int.Parse(name.Substring(xmuzqi.dmgoao(3)), (NumberStyles)xmuzqi.dmgoao(262)));
 				}
 				catch
 				{
@@ -502,7 +502,7 @@ namespace IronPdf.Extensions
 			{
 				try
 				{
-					return (char)int.Parse(name.Substring(xmuzqi.dmgoao(1)));
+					return checked((char)int.Parse(name.Substring(xmuzqi.dmgoao(1))));
 				}
 				catch
 				{

@@ -306,7 +306,7 @@ namespace IronPdf.Extensions
 				{
 					// A failed parse, such as "#x" with no digits or "#xZZ", falls to the catch
 					// and returns the null character.
-					return (char) int.Parse(entity.Substring(2), NumberStyles.HexNumber);
+					return checked((char) int.Parse(entity.Substring(2), NumberStyles.HexNumber));
 				}
 				catch 
 				{
@@ -317,7 +317,7 @@ namespace IronPdf.Extensions
 			{
 				try 
 				{
-					return (char) int.Parse(entity.Substring(1));
+					return checked((char) int.Parse(entity.Substring(1)));
 				}
 				catch 
 				{
