@@ -27,6 +27,7 @@ namespace IronPdf.Extensions
                 // Passing null clears any earlier callback. Events are still tracked, just without
                 // a callback.
                 onUnhandledException = asyncHandler;
+                AppDomain.CurrentDomain.UnhandledException -= unhandledException;
                 AppDomain.CurrentDomain.UnhandledException += unhandledException;
             }
 
@@ -134,6 +135,7 @@ namespace IronPdf.Extensions
             {
                 onProcessExit = asyncHandler;
 
+                AppDomain.CurrentDomain.ProcessExit -= processExit;
                 AppDomain.CurrentDomain.ProcessExit += processExit;
             }
 
