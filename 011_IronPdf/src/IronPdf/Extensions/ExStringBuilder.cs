@@ -214,16 +214,21 @@ namespace IronPdf.Extensions
             if (value == m_currentLength)
                 return;
 
-            if (m_currentLength <= MaxChunkSize)
+            int sbLength = m_sb != null ? m_sb.Length : 0;
+            if (value <= MaxChunkSize || value <= sbLength)
             {
+                // Text at or below the threshold lives only in m_sb, so chunk text is merged first.
+                if (value > sbLength)
+                    ToString();
                 m_sb.Length = value;
+                DiscardChunks();
             }
             else
             {
-                int remaining = value;
+                int remaining = value - sbLength;
                 int i = 0;
                 // Skip whole blocks that fit in the new length. For example, with 65536-char
-                // blocks and value 70000, this stops at i = 1 with remaining = 4464.
+                // blocks and 70000 chars kept past m_sb, this stops at i = 1 with remaining = 4464.
                 while (i < m_ChunkLength && remaining >= m_ChunkChars[i].m_buffer.Length)
                 {
                     remaining -= m_ChunkChars[i].m_buffer.Length;
