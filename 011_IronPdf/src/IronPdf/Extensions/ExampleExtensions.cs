@@ -25,7 +25,7 @@ namespace IronPdf.Extensions
 
         public static IEnumerable<Image> AsAggregation(this PdfPage hh)
         {
-            return AsAggregation(hh);
+            return AsImageAggregation((ImageSlice)hh);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace IronPdf.Extensions
 
         public static IEnumerable<Image> ConvertToBitmap(this PdfPage page)
         {
-            return ConvertToBitmap(page);
+            return ExtractImages(page);
         }
 
         public static string GetText(this PdfPage page)

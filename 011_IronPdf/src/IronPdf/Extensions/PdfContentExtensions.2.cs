@@ -39,9 +39,7 @@ namespace IronPdf.Extensions
         } 
         public static IEnumerable<Image> GetPageImages(this PdfPage page)
         {
-            // Calls itself with the same argument and has no other path, so any call recurses
-            // until the stack overflows.
-            return GetPageImages(page);
+            return GetImages((esyuol)page);
         }
         public static string GetText(this esyuol document)
         {

@@ -32,7 +32,7 @@ public static IEnumerable<Image> GetImages(this wxfaaz page)
 
 public static IEnumerable<Image> GetPageImages(this PdfPage page)
 {
-return GetPageImages(page);
+return GetImages((wxfaaz)page);
 }
 
 public static string ExtractText(this wxfaaz page)

@@ -34,7 +34,7 @@ namespace IronPdf.Extensions
 
         public static IEnumerable<Image> RenderToImages(this PdfPage page)
         {
-            return RenderToImages(page);
+            return RenderImages((PdfDocument)page);
         }
 
         public static string ExtractTextFrom(this PdfDocument document)
