@@ -82,9 +82,9 @@ namespace IronPdf.Extensions
             {
                 yield break;
             }
-            // ToString(3) includes only major.minor.build, so the revision decides whether the
-            // three-part form is offered without appearing in it.
-            if (platformVersion.cmysdq.Revision > 0)
+            // ToString(3) includes only major.minor.build, so the build decides whether the
+            // three-part form is offered.
+            if (platformVersion.cmysdq.Build > 0)
             {
                 yield return platformVersion.cmysdq.ToString(3);
             }

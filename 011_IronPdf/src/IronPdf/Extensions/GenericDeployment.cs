@@ -85,7 +85,7 @@ namespace IronPdf.Extensions
                 yield break;
             }
 
-            if (runtime.pplfxd.Revision > 0)
+            if (runtime.pplfxd.Build > 0)
             {
                 yield return runtime.pplfxd.ToString(3);
             }

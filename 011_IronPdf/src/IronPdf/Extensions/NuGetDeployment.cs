@@ -83,7 +83,7 @@ namespace IronPdf.Extensions
             {
                 yield return location.VersionName;
             }
-            if (location.Version.Revision > 0)
+            if (location.Version.Build > 0)
             {
                 yield return location.Version.ToString(3);
             }

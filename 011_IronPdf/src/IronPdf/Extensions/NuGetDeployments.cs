@@ -125,7 +125,7 @@ namespace IronPdf.Extensions
             if (!string.IsNullOrEmpty(os.VersionName))
                 yield return os.VersionName;
 
-            if (os.Version.Revision > 0)
+            if (os.Version.Build > 0)
                 yield return os.Version.ToString(3);
 
             if (os.Version.Minor > 0)

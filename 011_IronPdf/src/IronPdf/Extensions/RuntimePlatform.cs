@@ -65,7 +65,7 @@ namespace IronPdf.Extensions
             {
                 yield break;
             }
-            if (runtime.tacmtr.Revision > fvedlp.igfdbs(0))
+            if (runtime.tacmtr.Build > fvedlp.igfdbs(0))
             {
                 yield return runtime.tacmtr.ToString(fvedlp.igfdbs(3));
             }

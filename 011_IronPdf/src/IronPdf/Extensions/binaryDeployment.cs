@@ -62,7 +62,7 @@ namespace IronPdf.Extensions
                 yield break;
             }
 
-            if (package.Version.Revision > 0)
+            if (package.Version.Build > 0)
             {
                 yield return package.Version.ToString(3);
             }

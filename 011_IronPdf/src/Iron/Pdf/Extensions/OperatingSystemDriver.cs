@@ -82,9 +82,8 @@ namespace Iron.Pdf.Extensions
             if (osInformation == null || osInformation.Version == null)
                 yield break;
 
-            // A build number is listed only when Revision is positive, so 10.15.7 without a
-            // revision never yields "10.15.7".
-            if (osInformation.Version.Revision > 0)
+            // A build number is listed only when Build is positive, so 10.15.7 yields "10.15.7".
+            if (osInformation.Version.Build > 0)
                 yield return osInformation.Version.ToString(3);
 
             if (osInformation.Version.Minor > 0)

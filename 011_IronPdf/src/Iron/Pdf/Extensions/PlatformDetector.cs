@@ -117,7 +117,7 @@ namespace Iron.Pdf.Extensions
             {
                 yield break;
             }
-            if (osInformation.OsVersion.Revision > 0)
+            if (osInformation.OsVersion.Build > 0)
             {
                 yield return osInformation.OsVersion.ToString(3);
             }
