@@ -121,7 +121,10 @@ namespace IronPdf.Extensions
             }
             // Reads start at the cached _position, and the return value is passed through
             // unchanged from the snapshot.
-            return _snapshot.Read(_position, buffer, offset, count);
+            int read = _snapshot.Read(_position, buffer, offset, count);
+            _position += read;
+            _snapshot.Position = _position;
+            return read;
         }
         /// <summary>Write byte[] buffer</summary>
         public override void Write(byte[] buffer, int offset, int count)
@@ -147,6 +150,8 @@ namespace IronPdf.Extensions
                 throw new ArgumentOutOfRangeException("count");
             }
             _snapshot.Write(_position, buffer, offset, count);
+            _position += count;
+            _snapshot.Position = _position;
         }
         /// <summary>Read <typeparamref name="T"/> struct at position</summary>
         public int Read<T>(long position, out T value) where T : struct
@@ -177,7 +182,7 @@ namespace IronPdf.Extensions
             // leak it.
             try
             {
-                _snapshot.Read(_position, memory, size);
+                _snapshot.Read(position, memory, size);
 
                 value = (T)Marshal.PtrToStructure(memory, typeof(T));
             }
@@ -218,11 +223,11 @@ namespace IronPdf.Extensions
             var memory = Marshal.AllocHGlobal(size);
             try
             {
-                // The third argument destroys old contents of the buffer before copying. The
+                // The third argument is false, so old contents of the buffer are not destroyed. The
                 // buffer comes straight from AllocHGlobal.
-                Marshal.StructureToPtr(value, memory, true);
+                Marshal.StructureToPtr(value, memory, false);
 
-                _snapshot.Write(_position, memory, size);
+                _snapshot.Write(position, memory, size);
             }
             finally
             {

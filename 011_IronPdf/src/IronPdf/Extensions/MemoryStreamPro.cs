@@ -46,7 +46,10 @@ namespace IronPdf.Extensions
 			{
 				throw new ArgumentOutOfRangeException(StringPool.Resolve(EncodedStrings.Decode("Pf\u001fc3\uf7fefq\u0018(vm7dp\u001d*h~2", 58099), IntTable.Get(1661)));
 			}
-			return this.block.Read(this.position, buffer, offset, count);
+			int read = this.block.Read(this.position, buffer, offset, count);
+			this.position += read;
+			this.block.Position = this.position;
+			return read;
 		}
 
 		public override void Write(byte[] buffer, int offset, int count)
@@ -69,6 +72,8 @@ namespace IronPdf.Extensions
 				throw new ArgumentOutOfRangeException(StringPool.Resolve(EncodedStrings.Decode("\uf7e4\uf7f3I3.\u0018\u0018[d#!p)$<].'\ufdf4", 59022), IntTable.Get(1665)));
 			}
 			this.block.Write(this.position, buffer, offset, count);
+			this.position += count;
+			this.block.Position = this.position;
 		}
 
 		public int ReadStructure<T>(long offset, out T value) where T : struct
@@ -86,7 +91,7 @@ namespace IronPdf.Extensions
 			IntPtr intPtr = Marshal.AllocHGlobal(num2);
 			try
 			{
-				this.block.ReadInto(this.position, intPtr, num2);
+				this.block.ReadInto(offset, intPtr, num2);
 				value = (T)Marshal.PtrToStructure(intPtr, typeof(T));
 			}
 			finally
@@ -115,8 +120,8 @@ namespace IronPdf.Extensions
 			IntPtr intPtr = Marshal.AllocHGlobal(num);
 			try
 			{
-				Marshal.StructureToPtr(value, intPtr, true);
-				this.block.WriteFrom(this.position, intPtr, num);
+				Marshal.StructureToPtr(value, intPtr, false);
+				this.block.WriteFrom(offset, intPtr, num);
 			}
 			finally
 			{

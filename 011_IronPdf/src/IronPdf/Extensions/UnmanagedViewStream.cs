@@ -97,7 +97,10 @@ namespace IronPdf.Extensions
 			{
 				throw new ArgumentOutOfRangeException(seyqsz.gukloc(seyvvz.vgnykm("", 59323), 1668));
 			}
-			return this._accessor.srctcv(this._position, buffer, offset, count);
+			int read = this._accessor.srctcv(this._position, buffer, offset, count);
+			this._position += read;
+			this._accessor.uyqwsj = this._position;
+			return read;
 		}
 
 		public override void Write(byte[] buffer, int offset, int count)
@@ -120,6 +123,8 @@ namespace IronPdf.Extensions
 				throw new ArgumentOutOfRangeException(seyqsz.gukloc(seyvvz.vgnykm("", 60553), 1672));
 			}
 			this._accessor.srctct(this._position, buffer, offset, count);
+			this._position += count;
+			this._accessor.uyqwsj = this._position;
 		}
 
 		public int ReadStructure<T>(long position, out T structure) where T : struct
@@ -166,7 +171,7 @@ namespace IronPdf.Extensions
 			IntPtr intPtr = Marshal.AllocHGlobal(num);
 			try
 			{
-				Marshal.StructureToPtr(structure, intPtr, true);
+				Marshal.StructureToPtr(structure, intPtr, false);
 				this._accessor.srctcu(position, intPtr, num);
 			}
 			finally
