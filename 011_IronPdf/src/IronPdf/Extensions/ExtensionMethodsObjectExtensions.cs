@@ -1,6 +1,7 @@
 using System;
 using System.Linq.Expressions;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace IronPdf.Extensions
 {
@@ -19,6 +20,11 @@ namespace IronPdf.Extensions
 
         static object DeepCopyInternal(object input)
         {
+            return DeepCopyInternal(input, new ConditionalWeakTable<object, object>());
+        }
+
+        private static object DeepCopyInternal(object input, ConditionalWeakTable<object, object> visited)
+        {
             if (input == null)
                 return null;
 
@@ -26,15 +32,19 @@ namespace IronPdf.Extensions
             // Primitives, enums and strings are returned as the same value rather than rebuilt.
             if (type.IsPrimitive || type.IsEnum || type == typeof(string))
                 return input;
+            object existing;
+            if (visited.TryGetValue(input, out existing))
+                return existing;
             if (type.IsArray)
             {
                 // If no element type is reported, it is looked up by its name with "[]" removed.
                 var componetType = type.GetElementType() ?? Type.GetType(type.FullName.Replace("[]", string.Empty));
                 var array = input as Array;
                 var copied = Array.CreateInstance(componetType, array.Length);
+                visited.Add(input, copied);
                 for (var item = 0; item < array.Length; item++)
                 {
-                    copied.SetValue(DeepCopyInternal(array.GetValue(item)), item);
+                    copied.SetValue(DeepCopyInternal(array.GetValue(item), visited), item);
                 }
                 return copied;
             }
@@ -43,15 +53,19 @@ namespace IronPdf.Extensions
                 // Requires a public parameterless constructor on the runtime type. Value types
                 // always have one.
                 var copied = Activator.CreateInstance(input.GetType());
-                var fields = type.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance);
-                for (var item = 0; item < fields.Length; item++)
+                visited.Add(input, copied);
+                for (var current = type; current != null; current = current.BaseType)
                 {
-                    var field = fields[item];
-                    var fieldValue = field.GetValue(input);
-                    // A null field is not written, so the copy keeps whatever the constructor
-                    // assigned to it.
-                    if (fieldValue != null)
-                        field.SetValue(copied, DeepCopyInternal(fieldValue));
+                    var fields = current.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                    for (var item = 0; item < fields.Length; item++)
+                    {
+                        var field = fields[item];
+                        var fieldValue = field.GetValue(input);
+                        // A null field is not written, so the copy keeps whatever the constructor
+                        // assigned to it.
+                        if (fieldValue != null)
+                            field.SetValue(copied, DeepCopyInternal(fieldValue, visited));
+                    }
                 }
                 return copied;
             }

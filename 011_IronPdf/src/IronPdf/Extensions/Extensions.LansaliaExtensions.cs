@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace IronPdf.Extensions
 {
@@ -10,9 +11,9 @@ namespace IronPdf.Extensions
             if (source == null)
                 throw new System.ArgumentNullException("Source is Null");
             else
-                return (T)CloneMethod(source);
+                return (T)CloneMethod(source, new ConditionalWeakTable<object, object>());
         }
-        private static object CloneMethod(object source)
+        private static object CloneMethod(object source, ConditionalWeakTable<object, object> visited)
         {
             if (source == null)
                 return null;
@@ -22,27 +23,37 @@ namespace IronPdf.Extensions
             {
                 return source;
             }
-            else if (type.IsArray)
+            object existing;
+            if (visited.TryGetValue(source, out existing))
+            {
+                return existing;
+            }
+            if (type.IsArray)
             {
                 Type targetType = type.GetElementType();
                 var sourceArray = source as Array;
                 var targetArray = Array.CreateInstance(targetType, sourceArray.Length);
+                visited.Add(source, targetArray);
                 for (var i = 0; i < sourceArray.Length; i++)
                 {
-                    targetArray.SetValue(CloneMethod(sourceArray.GetValue(i)), i);
+                    targetArray.SetValue(CloneMethod(sourceArray.GetValue(i), visited), i);
                 }
                 return targetArray;
             }
             else if (type.IsClass || type.IsValueType)
             {
                 object target = Activator.CreateInstance(source.GetType());
-                var fields =
-                    type.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-                for (var i = 0; i < fields.Length; i++)
+                visited.Add(source, target);
+                for (var current = type; current != null; current = current.BaseType)
                 {
-                    var fieldValue = fields[i].GetValue(source);
-                    if (fieldValue == null) continue;
-                    fields[i].SetValue(target, CloneMethod(fieldValue));
+                    var fields =
+                        current.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                    for (var i = 0; i < fields.Length; i++)
+                    {
+                        var fieldValue = fields[i].GetValue(source);
+                        if (fieldValue == null) continue;
+                        fields[i].SetValue(target, CloneMethod(fieldValue, visited));
+                    }
                 }
                 return target;
             }
