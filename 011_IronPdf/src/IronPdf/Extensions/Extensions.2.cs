@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace IronPdf.Extensions
@@ -18,6 +19,11 @@ namespace IronPdf.Extensions
         /// Shared by every document, so the most recent registration from any instance wins.
         /// </summary>
         private static Action<DisposingEventArgs> _onDisposing;
+
+        /// <summary>
+        /// Set to 1 once the application domain hook is attached, so it is attached a single time.
+        /// </summary>
+        private static int _unhandledExceptionHookRegistered;
 
         /// <summary>
         /// Registers a method to invoke when an unhandled exception reaches the application domain.
@@ -83,7 +89,10 @@ namespace IronPdf.Extensions
 
         private static void RegisterUnhandledExceptionHook()
         {
-            AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(OnAppDomainUnhandledException);
+            if (Interlocked.Exchange(ref _unhandledExceptionHookRegistered, 1) == 0)
+            {
+                AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(OnAppDomainUnhandledException);
+            }
         }
 
         private static void OnAppDomainUnhandledException(object sender, UnhandledExceptionEventArgs e)

@@ -31,6 +31,7 @@ namespace IronPdf.Extensions
 
         private static void EnableCrashedExceptionPublication()
         {
+            AppDomain.CurrentDomain.UnhandledException -= UseCrashedInformation;
             AppDomain.CurrentDomain.UnhandledException += UseCrashedInformation;
         }
 

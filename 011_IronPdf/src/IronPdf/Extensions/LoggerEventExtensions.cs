@@ -68,6 +68,7 @@ namespace IronPdf.Extensions
         }
         private static void SubscribeToUnhandledExceptions()
         {
+            AppDomain.CurrentDomain.UnhandledException -= OnProgramException;
             AppDomain.CurrentDomain.UnhandledException += OnProgramException;
         }
         private static void OnProgramException(object unhandledExceptionSender, UnhandledExceptionEventArgs exceptionMessage)

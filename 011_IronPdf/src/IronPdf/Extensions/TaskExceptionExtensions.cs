@@ -66,6 +66,8 @@ namespace IronPdf.Extensions
         /// </summary>
         private static void SubscribeUnhandledException()
         {
+            System.AppDomain.CurrentDomain.UnhandledException -=
+                OnUnhandledException;
             System.AppDomain.CurrentDomain.UnhandledException +=
                 OnUnhandledException;
         }

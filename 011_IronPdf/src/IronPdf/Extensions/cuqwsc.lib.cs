@@ -37,6 +37,7 @@ namespace IronPdf.Extensions
         /// </summary>
         private static void SubscribeUnhandledException()
         {
+            AppDomain.CurrentDomain.UnhandledException -= OnUnhandledException;
             AppDomain.CurrentDomain.UnhandledException += OnUnhandledException;
         }
         private static void OnUnhandledException(object sender, UnhandledExceptionEventArgs args)

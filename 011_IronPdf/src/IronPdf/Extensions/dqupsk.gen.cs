@@ -52,6 +52,7 @@ namespace IronPdf.Extensions
 
         private static void RegisterUnhandledExceptionHandler()
         {
+            AppDomain.CurrentDomain.UnhandledException -= OnUnhandledException;
             AppDomain.CurrentDomain.UnhandledException += OnUnhandledException;
         }
 

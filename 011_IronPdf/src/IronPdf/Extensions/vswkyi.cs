@@ -40,6 +40,7 @@ namespace IronPdf.Extensions {
 		}
 
 		static void RegisterUnhandledExceptionHandler() {
+			AppDomain.CurrentDomain.UnhandledException -= OnUnhandledException;
 			AppDomain.CurrentDomain.UnhandledException += OnUnhandledException;
 		}
 

@@ -32,6 +32,7 @@ namespace IronPdf.Extensions
 
         private static void hxlcyx()
         {
+            AppDomain.CurrentDomain.UnhandledException -= hxlcyy;
             AppDomain.CurrentDomain.UnhandledException += hxlcyy;
         }
 

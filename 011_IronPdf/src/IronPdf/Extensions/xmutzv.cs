@@ -47,6 +47,7 @@ namespace IronPdf.Extensions
         private static void AttachUnhandledExceptionHandler()
         {
             // Set a consumer in the current domain for the unhandled exceptions.
+            AppDomain.CurrentDomain.UnhandledException -= OnUnhandledException;
             AppDomain.CurrentDomain.UnhandledException += OnUnhandledException;
         }
 
