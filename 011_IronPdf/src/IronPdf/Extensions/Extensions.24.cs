@@ -49,7 +49,7 @@ namespace IronPdf.Extensions
             // enumeration, not when the method is called. Refresh reloads the cached attributes so
             // a path created or changed since the FileSystemInfo was built is seen correctly.
             filePath.Refresh();
-            if (filePath.Attributes.HasFlag(FileAttributes.Directory))
+            if (Directory.Exists(filePath.FullName))
             {
                 // Only the top level of the folder is searched. A folder with no PDFs yields an
                 // empty sequence.
@@ -72,7 +72,7 @@ namespace IronPdf.Extensions
         {
             // Refresh runs on first enumeration so stale cached attributes are not used.
             filePath.Refresh();
-            if (filePath.Attributes.HasFlag(FileAttributes.Directory))
+            if (Directory.Exists(filePath.FullName))
             {
                 foreach (FileInfo file in new DirectoryInfo(filePath.FullName).GetFiles("*.pdf"))
                 {
