@@ -250,6 +250,11 @@ namespace IronPdf.Extensions
                 outTif.SetField(TiffTag.ROWSPERSTRIP, rowsPerStrip);
                 outTif.SetField(TiffTag.COMPRESSION, compression);
                 outTif.SetField(TiffTag.PHOTOMETRIC, photometric);
+                FieldValue[] colorMapValues = tif.GetField(TiffTag.COLORMAP);
+                if (colorMapValues != null)
+                {
+                    outTif.SetField(TiffTag.COLORMAP, colorMapValues[0].ToUShortArray(), colorMapValues[1].ToUShortArray(), colorMapValues[2].ToUShortArray());
+                }
                 outTif.SetField(TiffTag.PLANARCONFIG, planarConfig);
                 outTif.SetField(TiffTag.IMAGELENGTH, height);
 

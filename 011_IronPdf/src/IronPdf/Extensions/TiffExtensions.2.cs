@@ -250,6 +250,11 @@ namespace IronPdf.Extensions
                 tiff.SetField(TiffTag.IMAGELENGTH, height);
                 tiff.SetField(TiffTag.BITSPERSAMPLE, bitsPerSample);
                 tiff.SetField(TiffTag.PHOTOMETRIC, photometric);
+                FieldValue[] colorMapValues = image.GetField(TiffTag.COLORMAP);
+                if (colorMapValues != null)
+                {
+                    tiff.SetField(TiffTag.COLORMAP, colorMapValues[0].ToUShortArray(), colorMapValues[1].ToUShortArray(), colorMapValues[2].ToUShortArray());
+                }
                 tiff.SetField(TiffTag.SAMPLESPERPIXEL, samplesPerPixel);
                 tiff.SetField(TiffTag.ROWSPERSTRIP, rowsPerStrip);
                 tiff.SetField(TiffTag.SAMPLEFORMAT, sampleFormat);

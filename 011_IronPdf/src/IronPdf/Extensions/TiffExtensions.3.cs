@@ -224,6 +224,11 @@ namespace IronPdf.Extensions
                     memTiff.SetField(TiffTag.BITSPERSAMPLE, depth);
                     memTiff.SetField(TiffTag.COMPRESSION, compression);
                     memTiff.SetField(TiffTag.PHOTOMETRIC, photometric);
+                    FieldValue[] colorMapValues = tiff.GetField(TiffTag.COLORMAP);
+                    if (colorMapValues != null)
+                    {
+                        memTiff.SetField(TiffTag.COLORMAP, colorMapValues[0].ToUShortArray(), colorMapValues[1].ToUShortArray(), colorMapValues[2].ToUShortArray());
+                    }
                     memTiff.SetField(TiffTag.ROWSPERSTRIP, rows);
                     memTiff.SetField(TiffTag.SAMPLESPERPIXEL, samples);
                     memTiff.SetField(TiffTag.FILLORDER, fills);

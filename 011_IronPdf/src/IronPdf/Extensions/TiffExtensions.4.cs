@@ -235,6 +235,11 @@ namespace IronPdf.Extensions
                     bmpFile.SetField(TiffTag.SAMPLESPERPIXEL, samplesPerPixel);
                     bmpFile.SetField(TiffTag.ROWSPERSTRIP, rowsPerStrip);
                     bmpFile.SetField(TiffTag.PHOTOMETRIC, photoMetric);
+                    FieldValue[] colorMapValues = _this.GetField(TiffTag.COLORMAP);
+                    if (colorMapValues != null)
+                    {
+                        bmpFile.SetField(TiffTag.COLORMAP, colorMapValues[0].ToUShortArray(), colorMapValues[1].ToUShortArray(), colorMapValues[2].ToUShortArray());
+                    }
                     bmpFile.SetField(TiffTag.PLANARCONFIG, planarConfig);
                     bmpFile.SetField(TiffTag.COMPRESSION, compression);
                     bmpFile.SetField(TiffTag.SAMPLEFORMAT, sampleFormat);

@@ -175,6 +175,11 @@ namespace IronPdf.Extensions
 
                     output.SetField(TiffTag.COMPRESSION, compression);
                     output.SetField(TiffTag.PHOTOMETRIC, photometric);
+                    FieldValue[] colorMapValues = source.GetField(TiffTag.COLORMAP);
+                    if (colorMapValues != null)
+                    {
+                        output.SetField(TiffTag.COLORMAP, colorMapValues[0].ToUShortArray(), colorMapValues[1].ToUShortArray(), colorMapValues[2].ToUShortArray());
+                    }
                     output.SetField(TiffTag.IMAGELENGTH, height);
                     output.SetField(TiffTag.IMAGEWIDTH, width);
                     output.SetField(TiffTag.SAMPLESPERPIXEL, samplesPerPixel);
