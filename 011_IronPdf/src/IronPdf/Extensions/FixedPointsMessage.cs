@@ -34,9 +34,9 @@ internal sealed partial class FixedPointsMessage : lvmvnj, IEquatable<FixedPoint
 		_firstX = converterArgs[0].octigt;
 		_firstY = converterArgs[0].octigu;
 		_points = converterArgs;
-		// This check runs only after FirstX and FirstY are set, because the lambda compares each
-		// point against them.
-		lvmvat.adsixh(System.Linq.Enumerable.Any(converterArgs, (lvmvnq fixedPointData) => fixedPointData.octigt != FirstX || fixedPointData.octigu != FirstY), "converterArgs", "Duplicate keys present in the input.");
+		// This check compares the coordinates of every point with those of all the others, so a
+		// repeated point is found wherever it appears.
+		lvmvat.adsixg(System.Linq.Enumerable.Count(System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Select(converterArgs, (lvmvnq fixedPointData) => (fixedPointData.octigt, fixedPointData.octigu)))) == converterArgs.Length, "converterArgs", "Duplicate keys present in the input.");
 	}
 
 	public override bool Equals(lvmvnj other)
