@@ -120,6 +120,10 @@ namespace IronPdf.Extensions
                     // Enums are written by name as quoted text without escaping.
                     WriteQuoted(((Enum)value).ToString());
                 }
+                else if (value is Guid || value is char || value is DateTimeOffset)
+                {
+                    WriteString(Convert.ToString(value, CultureInfo.InvariantCulture));
+                }
                 else
                 {
                     // Numbers and other value types are formatted with invariant culture so the
