@@ -43,7 +43,7 @@ namespace IronPdf.Extensions
                 return;
             }
 
-            var useRawCodes = Source.edtfqt.tmrnof.rbhrnm;
+            var isSymbolic = Source.edtfqt.tmrnof.rbhrnm;
 
             var length = text.Length;
 
@@ -58,10 +58,10 @@ namespace IronPdf.Extensions
                 {
                     var mapped = character;
 
-                    if (!useRawCodes)
+                    if (isSymbolic)
                     {
-                        // Unless raw codes are requested, masked bits from the source are ORed
-                        // into the character before lookup.
+                        // For symbolic fonts, masked bits from the source are ORed into the
+                        // character before lookup.
                         mapped = (char) (mapped |
                                          (Source.edtfqt.tmrnoo.rbhrqx & lvmxrj.dykfqh(175)));
                     }

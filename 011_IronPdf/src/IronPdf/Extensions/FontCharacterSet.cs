@@ -51,9 +51,9 @@ namespace IronPdf.Extensions
         if (this.CharToGlyph.ContainsKey(character))
           continue;
         char lookupChar = character;
-        // Non-symbolic fonts look the character up with extra bits ORed in, but the table is keyed
+        // Symbolic fonts look the character up with extra bits ORed in, but the table is keyed
         // by the original character.
-        if (!isSymbolic)
+        if (isSymbolic)
           lookupChar = (char) (character | this.Font.qqvpbq.omdgoh.ljaagy & fvedlp.igfdbs(2356));
         int glyphId = this.Font.vmelvx(lookupChar);
         this.CharToGlyph.Add(character, glyphId);
