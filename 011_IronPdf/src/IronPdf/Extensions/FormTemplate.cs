@@ -195,6 +195,8 @@ namespace IronPdf.Extensions
             if ((int)formState == NumericTable.GetInt(18)) return;
             if (formState == FormTemplate.FormState.NotTemplate) throw new InvalidOperationException(StringTable.Get(405804));
             OnComplete();
+            graphics = null;
+            formState = FormTemplate.FormState.Finished;
         }
 
         public PdfRect BoundingBox
