@@ -202,7 +202,7 @@ namespace IronPdf.Extensions
             // Nullable.Equals treats two missing values as equal.
             if (!base.Equals((ofouzg) other) || InputCount != other.InputCount || OutputCount != other.OutputCount)
                 return ofoxdg.ryfcoj(0) != 0;
-            if (!Matrix.Equals(other.Matrix) || !Vector.Equals(other.Vector) || !Bounds.Equals(other.Bounds))
+            if (!Matrix.Equals(other.Matrix) || !Vector.Equals(other.Vector) || !object.Equals(Bounds, other.Bounds))
                 return ofoxdg.ryfcoj(0) != 0;
             // Arrays are compared element by element, not by reference, so two instances built
             // from separate but equal arrays are equal.
