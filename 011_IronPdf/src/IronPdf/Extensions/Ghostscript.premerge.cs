@@ -225,14 +225,25 @@ namespace IronPdf.Extensions {
             hashCode.Add<Matrix4x4?>(Matrix3x3);
             hashCode.Add<Vector3?>(Matrix3x1);
             hashCode.Add<Clut>(ClutValues);
-            hashCode.Add<TagDataEntry[]>(CurveB);
-            hashCode.Add<TagDataEntry[]>(CurveM);
-            hashCode.Add<TagDataEntry[]>(CurveA);
+            AddCurves(ref hashCode, CurveB);
+            AddCurves(ref hashCode, CurveM);
+            AddCurves(ref hashCode, CurveA);
             return hashCode.ToHashCode();
         }
 
+        private static void AddCurves(ref HashCode hashCode, TagDataEntry[] curves)
+        {
+            if (curves != null)
+            {
+                foreach (TagDataEntry curve in curves)
+                {
+                    hashCode.Add<TagDataEntry>(curve);
+                }
+            }
+        }
+
         /// <summary>
-        /// Two null arrays count as equal. A null array on the other side only makes the result
+        /// Two null arrays count as equal. A null array on only one side makes the result
         /// false.
         /// </summary>
         private bool EqualsCurve(TagDataEntry[] thisCurves, TagDataEntry[] otherCurves)
@@ -245,7 +256,7 @@ namespace IronPdf.Extensions {
                 return true;
             }
 
-            if (otherNull)
+            if (thisNull || otherNull)
             {
                 return false;
             }

@@ -348,11 +348,22 @@ namespace IronPdf.Extensions
 			hashCode.Add(this.Matrix3x3);
 			hashCode.Add(this.Matrix3x1);
 			hashCode.Add(this.ClutValues);
-			hashCode.Add(this.CurveB);
-			hashCode.Add(this.CurveM);
-			hashCode.Add(this.CurveA);
+			AddCurves(ref hashCode, this.CurveB);
+			AddCurves(ref hashCode, this.CurveM);
+			AddCurves(ref hashCode, this.CurveA);
 
 			return hashCode.awto();
+		}
+
+		private static void AddCurves(ref wwbmgq hashCode, wwbmut[] curves)
+		{
+			if (curves != null)
+			{
+				foreach (wwbmut curve in curves)
+				{
+					hashCode.Add(curve);
+				}
+			}
 		}
 
 		/// <summary>

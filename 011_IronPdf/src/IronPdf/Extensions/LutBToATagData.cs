@@ -174,10 +174,21 @@ namespace IronPdf.Extensions
 			hash.Add(Matrix3x3);
 			hash.Add(Matrix3x1);
 			hash.Add(ClutValues);
-			hash.Add(CurveB);
-			hash.Add(CurveM);
-			hash.Add(CurveA);
+			AddCurves(ref hash, CurveB);
+			AddCurves(ref hash, CurveM);
+			AddCurves(ref hash, CurveA);
 			return hash.awwf();
+		}
+
+		private static void AddCurves(ref jydbpd hash, jydcdg[] curves)
+		{
+			if (curves != null)
+			{
+				foreach (jydcdg curve in curves)
+				{
+					hash.Add(curve);
+				}
+			}
 		}
 
 		/// <summary>
