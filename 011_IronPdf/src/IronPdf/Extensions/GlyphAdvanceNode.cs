@@ -122,10 +122,10 @@ namespace IronPdf.Extensions
         /// <returns>The hash code for this tag instance.</returns>
         public override int GetHashCode()
         {
-            // The hash includes the advance widths and the bearing array, the same fields that
+            // The hash includes the advance widths and the bearing array elements, the same fields that
             // Equals compares.
-            return HashCodes.Combine<FontTableType, AdvanceWidthArray, SideBearing[]>(TableType, AdvanceWidths,
-            LeftSideBearings);
+            return HashCodes.Combine<FontTableType, AdvanceWidthArray, EquatableArray<SideBearing>>(TableType, AdvanceWidths,
+            EquatableArrays.From<SideBearing>(LeftSideBearings));
         }
     }
 }
