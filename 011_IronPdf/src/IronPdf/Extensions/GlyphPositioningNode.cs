@@ -102,7 +102,7 @@ namespace IronPdf.Extensions
         public override int GetHashCode()
         {
             // The hash uses the table type and the records, the same fields that Equals checks.
-            return HashCodes.Combine<FontTableType, PositioningRecord[]>(TableType, Records);
+            return HashCodes.Combine<FontTableType, EquatableArray<PositioningRecord>>(TableType, EquatableArrays.From<PositioningRecord>(Records));
         }
     }
 }
