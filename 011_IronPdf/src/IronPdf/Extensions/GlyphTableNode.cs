@@ -174,8 +174,8 @@ namespace IronPdf.Extensions
         public override int GetHashCode()
         {
             // Hashes every member that Equals compares, which keeps equal nodes on the same hash.
-            return HashCodes.Combine<FontTableType, int, string, string, int, HorizontalMetricRecord[]>(
-            TableType, ContourCount, FontName, FontPath, Offset, HorizontalMetrics);
+            return HashCodes.Combine<FontTableType, int, string, string, int, EquatableArray<HorizontalMetricRecord>>(
+            TableType, ContourCount, FontName, FontPath, Offset, EquatableArrays.From<HorizontalMetricRecord>(HorizontalMetrics));
         }
         /// <summary>
         /// Helper that flags a record whose value count differs from ExpectedCount. Used to require

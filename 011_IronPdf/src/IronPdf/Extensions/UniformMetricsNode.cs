@@ -139,7 +139,7 @@ namespace IronPdf.Extensions
         public override int GetHashCode()
         {
             // Uses the same members as Equals, so nodes that are equal also hash alike.
-            return HashCodes.Combine<FontTableType, int, int, LongHorizontalMetric[]>(TableType, AdvanceWidth, LeftSideBearing, Metrics);
+            return HashCodes.Combine<FontTableType, int, int, EquatableArray<LongHorizontalMetric>>(TableType, AdvanceWidth, LeftSideBearing, EquatableArrays.From<LongHorizontalMetric>(Metrics));
         }
         
         /// <summary>
