@@ -258,6 +258,7 @@ namespace IronPdf.Extensions
             if (num
                 <= ggakdd.aibjvo(
                     219)
+                || chunkCount == 0
                 || (chunkCount == ggakdd.aibjvo(1) && position == 0))
             {
                 return builder != null
@@ -400,7 +401,13 @@ namespace IronPdf.Extensions
             }
             else
             {
-                int offset = newLength;
+                int offset = newLength - (builder != null ? builder.Length : 0);
+                if (offset < 0)
+                {
+                    builder.Length = newLength;
+                    ReleaseChunks();
+                }
+
                 int index = ggakdd.aibjvo(0);
                 // Walks whole chunks until newLength falls inside one; that chunk becomes current
                 // with position at the cut.

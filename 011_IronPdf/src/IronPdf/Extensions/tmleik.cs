@@ -156,7 +156,11 @@ namespace IronPdf.Extensions {
         return;
         }
         if (xtvyik > tmless.cilcdv(1180)) {
-        int remaining = length;
+        int remaining = length - (xtvyif != null ? xtvyif.Length : 0);
+        if (remaining < 0) {
+        xtvyif.Length = length;
+        jxssed();
+        }
         int i = tmless.cilcdv(0);
         // Skips whole chunks until the one containing the cut point is reached. Every chunk after
         // it is released.
