@@ -179,7 +179,7 @@ namespace IronPdf.Extensions
         public DrawingPath Clone()
         {
             DrawingPath clone = (DrawingPath)base.MemberwiseClone();
-            geometry = new lmbusf(geometry);
+            clone.geometry = new lmbusf(geometry);
             return clone;
         }
         /// <summary>

@@ -21,7 +21,7 @@ namespace IronPdf.Extensions
         public GraphicsPath Clone()
         {
             GraphicsPath copy = (GraphicsPath)base.MemberwiseClone();
-            Geometry = new PathGeometry(Geometry);
+            copy.Geometry = new PathGeometry(Geometry);
             return copy;
         }
 

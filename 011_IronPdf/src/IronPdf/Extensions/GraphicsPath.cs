@@ -263,7 +263,7 @@ namespace IronPdf.Extensions
 		{
 			// The memberwise copy shares corePath with this instance.
 			IronPdf.Extensions.GraphicsPath obj = (IronPdf.Extensions.GraphicsPath)MemberwiseClone();
-			corePath = new IronPdf.Extensions.ofotvq(corePath);
+			obj.corePath = new IronPdf.Extensions.ofotvq(corePath);
 			return obj;
 		}
 		public void CloseFigure() => corePath.xjgpqj();

@@ -318,7 +318,7 @@ namespace IronPdf.Extensions
             // MemberwiseClone copies every field shallowly, including the fill mode and the
             // CorePath reference.
             XGraphicsPath path = (XGraphicsPath)MemberwiseClone();
-            CorePath = new CoreGraphicsPath(CorePath);
+            path.CorePath = new CoreGraphicsPath(CorePath);
             return path;
         }
 
