@@ -53,9 +53,9 @@ namespace IronPdf.Extensions
                 return default(oqlhkh);
             }
             oqlhkh result = default(oqlhkh);
-            // The height is ascent plus descent, in font design units. Multiplying and then
-            // dividing by the same size cancels out.
-            result.gifykz = (((oqlhgh)fontData).etlrbr + ((oqlhgh)fontData).etlrbt) * font.nstkbg / font.nstkbg;
+            // The height is ascent plus descent, converted from font design units to the font
+            // size in the same way as the width below.
+            result.gifykz = (((oqlhgh)fontData).etlrbr + ((oqlhgh)fontData).etlrbt) * font.nstkbg / fontData.etlrcc;
             bool isSymbolFont = fontData.kjatxd.sgbgcc.lthmtl;
             int length = text.Length;
             int width = oqlkwl.mkhgyn(0);

@@ -69,7 +69,7 @@ namespace IronPdf.Extensions
             if (font == null)
                 return result;
 
-            result.sfouto = (font.acdqff + font.acdqfh) * state.fsvrmt / state.fsvrmt;
+            result.sfouto = (font.acdqff + font.acdqfh) * state.fsvrmt / font.acdqfq;
 
             int length = text.Length;
             int width = 0;

@@ -64,7 +64,7 @@ internal static class FontUtilities
 		{
 			return result;
 		}
-		result.fnqwji = (font.nqgshx + font.nqgshz) * style.oixesg / style.oixesg;
+		result.fnqwji = (font.nqgshx + font.nqgshz) * style.oixesg / font.nqgsii;
 		int index = ggakdd.aibjvo(0);
 		// A null text throws here once a font has been found.
 		int length = text.Length;

@@ -407,7 +407,7 @@ namespace IronPdf.Extensions
             // Fonts without these metrics measure as an empty size rather than throwing.
             if (metrics == null)
                 return size;
-            size.crhjul = (((jydauz)metrics).ngcawl + ((jydauz)metrics).ngcawn) * font.efbbvm / font.efbbvm;
+            size.crhjul = (((jydauz)metrics).ngcawl + ((jydauz)metrics).ngcawn) * font.efbbvm / metrics.ngcaww;
             bool applyMask = metrics.mxwsom.mvbjpa.stgyol;
             int length = text.Length;
             int width = jydelg.pobmof(0);
