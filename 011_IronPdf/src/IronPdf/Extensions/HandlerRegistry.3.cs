@@ -108,7 +108,7 @@ namespace IronPdf.Extensions
 		{
 			lmbtfj handler;
 			// Unknown keys fall back to a handler registered by GetInstance; before that call the
-			// fallback lookup yields null and the context call throws.
+			// fallback lookup yields null, which is returned to the caller.
 			if (handlersByKey.ContainsKey(key))
 			{
 				handler = (lmbtfj)handlersByKey[key];
@@ -123,7 +123,10 @@ namespace IronPdf.Extensions
 			}
 			// The current context is pushed on every lookup, so a handler always sees the latest
 			// SetContext value.
-			handler.xckutc(context);
+			if (handler != null)
+			{
+				handler.xckutc(context);
+			}
 			return handler;
 		}
 
@@ -139,10 +142,10 @@ namespace IronPdf.Extensions
 				if (instance == null)
 				{
 					string lmm = "IronPdf.Native.Chrome.LinuxNativeResultReader";
-					object[] lml = new object[2] { "IronPdf.Native.Chrome.LinuxNativeResultWriter", string.Empty };
+					object[] lml = new object[2] { "Native.Chrome.LinuxNativeResultWriter", string.Empty };
 					Register(lmm, lml);
 					string lmm2 = "IronPdf.Native.Chrome.LinuxNativeResultWriter";
-					object[] lml2 = new object[2] { "IronPdf.Native.Chrome.LinuxNativeResultWriter", string.Empty };
+					object[] lml2 = new object[2] { "Native.Chrome.LinuxNativeResultWriter", string.Empty };
 					Register(lmm2, lml2);
 					instance = new HandlerRegistry();
 				}
@@ -169,10 +172,10 @@ namespace IronPdf.Extensions
 				if (instance == null)
 				{
 					string lmm = "IronPdf.Native.Chrome.LinuxNativeResultReader";
-					object[] lml = new object[2] { "IronPdf.Native.Chrome.LinuxNativeResultWriter", string.Empty };
+					object[] lml = new object[2] { "Native.Chrome.LinuxNativeResultWriter", string.Empty };
 					Register(lmm, lml);
 					string lmm2 = "IronPdf.Native.Chrome.LinuxNativeResultWriter";
-					object[] lml2 = new object[2] { "IronPdf.Native.Chrome.LinuxNativeResultWriter", string.Empty };
+					object[] lml2 = new object[2] { "Native.Chrome.LinuxNativeResultWriter", string.Empty };
 					Register(lmm2, lml2);
 					instance = new HandlerRegistry();
 				}
