@@ -24,7 +24,7 @@ namespace IronPdf.Extensions
             new Dictionary<PdfPrintOptions.PdfPaperSize, Engines.WebKit.Settings.PkPaperSize>
             {
                 { PdfPrintOptions.PdfPaperSize.A0, new Engines.WebKit.Settings.PkPaperSize("33.1","46.8")},
-                { PdfPrintOptions.PdfPaperSize.A1, new Engines.WebKit.Settings.PkPaperSize("33.1","23.4")},
+                { PdfPrintOptions.PdfPaperSize.A1, new Engines.WebKit.Settings.PkPaperSize("23.4","33.1")},
                 { PdfPrintOptions.PdfPaperSize.A2, new Engines.WebKit.Settings.PkPaperSize("16.5","23.4")},
                 { PdfPrintOptions.PdfPaperSize.A3, new Engines.WebKit.Settings.PkPaperSize("11.75","16.5")},
                 { PdfPrintOptions.PdfPaperSize.A4, new Engines.WebKit.Settings.PkPaperSize("8.3","11.7")},

@@ -22,13 +22,13 @@ namespace IronPdf.Extensions
             new Dictionary<PdfPrintOptions.PdfPaperSize, PechkinPaperSize>()
             {
                 {PdfPrintOptions.PdfPaperSize.A0, new PechkinPaperSize("841mm", "1189mm")},
-                {PdfPrintOptions.PdfPaperSize.A1, new PechkinPaperSize("841mm", "594mm")},
+                {PdfPrintOptions.PdfPaperSize.A1, new PechkinPaperSize("594mm", "841mm")},
                 {PdfPrintOptions.PdfPaperSize.A10, new PechkinPaperSize("26mm", "37mm")},
                 {PdfPrintOptions.PdfPaperSize.A2, new PechkinPaperSize("420mm", "594mm")},
                 {PdfPrintOptions.PdfPaperSize.A3, new PechkinPaperSize("297mm", "420mm")},
                 {PdfPrintOptions.PdfPaperSize.A4, new PechkinPaperSize("210mm", "297mm")},
                 {PdfPrintOptions.PdfPaperSize.A5, new PechkinPaperSize("148mm", "210mm")},
-                {PdfPrintOptions.PdfPaperSize.A6, new PechkinPaperSize("125mm", "148mm")},
+                {PdfPrintOptions.PdfPaperSize.A6, new PechkinPaperSize("105mm", "148mm")},
                 {PdfPrintOptions.PdfPaperSize.A7, new PechkinPaperSize("74mm", "105mm")},
                 {PdfPrintOptions.PdfPaperSize.A8, new PechkinPaperSize("52mm", "74mm")},
                 {PdfPrintOptions.PdfPaperSize.A9, new PechkinPaperSize("37mm", "52mm")},
