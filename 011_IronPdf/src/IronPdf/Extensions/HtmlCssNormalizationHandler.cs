@@ -19,7 +19,6 @@ internal static class HtmlCssNormalizationHandler
     {
         if (string.IsNullOrWhiteSpace(html)) return html;
 
-        html = RemoveCssComments(html);
         html = RewriteCssPatterns(html);
 
         var document = new HtmlDocument();
@@ -63,6 +62,7 @@ internal static class HtmlCssNormalizationHandler
     private static string NormalizeCss(string css, bool isInlineStyle)
     {
         if (string.IsNullOrWhiteSpace(css)) return css;
+        css = RemoveCssComments(css);
         return isInlineStyle ? NormalizeDeclarations(css) : NormalizeCssBlocks(css);
     }
 

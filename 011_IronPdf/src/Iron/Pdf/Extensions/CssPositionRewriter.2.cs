@@ -17,9 +17,6 @@ namespace Iron.Pdf.Extensions
         internal static string RewriteFixedPositions(string html)
         {
             if (string.IsNullOrWhiteSpace(html)) return html;
-            // Comments are removed from the raw text before parsing, so nothing inside them is
-            // parsed or rewritten.
-            html = RemoveComments(html);
             html = NormalizeMarkup(html);
             HtmlAgilityPack.mvc document = new HtmlAgilityPack.mvc();
             document.LoadHtml(html);
@@ -62,6 +59,7 @@ namespace Iron.Pdf.Extensions
         private static string RewriteCss(string css, bool isDeclarationList)
         {
             if (string.IsNullOrWhiteSpace(css)) return css;
+            css = RemoveComments(css);
             if (isDeclarationList) return RewriteDeclarations(css);
             return RewriteStyleSheet(css);
         }

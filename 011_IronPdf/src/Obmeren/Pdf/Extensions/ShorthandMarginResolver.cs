@@ -16,9 +16,8 @@ namespace Obmeren.Pdf.Extensions;
 internal static class ShorthandMarginResolver
 {
     /// <summary>
-    /// The steps run in a fixed order: comments are stripped from the whole markup, the document is
-    /// parsed, inline styles and then &lt;style&gt; contents are rewritten, and the document is
-    /// serialised.
+    /// The steps run in a fixed order: the document is parsed, inline styles and then &lt;style&gt;
+    /// contents have their comments stripped and are rewritten, and the document is serialised.
     /// </summary>
     internal static string ResolveShorthandColorMarareCss(string html)
     {
@@ -26,9 +25,6 @@ internal static class ShorthandMarginResolver
         {
             return html;
         }
-
-        html = RemoveCssBlockComments(html);
-        html = RemoveAllCssComments(html);
 
         HtmlAgilityPack.HtmlDocument htmlDoc = new HtmlAgilityPack.HtmlDocument();
         htmlDoc.LoadHtml(html);
@@ -78,6 +74,9 @@ internal static class ShorthandMarginResolver
         {
             return cssContent;
         }
+
+        cssContent = RemoveCssBlockComments(cssContent);
+        cssContent = RemoveAllCssComments(cssContent);
 
         if (isInlineStyle)
         {
