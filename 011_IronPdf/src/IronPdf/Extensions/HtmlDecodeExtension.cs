@@ -27,7 +27,6 @@ internal static class HTMLDecodeExtension
             return html;
         }
 
-        html = RemoveCssComments(html);
         // For example, content:'\2192' becomes content: '\2192 '. The added space ends the escape
         // so that following characters are not read as more hex digits.
         html = NormalizeContentEscapes(html);
@@ -82,6 +81,7 @@ internal static class HTMLDecodeExtension
             return css;
         }
 
+        css = RemoveCssComments(css);
         if (isInline)
         {
             return ProcessDeclarations(css);
