@@ -6,11 +6,8 @@ namespace IronPdf.Extensions
     {
         public override EncoderFallbackBuffer CreateFallbackBuffer()
         {
-             // One buffer is created lazily and shared by every caller of this fallback, so its
-             // state is shared too.
-             _Buffer ??= new HtmlEncoderFallbackBuffer(this);
-
-            return _Buffer;
+             // Each caller gets its own buffer, so buffer state is not shared between callers.
+            return new HtmlEncoderFallbackBuffer(this);
         }
 
         // Maximum number of characters that this instance of this fallback could return
