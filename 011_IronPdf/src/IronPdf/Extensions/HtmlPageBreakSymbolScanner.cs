@@ -18,7 +18,7 @@ namespace IronPdf.Extensions
         private static Queue<string> GetPageBreakQueue(string html)
         {
             // Split on nnn all open and closed divs regardless of case
-            Regex reTags = new Regex(@"(?i)<\s{0,1}!{0,1}/{0,1}\s{0,1}/{0,1}div[^>]*(>|$)", RegexOptions.IgnoreCase);
+            Regex reTags = new Regex(@"(?i)<\s{0,1}!{0,1}/{0,1}\s{0,1}/{0,1}div([^>]*)(>|$)", RegexOptions.IgnoreCase);
             MatchCollection matches = reTags.Matches(html);
 
 
