@@ -152,9 +152,8 @@ namespace IronPdf.Extensions
                     {
                         try
                         {
-                            // Each link element adds only its tag name and a pipe, so three link
-                            // elements add "link|link|link|".
-                            links = links + link.Name + @"|";
+                            // Each link element adds its full markup, one per line.
+                            links = links + link.OuterHtml + Environment.NewLine;
                         }
                         catch
                         {
@@ -171,17 +170,17 @@ namespace IronPdf.Extensions
 
         private static void RewriteCssUrls(Uri baseUri, HtmlDocument document)
         {
-            HtmlNodeCollection attributeNodes = document.DocumentNode.SelectNodes(@"//*[@src]");
+            HtmlNodeCollection attributeNodes = document.DocumentNode.SelectNodes(@"//*[@style]");
             if (attributeNodes != null)
             {
                 foreach (var node in attributeNodes)
                 {
-                    string value = node.GetAttributeValue(@"src", "");
+                    string value = node.GetAttributeValue(@"style", "");
                     value = ResolveCssUrls(baseUri, value);
-                    // Every src value is passed through the CSS url() rewriter, so only text in
-                    // url("...") form is changed; plain src addresses are left for
+                    // Every inline style value is passed through the CSS url() rewriter, so only
+                    // text in url("...") form is changed; plain src addresses are left for
                     // ResolveRelativeLinks.
-                    node.Attributes[@"src"].Value = value;
+                    node.Attributes[@"style"].Value = value;
                 }
             }
 
