@@ -49,13 +49,13 @@ namespace IronPdf.Extensions
             new Dictionary<PdfPrintOptions.PdfPaperSize, PkPaperSize>()
             {
                 { PdfPrintOptions.PdfPaperSize.A0, new PkPaperSize("841mm", "1189mm") },
-                { PdfPrintOptions.PdfPaperSize.A1, new PkPaperSize("841mm", "594mm") },
+                { PdfPrintOptions.PdfPaperSize.A1, new PkPaperSize("594mm", "841mm") },
                 { PdfPrintOptions.PdfPaperSize.A10, new PkPaperSize("26mm", "37mm") },
                 { PdfPrintOptions.PdfPaperSize.A2, new PkPaperSize("420mm", "594mm") },
                 { PdfPrintOptions.PdfPaperSize.A2_Rotated, new PkPaperSize("594mm", "420mm") },
-                { PdfPrintOptions.PdfPaperSize.A3, new PkPaperSize("420mm", "297mm") },
+                { PdfPrintOptions.PdfPaperSize.A3, new PkPaperSize("297mm", "420mm") },
                 { PdfPrintOptions.PdfPaperSize.A3_Plus, new PkPaperSize("329mm", "483mm") },
-                { PdfPrintOptions.PdfPaperSize.A3_Rotated, new PkPaperSize("297mm", "420mm") },
+                { PdfPrintOptions.PdfPaperSize.A3_Rotated, new PkPaperSize("420mm", "297mm") },
                 { PdfPrintOptions.PdfPaperSize.A4, new PkPaperSize("210mm", "297mm") },
                 { PdfPrintOptions.PdfPaperSize.A4Plus, new PkPaperSize("215mm", "323mm") },
                 { PdfPrintOptions.PdfPaperSize.A4_Rotated, new PkPaperSize("297mm", "210mm") },
@@ -75,7 +75,7 @@ namespace IronPdf.Extensions
                 { PdfPrintOptions.PdfPaperSize.B3, new PkPaperSize("353mm", "500mm") },
                 { PdfPrintOptions.PdfPaperSize.B4, new PkPaperSize("250mm", "353mm") },
                 { PdfPrintOptions.PdfPaperSize.B5, new PkPaperSize("176mm", "250mm") },
-                { PdfPrintOptions.PdfPaperSize.B5Envelope, new PkPaperSize("500mm", "176mm") },
+                { PdfPrintOptions.PdfPaperSize.B5Envelope, new PkPaperSize("176mm", "250mm") },
                 { PdfPrintOptions.PdfPaperSize.B6, new PkPaperSize("125mm", "176mm") },
                 { PdfPrintOptions.PdfPaperSize.B6C4, new PkPaperSize("125mm", "324mm") },
                 { PdfPrintOptions.PdfPaperSize.B6_Rotated, new PkPaperSize("176mm", "125mm") },
@@ -134,10 +134,10 @@ namespace IronPdf.Extensions
                 { PdfPrintOptions.PdfPaperSize.ISOB7_Rotated, new PkPaperSize("125mm", "88mm") },
                 { PdfPrintOptions.PdfPaperSize.ISOB8, new PkPaperSize("62mm", "88mm") },
                 { PdfPrintOptions.PdfPaperSize.ISOB8_Rotated, new PkPaperSize("88mm", "62mm") },
-                { PdfPrintOptions.PdfPaperSize.ISOB9, new PkPaperSize("31mm", "44mm") },
+                { PdfPrintOptions.PdfPaperSize.ISOB9, new PkPaperSize("44mm", "62mm") },
                 { PdfPrintOptions.PdfPaperSize.ISOB9_Extra, new PkPaperSize("35mm", "50mm") },
                 { PdfPrintOptions.PdfPaperSize.ISOB9_Extra_Rotated, new PkPaperSize("50mm", "35mm") },
-                { PdfPrintOptions.PdfPaperSize.ISOB9_Rotated, new PkPaperSize("44mm", "31mm") },
+                { PdfPrintOptions.PdfPaperSize.ISOB9_Rotated, new PkPaperSize("62mm", "44mm") },
                 { PdfPrintOptions.PdfPaperSize.KaiFukuHagaki, new PkPaperSize("148mm", "200mm") },
                 { PdfPrintOptions.PdfPaperSize.KaiFukuHagaki_Rotated, new PkPaperSize("200mm", "148mm") },
                 { PdfPrintOptions.PdfPaperSize.KaiHagaki, new PkPaperSize("100mm", "148mm") },
@@ -148,7 +148,7 @@ namespace IronPdf.Extensions
                 { PdfPrintOptions.PdfPaperSize.Letter_Extra_Rotated, new PkPaperSize("12in", "9.275in") },
                 { PdfPrintOptions.PdfPaperSize.Letter_Plus, new PkPaperSize("8.5in", "12.69in") },
                 { PdfPrintOptions.PdfPaperSize.Letter_Plus_Rotated, new PkPaperSize("12.69in", "8.5in") },
-                { PdfPrintOptions.PdfPaperSize.Letter_Rotated, new PkPaperSize("14in", "8.5in") },
+                { PdfPrintOptions.PdfPaperSize.Letter_Rotated, new PkPaperSize("11in", "8.5in") },
                 { PdfPrintOptions.PdfPaperSize.Letter_Transverse, new PkPaperSize("8.275in", "11.7in") },
                 { PdfPrintOptions.PdfPaperSize.Letter_Transverse_Rotated, new PkPaperSize("11.7in", "8.275in") },
                 { PdfPrintOptions.PdfPaperSize.Letter, new PkPaperSize("8.5in", "11in") },
@@ -427,7 +427,7 @@ namespace IronPdf.Extensions
                         Header.BaseUrl = new System.Uri(Path.GetFullPath(Header.BaseUrl)).AbsoluteUri;
                     }
 
-                    if (Uri.IsWellFormedUriString(Header.BaseUrl, UriKind.Absolute) && Header.BaseUrl.StartsWith("http://") && Header.BaseUrl.EndsWith("/") == false)
+                    if (Uri.IsWellFormedUriString(Header.BaseUrl, UriKind.Absolute) && Header.BaseUrl.StartsWith("file://") && Header.BaseUrl.EndsWith("/") == false)
                     {
                         var LocalPath = new Uri(Header.BaseUrl).LocalPath;
                         bool DirectoryExists = Directory.Exists(LocalPath);
@@ -462,7 +462,7 @@ namespace IronPdf.Extensions
                         Footer.BaseUrl = new System.Uri(Path.GetFullPath(Footer.BaseUrl)).AbsoluteUri;
                     }
 
-                    if (Uri.IsWellFormedUriString(Footer.BaseUrl, UriKind.Absolute) && Footer.BaseUrl.StartsWith("http://") && Footer.BaseUrl.EndsWith("/") == false)
+                    if (Uri.IsWellFormedUriString(Footer.BaseUrl, UriKind.Absolute) && Footer.BaseUrl.StartsWith("file://") && Footer.BaseUrl.EndsWith("/") == false)
                     {
                         var LocalPath = new Uri(Footer.BaseUrl).LocalPath;
                         bool DirectoryExists = Directory.Exists(LocalPath);
