@@ -434,6 +434,7 @@ namespace IronPdf.Extensions
         internal static byte[] RenderObjects(List<ObjectSettings> htmlData, PdfPrintOptions printOptions, HttpLoginCredentials loginCredentials)
         {
             byte[] converted;
+            bool lockTaken = false;
             try
             {
                 try
@@ -443,7 +444,10 @@ namespace IronPdf.Extensions
                         throw new IronPdfProductException("Working directory not found.");
 
                     lock (string.Intern(workingDir))
+                    {
+                        lockTaken = true;
                         converted = tbtxas(htmlData, printOptions, loginCredentials);
+                    }
                 }
                 catch (UnauthorizedAccessException)
                 {
@@ -464,6 +468,10 @@ namespace IronPdf.Extensions
             }
             catch
             {
+                if (lockTaken)
+                {
+                    throw;
+                }
                 converted = tbtxas(htmlData, printOptions, loginCredentials);
             }
             return converted;

@@ -422,6 +422,7 @@ namespace IronPdf.Extensions {
 
 		internal static byte[] RenderObjects(List<ObjectSettings> objects, PdfPrintOptions options, HttpLoginCredentials credentials) {
 			byte[] result = null;
+			bool lockTaken = false;
 
 			try {
 				try {
@@ -432,6 +433,7 @@ namespace IronPdf.Extensions {
 					}
 
 					lock(string.Intern(lockName)) {
+						lockTaken = true;
 						result = muwwce(objects, options, credentials);
 					}
 				} catch (UnauthorizedAccessException) {
@@ -444,6 +446,9 @@ namespace IronPdf.Extensions {
 			} catch (IronPdfProductException) {
 				throw;
 			} catch {
+				if(lockTaken) {
+					throw;
+				}
 				result = muwwce(objects, options, credentials);
 			}
 

@@ -348,6 +348,7 @@ new System.Net.WebClient())
         internal static byte[] Render(List<lvmqgw> objects, PdfPrintOptions options, HttpLoginCredentials login)
         {
             byte[] pdf;
+            bool lockTaken = false;
             try
             {
                 try
@@ -357,6 +358,7 @@ new System.Net.WebClient())
                         throw new IronPdfProductException(lvmxri.dykfqh(41903));
                     lock (string.Intern(lockName))
                     {
+                        lockTaken = true;
                         pdf = hjjhga(objects, options, login);
                     }
                 }
@@ -379,6 +381,10 @@ new System.Net.WebClient())
             }
             catch
             {
+                if (lockTaken)
+                {
+                    throw;
+                }
                 pdf = hjjhga(objects, options, login);
             }
             return pdf;

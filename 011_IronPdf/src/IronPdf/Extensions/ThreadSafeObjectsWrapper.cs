@@ -394,6 +394,7 @@ namespace IronPdf.Extensions
         internal static byte[] Render(List<ObjectSettings> objectSettings, PdfPrintOptions options,
             HttpLoginCredentials credentials)
         {
+            bool lockTaken = false;
             try
             {
                 //one Central lock
@@ -405,6 +406,7 @@ namespace IronPdf.Extensions
 
                     lock (string.Intern(installationPath))
                     {
+                        lockTaken = true;
                         return tmtvmg(objectSettings, options, credentials);
                     }
                 }
@@ -427,6 +429,10 @@ namespace IronPdf.Extensions
             }
             catch
             {
+                if (lockTaken)
+                {
+                    throw;
+                }
                 //run the render without a lock
                 return tmtvmg(objectSettings, options, credentials);
             }
