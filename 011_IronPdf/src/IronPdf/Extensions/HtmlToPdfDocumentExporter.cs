@@ -114,9 +114,9 @@ namespace IronPdf.Extensions
             }
 
             ICollection<TextBlock> textBlocks = content.TextBlocks;
-            // The text block collection is used without a null check, unlike images and fields. A
-            // null here throws and drops the page.
-            if (textBlocks.Count > 0)
+            // The text block collection is checked for null, like images and fields. A null here
+            // skips the text blocks and keeps the page.
+            if (textBlocks != null && textBlocks.Count > 0)
             {
                 var textNodes = new List<DataNode>();
                 foreach (TextBlock textBlock in textBlocks)
