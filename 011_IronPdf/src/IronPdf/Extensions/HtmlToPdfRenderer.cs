@@ -76,9 +76,9 @@ namespace IronPdf.Extensions
                 using (var pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut))
                 using (var process = ProcessExtensions.StartRenderProcess(pipeName))
                 {
-                    process.ErrorDataReceived += watcher.OnErrorDataReceived;
                     if (process != null)
                     {
+                        process.ErrorDataReceived += watcher.OnErrorDataReceived;
                         var formatter = new BinaryFormatter();
                         using (var output = new MemoryStream())
                         {
