@@ -126,9 +126,9 @@ namespace IronPdf.Extensions
             {
                 throw HttpErrors.PayloadMissing.ToException(null);
             }
-            // Whatever payload was used above, the field is overwritten with the exchange's
-            // payload, so a caller-set NetworkPassword applies to one resolution only.
-            _networkPassword = exchange.Payload;
+            // Whatever payload was used above, the field is cleared, so a caller-set
+            // NetworkPassword applies to one resolution only.
+            _networkPassword = null;
 
             // Compatibility is checked before the signature, so an incompatible payload fails with
             // that error even when its signature would not match.
