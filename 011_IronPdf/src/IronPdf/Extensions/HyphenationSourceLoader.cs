@@ -96,13 +96,30 @@ namespace IronPdf.Extensions
         public static string DownloadText(Uri uri)
         {
             EnsurePublicHost(uri);
-            using HttpClient httpClient = new();
+            // Redirects are followed below, so that every address a redirect leads to is checked too.
+            using HttpClientHandler handler = new() { AllowAutoRedirect = false };
+            using HttpClient httpClient = new(handler);
             httpClient.Timeout = TimeSpan.FromSeconds(30.0);
             httpClient.MaxResponseContentBufferSize = MaxFileSize;
             httpClient.DefaultRequestHeaders.Add(ampncj.eoxorx(175433), ampncj.eoxorx(175426));
             try
             {
                 HttpResponseMessage httpResponseMessage = httpClient.GetAsync(uri).GetAwaiter().GetResult();
+                for (int redirects = 0; redirects < handler.MaxAutomaticRedirections && (int)httpResponseMessage.StatusCode >= 300 &&
+                                        (int)httpResponseMessage.StatusCode < 400 && httpResponseMessage.Headers.Location != null; redirects++)
+                {
+                    Uri target = new(uri, httpResponseMessage.Headers.Location);
+                    if (target.Scheme != Uri.UriSchemeHttp && target.Scheme != Uri.UriSchemeHttps)
+                    {
+                        break;
+                    }
+
+                    EnsurePublicHost(target);
+                    httpResponseMessage.Dispose();
+                    uri = target;
+                    httpResponseMessage = httpClient.GetAsync(uri).GetAwaiter().GetResult();
+                }
+
                 httpResponseMessage.EnsureSuccessStatusCode();
                 string mediaType = httpResponseMessage.Content.Headers.ContentType?.MediaType;
                 if (!IsAllowedContentType(mediaType))
@@ -197,6 +214,11 @@ namespace IronPdf.Extensions
 
         private static bool IsPrivateAddress(IPAddress address)
         {
+            if (address.IsIPv4MappedToIPv6)
+            {
+                address = address.MapToIPv4();
+            }
+
             if (IPAddress.IsLoopback(address))
             {
                 return true;

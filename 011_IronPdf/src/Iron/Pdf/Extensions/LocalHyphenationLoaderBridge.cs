@@ -202,6 +202,11 @@ internal class LocalHyphenationLoaderBridge : IHyphenationLoader
 
     private static bool IsInternalAddress(IPAddress address)
     {
+        if (address.IsIPv4MappedToIPv6)
+        {
+            address = address.MapToIPv4();
+        }
+
         // Check for loopback
         if (IPAddress.IsLoopback(address))
         {
