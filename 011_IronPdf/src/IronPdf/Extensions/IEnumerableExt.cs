@@ -11,7 +11,7 @@ namespace IronPdf.Extensions
 
             foreach (var item in items.Items)
             {
-                action(item);
+                action?.Invoke(item);
             }
         }
 
