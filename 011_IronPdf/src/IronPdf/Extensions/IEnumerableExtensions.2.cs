@@ -68,6 +68,20 @@ namespace IronPdf.Extensions
                 lvmubs names = ((lvmubs)rukuch.iwoglt.iglptw).dlqijo.awhx(lvmxri.dykfqh(45008));
                 lvmubs dests = names.dlqijo.awhx(lvmxri.dykfqh(44967));
                 lvmubm kids = dests.dlqijo.awhy(lvmxri.dykfqh(44969));
+                if (kids == null)
+                {
+                    // A root node without kids keeps its names array directly.
+                    lvmubm rootNames = dests.dlqijo.awhy(lvmxri.dykfqh(45008));
+                    for (int r = 0; r < rootNames.emflsg.Count; r++)
+                    {
+                        if (rootNames.emflsg[r].ToString() == name)
+                        {
+                            lvmubs target = (lvmubs)((lvmugg)rootNames.emflsg[r + 1]).senouo;
+                            return target.dlqijo.awhw(lvmxri.dykfqh(44988));
+                        }
+                    }
+                    return null;
+                }
                 for (int kidIndex = 0; kidIndex < kids.emflsg.Count; kidIndex++)
                 {
                     lvmubs kid = (lvmubs)((lvmugg)kids.emflsg[kidIndex]).senouo;

@@ -75,6 +75,16 @@ internal partial class ofopry : IDisposable
 			ofotnp names = ((ofotnp)vftbtz.bbusnx.bddpjo).lfwpcx.awib(ofoxdf.ryfcoj(16219));
 			ofotnp destinations = names != null ? names.lfwpcx.awib(ofoxdf.ryfcoj(16212)) : null;
 			ofotnj kids = destinations != null ? destinations.lfwpcx.awhz(ofoxdf.ryfcoj(16045)) : null;
+			// A root node without kids keeps its names array directly.
+			ofotnj rootEntries = kids == null && destinations != null ? destinations.lfwpcx.awhz(ofoxdf.ryfcoj(16219)) : null;
+			for (int i = ofoxdg.ryfcoj(0); rootEntries != null && i < rootEntries.pywvlo.Count; i += ofoxdg.ryfcoj(1))
+			{
+				if (rootEntries.pywvlo[i].ToString() == name)
+				{
+					ofotnp target = (ofotnp)((ofotsd)rootEntries.pywvlo[i + ofoxdg.ryfcoj(1)]).qxsmqt;
+					return target.lfwpcx.awif(ofoxdf.ryfcoj(16039));
+				}
+			}
 			for (int index = ofoxdg.ryfcoj(0); kids != null && index < kids.pywvlo.Count; index += ofoxdg.ryfcoj(1))
 			{
 				ofotnp node = (ofotnp)((ofotsd)kids.pywvlo[index]).qxsmqt;
