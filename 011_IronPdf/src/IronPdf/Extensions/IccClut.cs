@@ -114,11 +114,11 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// Hashes the array references, not their contents.
+		/// Hashes the array lengths and scalar fields, not the array references.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return HashHelper.Combine(Values, DataType, InputChannelCount, OutputChannelCount, GridPointCount);
+			return HashHelper.Combine(Values.Length, DataType, InputChannelCount, OutputChannelCount, GridPointCount.Length);
 		}
 
 		/// <summary>
