@@ -178,8 +178,8 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// A null here with a non-null other fails. A non-null here with a null other reaches
-		/// SequenceEqual, which throws on the null argument.
+		/// A null on either side with a non-null other fails. Only two non-null arrays reach
+		/// SequenceEqual.
 		/// </summary>
 		private bool EqualsCurves(IccTagDataEntry[] thisCurves, IccTagDataEntry[] entryCurves)
 		{
@@ -187,7 +187,7 @@ namespace IronPdf.Extensions
 			{
 				return true;
 			}
-			if (entryCurves == null)
+			if (thisCurves == null || entryCurves == null)
 			{
 				return false;
 			}
