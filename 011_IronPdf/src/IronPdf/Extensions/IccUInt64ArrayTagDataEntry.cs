@@ -58,11 +58,16 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// Hashes the signature with the array reference, not its contents.
+		/// Hashes the signature with the array contents.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return HashHelper.Combine(base.Signature, Data);
+			int contentHash = 17;
+			foreach (ulong value in Data)
+			{
+				contentHash = unchecked(contentHash * 31 + value.GetHashCode());
+			}
+			return HashHelper.Combine(base.Signature, contentHash);
 		}
 	}
 }
