@@ -59,11 +59,16 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// Hashes the array reference, not its contents.
+		/// Hashes the array contents, not its reference.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return HashHelper.Combine(base.Signature, Data);
+			int hash = base.Signature.GetHashCode();
+			foreach (byte b in Data)
+			{
+				hash = unchecked(hash * 31 + b);
+			}
+			return hash;
 		}
 	}
 }
