@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Common base for the image readers; it has no members.
     /// </summary>
-    internal abstract class ImageReaderBase
+    internal abstract partial class ImageReaderBase
     {
     }
 }
