@@ -491,7 +491,7 @@ namespace IronPdf.Extensions
                         lmbyha.ykscjw(6066));
                 }
 
-                return Encoding.Default.GetBytes(lookup.kmccpx);
+                return lookup.kmccpx.Select(c => (byte)c).ToArray();
             }
 
             public static ColorPalette CreatePalette(params Color[] colors)
