@@ -343,7 +343,7 @@ namespace IronPdf.Extensions
 				{
 					throw new ArgumentNullException(lvmxri.dykfqh(39534), lvmxri.dykfqh(39520));
 				}
-				return Encoding.Default.GetBytes(text.vtcxjc);
+				return Encoding.GetEncoding("ISO-8859-1").GetBytes(text.vtcxjc);
 			}
 
 			public static ColorPalette CreatePalette(int count)
@@ -651,7 +651,7 @@ namespace IronPdf.Extensions
 					throw new ArgumentException(lvmxri.dykfqh(40178), lvmxri.dykfqh(40101));
 				}
 				lvmubz baseSpace = lvmqfp.xqwmnk(array.emflsg[1]);
-				int entriesCount = array.emflsg.awhb(2);
+				int entriesCount = array.emflsg.awhb(2) + 1;
 				lvmubz lookup = array.emflsg[3];
 				if (GetColorSpaceName(baseSpace) == lvmxri.dykfqh(40087))
 				{
