@@ -46,7 +46,7 @@ namespace IronPdf.Extensions
             var bits = bitsPerComponent;
             if (bits == lmbyhb.ykscjw(2))
             {
-                if ((paletted ? lmbyhb.ykscjw(1) : (colorSpace is GrayColorSpace ? 1 : 0)) != 0)
+                if ((paletted ? lmbyhb.ykscjw(1) : (colorSpace is GrayColorSpace || (colorSpace as IccBasedColorSpace)?.IsGray == true ? 1 : 0)) != 0)
                 {
                     return (PixelFormat)lmbyhb.ykscjw(5);
                 }
@@ -558,6 +558,8 @@ namespace IronPdf.Extensions
         private class IccBasedColorSpace : ColorSpace
         {
             private ColorSpace alternate;
+
+            public bool IsGray => alternate is GrayColorSpace;
 
             public IccBasedColorSpace(lmbujt value)
             {

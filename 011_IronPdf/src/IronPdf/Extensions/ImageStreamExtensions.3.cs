@@ -49,7 +49,7 @@ namespace IronPdf.Extensions
 					}
 					break;
 				case 8:
-					return (indexed || colorSpace is GrayColorSpace) ? PixelFormat.Format8bppIndexed : PixelFormat.Format24bppRgb;
+					return (indexed || colorSpace is GrayColorSpace || (colorSpace as IccBasedColorSpace)?.IsGray == true) ? PixelFormat.Format8bppIndexed : PixelFormat.Format24bppRgb;
 			}
 			throw new ArgumentException(string.Format(lvmxri.dykfqh(38915), bitsPerComponent), lvmxri.dykfqh(39117));
 		}
@@ -447,6 +447,8 @@ namespace IronPdf.Extensions
 					throw new NotSupportedException(string.Format(lvmxri.dykfqh(39559), components));
 				}
 			}
+
+			public bool IsGray => _alternate is GrayColorSpace;
 
 			public override bool IsIccBased => true;
 		}

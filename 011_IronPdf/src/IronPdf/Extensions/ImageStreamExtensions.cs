@@ -162,7 +162,8 @@ namespace IronPdf.Extensions
                     }
                     break;
                 case 8:
-                    if (indexed || colorSpace is DeviceGrayColorSpace)
+                    if (indexed || colorSpace is DeviceGrayColorSpace
+                        || (colorSpace is IccBasedColorSpace iccBased && iccBased.CreateGrayPalette(bitsPerComponent) != null))
                     {
                         return PixelFormat.Format8bppIndexed;
                     }
@@ -530,7 +531,7 @@ namespace IronPdf.Extensions
                 {
                     throw new ArgumentNullException(ggakdc.aibjvo(39692), ggakdc.aibjvo(39686));
                 }
-                return Encoding.Default.GetBytes(lookup.rnhtli);
+                return lookup.rnhtli.Select(character => (byte)character).ToArray();
             }
 
             public static ColorPalette NewPalette(int count)
