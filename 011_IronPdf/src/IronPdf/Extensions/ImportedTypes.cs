@@ -260,7 +260,7 @@ namespace IronPdf.Extensions
 
         internal static PdfFontFamily Create(string name, bool flag)
         {
-            return new PdfFontFamily(name);
+            return new PdfFontFamily(name, flag);
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace IronPdf.Extensions
 
 		internal static PdfFontFamily GetOrCreateFromName(string name, bool createPlatformObjects)
 		{
-			return new PdfFontFamily(name);
+			return new PdfFontFamily(name, createPlatformObjects);
 		}
 
 		internal static PdfFontFamily GetOrCreateFromName(string name)

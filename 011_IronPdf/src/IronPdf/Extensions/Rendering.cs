@@ -338,7 +338,7 @@ namespace IronPdf.Extensions
 
         internal static PdfFontFamily CreateFromName(string name, bool createPlatformFamily)
         {
-            return new PdfFontFamily(name);
+            return new PdfFontFamily(name, createPlatformFamily);
         }
 
         internal static PdfFontFamily GetOrCreateFromName(string name)

@@ -22,7 +22,7 @@ namespace IronPdf.Extensions
 
 		internal static PdfFontFamily FromName(string name, bool register)
 		{
-			return new PdfFontFamily(name);
+			return new PdfFontFamily(name, register);
 		}
 
 		/// <summary>
