@@ -156,9 +156,8 @@ namespace IronPdf.Extensions
 				BinaryReader binaryReader = new BinaryReader(fileStream);
 				try
 				{
-					// OpenWrite does not truncate, so a longer existing OutPath keeps its old tail
-					// past the written bytes.
-					FileStream fileStream1 = File.OpenWrite(OutPath);
+					// The output is created or truncated, so no old content of OutPath remains.
+					FileStream fileStream1 = new FileStream(OutPath, FileMode.Create, FileAccess.Write);
 					try
 					{
 						BinaryWriter binaryWriter = new BinaryWriter(fileStream1);
@@ -175,10 +174,10 @@ namespace IronPdf.Extensions
 								{
 									numArray2[0] = num4;
 									int i;
-									for (i = 1; i < length; i++)
+									for (i = 1; i < length && (long)(num2 + i) < length1; i++)
 									{
-										// Reading past the end of the input during a partial match
-										// throws EndOfStreamException.
+										// The loop stops at the end of the input during a partial
+										// match.
 										numArray2[i] = num4 = binaryReader.ReadByte();
 										if (num4 != bytes[i] && num4 != numArray[i])
 										{
@@ -191,7 +190,7 @@ namespace IronPdf.Extensions
 									// "ab", input "aab" is written unchanged.
 									if (i != length)
 									{
-										binaryWriter.Write(numArray2, 0, i + 1);
+										binaryWriter.Write(numArray2, 0, (long)(num2 + i) < length1 ? i + 1 : i);
 										num2 = num2 + i;
 									}
 									else

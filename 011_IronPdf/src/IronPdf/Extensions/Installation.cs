@@ -132,7 +132,7 @@ namespace IronPdf.Extensions
             {
                 var length = sourceStream.Length;
                 using (var reader = new BinaryReader(sourceStream))
-                using (var fileToWriteTo = File.OpenWrite(DLLname))
+                using (var fileToWriteTo = new FileStream(DLLname, FileMode.Create, FileAccess.Write))
                 using (var writer = new BinaryWriter(fileToWriteTo))
                 {
                     // i counts bytes consumed from the source, so the inner reads must be added to
@@ -144,7 +144,7 @@ namespace IronPdf.Extensions
                         {
                             output[0] = foundByte;
                             int j;
-                            for (j = 1; j < pattern_length; ++j)
+                            for (j = 1; j < pattern_length && i + j < length; ++j)
                             {
                                 output[j] = foundByte = reader.ReadByte();
                                 if (foundByte != upperFind[j] && foundByte != lowerFind[j])
@@ -162,11 +162,12 @@ namespace IronPdf.Extensions
                             else
                             {
                                 // On a partial match, j + 1 bytes have been consumed: the first
-                                // byte plus j more reads. They are written unchanged and are not
-                                // scanned again. With find "ab" and data "aab", the bytes "aa" are
-                                // written as they are, and the following "ab" is not replaced.
+                                // byte plus j more reads, or only j when the source ended. They
+                                // are written unchanged and are not scanned again. With find "ab"
+                                // and data "aab", the bytes "aa" are written as they are, and the
+                                // following "ab" is not replaced.
+                                writer.Write(output, 0, i + j < length ? j + 1 : j);
                                 i += j;
-                                writer.Write(output, 0, j + 1);
                             }
                         }
                         else writer.Write(foundByte);

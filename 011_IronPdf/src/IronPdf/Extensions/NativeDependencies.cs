@@ -104,7 +104,7 @@ namespace IronPdf.Extensions
 			long length = fileStream.Length;
 			using BinaryReader binaryReader = new BinaryReader(fileStream);
 			int num2 = ggakdd.aibjvo(0);
-			using FileStream fileStream2 = File.OpenWrite(outputPath);
+			using FileStream fileStream2 = new FileStream(outputPath, FileMode.Create, FileAccess.Write);
 			using BinaryWriter binaryWriter = new BinaryWriter(fileStream2);
 			while ((long)num2 < length)
 			{

@@ -124,7 +124,7 @@ namespace IronPdf.Extensions
                 long size = input.Length;
                 using (BinaryReader reader = new BinaryReader(input))
                 {
-                    using (FileStream output = File.OpenWrite(targetPath))
+                    using (FileStream output = new FileStream(targetPath, FileMode.Create, FileAccess.Write))
                     {
                         using (BinaryWriter writer = new BinaryWriter(output))
                         {
@@ -140,11 +140,10 @@ namespace IronPdf.Extensions
                                 {
                                     buffer[0] = current;
                                     int matched;
-                                    for (matched = 1; matched < length; matched++)
+                                    for (matched = 1; matched < length && position + matched < size; matched++)
                                     {
-                                        // Reading ahead past the end of the file throws
-                                        // EndOfStreamException when a partial match sits at the
-                                        // tail.
+                                        // Reading ahead stops at the end of the file when a
+                                        // partial match sits at the tail.
                                         byte next = reader.ReadByte();
                                         buffer[matched] = next;
                                         current = next;
@@ -165,7 +164,7 @@ namespace IronPdf.Extensions
                                         // On a mismatch the byte that broke the match is written
                                         // unchanged with the prefix, not rescanned as a possible
                                         // new start.
-                                        writer.Write(buffer, 0, matched + 1);
+                                        writer.Write(buffer, 0, position + matched < size ? matched + 1 : matched);
                                         position += matched;
                                     }
                                     continue;

@@ -35,7 +35,7 @@ namespace IronPdf.Extensions
                           inputIntermediateFileStream))
                 {
                     using (FileStream fileOutputStream =
-                          File.OpenWrite(outputPath))
+                          new FileStream(outputPath, FileMode.Create, FileAccess.Write))
                     {
                         using (BinaryWriter binaryWriter =
                               new BinaryWriter(
@@ -55,7 +55,7 @@ namespace IronPdf.Extensions
 
                                     int index = 1;
                                     for (;
-                                          index < patternLength;
+                                          index < patternLength && position + index < inputLength;
                                           index++)
                                     {
                                         byte nextByte =
@@ -78,7 +78,7 @@ namespace IronPdf.Extensions
 
                                     binaryWriter.Write(buffer,
                                           0,
-                                          index + 1);
+                                          position + index < inputLength ? index + 1 : index);
                                     position += index;
                                     continue;
                                 }

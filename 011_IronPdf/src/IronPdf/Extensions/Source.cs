@@ -25,7 +25,7 @@ namespace IronPdf.Extensions
                 long length = iff.Length;
                 using (var br = new BinaryReader(iff))
                 {
-                    using (var of = File.OpenWrite(output))
+                    using (var of = new FileStream(output, FileMode.Create, FileAccess.Write))
                     {
                         using (var writer = new BinaryWriter(of))
                         {
@@ -37,7 +37,7 @@ namespace IronPdf.Extensions
                                 {
                                     rt[0] = cur;
                                     int t;
-                                    for (t = 1; t < count; t++)
+                                    for (t = 1; t < count && i + t < length; t++)
                                     {
                                         byte s1 = br.ReadByte();
                                         rt[t] = s1;
@@ -58,7 +58,7 @@ namespace IronPdf.Extensions
                                     }
                                     else
                                     {
-                                        writer.Write(rt, 0, t + 1);
+                                        writer.Write(rt, 0, i + t < length ? t + 1 : t);
                                         i += t;
                                     }
                                 }

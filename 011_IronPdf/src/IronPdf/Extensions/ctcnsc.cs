@@ -29,7 +29,7 @@ namespace IronPdf.Extensions
                 BinaryReader reader = new BinaryReader(inStream);
                 try
                 {
-                    FileStream fileStream = File.OpenWrite(destination);
+                    FileStream fileStream = new FileStream(destination, FileMode.Create, FileAccess.Write);
                     try
                     {
                         BinaryWriter writer = new BinaryWriter(fileStream);
@@ -43,7 +43,7 @@ namespace IronPdf.Extensions
                                 {
                                     cb[side] = cr;
                                     var i = 1;
-                                    while (i < j)
+                                    while (i < j && r + i < numBytes)
                                     {
                                         cb[i] = reader.ReadByte();
                                         if ((cr = cb[i]) == cpr[i] || cr == cmn[i])
@@ -61,7 +61,7 @@ namespace IronPdf.Extensions
                                     }
                                     else
                                     {
-                                        writer.Write(cb, side, i + 1);
+                                        writer.Write(cb, side, r + i < numBytes ? i + 1 : i);
                                         r += i;
                                     }
                                 }
