@@ -23,8 +23,8 @@ namespace IronPdf.Extensions
             {
                 throw new ArgumentException("Selecte Pages cannot be empty", "selectedPages");
             }
-            // The check accepts pageCount itself, one past the last zero-based index.
-            if (selectedPages.Any(page => page < 0 || page > pageCount))
+            // The check rejects pageCount itself, one past the last zero-based index.
+            if (selectedPages.Any(page => page < 0 || page >= pageCount))
             {
                 throw new ArgumentOutOfRangeException(
                     "selectedPages", $"This PDF has {pageCount} pages, and we select some pages" +
