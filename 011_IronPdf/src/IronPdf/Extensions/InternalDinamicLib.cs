@@ -159,14 +159,15 @@ namespace IronPdf.Extensions
 
                 // Every instance whose deployment path is the same interned string shares this
                 // lock, so all native calls into that engine copy are serialized. _dllDepDir is
-                // assigned only in Load, so Unload, Dispose and every wrapper below require a
-                // prior Load.
+                // assigned only in Load, so Unload and every wrapper below require a prior Load;
+                // Dispose skips the deinit without one.
                 lock (_dllDepDir) {
+                    var initResult = 1;
                     try {
                         QuaneNex.PdfUtil.WkhtmltoxBindings.SetDeploymentDirectory(_dllDepDir);
                         if (initLibrary)
                         {
-                            QuaneNex.PdfUtil.WkhtmltoxBindings.Wkhtmltopdf_init(0);
+                            initResult = QuaneNex.PdfUtil.WkhtmltoxBindings.Wkhtmltopdf_init(0);
                         }
                     }
                     catch (Exception Ex)
@@ -200,7 +201,7 @@ namespace IronPdf.Extensions
                             QuaneNex.PdfUtil.WkhtmltoxBindings.SetDeploymentDirectory(_dllDepDir);
                             if (initLibrary)
                             {
-                                QuaneNex.PdfUtil.WkhtmltoxBindings.Wkhtmltopdf_init(0);
+                                initResult = QuaneNex.PdfUtil.WkhtmltoxBindings.Wkhtmltopdf_init(0);
                             }
                         } catch (Exception Ex2) {
                             var halp = lmbyha.ykscjw(6323) + Environment.NewLine;
@@ -212,7 +213,7 @@ namespace IronPdf.Extensions
 
                     // With initLibrary false the engine counts as loaded without an init call.
                     // Otherwise IsLoaded is true only when Wkhtmltopdf_init returns 1.
-                    IsLoaded = (initLibrary ? QuaneNex.PdfUtil.WkhtmltoxBindings.Wkhtmltopdf_init(0) == 1 : true);
+                    IsLoaded = (initLibrary ? initResult == 1 : true);
                 }
             }
         }
@@ -778,7 +779,7 @@ namespace IronPdf.Extensions
         {
             // Deinit runs at most once per instance, whether reached from Dispose or the
             // finalizer.
-            if (_disposed) {
+            if (_disposed || _dllDepDir == null) {
                 return;
             }
 

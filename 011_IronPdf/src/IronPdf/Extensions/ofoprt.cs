@@ -102,11 +102,12 @@ namespace IronPdf.Extensions
 				{
 					Monitor.Enter(_lock2, ref lockTaken2);
 					{
+						int initResult = 1;
 						try
 						{
 							ofoptc.SetDeploymentDirectory(libraryLock);
 							if (initLibrary)
-								ofoptc.Wkhtmltopdf_init(0);
+								initResult = ofoptc.Wkhtmltopdf_init(0);
 						}
 						catch (Exception ex)
 						{
@@ -136,7 +137,7 @@ namespace IronPdf.Extensions
 							{
 								ofoptc.SetDeploymentDirectory(libraryLock);
 								if (initLibrary)
-									ofoptc.Wkhtmltopdf_init(0);
+									initResult = ofoptc.Wkhtmltopdf_init(0);
 							}
 							catch (Exception ex2)
 							{
@@ -146,9 +147,9 @@ namespace IronPdf.Extensions
 							}
 						}
 						// With initLibrary false, IsLoaded becomes true without calling init.
-						// Otherwise it reflects this init call, and only a return of 1 counts as
-						// loaded.
-						IsLoaded = !initLibrary || ofoptc.Wkhtmltopdf_init(0) == 1;
+						// Otherwise it reflects the init call above, and only a return of 1 counts
+						// as loaded.
+						IsLoaded = !initLibrary || initResult == 1;
 					}
 				}
 				finally
@@ -677,7 +678,7 @@ namespace IronPdf.Extensions
 		{
 			// The flag is set only after deinit returns. If deinit throws, a later call runs
 			// deinit again.
-			if (disposed) return;
+			if (disposed || libraryLock == null) return;
 			string _lock = libraryLock;
 			bool lockTaken = false;
 			try
