@@ -175,9 +175,9 @@ namespace IronPdf.Extensions
 			}
 			MessageDigest digest = new MessageDigest(0);
 			byte[] bytes = Encoding.UTF8.GetBytes(toEncode);
-			// The byte count passed is the character count, so text with multi-byte UTF-8
-			// characters is only partly hashed.
-			digest.Update(bytes, 0, toEncode.Length);
+			// The byte count passed is the full UTF-8 byte count, so the whole text is
+			// hashed.
+			digest.Update(bytes, 0, bytes.Length);
 			string result = Convert.ToBase64String(digest.Hash);
 			return result;
 		}
