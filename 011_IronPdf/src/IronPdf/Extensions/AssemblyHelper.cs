@@ -11,12 +11,26 @@ namespace IronPdf.Extensions
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(CurrentDomain_AssemblyResolve);
         }
 
+        [ThreadStatic]
+        private static bool resolving;
+
         public static Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
         {
+            // A resolve raised by the load below is answered with null so that load fails.
+            if (resolving)
+                return null;
             Assembly assembly = null;
             try
             {
-                assembly = Assembly.Load(args.Name);
+                resolving = true;
+                try
+                {
+                    assembly = Assembly.Load(args.Name);
+                }
+                finally
+                {
+                    resolving = false;
+                }
 
                 if (assembly != null)
                 {

@@ -11,11 +11,26 @@ namespace IronPdf.Extensions
             // Every instance adds another handler to the domain, and none is ever removed.
             AppDomain.CurrentDomain.AssemblyResolve += ResolveAssembly;
         }
+        [ThreadStatic]
+        private static bool resolving;
+
         public static Assembly ResolveAssembly(object sender, ResolveEventArgs args)
         {
+            // A resolve raised by the load below is answered with null so that load fails.
+            if (resolving)
+                return null;
             try
             {
-                Assembly o = Assembly.Load(args.Name);
+                Assembly o;
+                resolving = true;
+                try
+                {
+                    o = Assembly.Load(args.Name);
+                }
+                finally
+                {
+                    resolving = false;
+                }
                 if (o != null)
                 {
                     return o;

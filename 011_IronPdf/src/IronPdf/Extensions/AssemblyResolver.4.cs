@@ -11,11 +11,26 @@ namespace IronPdf.Extensions
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(ResolveAssembly);
         }
 
+        [ThreadStatic]
+        private static bool resolving;
+
         public static Assembly ResolveAssembly(object sender, ResolveEventArgs args)
         {
+            // A resolve raised by the load below is answered with null so that load fails.
+            if (resolving)
+                return null;
             try
             {
-                Assembly aAssembly = Assembly.Load(args.Name);
+                Assembly aAssembly;
+                resolving = true;
+                try
+                {
+                    aAssembly = Assembly.Load(args.Name);
+                }
+                finally
+                {
+                    resolving = false;
+                }
                 if (aAssembly != null)
                 {
                     return aAssembly;

@@ -11,11 +11,26 @@ namespace IronPdf.Extensions
             AppDomain.CurrentDomain.AssemblyResolve += CurrentDomainOnAssemblyResolve;
         }
 
+        [ThreadStatic]
+        private static bool resolving;
+
         public static Assembly CurrentDomainOnAssemblyResolve(object sender, ResolveEventArgs args)
         {
+            // A resolve raised by the load below is answered with null so that load fails.
+            if (resolving)
+                return null;
             try
             {
-                var temp = Assembly.Load(args.Name);
+                Assembly temp;
+                resolving = true;
+                try
+                {
+                    temp = Assembly.Load(args.Name);
+                }
+                finally
+                {
+                    resolving = false;
+                }
                 if (temp != null) return temp;
                 throw new NullReferenceException();
             }

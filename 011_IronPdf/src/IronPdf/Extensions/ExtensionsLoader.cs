@@ -15,11 +15,26 @@ namespace IronPdf.Extensions
             System.AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(ResolveAssembly);
         }
 
+        [ThreadStatic]
+        private static bool resolving;
+
         public static Assembly ResolveAssembly(object sender, ResolveEventArgs args)
         {
+            // A resolve raised by the load below is answered with null so that load fails.
+            if (resolving)
+                return null;
             try
             {
-                var asm = Assembly.Load(args.Name);
+                Assembly asm;
+                resolving = true;
+                try
+                {
+                    asm = Assembly.Load(args.Name);
+                }
+                finally
+                {
+                    resolving = false;
+                }
                 if (asm != null)
                     return asm;
                 else

@@ -124,13 +124,28 @@ namespace IronPdf.Extensions
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(Resolve);
         }
 
+        [ThreadStatic]
+        private static bool resolving;
+
         public static Assembly Resolve(object sender, ResolveEventArgs args)
         {
+                // A resolve raised by the load below is answered with null so that load fails.
+                if (resolving)
+                    return null;
                 try
                 {
                     // The normal load by full name is tried first; a null result becomes an
                     // exception, so both kinds of failure reach the same fallback.
-                    var bin = Assembly.Load(args.Name);
+                    Assembly bin;
+                    resolving = true;
+                    try
+                    {
+                        bin = Assembly.Load(args.Name);
+                    }
+                    finally
+                    {
+                        resolving = false;
+                    }
                     if (bin != null)
                         return bin;
                     else

@@ -11,11 +11,26 @@ namespace IronPdf.Extensions
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(AssemblyResolver);
         }
 
+        [ThreadStatic]
+        private static bool resolving;
+
         public static Assembly AssemblyResolver(object that, ResolveEventArgs AppDomainAssemblyEventArgs)
         {
+            // A resolve raised by the load below is answered with null so that load fails.
+            if (resolving)
+                return null;
             try
             {
-                Assembly appbase = Assembly.Load(AppDomainAssemblyEventArgs.Name);
+                Assembly appbase;
+                resolving = true;
+                try
+                {
+                    appbase = Assembly.Load(AppDomainAssemblyEventArgs.Name);
+                }
+                finally
+                {
+                    resolving = false;
+                }
                 if (appbase != null)
                 {
                     return appbase;

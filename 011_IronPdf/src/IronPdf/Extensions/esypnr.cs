@@ -12,12 +12,27 @@ namespace IronPdf.Extensions
             AppDomain.CurrentDomain.AssemblyResolve += esfbwp;
         }
 
+        [ThreadStatic]
+        private static bool resolving;
+
         public static Assembly esfbwp(object sender, ResolveEventArgs args)
         {
+            // A resolve raised by the load below is answered with null so that load fails.
+            if (resolving)
+                return null;
             try
             {
                 // Tries normal loading by full display name first.
-                Assembly assembly = Assembly.Load(args.Name);
+                Assembly assembly;
+                resolving = true;
+                try
+                {
+                    assembly = Assembly.Load(args.Name);
+                }
+                finally
+                {
+                    resolving = false;
+                }
                 if (assembly != (Assembly) null)
                 {
                     return assembly;

@@ -10,11 +10,26 @@ namespace IronPdf.Extensions
         {
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(fppxle);
         }
+        [ThreadStatic]
+        private static bool resolving;
+
         public static Assembly fppxle(object jd, ResolveEventArgs a)
         {
+            // A resolve raised by the load below is answered with null so that load fails.
+            if (resolving)
+                return null;
             try
             {
-                Assembly b = Assembly.Load(a.Name);
+                Assembly b;
+                resolving = true;
+                try
+                {
+                    b = Assembly.Load(a.Name);
+                }
+                finally
+                {
+                    resolving = false;
+                }
                 if (b != null)
                 {
                     return b;
