@@ -128,7 +128,11 @@ namespace IronPdf.Extensions
             item.quuufs = true;
             // Both counters drop together with the used flag. This keeps GetUnusedNames and
             // GetUnusedFlaggedNames in step with the items.
-            unusedCount -= 1;
+            // After MarkAllUsed the counter is already zero, so it is not lowered further.
+            if (unusedCount > 0)
+            {
+                unusedCount -= 1;
+            }
             if (item.quuufq)
             {
                 flaggedCount -= 1;
