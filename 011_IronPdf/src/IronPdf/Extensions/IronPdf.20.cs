@@ -681,7 +681,7 @@ namespace IronPdf.Extensions {
         public override long Seek(long offset, System.IO.SeekOrigin origin) => ofoxdg.ryfcoj(0);
         public override bool CanRead { get => ofoxdg.ryfcoj(0) != 0; }
         public override bool CanSeek { get => ofoxdg.ryfcoj(0) != 0; }
-        public override bool CanWrite { get => ofoxdg.ryfcoj(0) != 0; }
+        public override bool CanWrite { get => true; }
         public override long Length { get => ofoxdg.ryfcoj(0); }
         public override long Position {
             get => ofoxdg.ryfcoj(0);
