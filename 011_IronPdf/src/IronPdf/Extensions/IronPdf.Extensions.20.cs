@@ -327,7 +327,7 @@ namespace IronPdf.Extensions
 
                 // The table-of-contents entry is built from the text chunks of the title only, and
                 // is added only when that text is not empty or whitespace.
-                if (opiaew.udlilp())
+                if (opiaew.udlilp() && section.jfenel != null)
                 {
                     StringBuilder titleText = new StringBuilder();
                     foreach (jyczfv element in section.jfenel)

@@ -16,7 +16,7 @@ namespace IronPdf.Extensions
 				{
 					this.title = (RtfParagraph)(object)doc.ynn().cfauqd(section.yxttnd)[pwweyq.fcnweh(0)];
 				}
-				if (this.bxbdgo.pleokv())
+				if (this.bxbdgo.pleokv() && section.yxttnd != null)
 				{
 					StringBuilder stringBuilder = new StringBuilder();
 					foreach (pwwdtf element in section.yxttnd)

@@ -27,7 +27,7 @@ internal class SectionElement : fvdyis
 				// ParagraphElement or the cast throws.
 				title = (ParagraphElement)document.neyfcr().rsbfdz(section.ahaehr)[fvedlp.igfdbs(0)];
 			}
-			if (ejuxuk.neyfcn())
+			if (ejuxuk.neyfcn() && section.ahaehr != null)
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				foreach (fvdygj titleElement in section.ahaehr)
