@@ -28,7 +28,7 @@ namespace IronPdf.Extensions
         {
             if (entries.Contains(item))
             {
-                return entries.IndexOf(item);
+                return entries.IndexOf(item) + 1;
             }
             entries.Add(item);
             return entries.Count;

@@ -24,13 +24,13 @@ namespace IronPdf.Extensions
 		{
 			// Items are matched with Equals, so each equal reference is stored only once.
 			if (items.Contains(item))
-				return items.IndexOf(item);
+				return items.IndexOf(item) + 1;
 
 			items.Add(item);
 
-			// A new item gets the list count after it is added, which is its one-based position.
-			// An item already present gets its zero-based index instead, so a first add to an
-			// empty list returns 1 while a later repeat of that item returns 0.
+			// A new item gets the list count after it is added, which is its one-based position,
+			// the same numbering used for an item already present, so a first add to an empty
+			// list and a later repeat both return 1.
 			return items.Count;
 		}
 		public override void ywacxk(System.IO.Stream stream)

@@ -24,7 +24,7 @@ namespace IronPdf.Extensions
 		{
 			if (this.objects.Contains(item))
 			{
-				return this.objects.IndexOf(item);
+				return this.objects.IndexOf(item) + 1;
 			}
 			this.objects.Add(item);
 			return this.objects.Count;

@@ -34,7 +34,7 @@ namespace IronPdf.Extensions
 		{
 			if (registeredObjects.Contains(item))
 			{
-				return registeredObjects.IndexOf(item);
+				return registeredObjects.IndexOf(item) + 1;
 			}
 			registeredObjects.Add(item);
 			return registeredObjects.Count;

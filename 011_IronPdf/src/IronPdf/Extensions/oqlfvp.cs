@@ -31,8 +31,7 @@ public void hpoani(oqlfvm item)
       this.items.RemoveAt(index);
   }
 /// <summary>
-/// Returns Count after a new add, which is the one-based position, but IndexOf for an existing
-/// item, which is zero-based; callers see different bases.
+/// Returns the one-based position, both after a new add and for an existing item.
 /// </summary>
 public int avao(oqlfvm item)
 {
@@ -41,7 +40,7 @@ public int avao(oqlfvm item)
       this.items.Add(item);
       return this.items.Count;
     }
-    return this.items.IndexOf(item);
+    return this.items.IndexOf(item) + 1;
   }
 public override void yasrdg(Stream stream)
 {
