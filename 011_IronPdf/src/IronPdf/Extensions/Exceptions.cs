@@ -205,9 +205,9 @@ namespace IronPdf.Extensions
         {
             if (firstValue != -1 && secondValue != -1 && thirdValue != -1)
             {
-                if (vessel.UsesRegister())
+                if (vessel != null && register != null && vessel.UsesRegister())
                     register.Add(entryIndex.ToString(), new StateTriple(firstValue, secondValue, thirdValue));
-                if (vessel.UsesTable())
+                if (vessel == null || vessel.UsesTable())
                     entries[entryIndex.ToString()] = new StateTriple(firstValue, secondValue, thirdValue);
             }
             DFA_dropNUState();

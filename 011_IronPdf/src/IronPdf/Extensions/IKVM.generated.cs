@@ -242,13 +242,13 @@ namespace IronPdf.Extensions
 			{
 				// Both the store and the table are gated by separate context checks, so an entry
 				// can go to either, both or neither.
-				if (cgwnhp.qyofuh())
+				if (cgwnhp != null && entryStore != null && cgwnhp.qyofuh())
 				{
 					// The key is the running number as text, the same form used by the lookup
 					// table and by ocupgz.
 					entryStore.fywegu(entryIndex.ToString(), new dqutdm(firstComponent, secondComponent, thirdComponent));
 				}
-				if (cgwnhp.qyofug())
+				if (cgwnhp == null || cgwnhp.qyofug())
 				{
 					entries[entryIndex.ToString()] = new dqutdm(firstComponent, secondComponent, thirdComponent);
 				}

@@ -79,9 +79,9 @@ namespace IronPdf.Extensions
             {
                 // The two memento flags are independent. An entry may go to the target, to the
                 // local table, to both, or to neither.
-                if (qfymiw.avfq())
+                if (qfymiw != null && target != null && qfymiw.avfq())
                     target.ekjdqi(entryCount.ToString(), new lvmsvi(firstValue, secondValue, thirdValue));
-                if (qfymiw.avfo())
+                if (qfymiw == null || qfymiw.avfo())
                     entries[entryCount.ToString()] = new lvmsvi(firstValue, secondValue, thirdValue);
             }
             ymhdby();

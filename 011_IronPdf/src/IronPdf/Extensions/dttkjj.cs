@@ -117,11 +117,11 @@ namespace IronPdf.Extensions
 		{
 			if (firstValue != -1 && secondValue != -1 && thirdValue != -1)
 			{
-				if (mjnrbx.afcr())
+				if (mjnrbx != null && target != null && mjnrbx.afcr())
 				{
 					target.epfdly(index.ToString(), new dttkbp(firstValue, secondValue, thirdValue));
 				}
-				if (mjnrbx.afco())
+				if (mjnrbx == null || mjnrbx.afco())
 				{
 					entries[index.ToString()] = new dttkbp(firstValue, secondValue, thirdValue);
 				}

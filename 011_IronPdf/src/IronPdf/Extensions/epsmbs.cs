@@ -212,13 +212,13 @@ namespace IronPdf.Extensions
         {
             if (primaryValue != -1 && tertiaryValue != -1 && secondaryValue != -1)
             {
-                if (neflbx.avim())
+                if (neflbx != null && entryStore != null && neflbx.avim())
                 {
                     // The two stores are gated independently, so a record may land in either, both
                     // or neither.
                     entryStore.yoccjt(entryIndex.ToString(), new ggaexb(primaryValue, secondaryValue, tertiaryValue));
                 }
-                if (neflbx.avik())
+                if (neflbx == null || neflbx.avik())
                 {
                     // Keyed by the index as a string; klidhq must be called with that same string
                     // form.

@@ -50,11 +50,11 @@ namespace IronPdf.Extensions
 		{
 			if (this.firstValue != -1 && this.secondValue != -1 && this.thirdValue != -1)
 			{
-				if (this.owner.avfu())
+				if (this.owner != null && this.sink != null && this.owner.avfu())
 				{
 					this.sink.juuter(this.entryIndex.ToString(), new lmbtaz(this.firstValue, this.secondValue, this.thirdValue));
 				}
-				if (this.owner.avfs())
+				if (this.owner == null || this.owner.avfs())
 				{
 					this.entries[this.entryIndex.ToString()] = new lmbtaz(this.firstValue, this.secondValue, this.thirdValue);
 				}

@@ -28,11 +28,11 @@ namespace IronPdf.Extensions {
         private void CommitEntry() {
             if (firstValue != -1) {
                 if (secondValue != -1) {
-                    bool linked = purtqq.wukazv();
+                    bool linked = purtqq != null && store != null && purtqq.wukazv();
                     if (!linked || thirdValue != -1) {
                         if (linked)
                             store.kafugp(entryIndex.ToString(), new seytsi(firstValue, secondValue, thirdValue));
-                        if (purtqq.wukazu())
+                        if (purtqq == null || purtqq.wukazu())
                             entries[entryIndex.ToString()] = new seytsi(firstValue, secondValue, thirdValue);
                     }
                 }
