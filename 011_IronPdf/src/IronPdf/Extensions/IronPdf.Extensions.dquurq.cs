@@ -82,13 +82,13 @@ namespace IronPdf.Extensions
 					{
 						return false;
 					}
-					return text != "Off";
+					return text != "Off" && text != "/Off";
 				}
 				// With widgets, only exactly two are handled; any other count reads as unticked.
 				if (dxjyeh.qokxcs.totydi.Length == 2)
 				{
 					string text2 = ((dquulu)((dquuqv)dxjyeh.qokxcs.totydi[0]).qhjopf).ffirbh.ssvfkv("AS");
-					if (text2.Length > 0 && text2 != "Off")
+					if (text2.Length > 0 && text2 != "Off" && text2 != "/Off")
 					{
 						return text2 != "Off";
 					}
