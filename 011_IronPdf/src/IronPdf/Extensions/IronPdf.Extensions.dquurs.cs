@@ -30,7 +30,7 @@ namespace IronPdf.Extensions
 		{
 			get
 			{
-				string a = ffirbh.ssvfkv("TI");
+				string a = ffirbh.ssvfkv("I");
 				return IndexInOptArray(a);
 			}
 			set
@@ -64,13 +64,13 @@ namespace IronPdf.Extensions
 				// NotSupportedException.
 				if (value is dquumv || value is dquume)
 				{
-					ffirbh["AS"] = value;
+					ffirbh["V"] = value;
 					// Setting SelectedIndex to itself rewrites "I" and "TI" so they match the
-					// current "TI" entry.
+					// current "I" entry.
 					SelectedIndex = SelectedIndex;
 					// When no entry matches, the value is appended to the third dictionary entry
 					// as an option and the selection is written again; any failure is ignored,
-					// leaving "AS" already set.
+					// leaving "V" already set.
 					if (SelectedIndex == -1)
 					{
 						try
