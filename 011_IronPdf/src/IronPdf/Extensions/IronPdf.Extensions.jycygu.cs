@@ -43,7 +43,7 @@ namespace IronPdf.Extensions
       else
         result = new jycyqh(type, (jycymo) jycyol.oarfia);
       if (jycygu.finalTypes.wvsdsf(type))
-        new jycyqh(jycyux.rbnnum, (jycymo) jycyol.oarfia);
+        result = new jycyqh(jycyux.rbnnum, (jycymo) jycyol.oarfia);
       // The checks after this line do not change result, which is returned as built above.
       if (result.drkdxk.Equals((object) jycyux.rbnnuv))
         _ = ((jycyvc) (object) result.drkdxm).yomums;
