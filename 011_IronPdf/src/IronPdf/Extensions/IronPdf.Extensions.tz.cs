@@ -6,7 +6,7 @@ namespace IronPdf.Extensions
 {
     /// <summary>
     /// Builds identifiers as a prefix followed by random bytes rendered as hex or by Base64Builder,
-    /// then cut to RandomStringLength characters.
+    /// with the random part cut to RandomStringLength characters.
     /// </summary>
     internal sealed class TimeStampHelper
     {
@@ -59,9 +59,9 @@ namespace IronPdf.Extensions
 
             _casing = RandomStringCasing.Lower;
 
-            // Each instance gets its own Random, so instances created close together in time can
-            // share a seed and produce the same sequence.
-            _random = new Random();
+            // Each instance gets its own Random, seeded from a new Guid so instances created close
+            // together in time get distinct seeds.
+            _random = new Random(Guid.NewGuid().GetHashCode());
         }
 
         public TimeStampHelper(String prefix)
@@ -86,9 +86,9 @@ namespace IronPdf.Extensions
             StringBuilder builder = null;
             RandomStringCasing casing;
 
-            // The byte count grows with the target length. For example, length 6 gives 3 bytes,
-            // which is 6 hex characters.
-            Byte[] data = new Byte[_randomStringLength / 3 + 1];
+            // The byte count grows with the target length. For example, length 6 gives 6 bytes,
+            // which is 12 hex characters.
+            Byte[] data = new Byte[_randomStringLength];
             _random.NextBytes(data);
 
 
@@ -119,10 +119,10 @@ namespace IronPdf.Extensions
             }
 
 
-            // The cut counts the prefix characters too. With prefix "id" and length 6, 3 bytes
-            // give 6 hex characters, and the first 6 of the 8-character string are kept. The
-            // prefix plus the random part must reach at least this length, or ToString throws.
-            return builder.ToString(0, _randomStringLength);
+            // The cut keeps the prefix plus RandomStringLength random characters. With prefix "id"
+            // and length 6, 6 bytes give 12 hex characters, and the first 8 of the 14-character
+            // string are kept. The random part always reaches at least this length.
+            return builder.ToString(0, _prefix.Length + _randomStringLength);
         }
 
         private static String ToLower(Byte[] array)
