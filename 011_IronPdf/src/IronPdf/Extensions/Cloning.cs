@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace IronPdf.Extensions
 {
@@ -20,10 +21,10 @@ namespace IronPdf.Extensions
         /// <returns>Object</returns>
         private static object SerializeHelper(object objToCopy)
         {
-            return SerializeHelper(objToCopy, new Dictionary<object, object>(new ReferenceComparer()));
+            return SerializeHelper(objToCopy, new ConditionalWeakTable<object, object>());
         }
 
-        private static object SerializeHelper(object objToCopy, Dictionary<object, object> visited)
+        private static object SerializeHelper(object objToCopy, ConditionalWeakTable<object, object> visited)
         {
             if (objToCopy == null)
                 return null;
@@ -46,7 +47,7 @@ namespace IronPdf.Extensions
                 var arrType = originalType.GetElementType();
                 var curArr = objToCopy as Array;
                 var newArr = Array.CreateInstance(arrType, curArr.Length);
-                visited[objToCopy] = newArr;
+                visited.Add(objToCopy, newArr);
 
                 for (int i = 0; i < curArr.Length; i++)
                 {
@@ -62,9 +63,9 @@ namespace IronPdf.Extensions
                 // Requires a parameterless constructor; a type without one makes this call throw.
                 var copy = Activator.CreateInstance(objToCopy.GetType());
                 if (!originalType.IsValueType)
-                    visited[objToCopy] = copy;
+                    visited.Add(objToCopy, copy);
                 // Fields declared on this type and on all of its base classes are listed.
-                var fields = GetAllFields(originalType);
+                var fields = GetAllFields(originalType, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
                 for (var i = 0; i < fields.Length; i++)
                 {
                     var field = fields[i];
@@ -84,25 +85,15 @@ namespace IronPdf.Extensions
             return objToCopy;
         }
 
-        private static System.Reflection.FieldInfo[] GetAllFields(Type type)
+        /// <summary>
+        /// The fields that flags select, declared on type and on each of its base classes.
+        /// </summary>
+        internal static System.Reflection.FieldInfo[] GetAllFields(Type type, System.Reflection.BindingFlags flags)
         {
             var result = new List<System.Reflection.FieldInfo>();
             for (var t = type; t != null; t = t.BaseType)
-                result.AddRange(t.GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly));
+                result.AddRange(t.GetFields(flags | System.Reflection.BindingFlags.DeclaredOnly));
             return result.ToArray();
-        }
-
-        internal sealed class ReferenceComparer : IEqualityComparer<object>
-        {
-            public new bool Equals(object x, object y)
-            {
-                return ReferenceEquals(x, y);
-            }
-
-            public int GetHashCode(object obj)
-            {
-                return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj);
-            }
         }
     }
 }

@@ -1,6 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace IronPdf.Extensions
 {
@@ -17,10 +17,10 @@ namespace IronPdf.Extensions
             {
                 throw new ArgumentNullException("value");
             }
-            return (T)CloneObject(value, new Dictionary<object, object>(new Cloning.ReferenceComparer()));
+            return (T)CloneObject(value, new ConditionalWeakTable<object, object>());
         }
 
-        private static object CloneObject(object source, Dictionary<object, object> visited)
+        private static object CloneObject(object source, ConditionalWeakTable<object, object> visited)
         {
             if (source == null)
             {
@@ -41,7 +41,7 @@ namespace IronPdf.Extensions
                 Type elementType = type.GetElementType();
                 Array sourceArray = source as Array;
                 Array copy = Array.CreateInstance(elementType, sourceArray.Length);
-                visited[source] = copy;
+                visited.Add(source, copy);
                 for (int i = 0; i < sourceArray.Length; i++)
                 {
                     copy.SetValue(CloneObject(sourceArray.GetValue(i), visited), i);
@@ -55,14 +55,9 @@ namespace IronPdf.Extensions
             object clone = Activator.CreateInstance(source.GetType());
             if (!type.IsValueType)
             {
-                visited[source] = clone;
+                visited.Add(source, clone);
             }
-            List<FieldInfo> fieldList = new List<FieldInfo>();
-            for (Type t = type; t != null; t = t.BaseType)
-            {
-                fieldList.AddRange(t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy));
-            }
-            FieldInfo[] fields = fieldList.ToArray();
+            FieldInfo[] fields = Cloning.GetAllFields(type, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy);
             for (int i = 0; i < fields.Length; i++)
             {
                 FieldInfo fieldInfo = fields[i];

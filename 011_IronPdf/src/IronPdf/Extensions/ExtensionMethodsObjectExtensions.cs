@@ -54,18 +54,15 @@ namespace IronPdf.Extensions
                 // always have one.
                 var copied = Activator.CreateInstance(input.GetType());
                 visited.Add(input, copied);
-                for (var current = type; current != null; current = current.BaseType)
+                var fields = Cloning.GetAllFields(type, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+                for (var item = 0; item < fields.Length; item++)
                 {
-                    var fields = current.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                    for (var item = 0; item < fields.Length; item++)
-                    {
-                        var field = fields[item];
-                        var fieldValue = field.GetValue(input);
-                        // A null field is not written, so the copy keeps whatever the constructor
-                        // assigned to it.
-                        if (fieldValue != null)
-                            field.SetValue(copied, DeepCopyInternal(fieldValue, visited));
-                    }
+                    var field = fields[item];
+                    var fieldValue = field.GetValue(input);
+                    // A null field is not written, so the copy keeps whatever the constructor
+                    // assigned to it.
+                    if (fieldValue != null)
+                        field.SetValue(copied, DeepCopyInternal(fieldValue, visited));
                 }
                 return copied;
             }

@@ -44,16 +44,13 @@ namespace IronPdf.Extensions
             {
                 object target = Activator.CreateInstance(source.GetType());
                 visited.Add(source, target);
-                for (var current = type; current != null; current = current.BaseType)
+                var fields =
+                    Cloning.GetAllFields(type, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+                for (var i = 0; i < fields.Length; i++)
                 {
-                    var fields =
-                        current.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                    for (var i = 0; i < fields.Length; i++)
-                    {
-                        var fieldValue = fields[i].GetValue(source);
-                        if (fieldValue == null) continue;
-                        fields[i].SetValue(target, CloneMethod(fieldValue, visited));
-                    }
+                    var fieldValue = fields[i].GetValue(source);
+                    if (fieldValue == null) continue;
+                    fields[i].SetValue(target, CloneMethod(fieldValue, visited));
                 }
                 return target;
             }

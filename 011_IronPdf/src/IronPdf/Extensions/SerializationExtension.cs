@@ -1,6 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace IronPdf.Extensions
 {
@@ -13,10 +13,10 @@ namespace IronPdf.Extensions
                 throw new ArgumentNullException("objectToClone");
             }
 
-            return (T)DeepCloneWorker(objectToClone, new Dictionary<object, object>(new Cloning.ReferenceComparer()));
+            return (T)DeepCloneWorker(objectToClone, new ConditionalWeakTable<object, object>());
         }
 
-        private static object DeepCloneWorker(object objectToClone, Dictionary<object, object> visited)
+        private static object DeepCloneWorker(object objectToClone, ConditionalWeakTable<object, object> visited)
         {
 
             if (objectToClone == null) return null;
@@ -36,7 +36,7 @@ namespace IronPdf.Extensions
                 var elementType = typeToClone.GetElementType();
                 var array = objectToClone as Array;
                 var cloneArray = Array.CreateInstance(elementType, array.Length);
-                visited[objectToClone] = cloneArray;
+                visited.Add(objectToClone, cloneArray);
 
                 while (i < array.Length)
                 {
@@ -52,14 +52,9 @@ namespace IronPdf.Extensions
                 var objectNew = Activator.CreateInstance(objectToClone.GetType());
                 if (!typeToClone.IsValueType)
                 {
-                    visited[objectToClone] = objectNew;
+                    visited.Add(objectToClone, objectNew);
                 }
-                var fieldList = new List<FieldInfo>();
-                for (var t = typeToClone; t != null; t = t.BaseType)
-                {
-                    fieldList.AddRange(t.GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly));
-                }
-                var FieldInfos = fieldList.ToArray();
+                var FieldInfos = Cloning.GetAllFields(typeToClone, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
                 int i = 0;
 
                 while (i < FieldInfos.Length)
