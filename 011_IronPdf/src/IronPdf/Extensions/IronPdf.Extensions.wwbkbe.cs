@@ -116,11 +116,13 @@ namespace IronPdf.Extensions
 
             if (mainValue.Length == 0)
             {
+                yvfvmy();
                 return;
             }
 
             if (keyValue.Length == 0)
             {
+                yvfvmy();
                 return;
             }
 
