@@ -24,7 +24,7 @@ namespace IronPdf.Extensions
 			if (pwwdst.xdejwm)
 			{
 				wqnrch = pwweyq.fcnweh(1) != 0;
-				stream = new pwwdsb(wqnrcm, third.uwocaz.dldngc);
+				stream = new pwwdsb(wqnrcm, (third ?? first).uwocaz.dldngc);
 			}
 			else
 			{

@@ -136,7 +136,7 @@ namespace IronPdf.Extensions
             if (dttkdx.ibcxyc)
             {
                 txbpen = dttmln.egwpxv(2) != 0;
-                stream = new dttlxs(txbpep, thirdLayer.kkkgpk.olmjxg);
+                stream = new dttlxs(txbpep, (thirdLayer ?? firstLayer).kkkgpk.olmjxg);
             }
             else
             {

@@ -168,7 +168,7 @@ namespace IronPdf.Extensions
             if (DocumentSettings.Compress)
             {
                 compressed = IntegerTable.Get(1) != 0;
-                output = new DeflaterOutputStream(streamBytes, textContent.Writer.CompressionLevel);
+                output = new DeflaterOutputStream(streamBytes, (textContent ?? underContent).Writer.CompressionLevel);
             }
             else
             {

@@ -198,7 +198,7 @@ namespace IronPdf.Extensions
             if (!fvdyfx.pxytmc)
             {
                 rpzacb = fvedlp.igfdbs(1) != 0;
-                os = new fvdyff(rpzacg, thirdLayer.xmoezf.utbcwh);
+                os = new fvdyff(rpzacg, (thirdLayer ?? firstLayer).xmoezf.utbcwh);
             }
             else
                 os = rpzacg;

@@ -34,7 +34,7 @@ namespace IronPdf.Extensions
             if (ywnhmy.uayqlw)
             {
                 this.dxkgjf = ywnjqh.llstbb(1) != 0;
-                stream = new ywnhmg(this.dxkgjk, extra.ysatgs.hjmlya);
+                stream = new ywnhmg(this.dxkgjk, (extra ?? prefix).ysatgs.hjmlya);
             }
             else
                 stream = this.dxkgjk;

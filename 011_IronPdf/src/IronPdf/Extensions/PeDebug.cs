@@ -474,7 +474,7 @@ namespace IronPdf.Extensions
 			if (mumdth.axoqke)
 			{
 				jmemvv = mumfwq.eyypbk(1) != 0;
-				stream = new mumdsp(jmemwa, thirdPart.vjlowm.goipfn);
+				stream = new mumdsp(jmemwa, (thirdPart ?? firstPart).vjlowm.goipfn);
 			}
 			else
 			{

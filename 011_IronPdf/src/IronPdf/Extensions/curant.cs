@@ -24,7 +24,7 @@ namespace IronPdf.Extensions
 			if (curafb.xilvvn)
 			{
 				this.swfldp = curcik.emplcv(1) != 0;
-				stream = new curaej(this.swfldu, aihp.nujest.xjybsc);
+				stream = new curaej(this.swfldu, (aihp ?? aihn).nujest.xjybsc);
 			}
 			else
 			{

@@ -25,7 +25,7 @@ namespace IronPdf.Extensions
             if (esytfo.tcchtv)
             {
                 qmidkb = esyylg.vnctql(2) != 0;
-                stream = new esytew(qmidkg, thirdPart.sdvqpa.gdhlcv);
+                stream = new esytew(qmidkg, (thirdPart ?? firstPart).sdvqpa.gdhlcv);
             }
             else
             {

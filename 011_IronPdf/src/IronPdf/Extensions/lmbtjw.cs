@@ -25,7 +25,7 @@ namespace IronPdf.Extensions
             if (!lmbtbe.yrjlwv)
             {
                 this.qauquz = lmbyhb.ykscjw(1) != 0;
-                stream = (Stream)new lmbtam((Stream)this.qauqve, resources.aemyej.phiure);
+                stream = (Stream)new lmbtam((Stream)this.qauqve, (resources ?? dict).aemyej.phiure);
             }
             else
                 stream = (Stream)this.qauqve;

@@ -22,7 +22,7 @@ namespace IronPdf.Extensions
 			if (!newzsz.qruidh)
 			{
 				huccnl = (nexayw.uugero(2) != 0);
-				stream = new newzsh(huccnq, b.fffxan.brljto);
+				stream = new newzsh(huccnq, (b ?? nvu).fffxan.brljto);
 			}
 			else
 			{

@@ -204,7 +204,7 @@ namespace IronPdf.Extensions
             if (lvmsvn.wubpby)
             {
                 this.docvhx = lvmxrj.dykfqh(1) != 0;
-                salida = new lvmsuv((Stream)this.docvid, text.dooytp.llcopg);
+                salida = new lvmsuv((Stream)this.docvid, (text ?? under).dooytp.llcopg);
             }
             else salida = this.docvid;
 

@@ -18,7 +18,7 @@ namespace IronPdf.Extensions
       if (seytsn.rqtqrj)
       {
         this.uywyzx = seyvvw.vgnykc(1) != 0;
-        stream = new seytrv((Stream) this.uywzac, overlay.ynnpfc.tevuov);
+        stream = new seytrv((Stream) this.uywzac, (overlay ?? prefix).ynnpfc.tevuov);
       }
       else
         stream = this.uywzac;
