@@ -243,9 +243,8 @@ namespace IronPdf.Extensions
         private void WriteName(string name)
         {
             builder.Append((char)dquyjj.rdaihh(76));
-            // The name is appended without escaping, unlike string values, so any special
-            // characters in it reach the output unchanged.
-            builder.Append(name);
+            // The name is escaped the same way as string values.
+            WriteEscaped(name);
             builder.Append((char)dquyjj.rdaihh(76));
         }
 
