@@ -257,6 +257,8 @@ namespace IronPdf.Extensions
 				switch (c)
 				{
 				case '\\':
+				case '"':
+				case '/':
 					buffer.Append(c);
 					break;
 				case 'b':

@@ -295,6 +295,12 @@ namespace IronPdf.Extensions
                         case '\\':
                             sb.Append('\\');
                             break;
+                        case '"':
+                            sb.Append('"');
+                            break;
+                        case '/':
+                            sb.Append('/');
+                            break;
                         case 'u':
                             string codepoint = v.Substring(sad + 1, 4);
                             sad += 4;

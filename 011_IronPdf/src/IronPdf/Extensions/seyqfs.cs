@@ -245,6 +245,8 @@ namespace IronPdf.Extensions
 					switch (ch)
 					{
 						case '\\':
+						case '"':
+						case '/':
 							token.Append(ch);
 							break;
 						case 'b':

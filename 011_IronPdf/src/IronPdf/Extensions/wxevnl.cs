@@ -223,6 +223,8 @@ namespace IronPdf.Extensions
                     switch (character)
                     {
                         case '\\':
+                        case '"':
+                        case '/':
                             token.Append(character);
                             break;
                         case 'b':
