@@ -75,8 +75,7 @@ namespace IronPdf.Extensions
                 throw new ArgumentNullException(fvdvhf.lgbvvv(fvedlo.igfdbp(110288), fvedlp.igfdbs(1806)));
             }
 
-            // Property names go through WriteQuoted and are not escaped.
-            WriteQuoted(name);
+            WriteString(name);
             builder.Append(Colon);
             if (PrettyPrint)
             {

@@ -197,7 +197,7 @@ namespace IronPdf.Extensions
         private void WriteName(string name)
         {
             builder.Append('"');
-            builder.Append(name);
+            WriteEscaped(name);
             builder.Append('"');
         }
 

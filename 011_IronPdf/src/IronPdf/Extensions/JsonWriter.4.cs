@@ -181,7 +181,7 @@ namespace IronPdf.Extensions
         private void WriteName(string key)
         {
             this.builder.Append('"');
-            this.builder.Append(key);
+            this.bltlmk(key);
             this.builder.Append('"');
         }
 

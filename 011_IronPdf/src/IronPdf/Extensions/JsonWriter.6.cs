@@ -188,13 +188,10 @@ namespace IronPdf.Extensions
             return value.ToString();
         }
 
-        /// <summary>
-        /// Names are quoted but not escaped, so a quote or backslash in a name is copied as is.
-        /// </summary>
         private void WriteName(string value)
         {
             _output.Append("\"");
-            _output.Append(value);
+            WriteEscapedString(value);
             _output.Append("\"");
         }
 

@@ -182,7 +182,7 @@ namespace IronPdf.Extensions
         private void WriteName(string name)
         {
             builder.Append((char)tomokh.bfpxhg(43));
-            builder.Append(name);
+            WriteEscaped(name);
             builder.Append((char)tomokh.bfpxhg(43));
         }
 

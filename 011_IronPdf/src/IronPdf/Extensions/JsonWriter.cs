@@ -140,8 +140,8 @@ namespace IronPdf.Extensions {
         void WritePropertyName(string name) {
             this.builder.Append((char)34);
 
-            // The name is appended exactly as given, without escaping.
-            this.builder.Append(name);
+            // The name is appended with the same escaping as string values.
+            this.WriteEscaped(name);
 
             this.builder.Append((char)34);
         }
