@@ -105,7 +105,16 @@ internal sealed partial class BitReader : IDisposable
 		byte[] result = new byte[count];
 		if (bitPosition == 0)
 		{
-			baseStream.Read(result, 0, count);
+			int n = 0;
+			while (n < count)
+			{
+				int r = baseStream.Read(result, n, count - n);
+				if (r <= 0)
+				{
+					ThrowEndOfStream();
+				}
+				n += r;
+			}
 			return result;
 		}
 		for (int i = 0; i < count; i++)

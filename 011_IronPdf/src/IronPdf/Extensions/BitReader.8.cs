@@ -100,7 +100,16 @@ namespace IronPdf.Extensions
 			byte[] array = new byte[count];
 			if (bitOffset == 0)
 			{
-				stream.Read(array, 0, count);
+				int n = 0;
+				while (n < count)
+				{
+					int r = stream.Read(array, n, count - n);
+					if (r <= 0)
+					{
+						ThrowEndOfStream();
+					}
+					n += r;
+				}
 				return array;
 			}
 			for (int i = 0; i < count; i++)

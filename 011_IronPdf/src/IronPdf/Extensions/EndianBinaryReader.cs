@@ -121,7 +121,16 @@ namespace IronPdf.Extensions
             // buffer.
             if (bitPosition == 0)
             {
-                stream.Read(result, 0, count);
+                int n = 0;
+                while (n < count)
+                {
+                    int r = stream.Read(result, n, count - n);
+                    if (r <= 0)
+                    {
+                        ThrowEndOfStream();
+                    }
+                    n += r;
+                }
                 return result;
             }
             for (int i = 0; i < count; i++)

@@ -144,7 +144,14 @@ namespace IronPdf.Extensions
             // rebuilt from bits that straddle two stream bytes.
             if (bitPosition == 0)
             {
-                baseStream.Read(a, 0, length);
+                int n = 0;
+                while (n < length)
+                {
+                    int r = baseStream.Read(a, n, length - n);
+                    if (r <= 0)
+                        ThrowEndOfStream();
+                    n += r;
+                }
                 return a;
             }
 
