@@ -11,7 +11,7 @@ namespace IronPdf.Extensions
     {
         internal static string FirstCharToUpperMobileFix(string input)
         {
-            if(!input.StartsWith(Convert.ToChar(0xFEFF).ToString()))
+            if(!input.StartsWith("\u00fe\u00ff"))
             {
                 return input;
             }

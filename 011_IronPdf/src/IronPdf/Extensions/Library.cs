@@ -20,7 +20,7 @@ namespace IronPdf.Extensions
         static internal string BE_Wide(string STR)
         {
             if (STR.StartsWith(Encoding.BigEndianUnicode.GetString(new byte[] {
-            48, 254, 255 })))
+            0, 254, 0, 255 })))
             {
                 var SB = new StringBuilder();
                 // Starts at index 2, so the first two characters are never decoded; each later

@@ -11,7 +11,7 @@ namespace IronPdf.Extensions
         internal static string DecodeUnicodeString(string input)
         {
             // unicode characters are identified with these two leading bytes.
-            if (input.StartsWith("\u00ff\u00fe"))
+            if (input.StartsWith("\u00fe\u00ff"))
             {
                 StringBuilder result = new StringBuilder();
 
