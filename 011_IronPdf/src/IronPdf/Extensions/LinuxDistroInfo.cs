@@ -92,10 +92,10 @@ namespace @IronPdf.Extensions
                 if (nameValue is null)
                     if (line.StartsWith("NAME=", StringComparison.OrdinalIgnoreCase))
                     {
-                        // This removes only three characters, so "NAME=Ubuntu" leaves "E=Ubuntu";
+                        // This removes the "NAME=" prefix, so "NAME=Ubuntu" leaves "Ubuntu";
                         // the result is still passed through trimming and GetNameProperty as
                         // written.
-                        string nameLine = line.Substring(3);
+                        string nameLine = line.Substring("NAME=".Length);
                         nameValue = nameLine.Trim('\"');
                         nameValue = nameValue.Replace("GNU/Linux", string.Empty);
                         nameValue = GetNameProperty(nameValue);
