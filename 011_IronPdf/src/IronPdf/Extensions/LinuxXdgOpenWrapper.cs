@@ -817,7 +817,7 @@ namespace IronPdf.Extensions
 
     public string Name => typeface.aqjtaq.Name;
 
-    internal string TypefaceName => typeface.aqjtaq;
+    internal string TypefaceName => typeface.aqjtaq.Name;
 
     public double Size => size;
 
@@ -948,7 +948,7 @@ namespace IronPdf.Extensions
     /// </summary>
     private RenderFontFamily(lvmujy definition) => this.definition = definition;
 
-    internal static RenderFontFamily Create(string name, bool flag) => new RenderFontFamily(name);
+    internal static RenderFontFamily Create(string name, bool flag) => new RenderFontFamily(name, flag);
 
     /// <summary>
     /// Tries the plain name first. If that returns null, it builds a definition from the name and

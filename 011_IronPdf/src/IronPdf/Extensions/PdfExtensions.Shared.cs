@@ -1484,13 +1484,9 @@ namespace IronPdf.Extensions
 			familyHandle = oqlhin.myrcoy(name, oqlkwl.mkhgyn(1) != 0);
 		}
 
-		/// <summary>
-		/// The flag argument is ignored; this always builds through the one-argument public
-		/// constructor.
-		/// </summary>
 		internal static FontFamilyInfo FromName(string name, bool flag)
 		{
-			return new FontFamilyInfo(name);
+			return new FontFamilyInfo(name, flag);
 		}
 
 		/// <summary>

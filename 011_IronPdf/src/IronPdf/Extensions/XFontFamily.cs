@@ -23,7 +23,7 @@ namespace IronPdf.Extensions
 
         internal static XFontFamily CreateFromName(string familyName, bool createPlatformFamily)
         {
-            return new XFontFamily(familyName);
+            return new XFontFamily(familyName, createPlatformFamily);
         }
 
         internal static XFontFamily GetOrCreate(string familyName)

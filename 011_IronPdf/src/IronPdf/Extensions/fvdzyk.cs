@@ -17,12 +17,9 @@ namespace IronPdf.Extensions
 			this.rdwxmo = fvdzxo.nokalq(name, true);
 		}
 
-		/// <summary>
-		/// The exact flag is ignored and the name is always matched exactly.
-		/// </summary>
 		internal static fvdzyk gmplnr(string name, bool exact)
 		{
-			return new fvdzyk(name);
+			return new fvdzyk(name, exact);
 		}
 
 		/// <summary>

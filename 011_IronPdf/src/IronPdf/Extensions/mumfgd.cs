@@ -34,7 +34,7 @@ namespace IronPdf.Extensions
 
 		internal static mumfgd Create(string str, bool bIsSubstituted)
         {
-            return new mumfgd(str);
+            return new mumfgd(str, bIsSubstituted);
         }
 
 		internal static mumfgd GetOrCreate(string str)
