@@ -56,7 +56,7 @@ namespace IronPdf.Extensions
 			byte[] result = new byte[size];
 			write = curcik.emplcv(0);
 			read = curcik.emplcv(0);
-			while (read + curcik.emplcv(14) < length)
+			while (read + curcik.emplcv(14) < length || (read < length && data[read] == curcik.emplcv(1174)))
 			{
 				if (data[read] == curcik.emplcv(1174))
 				{

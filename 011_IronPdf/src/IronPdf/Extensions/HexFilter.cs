@@ -17,6 +17,7 @@ namespace IronPdf.Extensions {
                 byte[] tmp = data;
                 data = new byte[len];
                 tmp.CopyTo(data, seyvvw.vgnykc(0));
+                data[len - seyvvw.vgnykc(1)] = (byte)'0';
             }
 
             len = len >> seyvvw.vgnykc(1);

@@ -68,7 +68,7 @@ namespace IronPdf.Extensions
             i = lmbyhb.ykscjw(0);
 
             //整体填充
-            while (i + lmbyhb.ykscjw(8) < num)
+            while (i + lmbyhb.ykscjw(8) < num || (i < num && anuv[i] == lmbyhb.ykscjw(169)))
             {
                 if (anuv[i] == lmbyhb.ykscjw(169))
                 {
@@ -281,14 +281,15 @@ namespace IronPdf.Extensions
             if (num > lmbyhb.ykscjw(0) && anuw[num - lmbyhb.ykscjw(1)] == lmbyhb.ykscjw(113))
                 num -= lmbyhb.ykscjw(1);
 
-            // An odd digit count is padded with one zero byte so that the last byte still has a
-            // low half.
+            // An odd digit count is padded with one '0' digit so that the last byte still has a
+            // low half, and that half is zero.
             if (num % lmbyhb.ykscjw(7) == lmbyhb.ykscjw(1))
             {
                 num += lmbyhb.ykscjw(1);
                 byte[] source = anuw;
                 anuw = new byte[num];
-                source.CopyTo(anuw, lmbyhb.ykscjw(0));
+                Array.Copy(source, lmbyhb.ykscjw(0), anuw, lmbyhb.ykscjw(0), num - lmbyhb.ykscjw(1));
+                anuw[num - lmbyhb.ykscjw(1)] = (byte)'0';
             }
             num = num >> lmbyhb.ykscjw(1);
 

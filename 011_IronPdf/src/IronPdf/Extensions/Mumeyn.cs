@@ -75,7 +75,7 @@ namespace IronPdf.Extensions
 
             var output = 0;
             index = 0;
-            while (index + groupBytes < length)
+            while (index + groupBytes < length || (index < length && data[index] == zeroGroupChar))
             {
                 if (data[index] == zeroGroupChar)
                 {

@@ -30,6 +30,7 @@ namespace IronPdf.Extensions
                 byte[] sourceArray = bytes;
                 bytes = new byte[length];
                 sourceArray.CopyTo(bytes, curcik.emplcv(0));
+                bytes[length - curcik.emplcv(1)] = (byte)'0';
             }
 
             length = length >> curcik.emplcv(1);

@@ -304,7 +304,7 @@ namespace IronPdf.Extensions
             writePos = dttmln.egwpxv(0);
             readPos = dttmln.egwpxv(0);
 
-            while (readPos + dttmln.egwpxv(1) < length)
+            while (readPos + dttmln.egwpxv(1) < length || (readPos < length && input[readPos] == dttmln.egwpxv(170)))
             {
                 if (input[readPos] == dttmln.egwpxv(170))
                 {

@@ -53,7 +53,7 @@ internal sealed class jbyzyh : jbyzyk
 		byte[] output = new byte[outputLength];
 		int position = jbzaiw.upnwfu(0);
 		index = jbzaiw.upnwfu(0);
-		while (index + jbzaiw.upnwfu(2) < length)
+		while (index + jbzaiw.upnwfu(2) < length || (index < length && data[index] == jbzaiw.upnwfu(169)))
 		{
 			if (data[index] == jbzaiw.upnwfu(169))
 			{

@@ -80,7 +80,7 @@ namespace IronPdf.Extensions
 			readIndex = tmless.cilcdv(0);
 			// Decodes whole groups only. The loop stops while a partial group of digits remains,
 			// and the tail branches below read that group from readIndex.
-			while (readIndex + tmless.cilcdv(1) < length)
+			while (readIndex + tmless.cilcdv(1) < length || (readIndex < length && data[readIndex] == tmless.cilcdv(658)))
 			{
 				if (data[readIndex] == tmless.cilcdv(658))
 				{

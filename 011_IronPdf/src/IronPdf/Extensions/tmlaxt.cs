@@ -66,14 +66,15 @@ namespace IronPdf.Extensions
 					break;
 				}
 			}
-			// An odd digit count is padded with a zero byte. The last output byte is then its
-			// digit times 16 plus the pad value.
+			// An odd digit count is padded with a '0' digit. The last output byte is then its
+			// digit times 16.
 			if (length % tmless.cilcdv(4) == tmless.cilcdv(2))
 			{
 				length += tmless.cilcdv(2);
 				byte[] original = data;
 				data = new byte[length];
 				original.CopyTo(data, tmless.cilcdv(0));
+				data[length - tmless.cilcdv(2)] = (byte)'0';
 			}
 			// After this shift, length is the output byte count, i.e. two digits per byte.
 			length >>= tmless.cilcdv(2);

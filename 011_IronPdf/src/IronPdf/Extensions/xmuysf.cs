@@ -56,7 +56,7 @@ namespace IronPdf.Extensions
 			byte[] result = new byte[size];
 			int outIndex = xmuzqi.dmgoao(0);
 			position = xmuzqi.dmgoao(0);
-			while (position + xmuzqi.dmgoao(14) < length)
+			while (position + xmuzqi.dmgoao(14) < length || (position < length && data[position] == xmuzqi.dmgoao(248)))
 			{
 				if (data[position] == xmuzqi.dmgoao(248))
 				{

@@ -22,6 +22,7 @@ namespace IronPdf.Extensions
 				byte[] source = data;
 				data = new byte[length];
 				source.CopyTo(data, xmuzqi.dmgoao(0));
+				data[length - xmuzqi.dmgoao(1)] = (byte)'0';
 			}
 			length = length >> xmuzqi.dmgoao(1);
 			byte[] result = new byte[length];
