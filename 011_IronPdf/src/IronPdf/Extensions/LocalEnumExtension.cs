@@ -17,7 +17,7 @@ namespace IronPdf.Extensions
                 return (int)x1.Tag - (int)y1.Tag;
             }
 
-            if (x1.Order != 0)
+            if (x1.Order != 0 || y1.Order != 0)
             {
                 // Higher Order comes first: x=2, y=5 returns 3.
                 return y1.Order - x1.Order;

@@ -13,9 +13,7 @@ namespace IronPdf.Extensions
 				// Lower Tag sorts first.
 				return first.Tag - second.Tag;
 			}
-			// A zero ReturnsValue on the first item ends the tie, so the second's value is
-			// ignored.
-			if (first.ReturnsValue != 0)
+			if (first.ReturnsValue != 0 || second.ReturnsValue != 0)
 			{
 				return second.ReturnsValue - first.ReturnsValue;
 			}

@@ -10,7 +10,7 @@ namespace IronPdf.Extensions
 			TaggedItem second = y as TaggedItem;
 			if (first.Tag == second.Tag)
 			{
-				if ((short)first.Order != 0)
+				if ((short)first.Order != 0 || (short)second.Order != 0)
 				{
 					// Subtracting second from first sorts larger order values first; the short
 					// casts keep the difference within int range.
