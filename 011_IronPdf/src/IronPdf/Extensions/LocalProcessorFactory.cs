@@ -17,13 +17,12 @@ namespace IronPdf.Extensions
 
         private bool IsGif(ReadOnlySpan<byte> data)
         {
-            // This needs at least two bytes and throws on shorter input, before the length check
-            // below runs.
-            var header = BinaryPrimitives.ReadInt16BigEndian(data);
-
             // Buffers shorter than Priority bytes, 7 here, are rejected.
             if (data.Length < Priority)
                 return false;
+
+            // This needs at least four bytes, which the length check above guarantees.
+            var header = BinaryPrimitives.ReadInt32BigEndian(data);
 
             if (header == 0x47494638)
                 return true;
