@@ -102,7 +102,7 @@ namespace IronPdf.Extensions
 			if (index == -1)
 			{
 				oqljtg local = DeclareLocal( key, oqlkwl.mkhgyn( 0));
-				return local.hnqgxt;
+				return this.IndexOf( key);
 			}
 			return index;
 		}
