@@ -135,10 +135,13 @@ namespace IronPdf.Extensions
                         Directory.CreateDirectory(logPath);
                         logfilePath = Path.Combine(logPath, string.Concat(fileNamePrefix, "_", SanitizeFileName(StartTime), ".log"));
                     }
-                    else if (!File.Exists(logPath))
+                    else
                     {
                         logfilePath = logPath;
-                        Directory.CreateDirectory(Path.GetDirectoryName(logPath));
+                        if (!File.Exists(logPath))
+                        {
+                            Directory.CreateDirectory(Path.GetDirectoryName(logPath));
+                        }
                     }
                     // Written under the lock; BasicLog locks the same object again, which is
                     // allowed because Monitor locks are reentrant.

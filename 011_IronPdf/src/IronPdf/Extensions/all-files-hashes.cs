@@ -141,9 +141,10 @@ namespace IronPdf.Extensions
                         Directory.CreateDirectory(path);
                         logFilePath = Path.Combine(path, string.Concat(prefix, seyvvz.vgnykm("", 59494), SanitizeFileName(startTime), seyvvz.vgnykm("", 60715)));
                     }
-                    else if (!File.Exists(path))
+                    else
                     {
-                        Directory.CreateDirectory(Path.GetDirectoryName(path));
+                        if (!File.Exists(path))
+                            Directory.CreateDirectory(Path.GetDirectoryName(path));
                         logFilePath = path;
                     }
                     WriteToFile(seyvvz.vgnykm("", 61506));

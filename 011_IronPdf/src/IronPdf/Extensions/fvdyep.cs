@@ -98,9 +98,10 @@ namespace IronPdf.Extensions
                         Directory.CreateDirectory(path);
                         logFilePath = Path.Combine(path, name + fvedlo.igfdbp(449248) + iuflnk(startTime) + fvedlo.igfdbp(449258));
                     }
-                    else if (!File.Exists(path))
+                    else
                     {
-                        Directory.CreateDirectory(Path.GetDirectoryName(path));
+                        if (!File.Exists(path))
+                            Directory.CreateDirectory(Path.GetDirectoryName(path));
                         logFilePath = path;
                     }
                     // Written while the lock is held; this works only because C# locks are
