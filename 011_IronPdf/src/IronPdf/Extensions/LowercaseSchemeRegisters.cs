@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 
 namespace IronPdf.Extensions 
 {
@@ -21,12 +22,12 @@ namespace IronPdf.Extensions
 
         public int IndexOf(UriParserOptionElement parser) => BaseIndexOf((ConfigurationElement)parser);
 
-        protected override ConfigurationElement CreateDefaultObject() => new UriParserOptionElement();
+        protected override ConfigurationElement CreateNewElement() => new UriParserOptionElement();
         /// <summary>
         /// Each element is keyed by its Name, which the string indexer looks up and remove entries
         /// match against.
         /// </summary>
-        protected override object GetKeyForItem(ConfigurationElement parser) => ((UriParserOptionElement)parser).Name;
+        protected override object GetElementKey(ConfigurationElement parser) => ((UriParserOptionElement)parser).Name;
     }
 
     internal sealed class UriParserOption
