@@ -228,9 +228,23 @@ namespace IronPdf.Extensions
 			hash.Add(Matrix);
 			hash.Add(Offset);
 			hash.Add(Clut);
-			hash.Add(BCurves);
-			hash.Add(MCurves);
-			hash.Add(ACurves);
+			hash.Add(CurvesHash(BCurves));
+			hash.Add(CurvesHash(MCurves));
+			hash.Add(CurvesHash(ACurves));
+			return hash.awwq();
+		}
+
+		private static int CurvesHash(ggahvd[] curves)
+		{
+			if (curves == null)
+			{
+				return 0;
+			}
+			ggahha hash = default(ggahha);
+			foreach (ggahvd curve in curves)
+			{
+				hash.Add(curve);
+			}
 			return hash.awwq();
 		}
 

@@ -206,10 +206,21 @@ namespace IronPdf.Extensions
             value.llrscy(jwucsg);
             value.llrscy(jwucsh);
             value.llrscy(jwucsi);
-            value.llrscy(jwucsj);
-            value.llrscy(jwucsk);
-            value.llrscy(jwucsl);
+            AddCurves(ref value, jwucsj);
+            AddCurves(ref value, jwucsk);
+            AddCurves(ref value, jwucsl);
             return value.llrsdb();
+        }
+
+        private static void AddCurves(ref esyvpd value, esywdg[] curves)
+        {
+            if (curves != null)
+            {
+                foreach (esywdg curve in curves)
+                {
+                    value.llrscy(curve);
+                }
+            }
         }
 
         /// <summary>

@@ -211,10 +211,21 @@ namespace IronPdf.Extensions
             hash.hpxjcu<fvecnh?>(this.uvjkrr);
             hash.hpxjcu<fvecnl?>(this.uvjkrs);
             hash.hpxjcu<fvebfe>(this.uvjkrt);
-            hash.hpxjcu<fvebdp[]>(this.uvjkru);
-            hash.hpxjcu<fvebdp[]>(this.uvjkrv);
-            hash.hpxjcu<fvebdp[]>(this.uvjkrw);
+            AddCurves(ref hash, this.uvjkru);
+            AddCurves(ref hash, this.uvjkrv);
+            AddCurves(ref hash, this.uvjkrw);
             return hash.hpxjcx();
+        }
+
+        private static void AddCurves(ref fveapm hash, fvebdp[] curves)
+        {
+            if (curves != null)
+            {
+                foreach (fvebdp curve in curves)
+                {
+                    hash.hpxjcu<fvebdp>(curve);
+                }
+            }
         }
 
         /// <summary>

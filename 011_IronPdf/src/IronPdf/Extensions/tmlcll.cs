@@ -185,10 +185,21 @@ namespace IronPdf.Extensions
             a.ufyapo<tmlduk?>(vfpbnp);
             a.ufyapo<tmlduo?>(vfpbnq);
             a.ufyapo<tmlcmh>(vfpbnr);
-            a.ufyapo<tmlcks[]>(vfpbns);
-            a.ufyapo<tmlcks[]>(vfpbnt);
-            a.ufyapo<tmlcks[]>(vfpbnu);
+            AddCurves(ref a, vfpbns);
+            AddCurves(ref a, vfpbnt);
+            AddCurves(ref a, vfpbnu);
             return a.ufyapr();
+        }
+
+        private static void AddCurves(ref tmlbwp a, tmlcks[] curves)
+        {
+            if (curves != null)
+            {
+                foreach (tmlcks curve in curves)
+                {
+                    a.ufyapo<tmlcks>(curve);
+                }
+            }
         }
 
         /// <summary>
