@@ -171,6 +171,7 @@ namespace IronPdf.Extensions
                 var run = new TextRun();
                 run.SetText(stringBuilder.ToString());
                 pendingGroup.Add(run);
+                ResetBuffer();
             }
             if (pendingGroup != null)
                 CommitGroup();

@@ -153,6 +153,7 @@ namespace IronPdf.Extensions
 				lvmsvm item = new lvmsvm();
 				item.avco(buffer.ToString());
 				pendingItems.Add(item);
+				ymhdby();
 			}
 			if (pendingItems != null)
 			{

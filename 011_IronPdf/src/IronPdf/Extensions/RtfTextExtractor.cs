@@ -203,6 +203,7 @@ namespace IronPdf.Extensions
 					RtfTextRun run = new RtfTextRun();
 					run.SetText(m_output.ToString());
 					((IRtfContainer)m_paragraph).Add(run);
+					Reset();
 				}
 
 				if (m_paragraph != null)

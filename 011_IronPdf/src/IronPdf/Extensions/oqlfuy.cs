@@ -201,6 +201,7 @@ namespace IronPdf.Extensions
 				oqlfqq run = new oqlfqq();
 				run.uyftju(textBuffer.ToString());
 				currentGroup.Add(run);
+				yyvfyu();
 			}
 			if (currentGroup != null)
 			{

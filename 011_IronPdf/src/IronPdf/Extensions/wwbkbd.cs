@@ -177,6 +177,7 @@ namespace IronPdf.Extensions
 					wwbjwv chunk = new wwbjwv();
 					chunk.fhorax(text.ToString());
 					pendingChunks.Add(chunk);
+					yvfvmy();
 				}
 				if (pendingChunks != null)
 				{
