@@ -537,6 +537,10 @@ namespace IronPdf.Extensions
 						}
 						continue;
 					}
+					if (code > tableIndex)
+					{
+						break;
+					}
 					entry = stringTable[oldCode];
 					int pass = ubepde.sqfaer(5);
 					bool finished = false;

@@ -126,6 +126,8 @@ namespace IronPdf.Extensions
                     // This code is not in the table yet. Its string is the previous string plus
                     // that string's own first byte, so the entry is added first and then written
                     // out.
+                    if (code > tableIndex)
+                        break;
                     byte[] entry = table[previous];
                     AddEntry(entry, entry[ofoxdg.ryfcoj(0)]);
                     entry = table[tableIndex - ofoxdg.ryfcoj(1)];

@@ -155,6 +155,10 @@ namespace IronPdf.Extensions
                 {
                     // The code is not yet in the table. Its string is built from the previous
                     // string plus that string's first byte, then written and added.
+                    if (code > tableIndex)
+                    {
+                        break;
+                    }
                     entry = stringTable[oldCode];
                     entry = avzp(entry, entry[jydelg.pobmof(0)]);
                     WriteString(entry);

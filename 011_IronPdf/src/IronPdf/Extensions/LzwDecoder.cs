@@ -135,6 +135,10 @@ namespace IronPdf.Extensions
                 }
                 else
                 {
+                    if (code > tableIndex)
+                    {
+                        break;
+                    }
                     entry = table[oldCode];
                     entry = Compose(entry, entry[fvedlp.igfdbs(0)]);
                     WriteEntry(entry);
