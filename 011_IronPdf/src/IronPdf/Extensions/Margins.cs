@@ -28,7 +28,7 @@ namespace IronPdf.Extensions
         /// <param name="leftMarginInInches">The left margin in Inches</param>
         /// <param name="bottomMarginInInches">The bottom margin in Inches</param>
         /// <param name="rightMarginInInches">The right margin in Inches</param>
-        public Margins(float topMarginInInches, float leftMarginInInches, float bottomMarginInInches, float rightMarginInInches) : base(ConstantTable.GetInt(7), ConstantTable.GetFloat(15) - topMarginInInches - rightMarginInInches, ConstantTable.GetFloat(15) - leftMarginInInches - rightMarginInInches, ConstantTable.GetFloat(15) - bottomMarginInInches - rightMarginInInches)
+        public Margins(float topMarginInInches, float leftMarginInInches, float bottomMarginInInches, float rightMarginInInches) : base(ConstantTable.GetInt(7), ConstantTable.GetFloat(15) - topMarginInInches, ConstantTable.GetFloat(15) - leftMarginInInches - rightMarginInInches, ConstantTable.GetFloat(15) - bottomMarginInInches)
         {
             // The stored margins are the ToValidValue results, so the properties may differ from
             // the arguments passed in.
