@@ -418,6 +418,7 @@ namespace IronPdf.Extensions
                             NotifyElement(tmless.cilcdv(0) != 0);
                             if (!isHtml && depth == 0)
                             {
+                                handler.vfeedm();
                                 return;
                             }
                             state = PopState();
