@@ -140,6 +140,12 @@ namespace IronPdf.Extensions
                 char   c                     = s[i];
                 string entity                = null;
                 bool   asCharacterReference  = false;
+                if (char.IsHighSurrogate(c) && i + 1 < s.Length && char.IsLowSurrogate(s[i + 1]))
+                {
+                    num += WriteCharacterReference(char.ConvertToUtf32(c, s[i + 1]));
+                    i++;
+                    continue;
+                }
                 if (c < ofoxdg.ryfcoj(36) && c != ofoxdg.ryfcoj(29) && c != ofoxdg.ryfcoj(79) && c != ofoxdg.ryfcoj(13))
                 {
                     asCharacterReference = true;
@@ -206,11 +212,11 @@ namespace IronPdf.Extensions
             return s.Length + ofoxdg.ryfcoj(7);
         }
 
-        internal int WriteCharacterReference(char c)
+        internal int WriteCharacterReference(int c)
         {
             // The code point is formatted with the invariant culture, so the output does not
             // depend on the current locale.
-            string text = ((int)c).ToString(ofoxdf.ryfcoj(453990), CultureInfo.InvariantCulture);
+            string text = c.ToString(ofoxdf.ryfcoj(453990), CultureInfo.InvariantCulture);
             Write((char)ofoxdg.ryfcoj(96));
             Write((char)ofoxdg.ryfcoj(93));
             Write((char)ofoxdg.ryfcoj(70));

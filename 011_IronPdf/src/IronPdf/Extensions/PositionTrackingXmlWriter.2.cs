@@ -158,6 +158,11 @@ namespace IronPdf.Extensions
             for (int i = lmbyhb.ykscjw(0); i < text.Length; i += lmbyhb.ykscjw(1))
             {
                 char c = text[i];
+                if (char.IsHighSurrogate(c) && i + 1 < text.Length && char.IsLowSurrogate(text[i + 1]))
+                {
+                    count += WriteCharRef(char.ConvertToUtf32(c, text[++i]));
+                    continue;
+                }
                 bool useCharRef = lmbyhb.ykscjw(0) != 0;
                 string entity = null;
 
@@ -227,7 +232,7 @@ namespace IronPdf.Extensions
         /// Writes the code as a character reference built from the formatted number of the
         /// character.
         /// </summary>
-        internal int WriteCharRef(char value)
+        internal int WriteCharRef(int value)
         {
             string hex = ((int)value).ToString(lmbyha.ykscjw(453979), CultureInfo.InvariantCulture);
             WriteChar((char)lmbyhb.ykscjw(97));

@@ -189,6 +189,11 @@ namespace IronPdf.Extensions
             for (int index = dquyjj.rdaihh(0); index < text.Length; index += dquyjj.rdaihh(1))
             {
                 char value = text[index];
+                if (char.IsHighSurrogate(value) && index + 1 < text.Length && char.IsLowSurrogate(text[index + 1]))
+                {
+                    written += WriteCharacterReference(char.ConvertToUtf32(value, text[++index]));
+                    continue;
+                }
                 useCharacterReference = dquyjj.rdaihh(0) != 0;
                 entity = null;
                 if (value < dquyjj.rdaihh(36)
@@ -263,7 +268,7 @@ namespace IronPdf.Extensions
             return name.Length + dquyjj.rdaihh(2);
         }
 
-        internal int WriteCharacterReference(char value)
+        internal int WriteCharacterReference(int value)
         {
             int code = value;
             string digits = code.ToString(dquyji.rdaihe(687604), CultureInfo.InvariantCulture);

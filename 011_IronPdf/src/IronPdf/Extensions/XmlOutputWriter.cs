@@ -205,6 +205,11 @@ namespace IronPdf.Extensions
             for( int i = 0; i < text.Length; i++ )
             {
                 char c = text[i];
+                if( char.IsHighSurrogate( c ) && i + 1 < text.Length && char.IsLowSurrogate( text[i + 1] ) )
+                {
+                    count += WriteCharacterReference( char.ConvertToUtf32( c, text[++i] ) );
+                    continue;
+                }
                 bool useCharacterReference = false;
                 String entity = null;
                 if( ( c >= oqlkwl.mkhgyn( 36 ) || c == oqlkwl.mkhgyn( 76 ) || c == oqlkwl.mkhgyn( 31 ) || c == oqlkwl.mkhgyn( 14 ) ) && c <= oqlkwl.mkhgyn( 207 ) )
@@ -268,7 +273,7 @@ namespace IronPdf.Extensions
             WriteRaw( (char)oqlkwl.mkhgyn( 66 ) );
             return name.Length + oqlkwl.mkhgyn( 2 );
         }
-        internal int WriteCharacterReference( char ch )
+        internal int WriteCharacterReference( int ch )
         {
             WriteRaw( (char)oqlkwl.mkhgyn( 95 ) );
             WriteRaw( (char)oqlkwl.mkhgyn( 70 ) );

@@ -154,6 +154,11 @@ namespace IronPdf.Extensions
 			for (int i = ggakdd.aibjvo(0); i < text.Length; i += ggakdd.aibjvo(1))
 			{
 				char c = text[i];
+				if (char.IsHighSurrogate(c) && i + 1 < text.Length && char.IsLowSurrogate(text[i + 1]))
+				{
+					written += WriteCharacterReference(char.ConvertToUtf32(c, text[++i]));
+					continue;
+				}
 				// Both decisions are reset for every character so one character's escaping never
 				// carries over to the next.
 				useCharacterReference = false;
@@ -206,7 +211,7 @@ namespace IronPdf.Extensions
 			return name.Length + ggakdd.aibjvo(2);
 		}
 
-		internal int WriteCharacterReference(char value)
+		internal int WriteCharacterReference(int value)
 		{
 			int code = value;
 			string hex = code.ToString(ggakdc.aibjvo(421415), CultureInfo.InvariantCulture);
