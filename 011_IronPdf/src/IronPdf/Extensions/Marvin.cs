@@ -45,7 +45,7 @@ namespace IronPdf.Extensions
 
             // After the loop 0 to 7 bytes remain. The last partial word gets a 0x80 marker byte
             // right after the data, so inputs that differ only by trailing zero bytes still hash
-            // differently. For example, two bytes give 0x8000 | data and three bytes give 0x800000
+            // differently. For example, two bytes give 0x800000 | data and three bytes give 0x80000000
             // | data.
             switch (byteCount)
             {
@@ -59,33 +59,33 @@ namespace IronPdf.Extensions
                     p0 += *(uint*)bytes;
                     bytes += sizeof(uint);
                     Block(ref p0, ref p1);
-                    p0 += (uint)(bytes[0] | 0x80);
+                    p0 += (uint)(bytes[0] | 0x8000);
                     break;
 
                 case 6:
                     p0 += *(uint*)bytes;
                     bytes += sizeof(uint);
                     Block(ref p0, ref p1);
-                    p0 += (uint)(*(ushort*)bytes | 0x8000);
+                    p0 += (uint)(*(ushort*)bytes | 0x800000);
                     break;
 
                 case 7:
                     p0 += *(uint*)bytes;
                     bytes += sizeof(uint);
                     Block(ref p0, ref p1);
-                    p0 += (uint)0x800000 | ((uint)bytes[2] << 16) | *(ushort*)bytes;
+                    p0 += 0x80000000u | ((uint)bytes[2] << 16) | *(ushort*)bytes;
                     break;
 
                 case 3:
-                    p0 += (uint)0x800000 | ((uint)bytes[2] << 16) | *(ushort*)bytes;
+                    p0 += 0x80000000u | ((uint)bytes[2] << 16) | *(ushort*)bytes;
                     break;
 
                 case 2:
-                    p0 += (uint)(*(ushort*)bytes | 0x8000);
+                    p0 += (uint)(*(ushort*)bytes | 0x800000);
                     break;
 
                 case 1:
-                    p0 += (uint)(bytes[0] | 0x80);
+                    p0 += (uint)(bytes[0] | 0x8000);
                     break;
 
                 case 0:
