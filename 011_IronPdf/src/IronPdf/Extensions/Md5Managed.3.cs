@@ -293,7 +293,7 @@ internal partial class Md5Managed : HashAlgorithm
 			// When the tail leaves no room for the length field after the marker, the padded block
 			// is hashed on its own. A second block that is zero except for the length is then
 			// hashed.
-			if (count > ggakdd.aibjvo(109))
+			if (count >= ggakdd.aibjvo(109))
 			{
 				Md5Core.Transform(block, ref state, ggakdd.aibjvo(0));
 				block = new byte[ggakdd.aibjvo(61)];
