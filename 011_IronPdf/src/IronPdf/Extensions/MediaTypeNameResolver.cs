@@ -99,7 +99,7 @@ namespace IronPdf.Extensions
 
         public static MediaInfo Resolve(Stream file, MediaInfoOptions options, MediaInfoSettings settings)
         {
-            return Resolve(file, null, options);
+            return Resolve(file, null, options, settings);
         }
 
         public static MediaInfo Resolve(Stream file, string format, MediaInfoOptions options)
