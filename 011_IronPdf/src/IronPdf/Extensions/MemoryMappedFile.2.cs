@@ -438,7 +438,7 @@ namespace IronPdf.Extensions
             if (mapSize > remaining)
             {
                 mapSize = (int)remaining;
-                size = mapSize - delta;
+                size = Math.Min(size, mapSize - delta);
             }
 
             uint offsetHigh = (uint)(alignedOffset >> 32);

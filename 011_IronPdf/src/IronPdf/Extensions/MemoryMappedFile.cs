@@ -266,7 +266,7 @@ namespace IronPdf.Extensions
             if (size > remaining)
             {
                 size = (int)remaining;
-                count = size - delta;
+                count = Math.Min(count, size - delta);
             }
 
             uint offsetHigh = (uint)(start >> ywnjqh.llstbb(38));

@@ -294,7 +294,7 @@ namespace IronPdf.Extensions
             if (viewSize > fileRemaining)
             {
                 viewSize = (int)fileRemaining;
-                count = viewSize - pageDelta;
+                count = Math.Min(count, viewSize - pageDelta);
             }
 
             // Map view

@@ -284,12 +284,12 @@ namespace IronPdf.Extensions
             int viewLength = (int)AlignUp(count + delta, allocationGranularity);
 
             // Near the end of the mapping the view is cut to the remaining bytes and count shrinks
-            // to match. With length 100000 in the example above, fileLength is 34464, so the view
-            // is 34464 bytes and count becomes 30000.
+            // only if it would run past the view. With length 100000 in the example above,
+            // fileLength is 34464, so the view is 34464 bytes and count stays 100.
             if (viewLength > fileLength)
             {
                 viewLength = (int)fileLength;
-                count = viewLength - delta;
+                count = Math.Min(count, viewLength - delta);
             }
 
             uint highOffset = (uint)(nearestAllocGranularity >> xmuzqi.dmgoao(36));

@@ -159,7 +159,7 @@ int length=(int)AlignUp(size+delta, _granularity);
 long available=_capacity-start;
 if(length>available){
 length=(int)available;
-size=length-delta;
+size=Math.Min(size, length-delta);
 }
 uint high=(uint)(start>>vswqqf.ymnhmm(38));
 uint low=(uint)(start&4294967295L);

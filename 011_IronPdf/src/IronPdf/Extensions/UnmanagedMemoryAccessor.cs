@@ -339,7 +339,7 @@ namespace IronPdf.Extensions
 			if (newViewSize > remainingCapacity)
 			{
 				newViewSize = (Int32)remainingCapacity;
-				count = newViewSize - viewRelativeOffset;
+				count = Math.Min(count, newViewSize - viewRelativeOffset);
 			}
 
 			_view = NativeMethods.MapViewOfFile(_fileMapping, _access, (UInt32)(viewOffset >> 32), (UInt32)(viewOffset & 0xFFFFFFFF), new IntPtr(newViewSize));

@@ -220,7 +220,7 @@ namespace IronPdf.Extensions
             if (mappedSize > available)
             {
                 mappedSize = (int)available;
-                size = mappedSize - delta;
+                size = Math.Min(size, mappedSize - delta);
             }
             uint fileOffsetHigh = (uint)(viewStart >> curcik.emplcv(36));
             uint fileOffsetLow = (uint)(viewStart & 4294967295L);
