@@ -24,6 +24,8 @@ namespace IronPdf.Extensions
 
         private int bufferIndex;
 
+        private bool bufferLoaded;
+
         private int position;
 
         /// <summary>
@@ -61,7 +63,7 @@ namespace IronPdf.Extensions
 
                 // A target inside the current buffer only moves the index; any other target seeks
                 // the stream and empties the buffer.
-                if (TryGetBufferIndex(target, out int index))
+                if (bufferLoaded && TryGetBufferIndex(target, out int index))
                 {
                     bufferIndex = index;
                     position = target;
@@ -71,6 +73,7 @@ namespace IronPdf.Extensions
                 position = target;
                 stream.Seek(value, SeekOrigin.Begin);
                 bufferIndex = BufferSize;
+                bufferLoaded = false;
             }
         }
 
@@ -168,6 +171,7 @@ namespace IronPdf.Extensions
 
             stream.Read(buffer, 0, BufferSize);
             bufferIndex = 0;
+            bufferLoaded = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -21,6 +21,7 @@ namespace IronPdf.Extensions
         private readonly int length;
         private int bufferPosition;
         private int position;
+        private bool bufferLoaded;
         public unsafe BufferedStreamReader(lmbvkp pool, System.IO.Stream stream)
         {
             this.stream = stream;
@@ -48,7 +49,7 @@ namespace IronPdf.Extensions
                 int target = (int)value;
                 // A target that falls inside the loaded buffer only moves the index; no seek is
                 // issued.
-                if (TryGetBufferIndex(target, out int index))
+                if (bufferLoaded && TryGetBufferIndex(target, out int index))
                 {
                     bufferPosition = index;
                     position = target;
@@ -59,6 +60,7 @@ namespace IronPdf.Extensions
                 // Outside the buffer the contents are dropped and the next read refills from the
                 // new position.
                 bufferPosition = BufferSize;
+                bufferLoaded = false;
                 stream.Seek(value, System.IO.SeekOrigin.Begin);
             }
         }
@@ -141,6 +143,7 @@ namespace IronPdf.Extensions
 
             stream.Read(buffer, 0, BufferSize);
             bufferPosition = 0;
+            bufferLoaded = true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

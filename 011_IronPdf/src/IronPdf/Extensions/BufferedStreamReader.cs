@@ -23,6 +23,7 @@ namespace IronPdf.Extensions
 		readonly int length;
 		int bufferPosition;
 		int position;
+		bool bufferLoaded;
 
 		public unsafe BufferedStreamReader(esyvou bufferPool, Stream source)
 		{
@@ -56,11 +57,12 @@ namespace IronPdf.Extensions
 
 				// A target inside the loaded buffer only moves the index. Any other target seeks
 				// the stream and empties the buffer.
-				if (!TryGetBufferPosition(position, out var newBufferPosition))
+				if (!bufferLoaded || !TryGetBufferPosition(position, out var newBufferPosition))
 				{
 					this.position = position;
 					stream.Seek(value, SeekOrigin.Begin);
 					bufferPosition = BufferSize;
+					bufferLoaded = false;
 				}
 				else
 				{
@@ -170,6 +172,7 @@ namespace IronPdf.Extensions
 			stream.Read(buffer, 0, BufferSize);
 
 			bufferPosition = 0;
+			bufferLoaded = true;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

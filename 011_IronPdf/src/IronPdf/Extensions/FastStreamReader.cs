@@ -57,6 +57,8 @@ internal sealed class FastStreamReader : IDisposable
     /// </summary>
     private int _bufferIndex;
 
+    private bool _bufferLoaded;
+
     /// <summary>
     ///     The absolute position in the underlying stream.
     /// </summary>
@@ -99,7 +101,7 @@ internal sealed class FastStreamReader : IDisposable
             int position = (int)value;
             // A target inside the loaded buffer only moves the index, with no stream seek or
             // refill.
-            if (TryGetBufferIndex(position, out int bufferIndex))
+            if (_bufferLoaded && TryGetBufferIndex(position, out int bufferIndex))
             {
                 _bufferIndex = bufferIndex;
                 _position = position;
@@ -109,6 +111,7 @@ internal sealed class FastStreamReader : IDisposable
             _position = position;
             // Marks the buffer empty so the next read refills from the new position.
             _bufferIndex = BufferSize;
+            _bufferLoaded = false;
             _stream.Seek(value, SeekOrigin.Begin);
         }
     }
@@ -235,6 +238,7 @@ internal sealed class FastStreamReader : IDisposable
         // stop at the stored length.
         _stream.Read(_buffer, 0, BufferSize);
         _bufferIndex = 0;
+        _bufferLoaded = true;
     }
 
     /// <summary>

@@ -26,6 +26,8 @@ namespace IronPdf.Extensions
 
         int _BufferIndex, _Position;
 
+        bool _BufferLoaded;
+
         public unsafe MemoryStreamReader(MemoryStreamBufferPool bufferPool, Stream stream)
         {
             _Stream = stream;
@@ -55,7 +57,7 @@ namespace IronPdf.Extensions
                 int position = (int)value;
                 // A target still inside the loaded buffer only moves the index; otherwise the
                 // stream is seeked and the buffer marked empty.
-                if (PosStoreValidate(position, out var index)) {
+                if (_BufferLoaded && PosStoreValidate(position, out var index)) {
                     _BufferIndex = index;
                     _Position = position;
                     return;
@@ -64,6 +66,7 @@ namespace IronPdf.Extensions
                 _Position = position;
                 _Stream.Seek(value, SeekOrigin.Begin);
                 _BufferIndex = PreProcessBufferSize;
+                _BufferLoaded = false;
             }
         }
 
@@ -155,6 +158,7 @@ namespace IronPdf.Extensions
             _Stream.Read(ByteArray, 0, PreProcessBufferSize);
 
             _BufferIndex = 0;
+            _BufferLoaded = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
