@@ -9,6 +9,7 @@ namespace IronPdf.Extensions
         private readonly int hash;
 
         private static Dictionary<int, List<WeakReference>> cache;
+        private static readonly object cacheLock = new object();
         internal static NameSequence Empty = new NameSequence();
 
         internal NameSequence()
@@ -28,7 +29,7 @@ namespace IronPdf.Extensions
             // A child's hash is the parent's hash XORed with the appended name's hash, so chains
             // with the same hash land in the same bucket.
             int childHash = this.hash ^ flag.GetHashCode();
-            lock (this) {
+            lock (cacheLock) {
                 var list = this.GetBucket(childHash);
                 NameSequence choice = null;
                 int routeIndex = 0;

@@ -22,7 +22,7 @@ namespace IronPdf.Extensions
             // The child's hash combines the parent's hash with the name's hash, so adding the same
             // name to the same chain always looks in the same bucket.
             int childHash = hash ^ name.GetHashCode();
-            object obj = this;
+            object obj = cacheLock;
             bool flag = fvedlp.igfdbs(0) != 0;
             fvebys result;
             try
@@ -146,6 +146,7 @@ namespace IronPdf.Extensions
         private readonly int hash;
 
         private static Dictionary<int, List<WeakReference>> cache;
+        private static readonly object cacheLock = new object();
 
         /// <summary>
         /// Shared root chain with an empty path.
