@@ -30,6 +30,6 @@ namespace IronPdf.Extensions {
             return text;
         }
 
-        private NameTable nameTable = new NameTable();
+        private System.Xml.NameTable nameTable = new System.Xml.NameTable();
     }
 }
