@@ -67,7 +67,9 @@ namespace IronPdf.Extensions
             // element, not by reference.
             if (Name.Equals(other.Name))
             {
-                return RgbValues.SequenceEqual(other.RgbValues) && DeviceValues.SequenceEqual(other.DeviceValues);
+                return RgbValues.SequenceEqual(other.RgbValues)
+                    && (DeviceValues == other.DeviceValues
+                        || (DeviceValues != null && other.DeviceValues != null && DeviceValues.SequenceEqual(other.DeviceValues)));
             }
             return false;
         }
