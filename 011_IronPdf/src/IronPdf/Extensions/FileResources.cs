@@ -47,7 +47,7 @@ namespace IronPdf.Extensions
                 long size = input.Length;
                 using (BinaryReader reader = new BinaryReader(input))
                 {
-                    using (FileStream output = File.OpenWrite(targetPath))
+                    using (FileStream output = File.Create(targetPath))
                     {
                         using (BinaryWriter writer = new BinaryWriter(output))
                         {
@@ -58,7 +58,7 @@ namespace IronPdf.Extensions
                                 {
                                     buffer[0] = current;
                                     int matched = 1;
-                                    while (matched < length)
+                                    while (matched < length && position + matched < size)
                                     {
                                         current = reader.ReadByte();
                                         buffer[matched] = current;
@@ -75,7 +75,7 @@ namespace IronPdf.Extensions
                                     }
                                     else
                                     {
-                                        writer.Write(buffer, 0, matched + 1);
+                                        writer.Write(buffer, 0, position + matched < size ? matched + 1 : matched);
                                         position += matched;
                                     }
                                 }

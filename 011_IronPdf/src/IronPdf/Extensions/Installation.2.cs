@@ -20,8 +20,8 @@ namespace IronPdf.Extensions
 		public static string ChromeGPUModeSwitch;
 
 		/// <summary>
-		/// Returns true only when a file whose path contains "Chromium.app" is found on Windows or
-		/// macOS; Linux always ends with false.
+		/// Returns true when a file whose path contains "Chromium.app" is found on Windows or
+		/// macOS, or on Linux when every map entry is found.
 		/// </summary>
 		private static bool InstallMacChromeBrowserPlugin(string iPath)
 		{
@@ -40,8 +40,7 @@ namespace IronPdf.Extensions
 			{
 				str = Directory.EnumerateFiles(iPath).FirstOrDefault<string>((string bundlePath) => bundlePath.Contains("Chromium.app"));
 			}
-			// The Linux branch does its own search per map entry and always returns false, even
-			// when every entry is found.
+			// The Linux branch does its own search per map entry.
 			if (RuntimeInformation.IsOSPlatform(OSPlatform.Linux))
 			{
 				string[] strArrays = null;
@@ -65,6 +64,7 @@ namespace IronPdf.Extensions
 							Installation.ChromeGPUModeSwitch = str.Substring(str.LastIndexOf("Chromium.app", StringComparison.Ordinal) + 1);
 						}
 					}
+					return true;
 				}
 				return false;
 			}

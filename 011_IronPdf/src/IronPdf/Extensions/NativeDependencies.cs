@@ -18,8 +18,7 @@ namespace IronPdf.Extensions
 		private static readonly Dictionary<string, string[]> librariesByDistribution;
 
 		/// <summary>
-		/// On Linux every listed library must be present, and the method still returns false after
-		/// all are found, so only Windows and macOS can report success here.
+		/// On Linux every listed library must be present.
 		/// </summary>
 		private static bool ContainsRequiredLibraries(string directory)
 		{
@@ -53,7 +52,6 @@ namespace IronPdf.Extensions
 							LibraryVersion = value.Substring(value.LastIndexOf(ggakdc.aibjvo(55935), (StringComparison)ggakdd.aibjvo(13)) + ggakdd.aibjvo(1));
 						}
 					}
-					return ggakdd.aibjvo(0) != 0;
 				}
 				if (value != null)
 				{

@@ -75,9 +75,9 @@ namespace IronPdf.Extensions
                             LibraryFileName = libraryPath.Substring(libraryPath.LastIndexOf(jydelf.pobmof(22421), StringComparison.Ordinal) + 1);
                         }
                     }
+
+                    return true;
                 }
-                // On Linux the method never reports success; it only records LibraryFileName as a
-                // side effect when every dependency file is found.
                 return false;
             }
 

@@ -81,6 +81,8 @@ namespace IronPdf.Extensions
                                 ChromeBinaryPath = filePath.Substring(filePath.LastIndexOf("/", StringComparison.OrdinalIgnoreCase) + 1);
                             }
                         }
+
+                        return true;
                     }
 
                     return false;
@@ -179,7 +181,7 @@ namespace IronPdf.Extensions
 
                 using (var binaryReader = new BinaryReader(br))
                 {
-                    using (var br2 = File.OpenWrite(output))
+                    using (var br2 = File.Create(output))
                     {
                         using (var binaryWriter = new BinaryWriter(br2))
                         {
@@ -199,7 +201,7 @@ namespace IronPdf.Extensions
 
                                     var num3 = 1;
 
-                                    while (num3 < length)
+                                    while (num3 < length && position + num3 < fs)
                                     {
                                         var b3 = binaryReader.ReadByte();
                                         ba[num3] = b3;
@@ -230,8 +232,9 @@ namespace IronPdf.Extensions
                                         // unchanged, including the byte that failed. With "abc"
                                         // and input "abx", num3 is 2, so 3 bytes are written and
                                         // position grows by 3.
-                                        binaryWriter.Write(ba, 0, num3 + 1);
-                                        position += num3;
+                                        var read = (int)Math.Min(num3 + 1, fs - position);
+                                        binaryWriter.Write(ba, 0, read);
+                                        position += read - 1;
                                     }
                                 }
                                 else

@@ -31,7 +31,7 @@ namespace IronPdf.Extensions
 								{
 									buffer[0] = current;
 									int j = 1;
-									for (; j < patternLength; j = j + 1)
+									for (; j < patternLength && (long)(i + j) < length; j = j + 1)
 									{
 										byte next = reader.ReadByte();
 										buffer[j] = next;
@@ -51,7 +51,7 @@ namespace IronPdf.Extensions
 										i = i + (j - 1);
 										continue;
 									}
-									writer.Write(buffer, 0, j + 1);
+									writer.Write(buffer, 0, (long)(i + j) < length ? j + 1 : j);
 									i = i + j;
 								}
 								else

@@ -303,7 +303,7 @@ namespace IronPdf.Extensions
                                     // Compares each following byte against both the upper and
                                     // lower form at the same index. Only ASCII case folding is
                                     // covered, because both forms come from Encoding.ASCII.
-                                    for (index = 1; index < length; index++)
+                                    for (index = 1; index < length && position + index < total; index++)
                                     {
                                         byte next;
                                         buffer[index] = next = reader.ReadByte();
@@ -333,7 +333,7 @@ namespace IronPdf.Extensions
                                     // that broke the match, is copied unchanged. For a break at
                                     // index 2, three bytes are written and position grows by 2
                                     // plus the loop's 1.
-                                    writer.Write(buffer, 0, index + 1);
+                                    writer.Write(buffer, 0, position + index < total ? index + 1 : index);
                                     position += index;
                                 }
                                 else
