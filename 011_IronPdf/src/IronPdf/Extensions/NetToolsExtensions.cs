@@ -25,7 +25,7 @@ namespace IronPdf.Extensions
             bool matched;
             // A null schema passes this cast, and the ?? below then yields no keys, so a missing
             // node ends the walk quietly.
-            var j = (PdfDictionary)schema;
+            var j = schema as PdfDictionary;
             foreach (var prop in j?.Elements.Keys ?? Array.Empty<PdfName>())
             {
                 matched = false;
