@@ -60,7 +60,7 @@ namespace IronPdf.Extensions
             for (int indexOfVersion = 0; indexOfVersion < versions.Length; indexOfVersion++)
             {
                 var version = versions[indexOfVersion];
-                try { version.Cleanup(); }
+                try { ((IDeployment)version).Cleanup(); }
                 catch (Exception e) { errs.Add(e); }
             }
 
