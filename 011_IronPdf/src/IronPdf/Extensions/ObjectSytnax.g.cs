@@ -61,7 +61,7 @@ namespace IronPdf.Extensions
         
         public bool Equals(PartialMemberInitializer other)
         {
-            return !ReferenceEquals(other, null) && (ReferenceEquals(this, other) || (base.Equals(other) && member == other.member && expression.Equals(other.expression) && token == other.token && weight.Equals(other.weight) && initializer == other.initializer));
+            return !ReferenceEquals(other, null) && (ReferenceEquals(this, other) || (base.Equals(other) && member == other.member && object.Equals(expression, other.expression) && token == other.token && weight.Equals(other.weight) && initializer == other.initializer));
         }
         
         public override bool Equals(object obj)
