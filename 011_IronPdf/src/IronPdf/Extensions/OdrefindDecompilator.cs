@@ -216,7 +216,7 @@ internal partial class ofosmg : ofoskg, ofoske, ofoskd, ofosig
 
     public static readonly byte[] jneqex;
 
-    private readonly ArrayList jneqey;
+    private readonly ArrayList jneqey = new ArrayList();
 
     private int jneqez = -1;
 
