@@ -45,6 +45,7 @@ namespace IronPdf.Extensions
             tables = new Dictionary<string, jbzads>();
             fontName = name;
             int length = data.Length;
+            FontData = jbzafz.sshkpq(new byte[length]);
             Array.Copy(data, FontData.mpwcub, length);
             Parse();
         }

@@ -13,6 +13,7 @@ namespace IronPdf.Extensions
 			tableRecords = new System.Collections.Generic.Dictionary<string, oqlhhl>();
 			name = fontName;
 			length = fontBytes.Length;
+			Data = oqlhjl.xxshhg(new byte[length]);
 			System.Array.Copy(fontBytes, Data.gqswmm, length);
 			this.Parse();
 		}
