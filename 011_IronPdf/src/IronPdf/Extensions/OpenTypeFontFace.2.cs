@@ -43,7 +43,7 @@ namespace IronPdf.Extensions
         internal ofotvh gsub;
         internal ofotux vhea;
         internal ofotuz vmtx;
-        private static readonly int[] entrySelectors = { 0, 1, 2, 4, 6, 8, 16, 32, 64, 128, 256, 512, 1024, 2048, 4096, 8192, 16384, 32768, 65536 };
+        private static readonly int[] entrySelectors = { 0, 0, 1, 1, 2, 2, 2, 2, 3, 3, 3, 3, 3, 3, 3, 3, 4, 4, 4 };
 
         #endregion
 
@@ -62,7 +62,9 @@ namespace IronPdf.Extensions
         {
             fullFaceName = faceName;
             int length = data.Length;
-            Array.Copy(data, FontSource.fepiic, length);
+            byte[] bytes = new byte[length];
+            Array.Copy(data, bytes, length);
+            FontSource = ofotwt.otacdr(bytes);
             this.Read();
         }
 
@@ -388,7 +390,7 @@ namespace IronPdf.Extensions
                     _table.iljjqo(writer);
                 }
 
-                writer.vjihoq.Flush();
+                stream.Flush();
 
                 FontSource = ofotwt.otacdr(stream.ToArray());
             }
