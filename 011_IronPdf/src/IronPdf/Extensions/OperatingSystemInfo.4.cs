@@ -2,7 +2,7 @@ using System;
 
 namespace IronPdf.Extensions
 {
-    internal static partial class OperatingSystemInfo
+    internal partial class OperatingSystemInfo
     {
         /// <summary>
         /// Both values are computed lazily, at most once, on first access, and are thread-safe
