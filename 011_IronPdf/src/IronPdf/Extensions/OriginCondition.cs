@@ -63,12 +63,26 @@ namespace IronPdf.Extensions
 				throw new InvalidOperationException();
 			}
 			IEnumerable<string> requestOrigins = originSource.tyvaif;
+			string configuredBlocked = this.blockedOrigins;
+			if (!string.IsNullOrEmpty(configuredBlocked) && requestOrigins != null)
+			{
+				foreach (string blockedOrigin in configuredBlocked.Split(new char[] { ',', ';' }))
+				{
+					foreach (string requestOrigin in requestOrigins)
+					{
+						if (string.Equals(requestOrigin, blockedOrigin.Trim(), StringComparison.OrdinalIgnoreCase))
+						{
+							return xmuube.Denied;
+						}
+					}
+				}
+			}
 			string configuredOrigins = this.allowedOrigins;
 			if (string.IsNullOrEmpty(configuredOrigins) || requestOrigins == null)
 			{
 				return base.yjacxs(context, targetType, target);
 			}
-			string[] origins = configuredOrigins.Split(new char[] { 'N', '1' });
+			string[] origins = configuredOrigins.Split(new char[] { ',', ';' });
 			int index = 0;
 			while (index < (int)origins.Length)
 			{
