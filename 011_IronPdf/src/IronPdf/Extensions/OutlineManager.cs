@@ -52,7 +52,7 @@ namespace IronPdf.Extensions
 
                     for (var index = lmbyhb.ykscjw(0); index < kids?.lwikds.Count; index += lmbyhb.ykscjw(1))
                     {
-                        var node = (lmbujm)((lmbuon)kids.lwikds[lmbyhb.ykscjw(0)]).vrmkml;
+                        var node = (lmbujm)((lmbuon)kids.lwikds[index]).vrmkml;
                         var entries = node.fswkpy.awhp(lmbyha.ykscjw(16196));
 
                         if (entries != null)
