@@ -28,12 +28,12 @@ namespace IronPdf.Extensions
             definition = PaperDefinition.Create(paperSize, ConstantTable.Get(1) != 0);
         }
         /// <summary>
-        /// Builds through the single-argument constructor, so the boolean argument does not reach
+        /// Builds through the two-argument constructor, so the boolean argument reaches
         /// the definition.
         /// </summary>
         internal static PageNumberingFormat FromName(string paperSize, bool other)
         {
-            return new PageNumberingFormat(paperSize);
+            return new PageNumberingFormat(paperSize, other);
         }
         internal static PageNumberingFormat FromName(string paperSize)
         {
