@@ -434,6 +434,7 @@ namespace IronPdf.Extensions
             output.Write(EdgeThirdSeparatorBytes, 0, EdgeThirdSeparatorBytes.Length);
             bytes = xgvapl(firstEdge);
             output.Write(bytes, 0, bytes.Length);
+            ambcag.ilsfcx(output);
         }
 
         #endregion
