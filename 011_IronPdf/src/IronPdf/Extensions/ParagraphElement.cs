@@ -52,7 +52,7 @@ internal class ParagraphElement : PhraseElement
 			}
 			else if (element is fvdykz)
 			{
-				((fvdykz)chunks[i]).desnyf(paragraphStyle.wxsqlh());
+				((fvdykz)element).desnyf(paragraphStyle.wxsqlh());
 			}
 			// An element that fails to map with fvdyfy is skipped silently; the paragraph keeps
 			// the chunks mapped so far.
