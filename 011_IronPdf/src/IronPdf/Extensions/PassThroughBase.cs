@@ -5,10 +5,10 @@ namespace IronPdf.Extensions {
     /// </summary>
     internal abstract class PassThroughBase : ggagql {
         public override int tnicko {
-            get => tnicko;
+            get => base.tnicko;
         }
         public override int tnickp {
-            get => tnickp;
+            get => base.tnickp;
         }
         /// <summary>
         /// Protected so only derived types can create instances; the class itself is abstract and
