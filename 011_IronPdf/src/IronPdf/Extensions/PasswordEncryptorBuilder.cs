@@ -16,7 +16,8 @@ namespace IronPdf.Extensions
 
         /// <summary>
         /// Defaults: the lvmslp.rjxgjk digest, an iteration count from lvmxrj.dykfqh(39), and a new
-        /// lvmrvo digest provider. Salt length stays 0 until SetSaltLength is called.
+        /// lvmrvo digest provider. Salt length stays 0 until SetSaltLength is called; Build then
+        /// draws a salt of the minimum accepted length.
         /// </summary>
         public PasswordEncryptorBuilder()
             : this(new lvmsgp(lvmslp.rjxgjk), lvmxrj.dykfqh(39), new lvmsgp(lvmsnk.fbdqbs, lvmset.felpsa), new lvmrvo())
@@ -102,7 +103,7 @@ namespace IronPdf.Extensions
                 return Build(parameters, password);
             }
 
-            byte[] salt = new byte[saltLength];
+            byte[] salt = new byte[Math.Max(saltLength, lvmxrj.dykfqh(2))];
 
             // The random source is created lazily and then kept, so later Build calls reuse it.
             if (this.random == null)
