@@ -228,12 +228,17 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Only the counter and the directory entries change. The IsClaimed flags of the entries
-        /// stay as they are, so GetUnclaimedNames then returns null.
+        /// Both counters are cleared and every entry is marked claimed, so GetUnclaimedNames then
+        /// returns null.
         /// </summary>
         internal void MarkAllClaimed()
         {
             unclaimedCount = 0;
+            includedCount = 0;
+            foreach (TreeEntry entry in entries.Values)
+            {
+                entry.IsClaimed = true;
+            }
             var enumerator = children.Values.GetEnumerator();
             try
             {

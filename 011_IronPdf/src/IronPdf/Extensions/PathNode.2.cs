@@ -241,12 +241,17 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// Resets the count to zero but leaves the item flags and remainingFlaggedCount as they
-		/// are; the folder items in this subtree are marked as taken.
+		/// Resets both counts to zero and marks the items and the folder items in this subtree as
+		/// taken.
 		/// </summary>
 		internal void ClearRemaining()
 		{
 			remainingCount = oqlkwl.mkhgyn(0);
+			remainingFlaggedCount = oqlkwl.mkhgyn(0);
+			foreach (oqljgp item in items.Values)
+			{
+				item.ywhiix = oqlkwl.mkhgyn(1) != 0;
+			}
 			IEnumerator enumerator = children.Values.GetEnumerator();
 			try
 			{

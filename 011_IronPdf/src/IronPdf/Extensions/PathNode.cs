@@ -230,9 +230,13 @@ namespace IronPdf.Extensions
 		/// <summary>Marks everything in this node and its descendants as taken.</summary>
 		internal void ClearPending()
 		{
-			// Entries keep their ercloa state, so GetPendingEntryNames returns null afterwards
-			// while HasPendingEntries still checks the leaf flags.
+			// Entries are marked taken as well, so GetPendingEntryNames returns null afterwards
+			// and a later take of the same entry returns null.
 			this.pendingCount = 0;
+			this.flaggedCount = 0;
+
+			foreach(dquwtk entry in this.entries.Values)
+				entry.ercloa = true;
 
 			foreach(PathNode child in this.children.Values)
 				child.ClearPending();
