@@ -216,7 +216,11 @@ internal class PathTreeNode
     /// </summary>
     internal void MarkAllSeen()
     {
-        pendingCount = ofoxdg.ryfcoj(0);
+        foreach (DictionaryEntry entry in items)
+        {
+            MarkItemSeen((string)entry.Key);
+        }
+
         foreach (PathTreeNode child in children.Values)
         {
             child.MarkAllSeen();
