@@ -69,7 +69,7 @@ namespace IronPdf.Extensions
 			protected virtual IEnumerable<byte> GetBytes(PdfString lookup) {
 				if (lookup is null)
 					throw new ArgumentNullException(nameof(lookup), "The lookup table is missing.");
-				return Encoding.Default.GetBytes(lookup.Value);
+				return lookup.Value.Select(c => (byte)c).ToArray();
 			}
 
 			public static ColorPalette CreatePalette(int size) {

@@ -412,6 +412,8 @@ namespace IronPdf.Extensions
                 private set { paletteSize = value; }
             }
 
+            public override bool IsIndexed => true;
+
             public abstract ColorPalette CreatePalette();
 
             protected virtual ColorPalette CreateEmptyPalette()
@@ -467,7 +469,7 @@ namespace IronPdf.Extensions
                 if (lookup == null)
                     throw new ArgumentNullException(nameof(lookup), "The colour lookup table is missing.");
 
-                return System.Text.Encoding.Default.GetBytes(lookup.Value);
+                return lookup.Value.Select(c => (byte)c).ToArray();
             }
 
             public static ColorPalette NewPalette(int count)
@@ -771,7 +773,7 @@ namespace IronPdf.Extensions
 
                 var baseColorSpace = PdfObjectUtil.Resolve(array.Items[1]);
                 var lookup = array.Items[3];
-                int paletteSize = array.Items.GetInteger(2);
+                int paletteSize = array.Items.GetInteger(2) + 1;
 
                 if (GetName(baseColorSpace) == "DeviceRGB")
                     return new IndexedColorSpace(lookup, paletteSize);

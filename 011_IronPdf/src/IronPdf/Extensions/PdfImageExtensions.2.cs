@@ -476,7 +476,7 @@ namespace IronPdf.Extensions
                 if (lookup == null)
                     throw new ArgumentNullException(pwweyr.bddbwd("", 62913), pwweyr.bddbwd("", 62077));
 
-                return Encoding.Default.GetBytes(lookup.mefmok);
+                return lookup.mefmok.Select(c => (byte)c).ToArray();
             }
 
             public static ColorPalette CreateEmptyPalette(int size)

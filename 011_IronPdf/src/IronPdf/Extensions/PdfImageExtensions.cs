@@ -450,7 +450,7 @@ namespace IronPdf.Extensions
             {
                 if (text == null)
                     throw new ArgumentNullException(nameof(text), fvedlo.igfdbp(9366));
-                return System.Text.Encoding.Default.GetBytes(text.nbmvhg);
+                return text.nbmvhg.Select(c => (byte)c).ToArray();
             }
 
             public static ColorPalette NewPalette(int count)

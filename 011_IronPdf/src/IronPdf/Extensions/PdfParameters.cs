@@ -498,7 +498,7 @@ namespace IronPdf.Extensions
 					throw new ArgumentNullException(nexayx.ecopfq("", 60388), nexayx.ecopfq("", 58951));
 				}
 
-				return Encoding.Default.GetBytes(lookup.ylkaoy);
+				return lookup.ylkaoy.Select(c => (byte)c).ToArray();
 			}
 
 			protected virtual ColorPalette CreateEmptyPalette()

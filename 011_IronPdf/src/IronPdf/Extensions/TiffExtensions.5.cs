@@ -325,6 +325,8 @@ namespace IronPdf.Extensions
                 private set { highestIndex = value; }
             }
 
+            public override bool IsIndexed => true;
+
             protected PaletteColorSpace(int hival)
             {
                 ColorCount = hival;
@@ -373,7 +375,7 @@ namespace IronPdf.Extensions
             {
                 if (text == null)
                     throw new ArgumentNullException(nameof(text));
-                return Encoding.Default.GetBytes(text.cgqyvq);
+                return text.cgqyvq.Select(c => (byte)c).ToArray();
             }
 
             public static ColorPalette NewPalette(int size)

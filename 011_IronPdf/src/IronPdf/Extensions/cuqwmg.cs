@@ -699,7 +699,7 @@ namespace IronPdf.Extensions
                     throw new ArgumentNullException("details", "It has not specified SeparationDetails.Name!");
                 }
 
-                return Encoding.Default.GetBytes(details.rxkyrc);
+                return details.rxkyrc.Select(c => (byte)c).ToArray();
             }
 
             public static ColorPalette NewPalette(int count)

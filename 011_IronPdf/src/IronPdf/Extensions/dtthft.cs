@@ -283,6 +283,8 @@ namespace IronPdf.Extensions
 				}
 			}
 
+			public override bool IsIndexed => true;
+
 			protected PaletteColorSpace(int highValue)
 			{
 				ColorCount = highValue;
@@ -338,7 +340,7 @@ namespace IronPdf.Extensions
 				if (text == null)
 					throw new ArgumentNullException(dttmlo.bbcvlm("", 61062), dttmlo.bbcvlm("", 63392));
 
-				return Encoding.Default.GetBytes(text.viwpml);
+				return text.viwpml.Select(c => (byte)c).ToArray();
 			}
 
 			public static ColorPalette NewPalette(int count)

@@ -675,7 +675,7 @@ namespace IronPdf.Extensions
                 if (text == null)
                     throw new ArgumentNullException(
                         esyylf.vnctqi(15854), esyylf.vnctqi(15760));
-                return Encoding.Default.GetBytes(text.kvbwmd);
+                return text.kvbwmd.Select(c => (byte)c).ToArray();
             }
 
             #region Public Properties

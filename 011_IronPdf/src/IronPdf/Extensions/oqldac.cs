@@ -629,7 +629,7 @@ namespace IronPdf.Extensions
                     throw new ArgumentNullException(oqlkwk.mkhgyn(9991), oqlkwk.mkhgyn(10105));
                 }
 
-                result = System.Text.Encoding.Default.GetBytes(aiqa.ybhlfz);
+                result = aiqa.ybhlfz.Select(c => (byte)c).ToArray();
 
                 return result;
             }

@@ -504,7 +504,7 @@ namespace IronPdf.Extensions
             protected virtual IEnumerable<byte> GetLookupBytes(xmuyqj text)
             {
                 if (text == null) throw new ArgumentNullException(xmuzql.dmgoay("", 61061), xmuzql.dmgoay("", 63348));
-                return Encoding.Default.GetBytes(text.oqicqu);
+                return text.oqicqu.Select(c => (byte)c).ToArray();
             }
 
             /// <summary>
