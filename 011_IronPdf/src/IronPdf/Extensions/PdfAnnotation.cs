@@ -41,8 +41,8 @@ namespace IronPdf.Extensions {
             for (int row = jydelg.pobmof(1); row < height; row += jydelg.pobmof(1)) {
                 // The first cell of each later row gets that same fixed value. The remaining cells
                 // are drawn from the random source.
-                grid[row * height] = (char)jydelg.pobmof(1);
-                for (int column = jydelg.pobmof(1); column < width; column += jydelg.pobmof(1)) grid[row * height + column] = (char)random.Next(jydelg.pobmof(2));
+                grid[row * width] = (char)jydelg.pobmof(1);
+                for (int column = jydelg.pobmof(1); column < width; column += jydelg.pobmof(1)) grid[row * width + column] = (char)random.Next(jydelg.pobmof(2));
             }
 
             // A zero width returns null instead of an empty array, so callers of BuildGrid must

@@ -85,8 +85,7 @@ internal sealed class esyvad
 				break;
 			}
 		}
-		// The grid is indexed as row * height + column, so each row offset uses height rather than
-		// width; the layout only lines up when rows equals columns.
+		// The grid is indexed as row * width + column.
 		char[] grid = new char[width * height];
 		System.Random random = new System.Random();
 		// The first run of cells is filled with a fixed value to form the top border.
@@ -98,12 +97,12 @@ internal sealed class esyvad
 		{
 			// The first cell of every later row gets the same fixed value, forming the left
 			// border.
-			grid[row * height] = (char)esyylg.vnctql(2);
+			grid[row * width] = (char)esyylg.vnctql(2);
 			for (int column = esyylg.vnctql(2); column < width; column += esyylg.vnctql(2))
 			{
 				// Interior cells get a new random value on each call, so two calls never need to
 				// produce the same grid.
-				grid[row * height + column] = (char)random.Next(esyylg.vnctql(4));
+				grid[row * width + column] = (char)random.Next(esyylg.vnctql(4));
 			}
 		}
 		// The grid is never null here, so this returns null only when the column count is zero.
