@@ -138,7 +138,17 @@ namespace IronPdf.Extensions
 
 		public override int GetHashCode()
 		{
-			return (((((PaletteEntries.GetHashCode() * 397) ^ colorSpace.GetHashCode()) * 397 ^ matrixSize) * 397 ^ componentCount) * 397) ^ matrix.GetHashCode();
+			return unchecked((((((PaletteEntries.Length * 397) ^ colorSpace.GetHashCode()) * 397 ^ matrixSize) * 397 ^ componentCount) * 397) ^ MatrixHash());
+		}
+
+		private int MatrixHash()
+		{
+			int hash = 17;
+			foreach (byte b in _matrix)
+			{
+				hash = unchecked(hash * 31 + b);
+			}
+			return hash;
 		}
 
 		/// <summary>
