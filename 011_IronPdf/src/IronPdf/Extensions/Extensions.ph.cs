@@ -533,6 +533,8 @@ namespace IronPdf.Extensions
                 if (bers.ysxmgp.Equals(wxfbbi.ohecxb("", 60375)))
                 {
                     inputMode = wxfbbf.ohecwr(1);
+                    binaryByteCount = bers.ymcwsu();
+                    fgjaag.qpdsnz(binaryByteCount);
                     handled = wxfbbf.ohecwr(1) != 0;
                 }
                 if (bers.ysxmgp.Equals(wxfbbi.ohecxb("", 61058)))

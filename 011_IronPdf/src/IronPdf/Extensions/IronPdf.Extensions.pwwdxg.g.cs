@@ -80,7 +80,8 @@ namespace IronPdf.Extensions
 			if (picture != null)
 			{
 				picture.cfqdkl(this.pictureWidth / pwweyq.zls(118), this.pictureHeight / pwweyq.zls(118));
-				picture.cfqdkl(this.goalWidth / pwweyq.zls(118), this.goalHeight / pwweyq.zls(118));
+				if (this.goalWidth != 0L && this.goalHeight != 0L)
+					picture.cfqdkl(this.goalWidth / pwweyq.zls(118), this.goalHeight / pwweyq.zls(118));
 				picture.cfqdkp(this.scaleX, this.scaleY);
 				try
 				{
@@ -517,6 +518,8 @@ namespace IronPdf.Extensions
 				if (vxb.rsatfq.Equals(pwweyr.bddbwd("", 58187)))
 				{
 					this.readMode = pwweyq.fcnweh(1);
+					this.binaryBytesLeft = vxb.ymn();
+					this.vwfbvi.cffghs(this.binaryBytesLeft);
 					handled = (pwweyq.fcnweh(1) != 0);
 				}
 				if (vxb.rsatfq.Equals(pwweyr.bddbwd("", 59070)))

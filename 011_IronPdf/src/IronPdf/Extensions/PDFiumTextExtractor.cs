@@ -75,13 +75,14 @@ namespace IronPdf.Extensions
 
             if (dict != null)
             {
-                // This first position is overwritten straight away by the next call, so only the
-                // values from twAccumulated and ty stay on the object when setObjectPosition keeps
-                // the latest value.
+                // This first position is overwritten by the next call when twAccumulated and ty
+                // are set, so then only their values stay on the object when setObjectPosition
+                // keeps the latest value.
                 dict.setObjectPosition(te / EncodedNumbers.GetDouble(119), tz / EncodedNumbers.GetDouble(119));
                 // Raw operand values are stored as longs and scaled down by the same divisor on
                 // both axes here.
-                dict.setObjectPosition(twAccumulated / EncodedNumbers.GetDouble(119), ty / EncodedNumbers.GetDouble(119));
+                if (twAccumulated != 0L && ty != 0L)
+                    dict.setObjectPosition(twAccumulated / EncodedNumbers.GetDouble(119), ty / EncodedNumbers.GetDouble(119));
                 dict.setObjectSize(moveX, moveY);
                 try
                 {
@@ -566,9 +567,9 @@ namespace IronPdf.Extensions
                 }
                 if (chym.Name.Equals(EncodedStrings.Get(487095)))
                 {
-                    // In block info mode the state changes but _tr is not set from the operand
-                    // here, so the countdown starts from whatever value _tr already holds.
                     pdfParseState = 1;
+                    _tr = chym.longValue();
+                    Extractor.expectStream(_tr);
                     handled = true;
                 }
                 if (chym.Name.Equals(EncodedStrings.Get(487091)))

@@ -58,11 +58,12 @@ namespace IronPdf.Extensions
             catch { }
             if (image != null)
             {
-                // The picture is sized twice: first to the width and height fields, then to the
-                // goal width and height. Because of this order, the goal size wins whenever it was
-                // set. Both calls divide each field by the same scale factor.
+                // The picture is sized twice: first to the width and height fields, then, if set,
+                // to the goal width and height. Because of this order, the goal size wins whenever
+                // it was set. Both calls divide each field by the same scale factor.
                 image.qmaimo(width / dquyjj.rdaihj(119), height / dquyjj.rdaihj(119));
-                image.qmaimo(goalWidth / dquyjj.rdaihj(119), goalHeight / dquyjj.rdaihj(119));
+                if (goalWidth != 0L && goalHeight != 0L)
+                    image.qmaimo(goalWidth / dquyjj.rdaihj(119), goalHeight / dquyjj.rdaihj(119));
                 image.qmaims(scaleX, scaleY);
                 try
                 {
@@ -116,7 +117,7 @@ namespace IronPdf.Extensions
             int mode = dataMode;
             if (mode == 0)
             {
-                hex.Append(chwu);
+                hex.Append((char)chwu);
                 // Characters are collected until the hex builder reaches its set length. The
                 // builder is then parsed as one value and restarted empty. If parsing fails, that
                 // pair is dropped silently instead of stopping the read.
@@ -215,8 +216,7 @@ namespace IronPdf.Extensions
                 if (word.Equals(dquyji.rdaihe(464230))) flag = matched;
                 // The binary-length keyword switches to raw byte collection. Its argument is
                 // stored both here as the remaining count and with cgwnhp, so the reader can take
-                // that many bytes. In the second branch, at line 234, only the mode is switched
-                // and no length is recorded.
+                // that many bytes. The second branch records the length in the same way.
                 if (word.Equals(dquyji.rdaihe(464281)))
                 {
                     dataMode = dquyjj.rdaihh(1);
@@ -261,7 +261,7 @@ namespace IronPdf.Extensions
                 if (word.Equals(dquyji.rdaihe(464246))) { cropTop = chxd.tlsdsu(); flag = matched; }
                 if (word.Equals(dquyji.rdaihe(464239))) flag = matched;
                 if (word.Equals(dquyji.rdaihe(464230))) flag = matched;
-                if (word.Equals(dquyji.rdaihe(464281))) { dataMode = dquyjj.rdaihh(1); flag = matched; }
+                if (word.Equals(dquyji.rdaihe(464281))) { dataMode = dquyjj.rdaihh(1); binaryLength = chxd.tlsdsv(); cgwnhp.qyofva(binaryLength); flag = matched; }
                 if (word.Equals(dquyji.rdaihe(464285))) flag = matched;
                 if (word.Equals(dquyji.rdaihe(464021))) { skip = matched; cgwnhp.qyofvc(); flag = matched; }
                 if (word.Equals(dquyji.rdaihe(464277))) flag = matched;

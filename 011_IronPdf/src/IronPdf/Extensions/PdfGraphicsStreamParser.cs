@@ -61,10 +61,11 @@ namespace IronPdf.Extensions
             if (image != null)
             {
                 // Both the target size and the scale are divided by the same divisor before
-                // resizing. The scale resize runs second, so it is applied to the result of the
-                // first resize.
+                // resizing. The scale resize runs second, only when the scale was set, so it is
+                // applied to the result of the first resize.
                 image.Resize(_targetWidth / Numbers.GetLong(118), _targetHeight / Numbers.GetLong(118));
-                image.Resize(_scaleX / Numbers.GetLong(118), _scaleY / Numbers.GetLong(118));
+                if (_scaleX != 0L && _scaleY != 0L)
+                    image.Resize(_scaleX / Numbers.GetLong(118), _scaleY / Numbers.GetLong(118));
                 image.SetExtent(_extentX, _extentY);
                 try
                 {
@@ -351,9 +352,8 @@ namespace IronPdf.Extensions
                     handled = on;
                 if (token.Keyword.Equals(Texts.Get(272772)))
                     handled = on;
-                // In the primary group the binary keyword records the announced length and tells
-                // the reader to skip that many bytes. The secondary branch only switches the mode
-                // and sets no length.
+                // The binary keyword records the announced length and tells the reader to skip
+                // that many bytes; the secondary branch does the same.
                 if (token.Keyword.Equals(Texts.Get(272893)))
                 {
                     _readMode = Numbers.Get(1);
@@ -484,6 +484,8 @@ namespace IronPdf.Extensions
                 if (token.Keyword.Equals(Texts.Get(272893)))
                 {
                     _readMode = Numbers.Get(1);
+                    _binaryLength = token.LongValue();
+                    Parameters.SkipBinary(_binaryLength);
                     handled = on;
                 }
                 if (token.Keyword.Equals(Texts.Get(272889)))

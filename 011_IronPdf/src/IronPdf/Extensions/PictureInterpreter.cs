@@ -436,6 +436,8 @@ namespace IronPdf.Extensions
         if (command.kvkeng.Equals(seyvvz.vgnykm("", 62079)))
         {
           dataMode = seyvvw.vgnykc(1);
+          binaryLength = command.xqrjgg();
+          purtqq.wukbao(binaryLength);
           handled = true;
         }
         if (command.kvkeng.Equals(seyvvz.vgnykm("", 62690)))

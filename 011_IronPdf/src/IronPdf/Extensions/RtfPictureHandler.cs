@@ -244,7 +244,7 @@ namespace IronPdf.Extensions
                 if (abcu.Keyword.Equals(StringDecoder.Decode("閙銆鞺鞇禖", 58955))) { cropBottom = abcu.IntParameter(); handled = Constants.Int(2) != 0; }
                 if (abcu.Keyword.Equals(StringDecoder.Decode("閜銁鞺鞇禠", 63528))) handled = Constants.Int(2) != 0;
                 if (abcu.Keyword.Equals(StringDecoder.Decode("閘銌鞺鞉禝", 61839))) handled = Constants.Int(2) != 0;
-                if (abcu.Keyword.Equals(StringDecoder.Decode("間銁鞿鞞禝", 58584))) { dataMode = Constants.Int(2); handled = Constants.Int(2) != 0; }
+                if (abcu.Keyword.Equals(StringDecoder.Decode("間銁鞿鞞禝", 58584))) { dataMode = Constants.Int(2); binaryLength = abcu.LongParameter(); Converter.ReadBinary(binaryLength); handled = Constants.Int(2) != 0; }
                 if (abcu.Keyword.Equals(StringDecoder.Decode("閘銄鞓鞙禛", 60472))) handled = Constants.Int(2) != 0;
                 if (abcu.Keyword.Equals(StringDecoder.Decode("閏銍靵閝禦", 62282))) { consumed = Constants.Int(2) != 0; Converter.SkipGroup(); handled = Constants.Int(2) != 0; }
                 if (abcu.Keyword.Equals(StringDecoder.Decode("閜銌鞲鞏禠", 59207))) handled = Constants.Int(2) != 0;

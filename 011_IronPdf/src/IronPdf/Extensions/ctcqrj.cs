@@ -63,7 +63,8 @@ namespace IronPdf.Extensions
             if (image != null)
             {
                 image.pclsjf(widthValue / ctcrst.yyc(118), heightValue / ctcrst.yyc(118));
-                image.pclsjf(secondWidth / ctcrst.yyc(118), secondHeight / ctcrst.yyc(118));
+                if (secondWidth != 0L && secondHeight != 0L)
+                    image.pclsjf(secondWidth / ctcrst.yyc(118), secondHeight / ctcrst.yyc(118));
                 image.pclsjj(targetX, targetY);
 
                 try
@@ -503,6 +504,8 @@ namespace IronPdf.Extensions
                 if (name.Equals(ctcrsw.rxbajm("", 63275)))
                 {
                     inputState = 1;
+                    bytesRemaining = vxo.ydt();
+                    upekbl.dxsbgr(bytesRemaining);
                     handled = true;
                 }
                 if (name.Equals(ctcrsw.rxbajm("", 58058)))

@@ -70,7 +70,8 @@ namespace IronPdf.Extensions
 			if (picture != null)
 			{
 				picture.hselwv(pictureTargetWidth / curcik.emplcx(119), pictureTargetHeight / curcik.emplcx(119));
-				picture.hselwv(pictureWidth / curcik.emplcx(119), pictureHeight / curcik.emplcx(119));
+				if (pictureWidth != 0L && pictureHeight != 0L)
+					picture.hselwv(pictureWidth / curcik.emplcx(119), pictureHeight / curcik.emplcx(119));
 				picture.hselwz(pictureScaleX, pictureScaleY);
 				try
 				{
@@ -270,6 +271,8 @@ namespace IronPdf.Extensions
 			if (IsWord(word, 58795))
 			{
 				dataMode = curcik.emplcv(1);
+				binaryBytesLeft = word.dablgy();
+				giskhy.ylkpeu(binaryBytesLeft);
 				handled = curcik.emplcv(1) != 0;
 			}
 		}

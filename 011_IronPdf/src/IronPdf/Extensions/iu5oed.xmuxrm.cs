@@ -109,7 +109,8 @@ namespace IronPdf.Extensions
             if (image != null)
             {
                 image.fkdlew(this.firstSizeX / xmuzqi.dmgoaq(119), this.firstSizeY / xmuzqi.dmgoaq(119));
-                image.fkdlew(this.secondSizeX / xmuzqi.dmgoaq(119), this.secondSizeY / xmuzqi.dmgoaq(119));
+                if (this.secondSizeX != 0L && this.secondSizeY != 0L)
+                    image.fkdlew(this.secondSizeX / xmuzqi.dmgoaq(119), this.secondSizeY / xmuzqi.dmgoaq(119));
                 image.fkdlfa(this.factorX, this.factorY);
 
                 try
@@ -647,6 +648,8 @@ namespace IronPdf.Extensions
                 if (berh.iawbkf.Equals(xmuzql.dmgoay("", 62154)))
                 {
                     this.inputMode = xmuzqi.dmgoao(1);
+                    this.binaryBytesRemaining = berh.sqvfus();
+                    this.ypkyij.fkvhlq(this.binaryBytesRemaining);
                     result = xmuzqi.dmgoao(1) != 0;
                 }
 

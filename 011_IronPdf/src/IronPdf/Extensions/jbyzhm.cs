@@ -82,7 +82,8 @@ namespace IronPdf.Extensions
 			if (picture != null)
 			{
 				picture.vgdxtl(goalWidth / jbzaiw.yys(118), goalHeight / jbzaiw.yys(118));
-				picture.vgdxtl(pictureWidth / jbzaiw.yys(118), pictureHeight / jbzaiw.yys(118));
+				if (pictureWidth != 0L && pictureHeight != 0L)
+					picture.vgdxtl(pictureWidth / jbzaiw.yys(118), pictureHeight / jbzaiw.yys(118));
 				picture.vgdxtp(scaleX, scaleY);
 				try
 				{
@@ -519,6 +520,8 @@ namespace IronPdf.Extensions
 				if (token.hspill.Equals(jbzaiz.upnwfu("", 60956)))
 				{
 					readMode = jbzaiw.upnwfu(1);
+					binaryBytesRemaining = token.yer();
+					ndxsbi.lmpthb(binaryBytesRemaining);
 					handled = jbzaiw.upnwfu(1) != 0;
 				}
 				if (token.hspill.Equals(jbzaiz.upnwfu("", 62037)))

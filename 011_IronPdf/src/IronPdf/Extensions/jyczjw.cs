@@ -559,8 +559,9 @@ internal class jyczjw : jyczjo
 			}
 			if (amgr.xckusu.Equals(jydelf.pobmof(269243)))
 			{
-				// This branch switches to binary mode without setting a byte count.
 				dataMode = jydelg.pobmof(1);
+				binaryBytesRemaining = amgr.avje();
+				cohwlt.xouqwd(binaryBytesRemaining);
 				handled = jydelg.pobmof(1) != 0;
 			}
 			if (amgr.xckusu.Equals(jydelf.pobmof(269239)))

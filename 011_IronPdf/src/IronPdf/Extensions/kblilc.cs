@@ -674,6 +674,8 @@ namespace IronPdf.Extensions
                 if (vxl.pqntxd.Equals("?needed"))
                 {
                     readState = 1;
+                    remainingBytes = vxl.ymx();
+                    bxbdgm.juyalz(remainingBytes);
                     handled = true;
                 }
 

@@ -461,12 +461,11 @@ namespace IronPdf.Extensions
                 }
                 if (token.omsoan.Equals(lmbyha.ykscjw(263550))) handled = lmbyhb.ykscjw(1) != 0;
                 if (token.omsoan.Equals(lmbyha.ykscjw(263543))) handled = lmbyhb.ykscjw(1) != 0;
-                // This branch switches the read state but never sets _remainingBytes. The count
-                // comes from whatever value the field held before, possibly the one left by an
-                // earlier run.
                 if (token.omsoan.Equals(lmbyha.ykscjw(263536)))
                 {
                     _readState = lmbyhb.ykscjw(1);
+                    _remainingBytes = token.avgq();
+                    iiiywu.vlfamx(_remainingBytes);
                     handled = lmbyhb.ykscjw(1) != 0;
                 }
                 if (token.omsoan.Equals(lmbyha.ykscjw(263500))) handled = lmbyhb.ykscjw(1) != 0;

@@ -416,10 +416,9 @@ namespace IronPdf.Extensions
                     handled = dykfqh(1) != 0;
                 if (token.wextlz.Equals(lvmxri.dykfqh(297279)))
                 {
-                    // In this mode the key switches to binary reading without setting
-                    // pendingByteCount. The count is whatever an earlier token or ymhdby left
-                    // there.
                     readMode = dykfqh(1);
+                    pendingByteCount = token.avgn();
+                    qfymiw.fqsshe(pendingByteCount);
                     handled = dykfqh(1) != 0;
                 }
                 if (token.wextlz.Equals(lvmxri.dykfqh(297275)))
@@ -508,9 +507,10 @@ namespace IronPdf.Extensions
             {
                 // Both corner points are divided by the same factor. For example, if the factor
                 // were 20, a stored 1440 would be placed at 72. The second point is applied first
-                // and the first point last, and width and height are applied after both.
+                // and the first point last, when set, and width and height are applied after both.
                 image.dknyin(secondX / aybv(118), secondY / aybv(118));
-                image.dknyin(firstX / aybv(118), firstY / aybv(118));
+                if (firstX != 0L && firstY != 0L)
+                    image.dknyin(firstX / aybv(118), firstY / aybv(118));
                 image.dknyir(width, height);
                 try
                 {

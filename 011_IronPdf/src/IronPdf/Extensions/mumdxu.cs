@@ -312,6 +312,8 @@ namespace IronPdf.Extensions
                 if (IsCommand(command, 63037))
                 {
                     dataMode = mumfwq.eyypbk(1);
+                    rasterBytesRemaining = command.sagwsk();
+                    blavza.wetmcu(rasterBytesRemaining);
                     handled = on;
                 }
             }

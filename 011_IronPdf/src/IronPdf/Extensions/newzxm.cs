@@ -599,6 +599,8 @@ namespace IronPdf.Extensions
                 if (IsKey(vtw, 58779))
                 {
                     readState = (int) enmgg.kptmit;
+                    remainingBytes = vtw.ynh();
+                    kptmfp.iphlui(remainingBytes);
                     handled = true;
                 }
 

@@ -80,10 +80,11 @@ namespace IronPdf.Extensions
             if (picture != null)
             {
                 // The goal size is applied first and the picture size after it, with both divided
-                // by the same factor. If pomqtk keeps the last size set, the picture size wins, so
-                // swapping these two lines changes the result.
+                // by the same factor. If pomqtk keeps the last size set, the picture size wins
+                // whenever it was set, so swapping these two lines changes the result.
                 picture.pomqtk(goalWidth / ofoxdg.aycs(118), goalHeight / ofoxdg.aycs(118));
-                picture.pomqtk(pictureWidth / ofoxdg.aycs(118), pictureHeight / ofoxdg.aycs(118));
+                if (pictureWidth != 0L && pictureHeight != 0L)
+                    picture.pomqtk(pictureWidth / ofoxdg.aycs(118), pictureHeight / ofoxdg.aycs(118));
                 picture.pomqto(scaleX, scaleY);
 
                 try
@@ -514,9 +515,9 @@ namespace IronPdf.Extensions
                 if (keyword.obcohx.Equals(ofoxdf.ryfcoj(263436))) handled = ofoxdg.ryfcoj(1) != 0;
                 if (keyword.obcohx.Equals(ofoxdf.ryfcoj(263429)))
                 {
-                    // Only the data mode changes here. remainingBinaryBytes keeps whatever value
-                    // it already had.
                     dataMode = ofoxdg.ryfcoj(1);
+                    remainingBinaryBytes = keyword.avhj();
+                    wwkatl.wisbva(remainingBinaryBytes);
                     handled = ofoxdg.ryfcoj(1) != 0;
                 }
 

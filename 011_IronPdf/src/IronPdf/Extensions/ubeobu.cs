@@ -94,7 +94,8 @@ namespace IronPdf.Extensions
 			if (image != null)
 			{
 				image.cegozf(this.pictureWidth / ubepde.zlr(118), this.pictureHeight / ubepde.zlr(118));
-				image.cegozf(this.goalWidth / ubepde.zlr(118), this.goalHeight / ubepde.zlr(118));
+				if (this.goalWidth != 0L && this.goalHeight != 0L)
+					image.cegozf(this.goalWidth / ubepde.zlr(118), this.goalHeight / ubepde.zlr(118));
 				image.cegozj(this.scaleX, this.scaleY);
 				try
 				{
@@ -537,6 +538,8 @@ namespace IronPdf.Extensions
 				if (vtj.tcigxp.Equals(ubepdf.movqyv("", 61381)))
 				{
 					this.dataMode = ubepde.sqfaer(1);
+					this.binaryBytesRemaining = vtj.ymm();
+					this.qorfll.anlcyj(this.binaryBytesRemaining);
 					handled = ubepde.sqfaer(1) != 0;
 				}
 				if (vtj.tcigxp.Equals(ubepdf.movqyv("", 59535)))

@@ -59,7 +59,8 @@ namespace IronPdf.Extensions
             if (image != null)
             {
                 image.thojzg(imageLeft / vswqqf.ymnhmo(119), paddingBottom / vswqqf.ymnhmo(119));
-                image.thojzg(imageWidth / vswqqf.ymnhmo(119), imageTop / vswqqf.ymnhmo(119));
+                if (imageWidth != 0L && imageTop != 0L)
+                    image.thojzg(imageWidth / vswqqf.ymnhmo(119), imageTop / vswqqf.ymnhmo(119));
                 image.thojzk(paddingTop, paddingRight);
                 try
                 {
@@ -250,7 +251,7 @@ namespace IronPdf.Extensions
                 if (pushTag.enddqn.Equals("text:fontSize")) { fontSize = pushTag.mrantr(); ret = true; }
                 if (pushTag.enddqn.Equals("text:color")) { ret = true; }
                 if (pushTag.enddqn.Equals("/text:color")) { ret = true; }
-                if (pushTag.enddqn.Equals("/text:origin")) { readMode = 1; ret = true; }
+                if (pushTag.enddqn.Equals("/text:origin")) { readMode = 1; binaryBytesRemaining = pushTag.mrants(); inbfhx.qkxksp(binaryBytesRemaining); ret = true; }
                 if (pushTag.enddqn.Equals("")) { ret = true; }
                 if (pushTag.enddqn.Equals("asSubSVG")) { found = true; inbfhx.qkxksr(); ret = true; }
                 if (pushTag.enddqn.Equals("text:y2")) { ret = true; }

@@ -480,6 +480,8 @@ namespace IronPdf.Extensions
                 }
                 if (attribute.wgclsy.Equals(wwbpcs.dulxbi(301017))) {
                     dataMode = wwbpct.dulxbi(1);
+                    remainingBinaryBytes = attribute.avgb();
+                    nmwnme.mvwfce(remainingBinaryBytes);
                     handled = wwbpct.dulxbi(1) != 0;
                 }
                 if (attribute.wgclsy.Equals(wwbpcs.dulxbi(301013))) {

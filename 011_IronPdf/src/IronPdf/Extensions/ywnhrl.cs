@@ -30,7 +30,8 @@ namespace IronPdf.Extensions
 			if (picture != null)
 			{
 				picture.dvewhm(firstSizeA / ywnjqh.llstbd(119), firstSizeB / ywnjqh.llstbd(119));
-				picture.dvewhm(secondSizeA / ywnjqh.llstbd(119), secondSizeB / ywnjqh.llstbd(119));
+				if (secondSizeA != 0L && secondSizeB != 0L)
+					picture.dvewhm(secondSizeA / ywnjqh.llstbd(119), secondSizeB / ywnjqh.llstbd(119));
 				picture.dvewhq(factorA, factorB);
 				try
 				{
@@ -471,6 +472,8 @@ namespace IronPdf.Extensions
 				if (isKeyword(token, 61971))
 				{
 					readMode = ywnjqh.llstbb(1);
+					binaryBytesRemaining = token.lujeoa();
+					lddasc.syvvrn(binaryBytesRemaining);
 					handled = ywnjqh.llstbb(1) != 0;
 				}
 				if (isKeyword(token, 60173))
