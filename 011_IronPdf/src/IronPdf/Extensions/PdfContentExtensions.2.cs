@@ -57,17 +57,17 @@ namespace IronPdf.Extensions
             {
                 var textBoxResult = string.Empty;
 
-                // Only BT and Do operators have their operands walked; operands of any other
+                // Only Tj and TJ operators have their operands walked; operands of any other
                 // operator are ignored, though an empty result is still possible.
-                if (contentOperator.prmdjt.asoydd == PdfSharpCore.Pdf.Content.Objects.OpCodeName.BT.ToString() ||
-                    contentOperator.prmdjt.asoydd == PdfSharpCore.Pdf.Content.Objects.OpCodeName.Do.ToString())
+                if (contentOperator.prmdjt.asoydd == PdfSharpCore.Pdf.Content.Objects.OpCodeName.Tj.ToString() ||
+                    contentOperator.prmdjt.asoydd == PdfSharpCore.Pdf.Content.Objects.OpCodeName.TJ.ToString())
                 {
                     using (var operands = contentOperator.prmdju.tbwgvz())
                     {
                         while (operands.MoveNext())
                         {
                             // Operand text is gathered by recursion, so nested sequences and
-                            // strings inside a BT or Do operator end up concatenated into one
+                            // strings inside a Tj or TJ operator end up concatenated into one
                             // piece.
                             foreach (var operandText in ExtractText(operands.Current))
                                 textBoxResult += operandText;
@@ -114,8 +114,8 @@ namespace IronPdf.Extensions
             {
                 var textBoxResult = string.Empty;
 
-                if (contentOperator.prmdjt.asoydd == PdfSharpCore.Pdf.Content.Objects.OpCodeName.BT.ToString() ||
-                    contentOperator.prmdjt.asoydd == PdfSharpCore.Pdf.Content.Objects.OpCodeName.Do.ToString())
+                if (contentOperator.prmdjt.asoydd == PdfSharpCore.Pdf.Content.Objects.OpCodeName.Tj.ToString() ||
+                    contentOperator.prmdjt.asoydd == PdfSharpCore.Pdf.Content.Objects.OpCodeName.TJ.ToString())
                 {
                     using (var operands = contentOperator.prmdju.tbwgvz())
                     {
