@@ -59,10 +59,10 @@ namespace IronPdf.Extensions
 			if (xref != null)
 				return;
 			if (this.File == null) throw new InvalidOperationException("_pdfFile cannot be null");
-			// Pulling the first object runs the parser past any entries ahead of it, so the xref
-			// is set only if it appears before the first FilePosition; the stream is then rewound
+			// Pulling objects runs the parser past any entries ahead of them, until the xref
+			// has been read or the entries run out; the stream is then rewound
 			// so later reads start at the beginning.
-			_ = this.parse().First();
+			_ = this.parse().FirstOrDefault(o => this._pdfXref != null);
 			this.Stream.Position = 0;
 		}
 
