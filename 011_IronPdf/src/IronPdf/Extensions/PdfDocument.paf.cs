@@ -67,8 +67,8 @@ namespace IronPdf.Extensions
         public void ceypkd(jyczft info) => infoObject = info;
         /// <summary>
         /// Writes the closing sections in a fixed order: optional header blocks, then root, body,
-        /// info. Only IOException is caught, so a failed write stops the rest silently and other
-        /// exceptions propagate.
+        /// info. A failed write stops the rest and its exception, like any other, propagates to
+        /// the caller.
         /// </summary>
         public void ceypkc(Stream output)
         {
@@ -98,7 +98,7 @@ namespace IronPdf.Extensions
                 bodyWriter.ocubjg(output);
                 info.yvufco(output);
             }
-            catch (IOException) { }
+            catch (IOException) { throw; }
         }
 
         private static readonly byte[] opiaqc = jyczfl.avfd(jydelf.pobmof(279455));
