@@ -159,6 +159,7 @@ namespace IronPdf.Extensions
             }
             catch (IOException)
             {
+                throw;
             }
         }
     }

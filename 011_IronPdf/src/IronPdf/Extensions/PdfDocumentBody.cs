@@ -89,6 +89,7 @@ namespace IronPdf.Extensions
             }
             catch (System.IO.IOException)
             {
+                throw;
             }
         }
 

@@ -132,6 +132,7 @@ namespace IronPdf.Extensions
             }
             catch (IOException)
             {
+                throw;
             }
         }
         private static readonly byte[] secondMarker = ctcqmy.ybh(ctcrsw.rxbajm("", 59627));

@@ -160,6 +160,7 @@ namespace IronPdf.Extensions
             }
             catch (IOException)
             {
+                throw;
             }
         }
     }

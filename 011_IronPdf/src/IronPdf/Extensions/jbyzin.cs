@@ -122,7 +122,7 @@ namespace IronPdf.Extensions {
                 primary.yuldfs(output);
                 secondary.yuldfs(output);
                 trailerSection.yuldfr(output);
-            } catch (IOException) { }
+            } catch (IOException) { throw; }
         }
 
         private static readonly byte[] endMarker = jbyzdb.ybs(jbzaiz.upnwfu("", 60108));

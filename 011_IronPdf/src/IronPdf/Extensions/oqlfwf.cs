@@ -123,14 +123,14 @@ namespace IronPdf.Extensions {
                     second.avar();
                 }
 
-                // The second section is written before the first. The footer always comes last. An
-                // IOException stops output partway and is swallowed.
+                // The second section is written before the first. The footer always comes last.
                 second.yasrdg(stream);
                 first.yasrdg(stream);
                 footer.kausdp(stream);
             }
             catch (IOException)
             {
+                throw;
             }
         }
     }

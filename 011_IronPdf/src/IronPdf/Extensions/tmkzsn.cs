@@ -466,6 +466,7 @@ namespace IronPdf.Extensions
             }
             catch (IOException)
             {
+                throw;
             }
         }
 

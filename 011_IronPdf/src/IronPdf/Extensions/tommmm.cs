@@ -141,6 +141,7 @@ namespace IronPdf.Extensions
 			}
 			catch (IOException)
 			{
+				throw;
 			}
 		}
 

@@ -187,7 +187,8 @@ namespace IronPdf.Extensions
                 pages.lwkjio(output);
             }
             catch (IOException x)
-            {   
+            {
+                throw;
             }
 		}
 
