@@ -277,8 +277,8 @@ namespace IronPdf.Extensions
 			{
 				tokenText.Length = 0;
 
-				// With an odd count, the last step reads past the end of v.
-				for (index = 2; index < count; index += 2)
+				// With an odd count, the last unpaired byte is dropped.
+				for (index = 2; index + 1 < count; index += 2)
 					tokenText.Append((char)(v[index] * 0x100 + v[index + 1]));
 
 				token = PdfToken.UnicodeHexString;

@@ -215,7 +215,7 @@ namespace IronPdf.Extensions
       if (count <= wwbpct.dulxbi(2) || str[wwbpct.dulxbi(0)] != wwbpct.dulxbi(15) || str[wwbpct.dulxbi(1)] != wwbpct.dulxbi(25))
         return this.tokenType = (wwblhb) wwbpct.dulxbi(4);
       this.buffer.Length = wwbpct.dulxbi(0);
-      for (int index = wwbpct.dulxbi(2); index < count; index += wwbpct.dulxbi(2))
+      for (int index = wwbpct.dulxbi(2); index + wwbpct.dulxbi(1) < count; index += wwbpct.dulxbi(2))
         this.buffer.Append((char) (str[index] * wwbpct.dulxbi(16) + str[index + wwbpct.dulxbi(1)]));
       return this.tokenType = (wwblhb) wwbpct.dulxbi(14);
     }

@@ -306,7 +306,7 @@ namespace IronPdf.Extensions
 			    hex[lmbyhb.ykscjw(1)] == lmbyhb.ykscjw(25))
 			{
 				this._token.Length = lmbyhb.ykscjw(0);
-				for (int i = lmbyhb.ykscjw(7); i < length; i += lmbyhb.ykscjw(7))
+				for (int i = lmbyhb.ykscjw(7); i + lmbyhb.ykscjw(1) < length; i += lmbyhb.ykscjw(7))
 				{
 					this._token.Append((char)(hex[i] * lmbyhb.ykscjw(15) + hex[i + lmbyhb.ykscjw(1)]));
 				}

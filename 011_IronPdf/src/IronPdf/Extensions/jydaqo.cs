@@ -279,7 +279,7 @@ namespace IronPdf.Extensions
             if (length > jydelg.pobmof(2) && str[jydelg.pobmof(0)] == jydelg.pobmof(15) && str[jydelg.pobmof(1)] == jydelg.pobmof(25))
             {
                 this.token.Length = jydelg.pobmof(0);
-                for (int i = jydelg.pobmof(2); i < length; i += jydelg.pobmof(2))
+                for (int i = jydelg.pobmof(2); i + jydelg.pobmof(1) < length; i += jydelg.pobmof(2))
                 {
                     this.token.Append((char)(str[i] * jydelg.pobmof(16) + str[i + jydelg.pobmof(1)]));
                 }

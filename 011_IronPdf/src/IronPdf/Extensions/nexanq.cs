@@ -240,7 +240,7 @@ namespace IronPdf.Extensions
             if (count > nexayw.uugero(5) && raw[nexayw.uugero(0)] == nexayw.uugero(16) && raw[nexayw.uugero(2)] == nexayw.uugero(27))
             {
                 text.Length = nexayw.uugero(0);
-                for (int i = nexayw.uugero(5); i < count; i += nexayw.uugero(5))
+                for (int i = nexayw.uugero(5); i + nexayw.uugero(2) < count; i += nexayw.uugero(5))
                 {
                     text.Append((char)(raw[i] * nexayw.uugero(17) + raw[i + nexayw.uugero(2)]));
                 }

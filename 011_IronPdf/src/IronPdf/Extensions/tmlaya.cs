@@ -1044,7 +1044,7 @@ namespace IronPdf.Extensions
 						check = -26;
 						continue;
 					case -178:
-						while (index < length)
+						while (index + tmless.cilcdv(2) < length)
 						{
 							buffer.Append((char)(text[index] * tmless.cilcdv(18) + text[index + tmless.cilcdv(2)]));
 							index += tmless.cilcdv(4);

@@ -236,7 +236,7 @@ namespace IronPdf.Extensions
             if (count > 2 && st[0] == (char)0xFE && st[1] == (char)0xFF)
             {
                 token.Length = 0;
-                for (int i = 2; i < count; i += 2)
+                for (int i = 2; i + 1 < count; i += 2)
                 {
                     token.Append((char)(st[i] * 256 + st[i + 1]));
                 }
