@@ -92,7 +92,7 @@ namespace IronPdf.Extensions
             }
             // The value written is built from producer with a length of producer.Length + 26; an
             // empty producer (the default) still yields a length of 26.
-            pdfDocument.Title = PdfText.Create(producer, producer.Length + 26);
+            pdfDocument.Producer = PdfText.Create(producer, producer.Length + 26);
             return pdfDocument;
         }
 
