@@ -185,7 +185,7 @@ namespace IronPdf.Extensions
             int mode = inputMode;
             if (mode == 0)
             {
-                hexDigits.Append(berj);
+                hexDigits.Append((char)berj);
                 if (hexDigits.Length == wxfbbf.ohecwr(6))
                 {
                     try

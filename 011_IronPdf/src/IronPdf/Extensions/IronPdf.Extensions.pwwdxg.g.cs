@@ -142,7 +142,7 @@ namespace IronPdf.Extensions
 			int mode = this.readMode;
 			if (mode == 0)
 			{
-				this.hexDigits.Append(vws);
+				this.hexDigits.Append((char)vws);
 				if (this.hexDigits.Length == pwweyq.fcnweh(5))
 				{
 					try

@@ -160,9 +160,7 @@ namespace IronPdf.Extensions
             switch (pdfParseState)
             {
                 case 0:
-                    // Appends the decimal text of the int, not a character, so the token length
-                    // counts digits of that text rather than bytes.
-                    numericToken.Append(chyd);
+                    numericToken.Append((char)chyd);
                     if (numericToken.Length == EncodedNumbers.Get(4))
                     {
                         try

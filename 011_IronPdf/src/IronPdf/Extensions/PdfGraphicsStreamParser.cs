@@ -151,7 +151,7 @@ namespace IronPdf.Extensions
 
             // Digits pile up until the builder reaches the length checked next. Only then are they
             // parsed as one character code, and the builder is emptied afterwards.
-            _hexDigits.Append(value);
+            _hexDigits.Append((Char)value);
 
             if (_hexDigits.Length != Numbers.Get(2))
                 return Numbers.Get(1) != 0;

@@ -121,7 +121,7 @@ namespace IronPdf.Extensions
       int mode = dataMode;
       if (mode == 0)
       {
-        hexDigits.Append(value);
+        hexDigits.Append((char)value);
         if (hexDigits.Length == seyvvw.vgnykc(6))
         {
           try

@@ -134,7 +134,7 @@ namespace IronPdf.Extensions
             {
                 case 0:
                     {
-                        hexDigits.Append(abcl);
+                        hexDigits.Append((char)abcl);
                         if (hexDigits.Length != Constants.Int(5))
                             break;
 

@@ -121,7 +121,7 @@ namespace IronPdf.Extensions
 
             if (state == 0)
             {
-                hexDigits.Append(vxf);
+                hexDigits.Append((char)vxf);
                 if (hexDigits.Length == 5)
                 {
                     try

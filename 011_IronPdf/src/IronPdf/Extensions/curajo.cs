@@ -327,7 +327,7 @@ namespace IronPdf.Extensions
 				return curcik.emplcv(1) != 0;
 			}
 
-			hexDigits.Append(value);
+			hexDigits.Append((char)value);
 			if (hexDigits.Length == curcik.emplcv(3))
 			{
 				try

@@ -194,7 +194,7 @@ namespace IronPdf.Extensions
 
             if (this.inputMode == 0)
             {
-                this.hexDigits.Append(beqy);
+                this.hexDigits.Append((char)beqy);
                 if (this.hexDigits.Length == xmuzqi.dmgoao(3))
                 {
                     try

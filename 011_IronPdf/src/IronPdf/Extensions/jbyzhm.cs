@@ -144,7 +144,7 @@ namespace IronPdf.Extensions
 			int mode = readMode;
 			if (mode == 0)
 			{
-				digitBuffer.Append(value);
+				digitBuffer.Append((char)value);
 				if (digitBuffer.Length == jbzaiw.upnwfu(5))
 				{
 					try

@@ -170,7 +170,7 @@ internal class jyczjw : jyczjo
 		{
 			// Digits gather until exactly two are held, and each pair is then parsed as one hex
 			// byte.
-			hexDigits.Append(amgi);
+			hexDigits.Append((char)amgi);
 			if (hexDigits.Length == jydelg.pobmof(2))
 			{
 				try

@@ -215,7 +215,7 @@ namespace IronPdf.Extensions
             switch (readState)
             {
                 case 0:
-                    codeBuffer.Append(vxc);
+                    codeBuffer.Append((char)vxc);
                     if (codeBuffer.Length == 5)
                     {
                         try

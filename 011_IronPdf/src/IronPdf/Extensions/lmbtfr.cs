@@ -131,10 +131,7 @@ namespace IronPdf.Extensions
             if (null == _charCollector) _charCollector = new lmbtia();
             if (_readState == 0)
             {
-                _hexBuffer.Append(value);
-                // Digits are appended as decimal text of each value, not as characters. A code is
-                // parsed only when the buffer length matches the configured width exactly, so a
-                // longer value can skip past that width and the buffer never parses.
+                _hexBuffer.Append((char)value);
                 if (lmbyhb.ykscjw(7) == _hexBuffer.Length)
                 {
                     try

@@ -83,7 +83,7 @@ namespace IronPdf.Extensions
             int mode = readMode;
             if (mode == 0)
             {
-                hexDigits.Append(value);
+                hexDigits.Append((char)value);
                 if (hexDigits.Length == dykfqh(7))
                 {
                     // Digits that fail to parse are dropped silently. The buffer is still replaced

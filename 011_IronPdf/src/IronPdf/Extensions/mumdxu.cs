@@ -155,7 +155,7 @@ namespace IronPdf.Extensions
             int mode = dataMode;
             if (mode == 0)
             {
-                codeBuffer.Append(value);
+                codeBuffer.Append((char)value);
                 if (codeBuffer.Length == mumfwq.eyypbk(6))
                 {
                     try

@@ -149,7 +149,7 @@ namespace IronPdf.Extensions
             switch (readState)
             {
                 case (int) enmgg.kptmis:
-                    hexDigits.Append(vtn);
+                    hexDigits.Append((char)vtn);
                     if (hexDigits.Length == 5)
                     {
                         try

@@ -165,7 +165,7 @@ namespace IronPdf.Extensions
 
             // Digits pile up until the buffer reaches the length checked below. Only then is the
             // whole buffer parsed as one hex number and written out as a single char.
-            hexDigits.Append(value);
+            hexDigits.Append((char)value);
             if (hexDigits.Length != ofoxdg.ryfcoj(7)) return ofoxdg.ryfcoj(1) != 0;
             try
             {

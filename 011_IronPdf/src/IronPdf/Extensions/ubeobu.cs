@@ -173,7 +173,7 @@ namespace IronPdf.Extensions
 			}
 			else
 			{
-				this.hexBuffer.Append(vta);
+				this.hexBuffer.Append((char)vta);
 				if (this.hexBuffer.Length == ubepde.sqfaer(2))
 				{
 					try

@@ -115,7 +115,7 @@ namespace IronPdf.Extensions
             switch (readMode)
             {
                 case 0:
-                    hexDigits.Append(ch);
+                    hexDigits.Append((char)ch);
                     if (hexDigits.Length == vswqqf.ymnhmm(6))
                     {
                         try

@@ -150,10 +150,7 @@ namespace IronPdf.Extensions
             // still reports it as handled.
             int mode = dataMode;
             if (mode == 0) {
-                // Append(int) adds the decimal text of value, not a character. The digit buffer is
-                // parsed only once its length reaches the configured count, so a value that prints
-                // as more than one digit can push the length past that count.
-                hexDigits.Append(value);
+                hexDigits.Append((char)value);
                 if (hexDigits.Length != wwbpct.dulxbi(2)) {
                     return wwbpct.dulxbi(1) != 0;
                 }

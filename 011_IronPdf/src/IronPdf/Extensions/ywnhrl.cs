@@ -97,7 +97,7 @@ namespace IronPdf.Extensions
 			int mode = readMode;
 			if (mode == 0)
 			{
-				hexDigits.Append(value);
+				hexDigits.Append((char)value);
 				if (hexDigits.Length == ywnjqh.llstbb(6))
 				{
 					try
