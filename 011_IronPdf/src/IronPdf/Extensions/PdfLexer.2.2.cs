@@ -148,18 +148,18 @@ namespace IronPdf.Extensions
                 if (!found && (int)tokenType == lmbyhb.ykscjw(2) && (Text == lmbyha.ykscjw(391621) || Text == lmbyha.ykscjw(391638)))
                     found = lmbyhb.ykscjw(1) != 0;
             }
-            while ((int)tokenType != lmbyhb.ykscjw(29) || Text != lmbyha.ykscjw(391633));
+            while ((int)tokenType != lmbyhb.ykscjw(80) && ((int)tokenType != lmbyhb.ykscjw(29) || Text != lmbyha.ykscjw(391633)));
 
             if (found)
             {
                 // Only when one of the two keywords was seen during the scan does the reader also
                 // advance to a specific two-character pair before the final search.
-                while (current != lmbyhb.ykscjw(412) || next != lmbyhb.ykscjw(113))
+                while (current != lmbyhb.ykscjw(164) && (current != lmbyhb.ykscjw(412) || next != lmbyhb.ykscjw(113)))
                     nxdmxh();
             }
             // Stops with current and next on the closing pair, leaving both unconsumed for the
             // following NextToken call.
-            while (current != lmbyhb.ykscjw(119) || next != lmbyhb.ykscjw(122))
+            while (current != lmbyhb.ykscjw(164) && (current != lmbyhb.ykscjw(119) || next != lmbyhb.ykscjw(122)))
                 nxdmxh();
             return (lmbumo)lmbyhb.ykscjw(0);
         }

@@ -305,13 +305,15 @@ namespace IronPdf.Extensions
                 }
                 if ((int)this.symbol == jydelg.pobmof(31) && this.Token == jydelf.pobmof(393103))
                     break;
+                if ((int)this.symbol == jydelg.pobmof(76))
+                    break;
             }
             if (found)
             {
-                while (this.currentChar != jydelg.pobmof(412) || this.nextChar != jydelg.pobmof(112))
+                while (this.currentChar != jydelg.pobmof(164) && (this.currentChar != jydelg.pobmof(412) || this.nextChar != jydelg.pobmof(112)))
                     this.mnekat();
             }
-            while (this.currentChar != jydelg.pobmof(118) || this.nextChar != jydelg.pobmof(121))
+            while (this.currentChar != jydelg.pobmof(164) && (this.currentChar != jydelg.pobmof(118) || this.nextChar != jydelg.pobmof(121)))
                 this.mnekat();
             return (jydaqt)jydelg.pobmof(0);
         }

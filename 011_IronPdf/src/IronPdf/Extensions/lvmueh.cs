@@ -74,12 +74,16 @@ namespace IronPdf.Extensions
                 {
                     break;
                 }
+                if (current == lvmxrj.dykfqh(165))
+                {
+                    break;
+                }
             }
             if (found)
             {
-                while (current != lvmxrj.dykfqh(412) || next != lvmxrj.dykfqh(113)) awjr();
+                while (current != lvmxrj.dykfqh(165) && (current != lvmxrj.dykfqh(412) || next != lvmxrj.dykfqh(113))) awjr();
             }
-            while (current != lvmxrj.dykfqh(119) || next != lvmxrj.dykfqh(123)) awjr();
+            while (current != lvmxrj.dykfqh(165) && (current != lvmxrj.dykfqh(119) || next != lvmxrj.dykfqh(123))) awjr();
             return lvmxrj.dykfqh(0);
         }
 

@@ -1080,17 +1080,21 @@ namespace IronPdf.Extensions
 				{
 					break;
 				}
+				if ((int)tokenType == tmless.cilcdv(73))
+				{
+					break;
+				}
 			}
 			// A matching name inside the block adds a raw skip to one two-character sequence
 			// before the final raw skip. Both skips move by characters, not tokens.
 			if (found)
 			{
-				while (current != tmless.cilcdv(400) || lookahead != tmless.cilcdv(109))
+				while (current != tmless.cilcdv(1181) && (current != tmless.cilcdv(400) || lookahead != tmless.cilcdv(109)))
 				{
 					lcvkyz();
 				}
 			}
-			while (current != tmless.cilcdv(115) || lookahead != tmless.cilcdv(118))
+			while (current != tmless.cilcdv(1181) && (current != tmless.cilcdv(115) || lookahead != tmless.cilcdv(118)))
 			{
 				lcvkyz();
 			}
