@@ -57,9 +57,10 @@ namespace IronPdf.Extensions
                 }
 
                 digits[0] = char.ToUpper(_ch);
-                digits[1] = char.ToUpper(_lookahead);
+                digits[1] = _lookahead == '>' ? '0' : char.ToUpper(_lookahead);
                 ReadChar();
-                ReadChar();
+                if (_ch != '>')
+                    ReadChar();
 
                 var value = int.Parse(new string(digits), NumberStyles.HexNumber);
                 _stringBuffer.Append(Convert.ToChar(value));

@@ -110,11 +110,12 @@ namespace IronPdf.Extensions
                     continue;
                 }
                 // Each code is built from the current and next characters and both are consumed,
-                // so two digits are read per step.
+                // so two digits are read per step; a last odd digit is paired with zero.
                 digits[lmbyhb.ykscjw(0)] = char.ToUpper(current);
-                digits[lmbyhb.ykscjw(1)] = char.ToUpper(next);
+                digits[lmbyhb.ykscjw(1)] = next == lmbyhb.ykscjw(113) ? '0' : char.ToUpper(next);
                 nxdmxh();
-                nxdmxh();
+                if (current != lmbyhb.ykscjw(113))
+                    nxdmxh();
                 int code = int.Parse(new string(digits), (NumberStyles)lmbyhb.ykscjw(171));
                 buffer.Append(Convert.ToChar(code));
             }

@@ -202,13 +202,19 @@ namespace IronPdf.Extensions
           break;
         }
         if (!char.IsLetterOrDigit(this.current))
+        {
+          if (this.current == wwbpct.dulxbi(164))
+            break;
+          this.ReadChar(wwbpct.dulxbi(1) != 0);
           continue;
+        }
         chArray[wwbpct.dulxbi(0)] = char.ToUpper(this.current);
-        chArray[wwbpct.dulxbi(1)] = char.ToUpper(this.next);
+        chArray[wwbpct.dulxbi(1)] = this.next == wwbpct.dulxbi(112) ? '0' : char.ToUpper(this.next);
         int value = int.Parse(new string(chArray), (NumberStyles) wwbpct.dulxbi(171));
         this.buffer.Append(Convert.ToChar(value));
         this.ReadChar(wwbpct.dulxbi(1) != 0);
-        this.ReadChar(wwbpct.dulxbi(1) != 0);
+        if (this.current != wwbpct.dulxbi(112))
+          this.ReadChar(wwbpct.dulxbi(1) != 0);
       }
       string str = this.buffer.ToString();
       int count = str.Length;

@@ -289,11 +289,12 @@ namespace IronPdf.Extensions
 					continue;
 
 				digits[lmbyhb.ykscjw(0)] = char.ToUpper(_current);
-				digits[lmbyhb.ykscjw(1)] = char.ToUpper(_next);
+				digits[lmbyhb.ykscjw(1)] = _next == lmbyhb.ykscjw(113) ? '0' : char.ToUpper(_next);
 				int value = int.Parse(new string(digits), NumberStyles.HexNumber);
 				this._token.Append(System.Convert.ToChar(value));
 				this.ReadChar(lmbyhb.ykscjw(1) != 0);
-				this.ReadChar(lmbyhb.ykscjw(1) != 0);
+				if (_current != lmbyhb.ykscjw(113))
+					this.ReadChar(lmbyhb.ykscjw(1) != 0);
 			}
 
 			string hex = this._token.ToString();

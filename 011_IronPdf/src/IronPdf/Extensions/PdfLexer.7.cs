@@ -286,15 +286,24 @@ namespace IronPdf.Extensions
 
                 if (!char.IsLetterOrDigit(_ch))
                 {
+                    if (_ch == EndOfInput)
+                    {
+                        break;
+                    }
+
+                    Get_nextch();
                     continue;
                 }
 
                 hex[0] = char.ToUpper(_ch);
-                hex[1] = char.ToUpper(_next);
+                hex[1] = _next == '>' ? '0' : char.ToUpper(_next);
                 var value = int.Parse(new string(hex), NumberStyles.HexNumber);
                 _identifier.Append(Convert.ToChar(value));
                 Get_nextch();
-                Get_nextch();
+                if (_ch != '>')
+                {
+                    Get_nextch();
+                }
             }
 
             var chars = _identifier.ToString();

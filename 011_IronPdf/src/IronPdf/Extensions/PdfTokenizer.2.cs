@@ -355,11 +355,12 @@ namespace IronPdf.Extensions
                     continue;
                 }
                 hex[nexayw.uugero(0)] = char.ToUpper(current);
-                hex[nexayw.uugero(2)] = char.ToUpper(peek);
+                hex[nexayw.uugero(2)] = peek == nexayw.uugero(113) ? '0' : char.ToUpper(peek);
                 int code = int.Parse(new string(hex), (System.Globalization.NumberStyles)nexayw.uugero(171));
                 buffer.Append(System.Convert.ToChar(code));
                 this.ReadChar();
-                this.ReadChar();
+                if (current != nexayw.uugero(113))
+                    this.ReadChar();
             }
             string text = buffer.ToString();
             int length = text.Length;

@@ -261,15 +261,21 @@ namespace IronPdf.Extensions
                     break;
                 }
                 if (!char.IsLetterOrDigit(this.currentChar))
+                {
+                    if (this.currentChar == jydelg.pobmof(164))
+                        break;
+                    this.mnekat();
                     continue;
+                }
                 hexDigits[jydelg.pobmof(0)] = char.ToUpper(this.currentChar);
-                hexDigits[jydelg.pobmof(1)] = char.ToUpper(this.nextChar);
+                hexDigits[jydelg.pobmof(1)] = this.nextChar == jydelg.pobmof(112) ? '0' : char.ToUpper(this.nextChar);
                 // Parses the two digits as a hex value. Characters that are not hex digits make
                 // int.Parse throw.
                 int value = int.Parse(new string(hexDigits), (NumberStyles)jydelg.pobmof(171));
                 this.token.Append(Convert.ToChar(value));
                 this.mnekat();
-                this.mnekat();
+                if (this.currentChar != jydelg.pobmof(112))
+                    this.mnekat();
             }
             string str = this.token.ToString();
             int length = str.Length;

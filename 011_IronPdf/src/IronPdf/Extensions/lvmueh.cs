@@ -344,16 +344,20 @@ namespace IronPdf.Extensions
                 }
                 if (!char.IsLetterOrDigit(current))
                 {
+                    if (current == lvmxrj.dykfqh(165))
+                        break;
+                    awjr();
                     continue;
                 }
                 // Digits are taken in pairs, current then next, and both are consumed after the
-                // byte is appended.
+                // byte is appended; a last odd digit is paired with zero.
                 hex[lvmxrj.dykfqh(0)] = char.ToUpper(current);
-                hex[lvmxrj.dykfqh(1)] = char.ToUpper(next);
+                hex[lvmxrj.dykfqh(1)] = next == lvmxrj.dykfqh(113) ? '0' : char.ToUpper(next);
                 int code = int.Parse(new string(hex), (NumberStyles)lvmxrj.dykfqh(172));
                 buffer.Append(Convert.ToChar(code));
                 awjr();
-                awjr();
+                if (current != lvmxrj.dykfqh(113))
+                    awjr();
             }
             string text = buffer.ToString();
             int length = text.Length;
