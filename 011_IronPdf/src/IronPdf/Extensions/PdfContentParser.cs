@@ -562,6 +562,8 @@ namespace IronPdf.Extensions
             {
                 this.cur_chOffset = value;
                 this.streamCharacters.Position = value;
+                this.cur_ch = (char)this.streamCharacters.ReadByte();
+                this.cur_ch2 = (char)this.streamCharacters.ReadByte();
             }
         }
 

@@ -33,7 +33,15 @@ namespace IronPdf.Extensions
 			_stream = stream;
 			// Length is cast to int, so the lexer assumes streams shorter than int.MaxValue bytes.
 			_length = (int)_stream.Length;
-			_position = lmbyhb.ykscjw(0);
+			SeekTo(lmbyhb.ykscjw(0));
+		}
+
+		private void SeekTo(int position)
+		{
+			_position = position;
+			_stream.Position = (long)position;
+			_current = (char)_stream.ReadByte();
+			_next = (char)_stream.ReadByte();
 		}
 
 		/// <summary>
@@ -49,7 +57,7 @@ namespace IronPdf.Extensions
 
 			if (_current != lmbyhb.ykscjw(36))
 			{
-				_position = start;
+				SeekTo(start);
 				return lmbyhb.ykscjw(0) != 0;
 			}
 
@@ -60,7 +68,7 @@ namespace IronPdf.Extensions
 
 			if (!char.IsDigit(_current))
 			{
-				_position = start;
+				SeekTo(start);
 				return lmbyhb.ykscjw(0) != 0;
 			}
 
@@ -71,7 +79,7 @@ namespace IronPdf.Extensions
 
 			if (_current != lmbyhb.ykscjw(36))
 			{
-				_position = start;
+				SeekTo(start);
 				return lmbyhb.ykscjw(0) != 0;
 			}
 
@@ -82,11 +90,11 @@ namespace IronPdf.Extensions
 
 			if (_current != lmbyhb.ykscjw(131))
 			{
-				_position = start;
+				SeekTo(start);
 				return lmbyhb.ykscjw(0) != 0;
 			}
 
-			_position = start;
+			SeekTo(start);
 			return lmbyhb.ykscjw(1) != 0;
 		}
 
@@ -239,7 +247,7 @@ namespace IronPdf.Extensions
 			_stream.Position = (long)start;
 			byte[] data = new byte[length];
 			_stream.Read(data, lmbyhb.ykscjw(0), length);
-			_position = start + length;
+			SeekTo(start + length);
 			return data;
 		}
 
@@ -283,10 +291,15 @@ namespace IronPdf.Extensions
 					break;
 				}
 
-				// A character that is not a letter or digit is not consumed here; SkipWhitespace
-				// is the only thing that advances past it.
+				if (_current == lmbyhb.ykscjw(164))
+					break;
+
+				// A character that is not a letter or digit is skipped here.
 				if (!char.IsLetterOrDigit(_current))
+				{
+					this.ReadChar(lmbyhb.ykscjw(1) != 0);
 					continue;
+				}
 
 				digits[lmbyhb.ykscjw(0)] = char.ToUpper(_current);
 				digits[lmbyhb.ykscjw(1)] = _next == lmbyhb.ykscjw(113) ? '0' : char.ToUpper(_next);
