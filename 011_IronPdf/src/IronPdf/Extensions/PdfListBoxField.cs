@@ -22,7 +22,7 @@ namespace IronPdf.Extensions
 		/// </summary>
 		private int FindOptionIndex(string value)
 		{
-			PdfArray options = Elements["Opt"] as PdfArray;
+			PdfArray options = Elements[Keys.Opt] as PdfArray;
 			if (options != null)
 			{
 				int count = options.Elements.Count;
@@ -50,14 +50,14 @@ namespace IronPdf.Extensions
 		{
 			get
 			{
-				string value = Elements.GetString("AP");
+				string value = Elements.GetString("/V");
 				return FindOptionIndex(value);
 			}
 			// Returns with no change when neither array is present. An index outside 0..count-1
 			// throws instead of clamping.
 			set
 			{
-				PdfArray options = Elements["I"] as PdfArray;
+				PdfArray options = Elements[Keys.Opt] as PdfArray;
 				if (options == null)
 				{
 					options = Elements[EncodedStrings.Get(405303)] as PdfArray;
@@ -71,7 +71,7 @@ namespace IronPdf.Extensions
 				{
 					throw new InternalException(EncodedStrings.Get(405293));
 				}
-				Elements.SetName("I", options.Elements[value].ToString());
+				Elements.SetString("/V", options.Elements[value].ToString());
 			}
 		}
 
