@@ -14,14 +14,16 @@ namespace IronPdf.Extensions
       for (int index1 = 0; index1 < strArray.Length; ++index1)
       {
         string d = strArray[index1].Trim();
+        if (d.IndexOf("]") < 1)
+          continue;
         string keyHex = d.Substring(1, d.IndexOf("]") - 1);
         d = d.Remove(0, keyHex.Length + 2).Trim();
         string valueHex = d.Substring(1, d.IndexOf("]") - 1);
         int keyCode = Convert.ToInt32(keyHex, 16);
-        byte[] keyBytes = HexToBytes(keyCode.ToString("X")).Reverse<byte>().ToArray<byte>();
+        byte[] keyBytes = HexToBytes(keyCode.ToString("X" + (keyHex.Length + keyHex.Length % 2))).Reverse<byte>().ToArray<byte>();
         string name = Encoding.Unicode.GetString(keyBytes);
         int valueCode = Convert.ToInt32(valueHex, 16);
-        byte[] valueBytes = HexToBytes(valueCode.ToString("X")).Reverse<byte>().ToArray<byte>();
+        byte[] valueBytes = HexToBytes(valueCode.ToString("X" + (valueHex.Length + valueHex.Length % 2))).Reverse<byte>().ToArray<byte>();
         string value = Encoding.Unicode.GetString(valueBytes);
         dictionary.Add(name, value);
       }
@@ -45,13 +47,13 @@ namespace IronPdf.Extensions
         List<string> stringList = new List<string>();
         for (; code <= Convert.ToInt32(lastHex, 16); ++code)
         {
-          byte[] array = HexToBytes(code.ToString("X")).Reverse<byte>().ToArray<byte>();
+          byte[] array = HexToBytes(code.ToString("X" + (firstHex.Length + firstHex.Length % 2))).Reverse<byte>().ToArray<byte>();
           string str = Encoding.Unicode.GetString(array);
           stringList.Add(str);
         }
         if (d.StartsWith("/Limits"))
         {
-          string[] limits = d.Substring(d.IndexOf("/Limits") + 1, d.IndexOf(">") - 1).Trim().Split(' ');
+          string[] limits = d.Substring("/Limits".Length).Split('>')[0].Trim().Split(' ');
           for (int index2 = 0; index2 < stringList.Count; ++index2)
           {
             byte[] bytes = HexToBytes(limits[index2].Substring(1, limits[index2].Length - 2));
@@ -114,7 +116,7 @@ namespace IronPdf.Extensions
                 if (dictionary.ContainsKey(key1))
                 {
                   foreach (KeyValuePair<string, string> keyValuePair in hexvalue)
-                    dictionary[key1].Add(keyValuePair.Key, keyValuePair.Value);
+                    dictionary[key1][keyValuePair.Key] = keyValuePair.Value;
                 }
                 else
                   dictionary.Add(key1, hexvalue);
@@ -131,7 +133,7 @@ namespace IronPdf.Extensions
                 if (dictionary.ContainsKey(key1))
                 {
                   foreach (KeyValuePair<string, string> keyValuePair in hexvalue)
-                    dictionary[key1].Add(keyValuePair.Key, keyValuePair.Value);
+                    dictionary[key1][keyValuePair.Key] = keyValuePair.Value;
                 }
                 else
                   dictionary.Add(key1, hexvalue);
