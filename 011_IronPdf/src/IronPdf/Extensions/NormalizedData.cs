@@ -60,6 +60,10 @@ namespace IronPdf.Extensions
             {
                 return true;
             }
+            if (Values == null || other.Values == null)
+            {
+                return false;
+            }
             return Values.SequenceEqual(other.Values);
         }
     }

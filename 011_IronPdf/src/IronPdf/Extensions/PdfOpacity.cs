@@ -44,6 +44,10 @@ namespace IronPdf.Extensions
 			{
 				return true;
 			}
+			if (_array == null || other._array == null)
+			{
+				return false;
+			}
 			return _array.SequenceEqual(other._array);
 		}
 	}
