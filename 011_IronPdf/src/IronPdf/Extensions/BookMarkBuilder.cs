@@ -32,9 +32,8 @@ namespace IronPdf.Extensions
                 }
                 index += 1;
             }
-            // When no page matches, the result equals the number of pages, one past the last valid
-            // index. With 10 pages it returns 10.
-            return index;
+            // When no page matches, the result is -1.
+            return -1;
         }
 
         void GetPdfBookMarks(List<PdfBookMark> outList, PdfOutlineNode rawOutlineNode, int currentIndent)

@@ -31,9 +31,8 @@ namespace IronPdf.Extensions
                 }
                 pageIndex++;
             }
-            // No page matched, so the result equals the page count, one past the last valid index,
-            // not -1.
-            return pageIndex;
+            // No page matched, so the result is -1.
+            return -1;
         }
 
         private void AddBookmark(List<PdfBookMark> bookmarks, ggaggg node, int indentLevel)

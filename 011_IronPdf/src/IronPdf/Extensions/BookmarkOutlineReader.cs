@@ -28,7 +28,7 @@ namespace IronPdf.Extensions
 				}
 				index++;
 			}
-			return index;
+			return -1;
 		}
 
 		/// <summary>

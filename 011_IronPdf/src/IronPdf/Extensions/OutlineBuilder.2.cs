@@ -12,8 +12,7 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Returns -1 for a null page. A page with no matching entry gets the position after the
-        /// last candidate, not -1.
+        /// Returns -1 for a null page or a page with no matching entry.
         /// </summary>
         int GetPageIndex(esyuol page)
         {
@@ -31,7 +30,7 @@ namespace IronPdf.Extensions
                 }
                 index += esyylg.vnctql(2);
             }
-            return index;
+            return -1;
         }
 
         /// <summary>

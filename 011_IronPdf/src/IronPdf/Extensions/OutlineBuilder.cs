@@ -11,8 +11,8 @@ namespace IronPdf.Extensions
             document = source;
         }
         /// <summary>
-        /// Pages are matched by comparing their hvisxu values, not by reference. A null page gives
-        /// -1, but a page with no match returns the counter as it stands after the whole loop.
+        /// Pages are matched by comparing their hvisxu values, not by reference. A null page or a
+        /// page with no match gives -1.
         /// </summary>
         private int GetPageIndex(fvdzou page)
         {
@@ -30,7 +30,7 @@ namespace IronPdf.Extensions
                 }
                 return num;
             }
-            return num;
+            return -1;
         }
         /// <summary>
         /// Depth-first, parent before children, so the flat list keeps the outline's reading order

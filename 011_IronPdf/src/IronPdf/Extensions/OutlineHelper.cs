@@ -16,8 +16,7 @@ namespace IronPdf.Extensions
 
         /// <summary>
         /// Returns the zero-based position of the destination's page among PageDestinations,
-        /// matched by base object address, or -1 when there is no destination. If no page matches,
-        /// the result equals the number of pages, one past the last index.
+        /// matched by base object address, or -1 when there is no destination or no page matches.
         /// </summary>
         private int getPage(PdfiumDestination destination)
         {
@@ -29,12 +28,12 @@ namespace IronPdf.Extensions
             {
                 if (page.BaseObject.Address == destination.BaseObject.Address)
                 {
-                    break;
+                    return index;
                 }
 
                 index++;
             }
-            return index;
+            return -1;
         }
 
         private void AddBookMark(List<PdfBookMark> pdfBookMarks, PdfiumBookmark item, int indent)

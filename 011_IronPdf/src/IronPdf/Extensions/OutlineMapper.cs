@@ -40,7 +40,7 @@ namespace IronPdf.Extensions
                 itemIndex++;
             }
 
-            return itemIndex;
+            return -1;
         }
 
         /// <summary>

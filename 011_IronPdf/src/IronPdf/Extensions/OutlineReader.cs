@@ -22,7 +22,7 @@ namespace IronPdf.Extensions
 					}
 					num++;
 				}
-				return num;
+				return -1;
 			}
 			return -1;
 		}

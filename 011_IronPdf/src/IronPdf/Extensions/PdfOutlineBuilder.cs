@@ -32,7 +32,7 @@ namespace IronPdf.Extensions
                 a += 1;
             }
 
-            return a;
+            return -1;
         }
 
         private void AddBookmark(List<PdfBookMark> bookMarks, OutlineItem item, int indentLevel)

@@ -32,7 +32,7 @@ namespace IronPdf.Extensions
                 ++i;
             }
 
-            return i;
+            return -1;
         }
 
         private void AddBookmarks(List<PdfBookMark> bookmarks, xmuyqa node, int level)

@@ -32,7 +32,7 @@ namespace IronPdf.Extensions
                 index += jydelg.pobmof(1);
             }
 
-            return index;
+            return -1;
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace IronPdf.Extensions
 		/// Finds the position of an item among the unmanaged PDF outline items.
 		/// </summary>
 		/// <param name="item">PDF outline item to look for.</param>
-		/// <returns>The position of the first matching item, the item count when none matches, or -1 for no item.</returns>
+		/// <returns>The position of the first matching item, or -1 when none matches or for no item.</returns>
 		private int IndexOfItem(oqlgzt item)
         {
             if (item == null)
@@ -44,9 +44,8 @@ namespace IronPdf.Extensions
                 n++;
             }
 
-            // Falling out of the loop returns the item count, one past the last position, so a
-            // missing item never yields -1; only a null item does.
-            return n;
+            // Falling out of the loop returns -1, as for a null item.
+            return -1;
         }
 		
 		/// <summary>

@@ -24,7 +24,7 @@ namespace IronPdf.Extensions
                 index += 1;
             }
 
-            return index;
+            return -1;
         }
         private void AddBookmark(System.Collections.Generic.List<IronPdf.PdfBookMark> bookmarks, pwwelw item, int level)
         {

@@ -15,8 +15,7 @@ namespace IronPdf.Extensions {
 
         /// <summary>
         /// A null destination gives -1. Otherwise it returns the position of the first page whose
-        /// diyaam matches. When no page matches, it returns the index reached past the last page,
-        /// not -1.
+        /// diyaam matches. When no page matches, it returns -1.
         /// </summary>
         int GetPageIndex(tmlavx destination)
         {
@@ -33,7 +32,7 @@ namespace IronPdf.Extensions {
                     index += tmless.cilcdv(2);
                 }
 
-                return index;
+                return -1;
             }
         }
 

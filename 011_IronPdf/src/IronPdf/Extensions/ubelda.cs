@@ -13,8 +13,7 @@ namespace IronPdf.Extensions
 
 		/// <summary>
 		/// Returns the zero-based position of the page among the pages, matching by the number read
-		/// from each page rather than by reference. A null page gives -1; a page with no match
-		/// gives the page count, one past the last index.
+		/// from each page rather than by reference. A null page or a page with no match gives -1.
 		/// </summary>
 		private int GetPageIndex(ubeoqm page)
 		{
@@ -41,7 +40,7 @@ namespace IronPdf.Extensions
 				}
 			}
 
-			return result;
+			return -1;
 		}
 
 		private void AddBookmark(List<PdfBookMark> bookmarks, ubeoqk outlineItem, int indentLevel)

@@ -30,9 +30,8 @@ namespace IronPdf.Extensions
 					index += vswqqf.ymnhmm(1);
 				}
 			}
-			// Reached only when no page matches, so the result equals the page count, one past the
-			// last zero-based index; callers get an out-of-range index rather than -1.
-			return index;
+			// Reached only when no page matches, so the result is -1.
+			return -1;
 		}
 
 		private void AddBookmarks(List<PdfBookMark> bookmarks, vswppy node, int indentLevel)

@@ -32,9 +32,8 @@ namespace IronPdf.Extensions
                 }
                 index++;
             }
-            // When no page matches, this returns the page count, one past the last valid index,
-            // which differs from the -1 used for a missing destination.
-            return index;
+            // When no page matches, this returns -1, as for a missing destination.
+            return -1;
         }
 
         private void AddBookmarks(List<PdfBookMark> bookmarks, wwblfw item, int level)
