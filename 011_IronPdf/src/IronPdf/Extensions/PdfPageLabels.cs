@@ -233,14 +233,26 @@ namespace IronPdf.Extensions
 					{
 						prefix = ((lmbtmo)label.avny(lmbtld.qauqju)).avrd();
 					}
+					else
+					{
+						prefix = string.Empty;
+					}
 
 					if (label.tdputn(lmbtld.qauqna))
 					{
 						style = ((lmbtld)label.avny(lmbtld.qauqna)).ToString()[lmbyhb.ykscjw(1)];
 					}
+					else
+					{
+						style = '\0';
+					}
 				}
 
-				if (style == lmbyhb.ykscjw(115))
+				if (style == '\0')
+				{
+					pageLabels[page] = prefix;
+				}
+				else if (style == lmbyhb.ykscjw(115))
 				{
 					pageLabels[page] = prefix + lmbtqz.jllfld(pageNumber);
 				}
