@@ -62,13 +62,13 @@ namespace IronPdf.Extensions
 			{
 				return false;
 			}
-			return blackPoint.SequenceEqual(other.blackPoint);
+			return blackPoint == null || other.blackPoint == null ? blackPoint == other.blackPoint : blackPoint.SequenceEqual(other.blackPoint);
 		}
 
 		public override int GetHashCode()
 		{
 			// A null black point contributes zero to the hash.
-			return ((Name.GetHashCode() * 431) ^ whitePoint.GetHashCode()) * 431 ^ (blackPoint != null ? blackPoint.GetHashCode() : 0);
+			return unchecked(((Name.GetHashCode() * 431) ^ whitePoint.Aggregate(0, (h, v) => h * 31 + v)) * 431 ^ (blackPoint != null ? blackPoint.Aggregate(0, (h, v) => h * 31 + v) : 0));
 		}
 
 		public override string ToString()
