@@ -266,11 +266,16 @@ internal sealed partial class PdfTokenizer
                 continue;
             }
 
-            // Each pair is taken from current and next. If there is an odd trailing digit, the
-            // closing character becomes part of the pair and the parse can throw.
+            // Each pair is taken from current and next. If there is an odd trailing digit, it is
+            // padded with a zero and the closing character is left for the next pass.
+            bool odd = next == esyylg.vnctql(109);
             hex[esyylg.vnctql(0)] = char.ToUpper(current);
-            hex[esyylg.vnctql(2)] = char.ToUpper(next);
-            ReadChar();
+            hex[esyylg.vnctql(2)] = odd ? '0' : char.ToUpper(next);
+
+            if (!odd)
+            {
+                ReadChar();
+            }
 
             int value = int.Parse(new string(hex), (System.Globalization.NumberStyles) esyylg.vnctql(1185));
             ReadChar();
@@ -289,8 +294,8 @@ internal sealed partial class PdfTokenizer
         {
             buffer.Length = esyylg.vnctql(0);
 
-            // The loop reads text[index + 1], so the remaining length is assumed to be even.
-            for (int index = esyylg.vnctql(4); index < length; index += esyylg.vnctql(4))
+            // The loop reads text[index + 1], so a trailing odd character is dropped.
+            for (int index = esyylg.vnctql(4); index + esyylg.vnctql(2) < length; index += esyylg.vnctql(4))
             {
                 buffer.Append((char) (text[index] * esyylg.vnctql(18) + text[index + esyylg.vnctql(2)]));
             }
