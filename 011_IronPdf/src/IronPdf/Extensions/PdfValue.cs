@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Text;
 
@@ -144,9 +146,9 @@ namespace IronPdf.Extensions
                 case TypeLong:
                 case TypeDouble:
                 {
-                    // Uses the current culture's ToString, so a double may be written with a comma
+                    // Uses the invariant culture, so a double is always written with a period
                     // as the decimal mark.
-                    bytes = AvavtlPdfGlobal.PdfEncoding.GetBytes(AvValue.ToString());
+                    bytes = AvavtlPdfGlobal.PdfEncoding.GetBytes(Convert.ToString(AvValue, CultureInfo.InvariantCulture));
                     stream.Write(bytes, 0, bytes.Length);
                     break;
                 }
@@ -190,9 +192,9 @@ namespace IronPdf.Extensions
                     {
                         int[] array = (int[])AvValue;
 
-                        // The bracket opened here has no matching close in this branch, so the two
-                        // trailing closes end this list and the value entry, leaving the outer
-                        // property bracket open.
+                        // The bracket opened here is closed after the last item, so the two
+                        // trailing closes end the value entry and the outer
+                        // property bracket.
                         stream.Write(AvavtlPdfConstants.SqbrStart, 0, AvavtlPdfConstants.SqbrStart.Length);
                         // The count comes first, then the items, all split by the same separator.
                         // Example: {4, 7} becomes count 2, then 4, then 7; an empty array writes
@@ -214,6 +216,7 @@ namespace IronPdf.Extensions
                                 stream.Write(AvavtlPdfConstants.DblArrowHead, 0, AvavtlPdfConstants.DblArrowHead.Length);
                             }
                         }
+                        stream.Write(AvavtlPdfConstants.SqbrClose, 0, AvavtlPdfConstants.SqbrClose.Length);
                     }
                     else if (AvValue is Point[])
                     {
@@ -243,6 +246,7 @@ namespace IronPdf.Extensions
                                 stream.Write(AvavtlPdfConstants.DblArrowHead, 0, AvavtlPdfConstants.DblArrowHead.Length);
                             }
                         }
+                        stream.Write(AvavtlPdfConstants.SqbrClose, 0, AvavtlPdfConstants.SqbrClose.Length);
                     }
 
                     break;
