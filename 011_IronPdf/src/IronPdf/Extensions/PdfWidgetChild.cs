@@ -124,8 +124,7 @@ namespace IronPdf.Extensions
         }
         
         /// <summary>
-        /// Writes a marker and then the resolved index; an IOException is swallowed, so partial
-        /// output may remain.
+        /// Writes a marker and then the resolved index; an IOException is passed on to the caller.
         /// </summary>
         public void writeReference(System.IO.Stream output)
         {
@@ -137,6 +136,7 @@ namespace IronPdf.Extensions
             }
             catch (System.IO.IOException)
             {
+                throw;
             }
         }
 
