@@ -80,6 +80,7 @@ namespace IronPdf.Extensions
             }
             catch (IOException)
             {
+                throw;
             }
         }
 
@@ -145,7 +146,7 @@ namespace IronPdf.Extensions
                     continue;
                 }
                 stream.Write(unicodePrefix, 0, unicodePrefix.Length);
-                string theOutput = ((short)ins).ToString();
+                string theOutput = ((int)ins).ToString();
                 for (int h = 0; h < theOutput.Length; h++)
                 {
                     stream.WriteByte((byte)theOutput[h]);

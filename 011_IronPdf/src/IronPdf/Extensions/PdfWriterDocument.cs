@@ -70,13 +70,14 @@ namespace IronPdf.Extensions
                 if (taggedElement != null)
                     taggedElement.pkuyfu(lvmxrj.dykfqh(1) != 0);
 
-                // An IOException while writing is swallowed, and lastElement then keeps the
-                // previous element.
+                // An IOException while writing is passed on to the caller, and lastElement then
+                // keeps the previous element.
                 element.ytbnwn(outputStrategy.yntquy());
                 lastElement = element;
             }
             catch (System.IO.IOException)
             {
+                throw;
             }
         }
 
@@ -156,10 +157,9 @@ namespace IronPdf.Extensions
                 }
 
                 // Fallback: the prefix, then the decimal digits of the value, then a closing byte.
-                // Casting to short turns values above short.MaxValue into negative numbers, so a
-                // '-' is written too.
+                // Casting to int keeps every character value non-negative, so no '-' is written.
                 stream.Write(numericPrefix, lvmxrj.dykfqh(0), numericPrefix.Length);
-                string digits = ((short)character).ToString();
+                string digits = ((int)character).ToString();
                 for (int digit = lvmxrj.dykfqh(0); digit < digits.Length; digit += lvmxrj.dykfqh(1))
                     stream.WriteByte((byte)digits[digit]);
                 stream.WriteByte((byte)lvmxrj.dykfqh(114));

@@ -82,6 +82,7 @@ namespace IronPdf.Extensions
     }
     catch (IOException)
     {
+        throw;
     }
     }
 
@@ -162,10 +163,10 @@ namespace IronPdf.Extensions
                 stream.Write(esytkq.ovfoqy, current * esyylg.vnctql(4), esyylg.vnctql(4));
                 continue;
             }
-            // Fallback: the prefix, the decimal digits of the value cast to short, then a
+            // Fallback: the prefix, the decimal digits of the value cast to int, then a
             // terminator byte.
             stream.Write(numericCodePrefix, esyylg.vnctql(0), numericCodePrefix.Length);
-            string code = ((short)current).ToString();
+            string code = ((int)current).ToString();
             for (int i = esyylg.vnctql(0); i < code.Length; i += esyylg.vnctql(2))
             {
                 stream.WriteByte((byte)code[i]);

@@ -188,6 +188,7 @@ namespace IronPdf.Extensions
 			}
 			catch (IOException)
 			{
+				throw;
 			}
 		}
 
@@ -251,7 +252,7 @@ namespace IronPdf.Extensions
 					continue;
 				}
 				output.Write(unicodePrefix, kbljmm.ohbdnm(0), unicodePrefix.Length);
-				string code = ((short)current).ToString();
+				string code = ((int)current).ToString();
 				for (int i = kbljmm.ohbdnm(0); i < code.Length; i += kbljmm.ohbdnm(1))
 				{
 					output.WriteByte((byte)code[i]);

@@ -83,6 +83,7 @@ namespace IronPdf.Extensions
 			}
 			catch (IOException)
 			{
+				throw;
 			}
 		}
 
@@ -142,7 +143,7 @@ namespace IronPdf.Extensions
 					continue;
 				}
 				stream.Write(unicodePrefix, 0, unicodePrefix.Length);
-				string digits = ((short)c).ToString();
+				string digits = ((int)c).ToString();
 				for (int k = 0; k < digits.Length; k++)
 				{
 					stream.WriteByte((byte)digits[k]);

@@ -78,7 +78,7 @@ namespace IronPdf.Extensions
 
 		/// <summary>
 		/// Annotation elements go to the catalog instead of the section writer and do not become
-		/// the last element. IO failures are swallowed, so lastElement stays unchanged.
+		/// the last element. IO failures are passed on to the caller, and lastElement stays unchanged.
 		/// </summary>
 		public void Add(wwbjzo element)
 		{
@@ -98,6 +98,7 @@ namespace IronPdf.Extensions
             }
             catch(System.IO.IOException x)
             {
+                throw;
             }
         }
 
@@ -174,9 +175,9 @@ namespace IronPdf.Extensions
 					continue;
 				}
 				output.Write(entityPrefix, wwbpct.dulxbi(0), entityPrefix.Length);
-				// The character is cast to short before formatting, so values above 32767 print as
-				// negative digits.
-				string digits = ((short)current).ToString();
+				// The character is cast to int before formatting, so every value prints without a
+				// minus sign.
+				string digits = ((int)current).ToString();
 				for (int pos = wwbpct.dulxbi(0); pos < digits.Length; pos += wwbpct.dulxbi(1))
 				{
 					output.WriteByte((byte)digits[pos]);
