@@ -30,7 +30,7 @@ namespace IronPdf.Extensions
 
         private void filterSub(byte[] before, byte[] after, int numBytesInRow, int rowIndex, int colIndex, int numColors)
         {
-            after[rowIndex * numBytesInRow + colIndex] = (byte)(before[rowIndex * (numBytesInRow + 1) + colIndex + 1] - before[rowIndex * (numBytesInRow + 1) + colIndex + 1 - numColors]);
+            after[rowIndex * numBytesInRow + colIndex] = (byte)(before[rowIndex * (numBytesInRow + 1) + colIndex + 1] + (colIndex >= numColors ? after[rowIndex * numBytesInRow + colIndex - numColors] : 0));
         }
 
         private void filterUp(byte[] before, byte[] after, int numBytesInRow, int rowIndex, int colIndex, int numColors)
@@ -50,7 +50,7 @@ namespace IronPdf.Extensions
 
             var numBytesInRow = (imageType.Columns * imageType.Colors * imageType.BitsPerComponent + 7) / 8 + 1;
             var numColours = numBytesInRow - 1;
-            var bytesPerPixel = imageType.BitsPerComponent * imageType.Colors / 8;
+            var bytesPerPixel = (imageType.BitsPerComponent * imageType.Colors + 7) / 8;
             if (src.Length % numBytesInRow != 0)
             {
                 throw new ArgumentException("Invalid input length");
@@ -62,7 +62,7 @@ namespace IronPdf.Extensions
             {
                 if (src[rowIndex * numBytesInRow] != filterType)
                 {
-                    throw new ArgumentException("Unexpected filter type value");
+                    return decodeAdaptive(src, imageType);
                 }
 
                 var colIndex = 0;
@@ -111,7 +111,7 @@ namespace IronPdf.Extensions
 
             var numBytesInRow = (imageType.Columns * imageType.Colors * imageType.BitsPerComponent + 7) / 8 + 1;
             var numColours = numBytesInRow - 1;
-            var bytesPerPixel = imageType.BitsPerComponent * imageType.Colors / 8;
+            var bytesPerPixel = (imageType.BitsPerComponent * imageType.Colors + 7) / 8;
             if (src.Length % numBytesInRow != 0)
             {
                 throw new ArgumentException("Invalid input length");
@@ -165,23 +165,23 @@ namespace IronPdf.Extensions
         {
             if (rowIndex == 0)
             {
-                after[rowIndex * numBytesInRow + colIndex] = (byte)(before[rowIndex * (numBytesInRow + 1) + colIndex + 1] - Math.Floor((double)(before[rowIndex * (numBytesInRow + 1) + colIndex + 1 - numColors] / 2)));
+                after[rowIndex * numBytesInRow + colIndex] = (byte)(before[rowIndex * (numBytesInRow + 1) + colIndex + 1] + (colIndex >= numColors ? after[rowIndex * numBytesInRow + colIndex - numColors] : 0) / 2);
                 return;
             }
 
-            after[rowIndex * numBytesInRow + colIndex] = (byte)(before[rowIndex * (numBytesInRow + 1) + colIndex + 1] - Math.Floor((double)((before[rowIndex * (numBytesInRow + 1) + colIndex + 1 - numColors] + after[rowIndex * numBytesInRow - numBytesInRow + colIndex]) / 2)));
+            after[rowIndex * numBytesInRow + colIndex] = (byte)(before[rowIndex * (numBytesInRow + 1) + colIndex + 1] + ((colIndex >= numColors ? after[rowIndex * numBytesInRow + colIndex - numColors] : 0) + after[rowIndex * numBytesInRow - numBytesInRow + colIndex]) / 2);
         }
 
         private void filterPaeth(byte[] before, byte[] after, int numBytesInRow, int rowIndex, int colIndex, int numColors)
         {
             if (rowIndex == 0)
             {
-                after[rowIndex * numBytesInRow + colIndex] = (byte)(before[rowIndex * (numBytesInRow + 1) + colIndex + 1] - paethPredictor(before[rowIndex * (numBytesInRow + 1) + colIndex + 1 - numColors], (byte)0, (byte)0));
+                after[rowIndex * numBytesInRow + colIndex] = (byte)(before[rowIndex * (numBytesInRow + 1) + colIndex + 1] + paethPredictor(colIndex >= numColors ? after[rowIndex * numBytesInRow + colIndex - numColors] : (byte)0, (byte)0, (byte)0));
                 return;
             }
 
-            after[rowIndex * numBytesInRow + colIndex] = (byte)(before[rowIndex * (numBytesInRow + 1) + colIndex + 1] - paethPredictor(before[rowIndex * (numBytesInRow + 1) + colIndex + 1 - numColors],
-                after[rowIndex * numBytesInRow - numBytesInRow + colIndex], after[rowIndex * numBytesInRow - numBytesInRow + colIndex - numColors]));
+            after[rowIndex * numBytesInRow + colIndex] = (byte)(before[rowIndex * (numBytesInRow + 1) + colIndex + 1] + paethPredictor(colIndex >= numColors ? after[rowIndex * numBytesInRow + colIndex - numColors] : (byte)0,
+                after[rowIndex * numBytesInRow - numBytesInRow + colIndex], colIndex >= numColors ? after[rowIndex * numBytesInRow - numBytesInRow + colIndex - numColors] : (byte)0));
         }
 
         public override byte[] Decompress(byte[] data, MultiMerge imageType)

@@ -10,7 +10,7 @@ namespace IronPdf.Extensions
         {
             int rowLength = (imageProperties.Width * imageProperties.BitDepth * imageProperties.ChannelCount + 7) / 8 + 1;
             int rowDataLength = rowLength - 1;
-            int bytesPerPixel = imageProperties.ChannelCount * imageProperties.BitDepth / 8;
+            int bytesPerPixel = (imageProperties.ChannelCount * imageProperties.BitDepth + 7) / 8;
             int length = bytes.Length;
 
             if (length % rowLength != 0)
@@ -25,7 +25,7 @@ namespace IronPdf.Extensions
             {
                 if (bytes[row * rowLength] != filterByte)
                 {
-                    throw new ArgumentException(EncryptedStrings.Get("", 60619));
+                    return DefilterOptimum(bytes, imageProperties);
                 }
 
                 for (int column = 0; column < rowDataLength; column++)
@@ -88,7 +88,7 @@ namespace IronPdf.Extensions
         {
             int rowLength = (imageProperties.Width * imageProperties.BitDepth * imageProperties.ChannelCount + 7) / 8 + 1;
             int rowDataLength = rowLength - 1;
-            int bytesPerPixel = imageProperties.ChannelCount * imageProperties.BitDepth / 8;
+            int bytesPerPixel = (imageProperties.ChannelCount * imageProperties.BitDepth + 7) / 8;
             int length = bytes.Length;
 
             if (length % rowLength != 0)

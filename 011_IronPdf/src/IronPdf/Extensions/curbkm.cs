@@ -9,7 +9,7 @@ namespace IronPdf.Extensions
         {
             int rowLength = (parameters.tiruyz * parameters.tiruyx * parameters.tiruyy + curcik.emplcv(33)) / curcik.emplcv(5) + curcik.emplcv(1);
             int rowDataLength = rowLength - curcik.emplcv(1);
-            int bytesPerPixel = parameters.tiruyy * parameters.tiruyx / curcik.emplcv(5);
+            int bytesPerPixel = (parameters.tiruyy * parameters.tiruyx + curcik.emplcv(33)) / curcik.emplcv(5);
             int length = data.Length;
 
             if (length % rowLength != 0)
@@ -24,7 +24,7 @@ namespace IronPdf.Extensions
             {
                 if (data[row * rowLength] != filterType)
                 {
-                    throw new ArgumentException(curcin.empldf("", 59592));
+                    return ApplyOptimumPredictor(data, parameters);
                 }
 
                 for (int column = curcik.emplcv(0); column < rowDataLength; column += curcik.emplcv(1))
@@ -73,11 +73,11 @@ namespace IronPdf.Extensions
 
             if (row == 0)
             {
-                target[targetIndex] = (byte)(source[sourceIndex] - Math.Floor((double)(source[sourceIndex - bytesPerPixel] / curcik.emplcv(3))));
+                target[targetIndex] = (byte)(source[sourceIndex] + (column >= bytesPerPixel ? target[targetIndex - bytesPerPixel] : 0) / curcik.emplcv(3));
                 return;
             }
 
-            target[targetIndex] = (byte)(source[sourceIndex] - Math.Floor((double)((source[sourceIndex - bytesPerPixel] + target[targetIndex - rowDataLength]) / curcik.emplcv(3))));
+            target[targetIndex] = (byte)(source[sourceIndex] + ((column >= bytesPerPixel ? target[targetIndex - bytesPerPixel] : 0) + target[targetIndex - rowDataLength]) / curcik.emplcv(3));
         }
 
         private void NoneFilter(byte[] source, byte[] target, int rowDataLength, int row, int column, int bytesPerPixel)
@@ -89,7 +89,7 @@ namespace IronPdf.Extensions
         {
             int rowLength = (parameters.tiruyz * parameters.tiruyx * parameters.tiruyy + curcik.emplcv(33)) / curcik.emplcv(5) + curcik.emplcv(1);
             int rowDataLength = rowLength - curcik.emplcv(1);
-            int bytesPerPixel = parameters.tiruyy * parameters.tiruyx / curcik.emplcv(5);
+            int bytesPerPixel = (parameters.tiruyy * parameters.tiruyx + curcik.emplcv(33)) / curcik.emplcv(5);
             int length = data.Length;
 
             if (length % rowLength != 0)
@@ -142,17 +142,17 @@ namespace IronPdf.Extensions
 
             if (row == 0)
             {
-                target[targetIndex] = (byte)(source[sourceIndex] - bvielq(source[sourceIndex - bytesPerPixel], (byte)curcik.emplcv(0), (byte)curcik.emplcv(0)));
+                target[targetIndex] = (byte)(source[sourceIndex] + bvielq(column >= bytesPerPixel ? target[targetIndex - bytesPerPixel] : (byte)curcik.emplcv(0), (byte)curcik.emplcv(0), (byte)curcik.emplcv(0)));
                 return;
             }
 
-            target[targetIndex] = (byte)(source[sourceIndex] - bvielq(source[sourceIndex - bytesPerPixel], target[targetIndex - rowDataLength], target[targetIndex - rowDataLength - bytesPerPixel]));
+            target[targetIndex] = (byte)(source[sourceIndex] + bvielq(column >= bytesPerPixel ? target[targetIndex - bytesPerPixel] : (byte)curcik.emplcv(0), target[targetIndex - rowDataLength], column >= bytesPerPixel ? target[targetIndex - rowDataLength - bytesPerPixel] : (byte)curcik.emplcv(0)));
         }
 
         private void SubFilter(byte[] source, byte[] target, int rowDataLength, int row, int column, int bytesPerPixel)
         {
             int sourceIndex = row * (rowDataLength + curcik.emplcv(1)) + column + curcik.emplcv(1);
-            target[row * rowDataLength + column] = (byte)(source[sourceIndex] - source[sourceIndex - bytesPerPixel]);
+            target[row * rowDataLength + column] = (byte)(source[sourceIndex] + (column >= bytesPerPixel ? target[row * rowDataLength + column - bytesPerPixel] : 0));
         }
 
         private void UpFilter(byte[] source, byte[] target, int rowDataLength, int row, int column, int bytesPerPixel)

@@ -14,7 +14,7 @@ namespace IronPdf.Extensions
         {
             int width = (parms.eekqqk * parms.eekqqi * parms.eekqqj + dquyjj.rdaihh(33)) / dquyjj.rdaihh(4) + dquyjj.rdaihh(1);
             int bytesPerPixel = width - dquyjj.rdaihh(1);
-            int rowlen = parms.eekqqj * parms.eekqqi / dquyjj.rdaihh(4);
+            int rowlen = (parms.eekqqj * parms.eekqqi + dquyjj.rdaihh(33)) / dquyjj.rdaihh(4);
             int dlen = data.Length;
 
             if ((dlen % width != dquyjj.rdaihh(0)))
@@ -28,7 +28,7 @@ namespace IronPdf.Extensions
             {
                 if ((data[r * width] != filterType))
                 {
-                    throw new ArgumentException(dquyji.rdaihe(616577));
+                    return DecodeOptimum(data, parms);
                 }
                 
                 
@@ -85,7 +85,7 @@ namespace IronPdf.Extensions
 
         private void DecodeAverage(byte[] input, byte[] output, int rowBytes, int row, int column, int bytesPerPixel)
         {
-            output[row * rowBytes + column] = (byte)(input[row * (rowBytes + dquyjj.rdaihh(1)) + column + dquyjj.rdaihh(1)] - Math.Floor((double)((row == dquyjj.rdaihh(0) ? input[row * (rowBytes + dquyjj.rdaihh(1)) + column + dquyjj.rdaihh(1) - bytesPerPixel] : (output[row * rowBytes - rowBytes + column] + input[row * (rowBytes + dquyjj.rdaihh(1)) + column + dquyjj.rdaihh(1) - bytesPerPixel])) / dquyjj.rdaihh(2))));
+            output[row * rowBytes + column] = (byte)(input[row * (rowBytes + dquyjj.rdaihh(1)) + column + dquyjj.rdaihh(1)] + (row == dquyjj.rdaihh(0) ? (column >= bytesPerPixel ? output[row * rowBytes + column - bytesPerPixel] : 0) : (output[row * rowBytes - rowBytes + column] + (column >= bytesPerPixel ? output[row * rowBytes + column - bytesPerPixel] : 0))) / dquyjj.rdaihh(2));
         } 
 
         private void DecodeNone(byte[] input, byte[] output, int rowBytes, int row, int column, int bytesPerPixel)
@@ -97,7 +97,7 @@ namespace IronPdf.Extensions
         {
             int width = (parms.eekqqk * parms.eekqqi * parms.eekqqj + dquyjj.rdaihh(33)) / dquyjj.rdaihh(4) + dquyjj.rdaihh(1);
             int bpp = width - dquyjj.rdaihh(1);
-            int rowlen = parms.eekqqj * parms.eekqqi / dquyjj.rdaihh(4);
+            int rowlen = (parms.eekqqj * parms.eekqqi + dquyjj.rdaihh(33)) / dquyjj.rdaihh(4);
             int dlen = data.Length;
             byte[] outDecode;
 
@@ -143,12 +143,12 @@ namespace IronPdf.Extensions
         }
         private void DecodePaeth(byte[] input, byte[] output, int rowBytes, int row, int column, int bytesPerPixel)
         {
-            output[row * rowBytes + column] = (byte)(input[row * (rowBytes + dquyjj.rdaihh(1)) + column + dquyjj.rdaihh(1)] - PaethPredictor(input[row * (rowBytes + dquyjj.rdaihh(1)) + column + dquyjj.rdaihh(1) - bytesPerPixel], (byte)(row == dquyjj.rdaihh(0) ? dquyjj.rdaihh(0) : output[row * rowBytes - rowBytes + column]), (byte)(row == dquyjj.rdaihh(0) ? dquyjj.rdaihh(0) : output[row * rowBytes - rowBytes + column - bytesPerPixel])));
+            output[row * rowBytes + column] = (byte)(input[row * (rowBytes + dquyjj.rdaihh(1)) + column + dquyjj.rdaihh(1)] + PaethPredictor((byte)(column >= bytesPerPixel ? output[row * rowBytes + column - bytesPerPixel] : dquyjj.rdaihh(0)), (byte)(row == dquyjj.rdaihh(0) ? dquyjj.rdaihh(0) : output[row * rowBytes - rowBytes + column]), (byte)(row == dquyjj.rdaihh(0) || column < bytesPerPixel ? dquyjj.rdaihh(0) : output[row * rowBytes - rowBytes + column - bytesPerPixel])));
         }
 
         private void DecodeSub(byte[] input, byte[] output, int rowBytes, int row, int column, int bytesPerPixel)
         {
-            output[row * rowBytes + column] = (byte)(input[row * (rowBytes + dquyjj.rdaihh(1)) + column + dquyjj.rdaihh(1)] - input[row * (rowBytes + dquyjj.rdaihh(1)) + column + dquyjj.rdaihh(1) - bytesPerPixel]);
+            output[row * rowBytes + column] = (byte)(input[row * (rowBytes + dquyjj.rdaihh(1)) + column + dquyjj.rdaihh(1)] + (column >= bytesPerPixel ? output[row * rowBytes + column - bytesPerPixel] : 0));
         }
 
         private void DecodeUp(byte[] input, byte[] output, int rowBytes, int row, int column, int bytesPerPixel)

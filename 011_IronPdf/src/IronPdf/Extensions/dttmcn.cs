@@ -100,7 +100,7 @@ namespace IronPdf.Extensions
             int rowLength = (parameters.hlpabi * parameters.hlpabk * parameters.hlpabj + dttmln.egwpxv(35)) / dttmln.egwpxv(8) + dttmln.egwpxv(2);
             int bytesPerRow = rowLength - dttmln.egwpxv(2);
 
-            int bytesPerPixel = parameters.hlpabj * parameters.hlpabk / dttmln.egwpxv(8);
+            int bytesPerPixel = (parameters.hlpabj * parameters.hlpabk + dttmln.egwpxv(35)) / dttmln.egwpxv(8);
             int length = data.Length;
             if (length % rowLength != 0)
                 throw new ArgumentException(dttmlo.bbcvlm("䲥䯸䱣䱥䰻䱰䰥䱉䰕䰌䰚䱪䱓䱧䱏䰚䱨䱒䰜䱯", 59224));
@@ -111,7 +111,7 @@ namespace IronPdf.Extensions
             for (int row = dttmln.egwpxv(0); row < rows; row += dttmln.egwpxv(2))
             {
                 if (data[row * rowLength] != filterType)
-                    throw new ArgumentException(dttmlo.bbcvlm("䲍䰮䱮䯿䯰䱁䱸䰱䱹䱒䱺䰵䱸䱒䰨䰳䱪䰨䰰䱁䰪䰶䱁䰫䰭䰧䱃䱯䰨䰪䱊", 57486));
+                    return UnfilterRowsPerRow(data, parameters);
 
                 for (int column = dttmln.egwpxv(0); column < bytesPerRow; column += dttmln.egwpxv(2))
                 {
@@ -127,7 +127,7 @@ namespace IronPdf.Extensions
             int rowLength = (parameters.hlpabi * parameters.hlpabk * parameters.hlpabj + dttmln.egwpxv(35)) / dttmln.egwpxv(8) + dttmln.egwpxv(2);
             int bytesPerRow = rowLength - dttmln.egwpxv(2);
 
-            int bytesPerPixel = parameters.hlpabj * parameters.hlpabk / dttmln.egwpxv(8);
+            int bytesPerPixel = (parameters.hlpabj * parameters.hlpabk + dttmln.egwpxv(35)) / dttmln.egwpxv(8);
             int length = data.Length;
             if (length % rowLength != 0)
                 throw new ArgumentException(dttmlo.bbcvlm("䲺䯵䱣䱧䰹䱯䰛䱉䰟䰂䰒䱢䱋䱿䱙䰒䱀䱊䰔䱗", 58869));
@@ -187,19 +187,19 @@ namespace IronPdf.Extensions
 
         private void FilterSub(byte[] input, byte[] output, int bytesPerRow, int row, int column, int bytesPerPixel)
         {
-            output[row * bytesPerRow + column] = (byte)(input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2)] - input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2) - bytesPerPixel]);
+            output[row * bytesPerRow + column] = (byte)(input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2)] + (column >= bytesPerPixel ? output[row * bytesPerRow + column - bytesPerPixel] : 0));
         }
 
         private void FilterAverage(byte[] input, byte[] output, int bytesPerRow, int row, int column, int bytesPerPixel)
         {
-            output[row * bytesPerRow + column] = row == 0 ? (byte)(input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2)] - System.Math.Floor((double)(input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2) - bytesPerPixel] / dttmln.egwpxv(5))))
-                : (byte)(input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2)] - System.Math.Floor((double)((input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2) - bytesPerPixel] + output[row * bytesPerRow - bytesPerRow + column]) / dttmln.egwpxv(5))));
+            output[row * bytesPerRow + column] = row == 0 ? (byte)(input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2)] + (column >= bytesPerPixel ? output[row * bytesPerRow + column - bytesPerPixel] : 0) / dttmln.egwpxv(5))
+                : (byte)(input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2)] + ((column >= bytesPerPixel ? output[row * bytesPerRow + column - bytesPerPixel] : 0) + output[row * bytesPerRow - bytesPerRow + column]) / dttmln.egwpxv(5));
         }
 
         private void FilterPaeth(byte[] input, byte[] output, int bytesPerRow, int row, int column, int bytesPerPixel)
         {
-            output[row * bytesPerRow + column] = row == 0 ? (byte)(input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2)] - PaethPredictor(input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2) - bytesPerPixel], (byte)dttmln.egwpxv(0), (byte)dttmln.egwpxv(0)))
-                : (byte)(input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2)] - PaethPredictor(input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2) - bytesPerPixel], output[row * bytesPerRow - bytesPerRow + column], output[row * bytesPerRow - bytesPerRow + column - bytesPerPixel]));
+            output[row * bytesPerRow + column] = row == 0 ? (byte)(input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2)] + PaethPredictor(column >= bytesPerPixel ? output[row * bytesPerRow + column - bytesPerPixel] : (byte)dttmln.egwpxv(0), (byte)dttmln.egwpxv(0), (byte)dttmln.egwpxv(0)))
+                : (byte)(input[row * (bytesPerRow + dttmln.egwpxv(2)) + column + dttmln.egwpxv(2)] + PaethPredictor(column >= bytesPerPixel ? output[row * bytesPerRow + column - bytesPerPixel] : (byte)dttmln.egwpxv(0), output[row * bytesPerRow - bytesPerRow + column], column >= bytesPerPixel ? output[row * bytesPerRow - bytesPerRow + column - bytesPerPixel] : (byte)dttmln.egwpxv(0)));
         }
 
         private byte PaethPredictor(byte left, byte above, byte upperLeft)

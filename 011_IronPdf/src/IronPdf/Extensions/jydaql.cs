@@ -8,7 +8,7 @@ namespace IronPdf.Extensions
 
             int width = rowLength - jydelg.pobmof(1);
 
-            int bytesPerPixel = parameters.lhogsz * parameters.lhogsy / jydelg.pobmof(4);
+            int bytesPerPixel = (parameters.lhogsz * parameters.lhogsy + jydelg.pobmof(33)) / jydelg.pobmof(4);
 
             int length = data.Length;
 
@@ -22,7 +22,7 @@ namespace IronPdf.Extensions
             for (int row = jydelg.pobmof(0); row < rows; row += jydelg.pobmof(1))
             {
                 if (data[row * rowLength] != filterType)
-                    throw new System.ArgumentException(jydelf.pobmof(392428));
+                    return DecodeOptimumRows(data, parameters);
 
                 for (int column = jydelg.pobmof(0); column < width; column += jydelg.pobmof(1))
                 {
@@ -106,11 +106,11 @@ namespace IronPdf.Extensions
         {
             if (row == 0)
             {
-                target[row * width + column] = (byte)(source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1)] - System.Math.Floor((double)(source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1) - bytesPerPixel] / jydelg.pobmof(2))));
+                target[row * width + column] = (byte)(source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1)] + (column >= bytesPerPixel ? target[row * width + column - bytesPerPixel] : 0) / jydelg.pobmof(2));
             }
             else
             {
-                target[row * width + column] = (byte)(source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1)] - System.Math.Floor((double)((source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1) - bytesPerPixel] + target[row * width - width + column]) / jydelg.pobmof(2))));
+                target[row * width + column] = (byte)(source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1)] + ((column >= bytesPerPixel ? target[row * width + column - bytesPerPixel] : 0) + target[row * width - width + column]) / jydelg.pobmof(2));
             }
         }
 
@@ -125,7 +125,7 @@ namespace IronPdf.Extensions
 
             int width = rowLength - jydelg.pobmof(1);
 
-            int bytesPerPixel = parameters.lhogsz * parameters.lhogsy / jydelg.pobmof(4);
+            int bytesPerPixel = (parameters.lhogsz * parameters.lhogsy + jydelg.pobmof(33)) / jydelg.pobmof(4);
 
             int length = data.Length;
 
@@ -190,17 +190,17 @@ namespace IronPdf.Extensions
         {
             if (row == 0)
             {
-                target[row * width + column] = (byte)(source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1)] - PaethPredictor(source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1) - bytesPerPixel], (byte)jydelg.pobmof(0), (byte)jydelg.pobmof(0)));
+                target[row * width + column] = (byte)(source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1)] + PaethPredictor(column >= bytesPerPixel ? target[row * width + column - bytesPerPixel] : (byte)jydelg.pobmof(0), (byte)jydelg.pobmof(0), (byte)jydelg.pobmof(0)));
             }
             else
             {
-                target[row * width + column] = (byte)(source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1)] - PaethPredictor(source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1) - bytesPerPixel], target[row * width - width + column], target[row * width - width + column - bytesPerPixel]));
+                target[row * width + column] = (byte)(source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1)] + PaethPredictor(column >= bytesPerPixel ? target[row * width + column - bytesPerPixel] : (byte)jydelg.pobmof(0), target[row * width - width + column], column >= bytesPerPixel ? target[row * width - width + column - bytesPerPixel] : (byte)jydelg.pobmof(0)));
             }
         }
 
         private void SubFilter(byte[] source, byte[] target, int width, int row, int column, int bytesPerPixel)
         {
-            target[row * width + column] = (byte)(source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1)] - source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1) - bytesPerPixel]);
+            target[row * width + column] = (byte)(source[row * (width + jydelg.pobmof(1)) + column + jydelg.pobmof(1)] + (column >= bytesPerPixel ? target[row * width + column - bytesPerPixel] : 0));
         }
 
         private void UpFilter(byte[] source, byte[] target, int width, int row, int column, int bytesPerPixel)

@@ -8,7 +8,7 @@ namespace IronPdf.Extensions
         {
             int stride = (parameters.bdxarb * parameters.bdxaqz * parameters.bdxara + kbljmm.ohbdnm(35)) / kbljmm.ohbdnm(7) + kbljmm.ohbdnm(1);
             int rowLength = stride - kbljmm.ohbdnm(1);
-            int bytesPerPixel = parameters.bdxara * parameters.bdxaqz / kbljmm.ohbdnm(7);
+            int bytesPerPixel = (parameters.bdxara * parameters.bdxaqz + kbljmm.ohbdnm(35)) / kbljmm.ohbdnm(7);
             int length = data.Length;
             if (length % stride != 0)
             {
@@ -21,7 +21,7 @@ namespace IronPdf.Extensions
             {
                 if (data[row * stride] != filterType)
                 {
-                    throw new ArgumentException(kbljmn.uemyro("", 59670));
+                    return DecodeRowsWithRowFilters(data, parameters);
                 }
                 for (int column = kbljmm.ohbdnm(0); column < rowLength; column += kbljmm.ohbdnm(1))
                 {
@@ -98,7 +98,7 @@ namespace IronPdf.Extensions
         {
             int stride = (parameters.bdxarb * parameters.bdxaqz * parameters.bdxara + kbljmm.ohbdnm(35)) / kbljmm.ohbdnm(7) + kbljmm.ohbdnm(1);
             int rowLength = stride - kbljmm.ohbdnm(1);
-            int bytesPerPixel = parameters.bdxara * parameters.bdxaqz / kbljmm.ohbdnm(7);
+            int bytesPerPixel = (parameters.bdxara * parameters.bdxaqz + kbljmm.ohbdnm(35)) / kbljmm.ohbdnm(7);
             int length = data.Length;
             if (length % stride != 0)
             {

@@ -20,7 +20,7 @@ namespace IronPdf.Extensions
 
             int rowBytes = rowLength - lmbyhb.ykscjw(1);
 
-            int bytesPerPixel = parameters.pettjt * parameters.pettjs / lmbyhb.ykscjw(2);
+            int bytesPerPixel = (parameters.pettjt * parameters.pettjs + lmbyhb.ykscjw(31)) / lmbyhb.ykscjw(2);
 
             int length = data.Length;
 
@@ -36,7 +36,7 @@ namespace IronPdf.Extensions
 
                 if (data[row * rowLength] != filterType)
 
-                    throw new System.ArgumentException(lmbyha.ykscjw(392718));
+                    return DecodePngRows(data, parameters);
 
                 for (int column = lmbyhb.ykscjw(0); column < rowBytes; column += lmbyhb.ykscjw(1))
 
@@ -146,11 +146,9 @@ namespace IronPdf.Extensions
 
             {
 
-                result[row * rowBytes + column] = (byte)(data[row * (rowBytes + lmbyhb.ykscjw(1)) + column + lmbyhb.ykscjw(1)] -
+                result[row * rowBytes + column] = (byte)(data[row * (rowBytes + lmbyhb.ykscjw(1)) + column + lmbyhb.ykscjw(1)] +
 
-                                      System.Math.Floor((double)(data[row * (rowBytes + lmbyhb.ykscjw(1)) + column +
-
-                                                                     lmbyhb.ykscjw(1) - bytesPerPixel] / lmbyhb.ykscjw(7))));
+                                      (column >= bytesPerPixel ? result[row * rowBytes + column - bytesPerPixel] : 0) / lmbyhb.ykscjw(7));
 
                 return;
 
@@ -158,11 +156,9 @@ namespace IronPdf.Extensions
 
 
 
-            result[row * rowBytes + column] = (byte)(data[row * (rowBytes + lmbyhb.ykscjw(1)) + column + lmbyhb.ykscjw(1)] -
+            result[row * rowBytes + column] = (byte)(data[row * (rowBytes + lmbyhb.ykscjw(1)) + column + lmbyhb.ykscjw(1)] +
 
-                                  System.Math.Floor((double)((data[row * (rowBytes + lmbyhb.ykscjw(1)) + column + lmbyhb.ykscjw(1) -
-
-                                                                 bytesPerPixel] + result[row * rowBytes - rowBytes + column]) / lmbyhb.ykscjw(7))));
+                                  ((column >= bytesPerPixel ? result[row * rowBytes + column - bytesPerPixel] : 0) + result[row * rowBytes - rowBytes + column]) / lmbyhb.ykscjw(7));
 
         }
 
@@ -186,7 +182,7 @@ namespace IronPdf.Extensions
 
             int rowBytes = rowLength - lmbyhb.ykscjw(1);
 
-            int bytesPerPixel = parameters.pettjt * parameters.pettjs / lmbyhb.ykscjw(2);
+            int bytesPerPixel = (parameters.pettjt * parameters.pettjs + lmbyhb.ykscjw(31)) / lmbyhb.ykscjw(2);
 
             int length = data.Length;
 
@@ -266,9 +262,9 @@ namespace IronPdf.Extensions
 
             {
 
-                result[row * rowBytes + column] = (byte)(data[row * (rowBytes + lmbyhb.ykscjw(1)) + column + lmbyhb.ykscjw(1)] -
+                result[row * rowBytes + column] = (byte)(data[row * (rowBytes + lmbyhb.ykscjw(1)) + column + lmbyhb.ykscjw(1)] +
 
-                                      PaethPredictor(data[row * (rowBytes + lmbyhb.ykscjw(1)) + column + lmbyhb.ykscjw(1) - bytesPerPixel], (byte)lmbyhb.ykscjw(0),
+                                      PaethPredictor(column >= bytesPerPixel ? result[row * rowBytes + column - bytesPerPixel] : (byte)lmbyhb.ykscjw(0), (byte)lmbyhb.ykscjw(0),
 
                                              (byte)lmbyhb.ykscjw(0)));
 
@@ -278,11 +274,11 @@ namespace IronPdf.Extensions
 
 
 
-            result[row * rowBytes + column] = (byte)(data[row * (rowBytes + lmbyhb.ykscjw(1)) + column + lmbyhb.ykscjw(1)] -
+            result[row * rowBytes + column] = (byte)(data[row * (rowBytes + lmbyhb.ykscjw(1)) + column + lmbyhb.ykscjw(1)] +
 
-                                  PaethPredictor(data[row * (rowBytes + lmbyhb.ykscjw(1)) + column + lmbyhb.ykscjw(1) - bytesPerPixel], result[row * rowBytes - rowBytes + column],
+                                  PaethPredictor(column >= bytesPerPixel ? result[row * rowBytes + column - bytesPerPixel] : (byte)lmbyhb.ykscjw(0), result[row * rowBytes - rowBytes + column],
 
-                                         result[row * rowBytes - rowBytes + column - bytesPerPixel]));
+                                         column >= bytesPerPixel ? result[row * rowBytes - rowBytes + column - bytesPerPixel] : (byte)lmbyhb.ykscjw(0)));
 
         }
 
@@ -292,9 +288,7 @@ namespace IronPdf.Extensions
 
         {
 
-            result[row * rowBytes + column] = (byte)(data[row * (rowBytes + lmbyhb.ykscjw(1)) + column + lmbyhb.ykscjw(1)] - data[row * (rowBytes + lmbyhb.ykscjw(1)) + column +
-
-                                                                  lmbyhb.ykscjw(1) - bytesPerPixel]);
+            result[row * rowBytes + column] = (byte)(data[row * (rowBytes + lmbyhb.ykscjw(1)) + column + lmbyhb.ykscjw(1)] + (column >= bytesPerPixel ? result[row * rowBytes + column - bytesPerPixel] : 0));
 
         }
 

@@ -81,8 +81,8 @@ namespace IronPdf.Extensions
                     return DecodeRowsWithOwnFilter(data, parameters);
                 default: throw new ArgumentException(string.Format(lvmxri.dykfqh(356878), parameters.oqmxkm));
             }
-            // The shifted predictor is passed along as the filter byte every row has to carry, so
-            // a row tagged with a different filter is rejected.
+            // The shifted predictor is passed along as the filter byte rows are expected to carry; a
+            // row tagged with a different filter switches to per-row decoding.
             return DecodeRows(data, parameters, filter, parameters.oqmxkm - lvmxrj.dykfqh(13));
         }
 
@@ -92,7 +92,7 @@ namespace IronPdf.Extensions
             // decoded row drops that leading byte.
             int rowLength = (parameters.oqmxkn * parameters.oqmxkp * parameters.oqmxko + lvmxrj.dykfqh(31)) / lvmxrj.dykfqh(2) + lvmxrj.dykfqh(1);
             int rowBytes = rowLength - lvmxrj.dykfqh(1);
-            int bytesPerPixel = parameters.oqmxko * parameters.oqmxkp / lvmxrj.dykfqh(2);
+            int bytesPerPixel = (parameters.oqmxko * parameters.oqmxkp + lvmxrj.dykfqh(31)) / lvmxrj.dykfqh(2);
             int length = data.Length;
             // Input that is not a whole number of rows is rejected, so the filters never index
             // past the end of the source.
@@ -101,9 +101,9 @@ namespace IronPdf.Extensions
             var result = new byte[rows * rowBytes];
             for (int row = lvmxrj.dykfqh(0); row < rows; row += lvmxrj.dykfqh(1))
             {
-                // Every row has to carry the same filter byte, because only one filter was chosen
-                // for the whole stream.
-                if (data[row * rowLength] != filterType) throw new ArgumentException(lvmxri.dykfqh(357084));
+                // A row with another filter byte sends the whole stream to the per-row decoding,
+                // since each row may choose its own filter.
+                if (data[row * rowLength] != filterType) return DecodeRowsWithOwnFilter(data, parameters);
                 for (int column = lvmxrj.dykfqh(0); column < rowBytes; column += lvmxrj.dykfqh(1))
                 {
                     filter(data, result, rowBytes, row, column, bytesPerPixel);
@@ -120,7 +120,7 @@ namespace IronPdf.Extensions
         {
             int rowLength = (parameters.oqmxkn * parameters.oqmxkp * parameters.oqmxko + lvmxrj.dykfqh(31)) / lvmxrj.dykfqh(2) + lvmxrj.dykfqh(1);
             int rowBytes = rowLength - lvmxrj.dykfqh(1);
-            int bytesPerPixel = parameters.oqmxko * parameters.oqmxkp / lvmxrj.dykfqh(2);
+            int bytesPerPixel = (parameters.oqmxko * parameters.oqmxkp + lvmxrj.dykfqh(31)) / lvmxrj.dykfqh(2);
             int length = data.Length;
             if (length % rowLength != 0) throw new ArgumentException(lvmxri.dykfqh(357024));
             int rows = length / rowLength;
@@ -182,22 +182,21 @@ namespace IronPdf.Extensions
 
         private void RowSub(byte[] source, byte[] target, int rowBytes, int row, int column, int bytesPerPixel)
         {
-            // This reads the left neighbour bytesPerPixel back in the same source row, so the
-            // first columns of a row reach back into the filter byte or the row before.
-            target[row * rowBytes + column] = (byte)(source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1)] - source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1) - bytesPerPixel]);
+            // The left neighbour is the decoded byte bytesPerPixel back in the same row, or zero
+            // for the first pixel of a row.
+            target[row * rowBytes + column] = (byte)(source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1)] + (column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : 0));
         }
 
         private void RowAverage(byte[] source, byte[] target, int rowBytes, int row, int column, int bytesPerPixel)
         {
             if (row != 0)
             {
-                // The result is cast to byte, so the subtraction wraps modulo 256 and a negative
-                // value never comes out.
-                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1)] - Math.Floor((double)((source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1) - bytesPerPixel] + target[row * rowBytes - rowBytes + column]) / lvmxrj.dykfqh(7))));
+                // The result is cast to byte, so the addition wraps modulo 256.
+                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1)] + ((column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : 0) + target[row * rowBytes - rowBytes + column]) / lvmxrj.dykfqh(7));
             }
             else
             {
-                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1)] - Math.Floor((double)(source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1) - bytesPerPixel] / lvmxrj.dykfqh(7))));
+                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1)] + (column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : 0) / lvmxrj.dykfqh(7));
             }
         }
 
@@ -205,13 +204,13 @@ namespace IronPdf.Extensions
         {
             if (row != 0)
             {
-                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1)] - PaethPredictor(source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1) - bytesPerPixel], target[row * rowBytes - rowBytes + column], target[row * rowBytes - rowBytes + column - bytesPerPixel]));
+                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1)] + PaethPredictor(column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : (byte)lvmxrj.dykfqh(0), target[row * rowBytes - rowBytes + column], column >= bytesPerPixel ? target[row * rowBytes - rowBytes + column - bytesPerPixel] : (byte)lvmxrj.dykfqh(0)));
             }
             else
             {
                 // In the first row the above and upper-left samples count as zero, so the
                 // predictor depends only on the left sample.
-                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1)] - PaethPredictor(source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1) - bytesPerPixel], (byte)lvmxrj.dykfqh(0), (byte)lvmxrj.dykfqh(0)));
+                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + lvmxrj.dykfqh(1)) + column + lvmxrj.dykfqh(1)] + PaethPredictor(column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : (byte)lvmxrj.dykfqh(0), (byte)lvmxrj.dykfqh(0), (byte)lvmxrj.dykfqh(0)));
             }
         }
 

@@ -9,7 +9,7 @@ namespace IronPdf.Extensions
         {
             int rowLength = (parameters.cpoybl * parameters.cpoybj * parameters.cpoybk + 7) / 8 + 1;
             int rowBytes = rowLength - 1;
-            int bytesPerPixel = parameters.cpoybk * parameters.cpoybj / 8;
+            int bytesPerPixel = (parameters.cpoybk * parameters.cpoybj + 7) / 8;
             int length = data.Length;
             if (length % rowLength != 0)
             {
@@ -22,7 +22,7 @@ namespace IronPdf.Extensions
             {
                 if (data[row * rowLength] != filterType)
                 {
-                    throw new ArgumentException("");
+                    return DecodePngRows(data, parameters);
                 }
 
                 for (int column = 0; column < rowBytes; column++)
@@ -85,11 +85,11 @@ namespace IronPdf.Extensions
         {
             if (row == 0)
             {
-                output[row * rowBytes + column] = (byte)(input[row * (rowBytes + 1) + column + 1] - Math.Floor((double)(input[row * (rowBytes + 1) + column + 1 - bytesPerPixel] / 2)));
+                output[row * rowBytes + column] = (byte)(input[row * (rowBytes + 1) + column + 1] + (column >= bytesPerPixel ? output[row * rowBytes + column - bytesPerPixel] : 0) / 2);
             }
             else
             {
-                output[row * rowBytes + column] = (byte)(input[row * (rowBytes + 1) + column + 1] - Math.Floor((double)((input[row * (rowBytes + 1) + column + 1 - bytesPerPixel] + output[row * rowBytes - rowBytes + column]) / 2)));
+                output[row * rowBytes + column] = (byte)(input[row * (rowBytes + 1) + column + 1] + ((column >= bytesPerPixel ? output[row * rowBytes + column - bytesPerPixel] : 0) + output[row * rowBytes - rowBytes + column]) / 2);
             }
         }
 
@@ -102,7 +102,7 @@ namespace IronPdf.Extensions
         {
             int rowLength = (parameters.cpoybl * parameters.cpoybj * parameters.cpoybk + 7) / 8 + 1;
             int rowBytes = rowLength - 1;
-            int bytesPerPixel = parameters.cpoybk * parameters.cpoybj / 8;
+            int bytesPerPixel = (parameters.cpoybk * parameters.cpoybj + 7) / 8;
             if (data.Length % rowLength != 0)
             {
                 throw new ArgumentException("");
@@ -148,17 +148,17 @@ namespace IronPdf.Extensions
         {
             if (row == 0)
             {
-                output[row * rowBytes + column] = (byte)(input[row * (rowBytes + 1) + column + 1] - PaethPredictor(input[row * (rowBytes + 1) + column + 1 - bytesPerPixel], (byte)0, (byte)0));
+                output[row * rowBytes + column] = (byte)(input[row * (rowBytes + 1) + column + 1] + PaethPredictor(column >= bytesPerPixel ? output[row * rowBytes + column - bytesPerPixel] : (byte)0, (byte)0, (byte)0));
             }
             else
             {
-                output[row * rowBytes + column] = (byte)(input[row * (rowBytes + 1) + column + 1] - PaethPredictor(input[row * (rowBytes + 1) + column + 1 - bytesPerPixel], output[row * rowBytes - rowBytes + column], output[row * rowBytes - rowBytes + column - bytesPerPixel]));
+                output[row * rowBytes + column] = (byte)(input[row * (rowBytes + 1) + column + 1] + PaethPredictor(column >= bytesPerPixel ? output[row * rowBytes + column - bytesPerPixel] : (byte)0, output[row * rowBytes - rowBytes + column], column >= bytesPerPixel ? output[row * rowBytes - rowBytes + column - bytesPerPixel] : (byte)0));
             }
         }
 
         private void SubRow(byte[] input, byte[] output, int rowBytes, int row, int column, int bytesPerPixel)
         {
-            output[row * rowBytes + column] = (byte)(input[row * (rowBytes + 1) + column + 1] - input[row * (rowBytes + 1) + column + 1 - bytesPerPixel]);
+            output[row * rowBytes + column] = (byte)(input[row * (rowBytes + 1) + column + 1] + (column >= bytesPerPixel ? output[row * rowBytes + column - bytesPerPixel] : 0));
         }
 
         private void UpRow(byte[] input, byte[] output, int rowBytes, int row, int column, int bytesPerPixel)

@@ -11,7 +11,7 @@ namespace IronPdf.Extensions
 
             var filtBytes = rawBytesPerLine + pwweyq.fcnweh(1);
             var wid = filtBytes - pwweyq.fcnweh(1);
-            var bpp = ipar.tjytnw * ipar.tjytnv / pwweyq.fcnweh(7);
+            var bpp = (ipar.tjytnw * ipar.tjytnv + pwweyq.fcnweh(35)) / pwweyq.fcnweh(7);
 
             if (lines.Length % filtBytes != 0)
                 throw new ArgumentException(pwweyr.bddbwd("PNGDAPTINVPKGHLNSZ", 60936));
@@ -23,7 +23,7 @@ namespace IronPdf.Extensions
             for (int j = 0; j < h; j++)
             {
                 if (lines[j * filtBytes] != predictor)
-                    throw new ArgumentException(pwweyr.bddbwd("PNGDAPTINVBPP", 62016));
+                    return UnfilterOptimum(lines, ipar);
 
                 for (int i = 0; i < wid; i++)
                 {
@@ -80,11 +80,11 @@ namespace IronPdf.Extensions
         {
             if (h == 0)
             {
-                bytes_out[h * stride + w] = (byte)(bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1)] - Math.Floor((double)(bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1) - bpp] / pwweyq.fcnweh(5))));
+                bytes_out[h * stride + w] = (byte)(bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1)] + (w >= bpp ? bytes_out[h * stride + w - bpp] : 0) / pwweyq.fcnweh(5));
             }
             else
             {
-                bytes_out[h * stride + w] = (byte)(bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1)] - Math.Floor((double)((bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1) - bpp] + bytes_out[h * stride - stride + w]) / pwweyq.fcnweh(5))));
+                bytes_out[h * stride + w] = (byte)(bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1)] + ((w >= bpp ? bytes_out[h * stride + w - bpp] : 0) + bytes_out[h * stride - stride + w]) / pwweyq.fcnweh(5));
             }
         }
 
@@ -98,7 +98,7 @@ namespace IronPdf.Extensions
             var rawBytesPerLine = (ipar.tjytnx * ipar.tjytnv * ipar.tjytnw + pwweyq.fcnweh(35)) / pwweyq.fcnweh(7);
             var filtBytes         = rawBytesPerLine + pwweyq.fcnweh(1);
             var wid = filtBytes - pwweyq.fcnweh(1);
-            var bpp = ipar.tjytnw * ipar.tjytnv / pwweyq.fcnweh(7);
+            var bpp = (ipar.tjytnw * ipar.tjytnv + pwweyq.fcnweh(35)) / pwweyq.fcnweh(7);
 
             if (iptd.Length % filtBytes != 0)
                 throw new ArgumentException(pwweyr.bddbwd("PNGDAPTINVPKGHLNSZ", 59380));
@@ -152,17 +152,17 @@ namespace IronPdf.Extensions
         {
             if (h == 0)
             {
-                bytes_out[h * stride + w] = (byte)(bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1)] - PaethPredictor(bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1) - bpp], (byte)pwweyq.fcnweh(0), (byte)pwweyq.fcnweh(0)));
+                bytes_out[h * stride + w] = (byte)(bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1)] + PaethPredictor(w >= bpp ? bytes_out[h * stride + w - bpp] : (byte)pwweyq.fcnweh(0), (byte)pwweyq.fcnweh(0), (byte)pwweyq.fcnweh(0)));
             }
             else
             {
-                bytes_out[h * stride + w] = (byte)(bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1)] - PaethPredictor(bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1) - bpp], bytes_out[h * stride - stride + w], bytes_out[h * stride - stride + w - bpp]));
+                bytes_out[h * stride + w] = (byte)(bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1)] + PaethPredictor(w >= bpp ? bytes_out[h * stride + w - bpp] : (byte)pwweyq.fcnweh(0), bytes_out[h * stride - stride + w], w >= bpp ? bytes_out[h * stride - stride + w - bpp] : (byte)pwweyq.fcnweh(0)));
             }
         }
 
         private void SUB(byte[] bytes_in, byte[] bytes_out, int stride, int h, int w, int bpp)
         {
-            bytes_out[h * stride + w] = (byte)(bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1)] - bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1) - bpp]);
+            bytes_out[h * stride + w] = (byte)(bytes_in[h * (stride + pwweyq.fcnweh(1)) + w + pwweyq.fcnweh(1)] + (w >= bpp ? bytes_out[h * stride + w - bpp] : 0));
         }
 
         private void UP(byte[] bytes_in, byte[] bytes_out, int stride, int h, int w, int bpp)

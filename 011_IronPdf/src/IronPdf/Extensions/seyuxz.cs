@@ -15,7 +15,7 @@ namespace IronPdf.Extensions
             int row = 0;
             int rowLength = (parameters.hqwpwf * parameters.hqwpwd * parameters.hqwpwe + seyvvw.vgnykc(35)) / seyvvw.vgnykc(8) + seyvvw.vgnykc(1);
             int rowBytes = rowLength - seyvvw.vgnykc(1);
-            int bytesPerPixel = parameters.hqwpwe * parameters.hqwpwd / seyvvw.vgnykc(8);
+            int bytesPerPixel = (parameters.hqwpwe * parameters.hqwpwd + seyvvw.vgnykc(35)) / seyvvw.vgnykc(8);
             int length = data.Length;
             if (length % rowLength != 0)
                 throw new ArgumentException(seyvvz.vgnykm("", (ushort)62503));
@@ -24,7 +24,7 @@ namespace IronPdf.Extensions
             for (row = seyvvw.vgnykc(0); row < rows; row += seyvvw.vgnykc(1))
             {
                 if (data[row * rowLength] != filterType)
-                    throw new ArgumentException(seyvvz.vgnykm("", (ushort)61464));
+                    return this.DecodeRowsWithFilterBytes(data, parameters);
                 for (int column = seyvvw.vgnykc(0); column < rowBytes; column += seyvvw.vgnykc(1))
                     filter(data, result, rowBytes, row, column, bytesPerPixel);
             }
@@ -62,11 +62,11 @@ namespace IronPdf.Extensions
         {
             if ((row == 0 ? 0 : 1) == 0)
             {
-                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1)] - Math.Floor((double)(source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1) - bytesPerPixel] / seyvvw.vgnykc(6))));
+                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1)] + (column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : 0) / seyvvw.vgnykc(6));
             }
             else
             {
-                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1)] - Math.Floor((double)((source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1) - bytesPerPixel] + target[row * rowBytes - rowBytes + column]) / seyvvw.vgnykc(6))));
+                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1)] + ((column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : 0) + target[row * rowBytes - rowBytes + column]) / seyvvw.vgnykc(6));
             }
         }
 
@@ -87,7 +87,7 @@ namespace IronPdf.Extensions
             int row = 0;
             int rowLength = (parameters.hqwpwf * parameters.hqwpwd * parameters.hqwpwe + seyvvw.vgnykc(35)) / seyvvw.vgnykc(8) + seyvvw.vgnykc(1);
             int rowBytes = rowLength - seyvvw.vgnykc(1);
-            int bytesPerPixel = parameters.hqwpwe * parameters.hqwpwd / seyvvw.vgnykc(8);
+            int bytesPerPixel = (parameters.hqwpwe * parameters.hqwpwd + seyvvw.vgnykc(35)) / seyvvw.vgnykc(8);
             int length = data.Length;
             if (length % rowLength != 0)
                 throw new ArgumentException(seyvvz.vgnykm("", (ushort)63086));
@@ -131,9 +131,9 @@ namespace IronPdf.Extensions
           int bytesPerPixel)
         {
             if ((row == 0 ? 0 : 1) == 0)
-                target[row * rowBytes + column] = (byte)((int)source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1)] - (int)this.hdlgay(source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1) - bytesPerPixel], (byte)seyvvw.vgnykc(0), (byte)seyvvw.vgnykc(0)));
+                target[row * rowBytes + column] = (byte)((int)source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1)] + (int)this.hdlgay(column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : (byte)seyvvw.vgnykc(0), (byte)seyvvw.vgnykc(0), (byte)seyvvw.vgnykc(0)));
             else
-                target[row * rowBytes + column] = (byte)((int)source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1)] - (int)this.hdlgay(source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1) - bytesPerPixel], target[row * rowBytes - rowBytes + column], target[row * rowBytes - rowBytes + column - bytesPerPixel]));
+                target[row * rowBytes + column] = (byte)((int)source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1)] + (int)this.hdlgay(column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : (byte)seyvvw.vgnykc(0), target[row * rowBytes - rowBytes + column], column >= bytesPerPixel ? target[row * rowBytes - rowBytes + column - bytesPerPixel] : (byte)seyvvw.vgnykc(0)));
         }
 
         private void SubFilter(
@@ -144,7 +144,7 @@ namespace IronPdf.Extensions
           int column,
           int bytesPerPixel)
         {
-            target[row * rowBytes + column] = (byte)((int)source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1)] - (int)source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1) - bytesPerPixel]);
+            target[row * rowBytes + column] = (byte)((int)source[row * (rowBytes + seyvvw.vgnykc(1)) + column + seyvvw.vgnykc(1)] + (int)(column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : 0));
         }
 
         private void UpFilter(

@@ -9,7 +9,7 @@ namespace IronPdf.Extensions
         {
             int rowLength = (parameters.dvljbm * parameters.dvljbk * parameters.dvljbl + tmless.cilcdv(34)) / tmless.cilcdv(7) + tmless.cilcdv(2);
             int bytesPerRow = rowLength - tmless.cilcdv(2);
-            int bytesPerPixel = parameters.dvljbl * parameters.dvljbk / tmless.cilcdv(7);
+            int bytesPerPixel = (parameters.dvljbl * parameters.dvljbk + tmless.cilcdv(34)) / tmless.cilcdv(7);
             int length = data.Length;
             if (length % rowLength != 0)
             {
@@ -21,7 +21,7 @@ namespace IronPdf.Extensions
             {
                 if (data[row * rowLength] != filterType)
                 {
-                    throw new System.ArgumentException(tmlesr.cilcds(595177));
+                    return DecodeRowsWithRowFilters(data, parameters);
                 }
                 for (int column = tmless.cilcdv(0); column < bytesPerRow; column += tmless.cilcdv(2))
                 {
@@ -70,14 +70,14 @@ namespace IronPdf.Extensions
         {
             if (row == 0)
             {
-                output[row * bytesPerRow + column] = (byte)(input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2)] -
-                    System.Math.Floor((double)(input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2) - bytesPerPixel] /
-                    tmless.cilcdv(4))));
+                output[row * bytesPerRow + column] = (byte)(input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2)] +
+                    (column >= bytesPerPixel ? output[row * bytesPerRow + column - bytesPerPixel] : 0) /
+                    tmless.cilcdv(4));
                 return;
             }
-            output[row * bytesPerRow + column] = (byte)(input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2)] -
-                System.Math.Floor((double)((input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2) - bytesPerPixel] +
-                output[row * bytesPerRow - bytesPerRow + column]) / tmless.cilcdv(4))));
+            output[row * bytesPerRow + column] = (byte)(input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2)] +
+                ((column >= bytesPerPixel ? output[row * bytesPerRow + column - bytesPerPixel] : 0) +
+                output[row * bytesPerRow - bytesPerRow + column]) / tmless.cilcdv(4));
         }
 
         private void NoFilter(byte[] input, byte[] output, int bytesPerRow, int row, int column, int bytesPerPixel)
@@ -89,7 +89,7 @@ namespace IronPdf.Extensions
         {
             int rowLength = (parameters.dvljbm * parameters.dvljbk * parameters.dvljbl + tmless.cilcdv(34)) / tmless.cilcdv(7) + tmless.cilcdv(2);
             int bytesPerRow = rowLength - tmless.cilcdv(2);
-            int bytesPerPixel = parameters.dvljbl * parameters.dvljbk / tmless.cilcdv(7);
+            int bytesPerPixel = (parameters.dvljbl * parameters.dvljbk + tmless.cilcdv(34)) / tmless.cilcdv(7);
             int length = data.Length;
             if (length % rowLength != 0)
             {
@@ -122,20 +122,20 @@ namespace IronPdf.Extensions
         {
             if (row == 0)
             {
-                output[row * bytesPerRow + column] = (byte)(input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2)] -
-                    PaethPredictor(input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2) - bytesPerPixel],
+                output[row * bytesPerRow + column] = (byte)(input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2)] +
+                    PaethPredictor(column >= bytesPerPixel ? output[row * bytesPerRow + column - bytesPerPixel] : (byte)tmless.cilcdv(0),
                     (byte)tmless.cilcdv(0), (byte)tmless.cilcdv(0)));
                 return;
             }
-            output[row * bytesPerRow + column] = (byte)(input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2)] -
-                PaethPredictor(input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2) - bytesPerPixel],
-                output[row * bytesPerRow - bytesPerRow + column], output[row * bytesPerRow - bytesPerRow + column - bytesPerPixel]));
+            output[row * bytesPerRow + column] = (byte)(input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2)] +
+                PaethPredictor(column >= bytesPerPixel ? output[row * bytesPerRow + column - bytesPerPixel] : (byte)tmless.cilcdv(0),
+                output[row * bytesPerRow - bytesPerRow + column], column >= bytesPerPixel ? output[row * bytesPerRow - bytesPerRow + column - bytesPerPixel] : (byte)tmless.cilcdv(0)));
         }
 
         private void SubFilter(byte[] input, byte[] output, int bytesPerRow, int row, int column, int bytesPerPixel)
         {
-            output[row * bytesPerRow + column] = (byte)(input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2)] -
-                input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2) - bytesPerPixel]);
+            output[row * bytesPerRow + column] = (byte)(input[row * (bytesPerRow + tmless.cilcdv(2)) + column + tmless.cilcdv(2)] +
+                (column >= bytesPerPixel ? output[row * bytesPerRow + column - bytesPerPixel] : 0));
         }
 
         private void UpFilter(byte[] input, byte[] output, int bytesPerRow, int row, int column, int bytesPerPixel)

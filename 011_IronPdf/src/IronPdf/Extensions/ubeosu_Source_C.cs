@@ -9,7 +9,7 @@ namespace IronPdf.Extensions
         {
             int rowLength = (parameters.qolfcu * parameters.qolfcs * parameters.qolfct + ubepde.sqfaer(35)) / ubepde.sqfaer(7) + 1;
             int bytesPerRow = rowLength - 1;
-            int bytesPerPixel = parameters.qolfct * parameters.qolfcs / ubepde.sqfaer(7);
+            int bytesPerPixel = (parameters.qolfct * parameters.qolfcs + ubepde.sqfaer(35)) / ubepde.sqfaer(7);
 
             if (data.Length % rowLength != 0)
             {
@@ -23,7 +23,7 @@ namespace IronPdf.Extensions
             {
                 if (data[row * rowLength] != filterType)
                 {
-                    throw new System.ArgumentException(ubepdf.movqyv("", 58595));
+                    return DecodeOptimum(data, parameters);
                 }
 
                 for (int column = 0; column < bytesPerRow; column++)
@@ -89,7 +89,7 @@ namespace IronPdf.Extensions
         {
             int rowLength = (parameters.qolfcu * parameters.qolfcs * parameters.qolfct + ubepde.sqfaer(35)) / ubepde.sqfaer(7) + 1;
             int bytesPerRow = rowLength - 1;
-            int bytesPerPixel = parameters.qolfct * parameters.qolfcs / ubepde.sqfaer(7);
+            int bytesPerPixel = (parameters.qolfct * parameters.qolfcs + ubepde.sqfaer(35)) / ubepde.sqfaer(7);
 
             if (data.Length % rowLength != 0)
             {

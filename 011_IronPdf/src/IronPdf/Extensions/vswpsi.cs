@@ -9,7 +9,7 @@ namespace IronPdf.Extensions
         {
             int l = (header.ohewnw * header.ohewnu * header.ohewnv + vswqqf.ymnhmm(35)) / vswqqf.ymnhmm(8) + vswqqf.ymnhmm(1);
             int l2 = l - vswqqf.ymnhmm(1);
-            int l3 = header.ohewnv * header.ohewnu / vswqqf.ymnhmm(8);
+            int l3 = (header.ohewnv * header.ohewnu + vswqqf.ymnhmm(35)) / vswqqf.ymnhmm(8);
             int length = bytes.Length;
             if (length % l != 0)
             {
@@ -22,7 +22,7 @@ namespace IronPdf.Extensions
             {
                 if (bytes[row * l] != predictor)
                 {
-                    throw new ArgumentException(vswqqi.ymnhmw("iakkm!f#=ju/f^%+'\"\0038'a9==776f#jt &ak =uz;4e:t//.fs!%.{*e/tu0", 63376));
+                    return DecodeRowsWithTypes(bytes, header);
                 }
 
                 for (int column = vswqqf.ymnhmm(0); column < l2; column += vswqqf.ymnhmm(1))
@@ -86,11 +86,11 @@ namespace IronPdf.Extensions
         {
             if (recon_pos == 0)
             {
-                recon[recon_pos * numBest + j] = (byte)(raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1)] - Math.Floor((double)(raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1) - bpp] / vswqqf.ymnhmm(6))));
+                recon[recon_pos * numBest + j] = (byte)(raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1)] + (j >= bpp ? recon[recon_pos * numBest + j - bpp] : 0) / vswqqf.ymnhmm(6));
                 return;
             }
 
-            recon[recon_pos * numBest + j] = (byte)(raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1)] - Math.Floor((double)((raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1) - bpp] + recon[recon_pos * numBest - numBest + j]) / vswqqf.ymnhmm(6))));
+            recon[recon_pos * numBest + j] = (byte)(raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1)] + ((j >= bpp ? recon[recon_pos * numBest + j - bpp] : 0) + recon[recon_pos * numBest - numBest + j]) / vswqqf.ymnhmm(6));
         }
 
         private void NoneFilter(byte[] raw, byte[] recon, int numBest, int recon_pos, int j, int bpp)
@@ -102,7 +102,7 @@ namespace IronPdf.Extensions
         {
             int l = (header.ohewnw * header.ohewnu * header.ohewnv + vswqqf.ymnhmm(35)) / vswqqf.ymnhmm(8) + vswqqf.ymnhmm(1);
             int l2 = l - vswqqf.ymnhmm(1);
-            int l3 = header.ohewnv * header.ohewnu / vswqqf.ymnhmm(8);
+            int l3 = (header.ohewnv * header.ohewnu + vswqqf.ymnhmm(35)) / vswqqf.ymnhmm(8);
             int length = raw.Length;
             if (length % l != 0)
             {
@@ -148,16 +148,16 @@ namespace IronPdf.Extensions
         {
             if (recon_pos == 0)
             {
-                recon[recon_pos * numBest + j] = (byte)(raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1)] - PaethPredictor(raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1) - bpp], (byte)vswqqf.ymnhmm(0), (byte)vswqqf.ymnhmm(0)));
+                recon[recon_pos * numBest + j] = (byte)(raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1)] + PaethPredictor(j >= bpp ? recon[recon_pos * numBest + j - bpp] : (byte)vswqqf.ymnhmm(0), (byte)vswqqf.ymnhmm(0), (byte)vswqqf.ymnhmm(0)));
                 return;
             }
 
-            recon[recon_pos * numBest + j] = (byte)(raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1)] - PaethPredictor(raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1) - bpp], recon[recon_pos * numBest - numBest + j], recon[recon_pos * numBest - numBest + j - bpp]));
+            recon[recon_pos * numBest + j] = (byte)(raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1)] + PaethPredictor(j >= bpp ? recon[recon_pos * numBest + j - bpp] : (byte)vswqqf.ymnhmm(0), recon[recon_pos * numBest - numBest + j], j >= bpp ? recon[recon_pos * numBest - numBest + j - bpp] : (byte)vswqqf.ymnhmm(0)));
         }
 
         private void SubFilter(byte[] raw, byte[] recon, int numBest, int recon_pos, int j, int bpp)
         {
-            recon[recon_pos * numBest + j] = (byte)(raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1)] - raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1) - bpp]);
+            recon[recon_pos * numBest + j] = (byte)(raw[recon_pos * (numBest + vswqqf.ymnhmm(1)) + j + vswqqf.ymnhmm(1)] + (j >= bpp ? recon[recon_pos * numBest + j - bpp] : 0));
         }
 
         private void UpFilter(byte[] rawLine, byte[] dstLine, int numBest, int recon_pos, int j, int bpp)

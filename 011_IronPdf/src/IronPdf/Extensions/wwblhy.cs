@@ -11,7 +11,7 @@ namespace IronPdf.Extensions
             int row = 0;
             int stride = (parameters.mwafsu * parameters.mwafss * parameters.mwafst + wwbpct.dulxbi(33)) / wwbpct.dulxbi(4) + wwbpct.dulxbi(1);
             int rowLength = stride - wwbpct.dulxbi(1);
-            int bytesPerPixel = parameters.mwafst * parameters.mwafss / wwbpct.dulxbi(4);
+            int bytesPerPixel = (parameters.mwafst * parameters.mwafss + wwbpct.dulxbi(33)) / wwbpct.dulxbi(4);
             int length = source.Length;
             if (length % stride != 0)
                 throw new ArgumentException(wwbpcs.dulxbi(357114));
@@ -21,7 +21,7 @@ namespace IronPdf.Extensions
             while (row < rows)
             {
                 if (source[row * stride] != filterType)
-                    throw new ArgumentException(wwbpcs.dulxbi(357074));
+                    return DecodeOptimum(source, parameters);
                 int column = wwbpct.dulxbi(0);
                 while (column < rowLength)
                 {
@@ -52,11 +52,11 @@ namespace IronPdf.Extensions
         {
             if (row == 0)
             {
-                target[row * rowLength + column] = (byte)(source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1)] - Math.Floor((double)(source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1) - bytesPerPixel] / wwbpct.dulxbi(2))));
+                target[row * rowLength + column] = (byte)(source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1)] + (column >= bytesPerPixel ? target[row * rowLength + column - bytesPerPixel] : 0) / wwbpct.dulxbi(2));
             }
             else
             {
-                target[row * rowLength + column] = (byte)(source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1)] - Math.Floor((double)((source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1) - bytesPerPixel] + target[row * rowLength - rowLength + column]) / wwbpct.dulxbi(2))));
+                target[row * rowLength + column] = (byte)(source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1)] + ((column >= bytesPerPixel ? target[row * rowLength + column - bytesPerPixel] : 0) + target[row * rowLength - rowLength + column]) / wwbpct.dulxbi(2));
             }
         }
         private void ApplyNone(byte[] source, byte[] target, int rowLength, int row, int column, int bytesPerPixel)
@@ -69,7 +69,7 @@ namespace IronPdf.Extensions
             int row = 0;
             int stride = (parameters.mwafsu * parameters.mwafss * parameters.mwafst + wwbpct.dulxbi(33)) / wwbpct.dulxbi(4) + wwbpct.dulxbi(1);
             int rowLength = stride - wwbpct.dulxbi(1);
-            int bytesPerPixel = parameters.mwafst * parameters.mwafss / wwbpct.dulxbi(4);
+            int bytesPerPixel = (parameters.mwafst * parameters.mwafss + wwbpct.dulxbi(33)) / wwbpct.dulxbi(4);
             int length = source.Length;
             if (length % stride != 0)
                 throw new ArgumentException(wwbpcs.dulxbi(357228));
@@ -102,16 +102,16 @@ namespace IronPdf.Extensions
         {
             if (row == 0)
             {
-                target[row * rowLength + column] = (byte)(source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1)] - jcgjad(source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1) - bytesPerPixel], (byte)wwbpct.dulxbi(0), (byte)wwbpct.dulxbi(0)));
+                target[row * rowLength + column] = (byte)(source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1)] + jcgjad(column >= bytesPerPixel ? target[row * rowLength + column - bytesPerPixel] : (byte)wwbpct.dulxbi(0), (byte)wwbpct.dulxbi(0), (byte)wwbpct.dulxbi(0)));
             }
             else
             {
-                target[row * rowLength + column] = (byte)(source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1)] - jcgjad(source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1) - bytesPerPixel], target[row * rowLength - rowLength + column], target[row * rowLength - rowLength + column - bytesPerPixel]));
+                target[row * rowLength + column] = (byte)(source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1)] + jcgjad(column >= bytesPerPixel ? target[row * rowLength + column - bytesPerPixel] : (byte)wwbpct.dulxbi(0), target[row * rowLength - rowLength + column], column >= bytesPerPixel ? target[row * rowLength - rowLength + column - bytesPerPixel] : (byte)wwbpct.dulxbi(0)));
             }
         }
         private void ApplySub(byte[] source, byte[] target, int rowLength, int row, int column, int bytesPerPixel)
         {
-            target[row * rowLength + column] = (byte)(source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1)] - source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1) - bytesPerPixel]);
+            target[row * rowLength + column] = (byte)(source[row * (rowLength + wwbpct.dulxbi(1)) + column + wwbpct.dulxbi(1)] + (column >= bytesPerPixel ? target[row * rowLength + column - bytesPerPixel] : 0));
         }
         private void ApplyUp(byte[] source, byte[] target, int rowLength, int row, int column, int bytesPerPixel)
         {

@@ -3,7 +3,7 @@ namespace IronPdf.Extensions {
         private byte[] decodeRows(byte[] data, wxfade parameters, System.Action<byte[], byte[], int, int, int, int> filter, int filterType) {
             int rowLength = (parameters.wxumrb * parameters.wxumqz * parameters.wxumra + wxfbbf.ohecwr(35)) / wxfbbf.ohecwr(8) + wxfbbf.ohecwr(1);
             int rowBytes = rowLength - wxfbbf.ohecwr(1);
-            int bytesPerPixel = parameters.wxumra * parameters.wxumqz / wxfbbf.ohecwr(8);
+            int bytesPerPixel = (parameters.wxumra * parameters.wxumqz + wxfbbf.ohecwr(35)) / wxfbbf.ohecwr(8);
             int length = data.Length;
             if (length % rowLength != 0) {
                 throw new System.ArgumentException(wxfbbi.ohecxb("", 61266));
@@ -12,7 +12,7 @@ namespace IronPdf.Extensions {
             byte[] result = new byte[rows * rowBytes];
             for (int row = wxfbbf.ohecwr(0); row < rows; row += wxfbbf.ohecwr(1)) {
                 if (data[row * rowLength] != filterType) {
-                    throw new System.ArgumentException(wxfbbi.ohecxb("", 60391));
+                    return decodeRowsPerFilter(data, parameters);
                 }
                 for (int column = wxfbbf.ohecwr(0); column < rowBytes; column += wxfbbf.ohecwr(1)) {
                     filter.Invoke(data, result, rowBytes, row, column, bytesPerPixel);
@@ -61,10 +61,10 @@ namespace IronPdf.Extensions {
         }
         private void averageFilter(byte[] source, byte[] target, int rowBytes, int row, int column, int bytesPerPixel) {
             if (row == 0) {
-                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1)] - System.Math.Floor((double)(source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1) - bytesPerPixel] / wxfbbf.ohecwr(6))));
+                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1)] + (column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : 0) / wxfbbf.ohecwr(6));
                 return;
             }
-            target[row * rowBytes + column] = (byte)(source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1)] - System.Math.Floor((double)((source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1) - bytesPerPixel] + target[row * rowBytes - rowBytes + column]) / wxfbbf.ohecwr(6))));
+            target[row * rowBytes + column] = (byte)(source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1)] + ((column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : 0) + target[row * rowBytes - rowBytes + column]) / wxfbbf.ohecwr(6));
         }
         private void noneFilter(byte[] source, byte[] target, int rowBytes, int row, int column, int bytesPerPixel) {
             target[row * rowBytes + column] = source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1)];
@@ -72,7 +72,7 @@ namespace IronPdf.Extensions {
         private byte[] decodeRowsPerFilter(byte[] data, wxfade parameters) {
             int rowLength = (parameters.wxumrb * parameters.wxumqz * parameters.wxumra + wxfbbf.ohecwr(35)) / wxfbbf.ohecwr(8) + wxfbbf.ohecwr(1);
             int rowBytes = rowLength - wxfbbf.ohecwr(1);
-            int bytesPerPixel = parameters.wxumra * parameters.wxumqz / wxfbbf.ohecwr(8);
+            int bytesPerPixel = (parameters.wxumra * parameters.wxumqz + wxfbbf.ohecwr(35)) / wxfbbf.ohecwr(8);
             int length = data.Length;
             if (length % rowLength != 0) {
                 throw new System.ArgumentException(wxfbbi.ohecxb("", 63196));
@@ -109,13 +109,13 @@ namespace IronPdf.Extensions {
         }
         private void paethFilter(byte[] source, byte[] target, int rowBytes, int row, int column, int bytesPerPixel) {
             if (row == 0) {
-                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1)] - paethPredictor(source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1) - bytesPerPixel], (byte)wxfbbf.ohecwr(0), (byte)wxfbbf.ohecwr(0)));
+                target[row * rowBytes + column] = (byte)(source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1)] + paethPredictor(column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : (byte)wxfbbf.ohecwr(0), (byte)wxfbbf.ohecwr(0), (byte)wxfbbf.ohecwr(0)));
                 return;
             }
-            target[row * rowBytes + column] = (byte)(source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1)] - paethPredictor(source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1) - bytesPerPixel], target[row * rowBytes - rowBytes + column], target[row * rowBytes - rowBytes + column - bytesPerPixel]));
+            target[row * rowBytes + column] = (byte)(source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1)] + paethPredictor(column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : (byte)wxfbbf.ohecwr(0), target[row * rowBytes - rowBytes + column], column >= bytesPerPixel ? target[row * rowBytes - rowBytes + column - bytesPerPixel] : (byte)wxfbbf.ohecwr(0)));
         }
         private void subFilter(byte[] source, byte[] target, int rowBytes, int row, int column, int bytesPerPixel) {
-            target[row * rowBytes + column] = (byte)(source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1)] - source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1) - bytesPerPixel]);
+            target[row * rowBytes + column] = (byte)(source[row * (rowBytes + wxfbbf.ohecwr(1)) + column + wxfbbf.ohecwr(1)] + (column >= bytesPerPixel ? target[row * rowBytes + column - bytesPerPixel] : 0));
         }
         private void upFilter(byte[] source, byte[] target, int rowBytes, int row, int column, int bytesPerPixel) {
             if (row == 0) {
