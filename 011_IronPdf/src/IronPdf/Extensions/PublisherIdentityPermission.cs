@@ -13,6 +13,7 @@ namespace IronPdf.Extensions
 
 		public PublisherIdentityPermission(X509Certificate certificate)
 		{
+			this.certificate = certificate;
 		}
 		public PublisherIdentityPermission(PermissionState state)
 		{
