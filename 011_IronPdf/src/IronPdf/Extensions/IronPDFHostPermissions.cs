@@ -35,6 +35,7 @@ namespace IronPdf.Extensions
 
         public IronPDFHostPermission(X509Certificate certificate)
         {
+            _certificate = certificate;
         }
 
         public IronPDFHostPermission(lmbxpw state)

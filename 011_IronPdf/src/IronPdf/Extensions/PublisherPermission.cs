@@ -21,6 +21,7 @@ namespace IronPdf.Extensions
 
 		public PublisherPermission(X509Certificate certificate)
 		{
+			this.certificate = certificate;
 		}
 
 		public PublisherPermission(dquxsd state)
