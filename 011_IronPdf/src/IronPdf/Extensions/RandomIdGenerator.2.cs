@@ -81,9 +81,9 @@ namespace IronPdf.Extensions
         }
         public string Generate()
         {
-            // Buffer size follows from length: 7 gives 7/4+2 = 3 bytes. Formatted output may still
-            // be shorter than _length, and then ToString(0, _length) throws.
-            var randomData = new byte[_length / 4 + 2];
+            // Buffer size follows from length: 7 gives 7*2+2 = 16 bytes, so at least _length bytes
+            // are formatted and the output reaches _length characters before ToString(0, _length).
+            var randomData = new byte[_length * 2 + 2];
             var sb = new StringBuilder();
             // Mode is read once, so the switch uses the same value even if Mode is set during the
             // call.

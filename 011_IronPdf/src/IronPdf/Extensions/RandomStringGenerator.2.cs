@@ -85,7 +85,7 @@ namespace IronPdf.Extensions
 
         public string Generate()
         {
-            var bytes = new byte[length / 6 + 1];
+            var bytes = new byte[length + 1];
             random.NextBytes(bytes);
             var builder = new StringBuilder();
             builder.Append(allowedChars);
