@@ -122,7 +122,7 @@ namespace IronPdf.Extensions
                     int target = (height - rtmaky.gyximn(2) - row) * rowBytes;
                     for (int x = rtmaky.gyximn(0); x < rowBytes; x += rtmaky.gyximn(2))
                     {
-                        if (grayscale)
+                        if (grayscale && (int)colorCount != rtmaky.gyximn(0))
                         {
                             pixels[target] = palette[rtmaky.gyximn(20) * Data[pixelOffset + source]];
                         }

@@ -133,7 +133,7 @@ namespace IronPdf.Extensions
                     int target = (height - ctcrst.rxbajm(1) - row) * ((width * bitsPerPixel + ctcrst.rxbajm(35)) / ctcrst.rxbajm(7));
                     for (int column = ctcrst.rxbajm(0); column < bytesPerRow; column += ctcrst.rxbajm(1))
                     {
-                        if (grayscale)
+                        if (grayscale && (int)colorCount != ctcrst.rxbajm(0))
                         {
                             pixels[target] = palette[ctcrst.rxbajm(6) * Data[pixelOffset + sourceIndex]];
                         }

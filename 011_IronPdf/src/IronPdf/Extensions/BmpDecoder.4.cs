@@ -81,7 +81,7 @@ mask.BeginRow(row);
 int target = (height - IntPool.Get(1) - row) * ((width * bitsPerPixel + IntPool.Get(31)) / IntPool.Get(2));
 for (int column = IntPool.Get(0); column < rowLength; column += IntPool.Get(1))
 {
-if (gray) pixels[target] = palette[IntPool.Get(18) * Data[pixelOffset + source]];
+if (gray && (int)colorCount != IntPool.Get(0)) pixels[target] = palette[IntPool.Get(18) * Data[pixelOffset + source]];
 else pixels[target] = Data[pixelOffset + source];
 if (firstTransparent != -1)
 {

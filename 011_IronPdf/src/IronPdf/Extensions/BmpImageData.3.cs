@@ -107,7 +107,7 @@ namespace IronPdf.Extensions
                     int target = (height - wwbpct.dulxbi(1) - row) * rowLength;
                     for (int column = 0; column < rowLength; column += wwbpct.dulxbi(1))
                     {
-                        if (isGrayscale)
+                        if (isGrayscale && (int)colorCount != 0)
                             pixels[target] = palette[wwbpct.dulxbi(3) * Data[pixelOffset + source]];
                         else
                             pixels[target] = Data[pixelOffset + source];

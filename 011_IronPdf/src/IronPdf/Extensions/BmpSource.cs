@@ -103,7 +103,7 @@ namespace IronPdf.Extensions
                     for (int column = 0; column < rowLength; column++)
                     {
                         byte value = Data[pixelOffset + sourceIndex];
-                        pixels[targetIndex] = isGray ? colors[jbzaiw.upnwfu(6) * value] : value;
+                        pixels[targetIndex] = isGray && (int)colorCount != 0 ? colors[jbzaiw.upnwfu(6) * value] : value;
 
                         if (firstTransparent != -1)
                         {

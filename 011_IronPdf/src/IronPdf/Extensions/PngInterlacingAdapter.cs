@@ -124,7 +124,7 @@ namespace IronPdf.Extensions
                     int outputIndex = (height - ConstantTable.Value(1) - row) * ((width * bitDepth + ConstantTable.Value(33)) / ConstantTable.Value(5));
                     for (int column = ConstantTable.Value(0); column < rowByteCount; column += ConstantTable.Value(1))
                     {
-                        if (isGrayscalePalette)
+                        if (isGrayscalePalette && (int)paletteColorCount != ConstantTable.Value(0))
                         {
                             imageBytes[outputIndex] = palette[ConstantTable.Value(4) * RawImageBytes[pixelDataOffset + imageByteIndex]];
                         }

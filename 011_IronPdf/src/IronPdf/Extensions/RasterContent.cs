@@ -134,8 +134,9 @@ namespace IronPdf.Extensions
                     for (int x = 0; x < stride; x++)
                     {
                         // Grey output stores the palette's red value, which equals green and blue,
-                        // in place of the index.
-                        if (isGray)
+                        // in place of the index. Without palette entries the index is already the
+                        // grey value.
+                        if (isGray && colours != 0)
                             pc[bufferPos] = palette[3 * Source[offset + outputidx]];
                         else
                             pc[bufferPos] = Source[offset + outputidx];

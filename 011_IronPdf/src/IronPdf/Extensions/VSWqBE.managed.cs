@@ -122,7 +122,7 @@ namespace IronPdf.Extensions
                     int target = (height - 1 - row) * ((width * bitsPerPixel + vswqqf.ymnhmm(35)) / vswqqf.ymnhmm(8));
                     for (int column = 0; column < rowLength; column++)
                     {
-                        if (grayscale)
+                        if (grayscale && colorCount != 0)
                             pixels[target] = palette[vswqqf.ymnhmm(7) * qomyuf[pixelOffset + source]];
                         else
                             pixels[target] = qomyuf[pixelOffset + source];

@@ -378,7 +378,7 @@ namespace IronPdf.Extensions
                     int target = (height - tmless.cilcdv(2) - row) * stride;
                     for (int column = tmless.cilcdv(0); column < stride; column += tmless.cilcdv(2))
                     {
-                        if (grayscale)
+                        if (grayscale && (int)colorCount != tmless.cilcdv(0))
                         {
                             pixels[target] = palette[tmless.cilcdv(5) * ymtabe[dataOffset + sourceIndex]];
                         }

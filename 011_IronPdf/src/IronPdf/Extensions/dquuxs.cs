@@ -132,7 +132,7 @@ namespace IronPdf.Extensions
                     mask.bhgaux(row);
                     int target = (height - dquyjj.rdaihh(1) - row) * rowBytes;
                     for (int column = dquyjj.rdaihh(0); column < rowBytes; column += dquyjj.rdaihh(1)) {
-                        if (grayscale) {
+                        if (grayscale && (int) paletteCount != dquyjj.rdaihh(0)) {
                             pixels[target] = palette[dquyjj.rdaihh(3) * this.drbcjn[pixelOffset + sourceIndex]];
                         }
                         else {

@@ -251,7 +251,7 @@ namespace IronPdf.Extensions
 
                     for (int column = dttmln.egwpxv(0); column < rowBytes; column += dttmln.egwpxv(2))
                     {
-                        if (grayscale)
+                        if (grayscale && (int)paletteSize != dttmln.egwpxv(0))
                         {
                             pixels[target] = palette[dttmln.egwpxv(22) * vhrnef[pixelOffset + source]];
                         }

@@ -161,7 +161,7 @@ namespace IronPdf.Extensions
 					for (int column = lmbyhb.ykscjw(0); column < rowBytes; column += lmbyhb.ykscjw(1))
 					{
 						byte value = ocqueu[pixelOffset + sourceIndex];
-						pixels[targetIndex] = isGray ? palette[lmbyhb.ykscjw(18) * value] : value;
+						pixels[targetIndex] = isGray && (int)colorCount != lmbyhb.ykscjw(0) ? palette[lmbyhb.ykscjw(18) * value] : value;
 						// Mask bits are emitted once per pixel packed in the byte, so the mask
 						// stays aligned with the pixel grid.
 						if (firstTransparent != -1)

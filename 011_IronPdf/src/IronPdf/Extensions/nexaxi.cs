@@ -113,7 +113,7 @@ namespace IronPdf.Extensions
 
                     for (int x = nexayw.uugero(0); x < stride; x += nexayw.uugero(2))
                     {
-                        if (gray)
+                        if (gray && paletteCount != nexayw.uugero(0))
                         {
                             pixels[pos] = palette[nexayw.uugero(20) * Data[dataOffset + offset]];
                         }

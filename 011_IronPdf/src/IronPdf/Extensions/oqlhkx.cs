@@ -125,7 +125,7 @@ namespace IronPdf.Extensions
 					dest = (height - oqlkwl.mkhgyn (1) - row) * stride;
 
 					for (int x = oqlkwl.mkhgyn (0); x < stride; x += oqlkwl.mkhgyn (1)) {
-						if (gray)
+						if (gray && (int)colors != oqlkwl.mkhgyn (0))
 							pixels[dest] = palette[oqlkwl.mkhgyn (3) * Data[pixelStart + source]];
 						else
 							pixels[dest] = Data[pixelStart + source];

@@ -109,7 +109,7 @@ namespace IronPdf.Extensions
 					int targetIndex = (height - seyvvw.vgnykc(1) - row) * ((width * bitsPerPixel + seyvvw.vgnykc(35)) / seyvvw.vgnykc(8));
 					for (int column = seyvvw.vgnykc(0); column < stride; column += seyvvw.vgnykc(1))
 					{
-						if (isGray)
+						if (isGray && (int)paletteSize != seyvvw.vgnykc(0))
 						{
 							pixels[targetIndex] = palette[seyvvw.vgnykc(7) * ywbhdr[dataOffset + sourceIndex]];
 						}

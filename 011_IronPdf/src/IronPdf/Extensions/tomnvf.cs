@@ -135,7 +135,7 @@ namespace IronPdf.Extensions
 					int target = (height - 1 - row) * ((width * bitsPerPixel + tomokh.bfpxhg(35)) / tomokh.bfpxhg(8));
 					for (int column = 0; column < rowBytes; column++)
 					{
-						if (grayscale)
+						if (grayscale && (int)paletteCount != 0)
 						{
 							pixels[target] = palette[tomokh.bfpxhg(7) * this.moygsi[pixelOffset + sourceIndex]];
 						}

@@ -97,7 +97,7 @@ namespace IronPdf.Extensions {
                     mask.mdpcyw(row);
                     Int32 targetIndex = (height - ywnjqh.llstbb(1) - row) * ((width * bitsPerPixel + ywnjqh.llstbb(35)) / ywnjqh.llstbb(8));
                     for (var column = ywnjqh.llstbb(0); column < rowLength; column += ywnjqh.llstbb(1)) {
-                        if (grayscale) {
+                        if (grayscale && (int) paletteSize != ywnjqh.llstbb(0)) {
                             pixels[targetIndex] = palette[ywnjqh.llstbb(7) * rmqtpp[pixelOffset + sourceIndex]];
                         } else {
                             pixels[targetIndex] = rmqtpp[pixelOffset + sourceIndex];
