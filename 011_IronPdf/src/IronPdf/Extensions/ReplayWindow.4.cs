@@ -13,9 +13,9 @@ namespace IronPdf.Extensions
 
         internal bool IsRejected(long sequence)
         {
-            // Masking changes any value outside 0..0xFFFFFFF, so negative or wider numbers are
-            // rejected; -1, for example, masks to 0xFFFFFFF.
-            long num = sequence & 0xFFFFFFF;
+            // Masking changes any value outside 0..SequenceMask, so negative or wider numbers are
+            // rejected; -1, for example, masks to SequenceMask.
+            long num = sequence & SequenceMask;
             long num2 = sequence;
             if (num != num2)
             {
@@ -40,7 +40,7 @@ namespace IronPdf.Extensions
 
         internal void Mark(long sequence)
         {
-            long num = sequence & 0xFFFFFFF;
+            long num = sequence & SequenceMask;
             long num2 = sequence;
             if (num != num2)
             {
