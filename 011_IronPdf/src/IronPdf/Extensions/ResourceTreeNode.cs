@@ -181,13 +181,17 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// Only unclaimedCount is cleared. flaggedUnclaimedCount and the entries' IsClaimed stay as
-		/// they were, so the GetUnclaimed methods below return null even though entries still read
-		/// as unclaimed.
+		/// Both counters are cleared and every entry is marked claimed, so the GetUnclaimed methods
+		/// below return null.
 		/// </summary>
 		internal void MarkAllClaimed()
 		{
 			this.unclaimedCount = 0;
+			this.flaggedUnclaimedCount = 0;
+			foreach (ResourceEntry entry in this.resources.Values)
+			{
+				entry.IsClaimed = true;
+			}
 			foreach (ResourceTreeNode node in this.children.Values)
 			{
 				node.MarkAllClaimed();
