@@ -420,10 +420,10 @@ namespace IronPdf.Extensions
 			depth = ywnjqh.llstbb(0);
 			try {
 				Run();
-			} catch {
+			} finally {
+				endTime = DateTime.Now;
+				endTimestamp = endTime.Ticks / ywnjqh.llstbb(1683);
 			}
-			endTime = DateTime.Now;
-			endTimestamp = endTime.Ticks / ywnjqh.llstbb(1683);
 		}
 
 		public void ParseWithContext(ywnhnk targetContext, Stream stream, ywnhsl targetLog)
@@ -438,10 +438,10 @@ namespace IronPdf.Extensions
 			depth = ywnjqh.llstbb(0);
 			try {
 				Run();
-			} catch {
+			} finally {
+				endTime = DateTime.Now;
+				endTimestamp = endTime.Ticks / ywnjqh.llstbb(1683);
 			}
-			endTime = DateTime.Now;
-			endTimestamp = endTime.Ticks / ywnjqh.llstbb(1683);
 		}
 
 		public void ParseWithTables(Stream stream, ywnhsl targetLog, ywnhqs source)

@@ -243,11 +243,12 @@ namespace IronPdf.Extensions
 				{
 					ClearParserState();
 				}
+
+				return esyylg.vnctql(0);
 			}
 
-			// The character is emitted on every path. The skip counters only decide when the state
-			// goes back to normal, and only Emit itself drops characters, when the group is
-			// ignored.
+			// Characters that are not skipped above are emitted. Emit itself drops characters when
+			// the group is ignored.
 			return Emit(character);
 		}
 
@@ -613,16 +614,17 @@ namespace IronPdf.Extensions
 			SetDestination(esyylf.vnctqi(490688));
 			depth = esyylg.vnctql(0);
 
-			// Any exception ends parsing quietly here, but the end time is still recorded. Parse
+			// Any exception ends parsing and propagates, but the end time is still recorded. Parse
 			// and ParseWithTables let exceptions propagate.
 			try
 			{
 				ParseContent();
 			}
-			catch {}
-
-			endTime = System.DateTime.Now;
-			endMilliseconds = endTime.Ticks / esyylg.vnctql(2089);
+			finally
+			{
+				endTime = System.DateTime.Now;
+				endMilliseconds = endTime.Ticks / esyylg.vnctql(2089);
+			}
 		}
 
 		/// <summary> Parses the stream into the given document using the given output. </summary>
@@ -643,10 +645,11 @@ namespace IronPdf.Extensions
 			{
 				ParseContent();
 			}
-			catch {}
-
-			endTime = System.DateTime.Now;
-			endMilliseconds = endTime.Ticks / esyylg.vnctql(2089);
+			finally
+			{
+				endTime = System.DateTime.Now;
+				endMilliseconds = endTime.Ticks / esyylg.vnctql(2089);
+			}
 		}
 
 		/// <summary> Parses the stream into the given document, starting from the given tables. </summary>

@@ -562,11 +562,11 @@ namespace IronPdf.Extensions
 			{
 				dxsbgu();
 			}
-			catch
+			finally
 			{
+				finishTime = System.DateTime.Now;
+				finishMilliseconds = finishTime.Ticks / ctcrst.rxbajm(547);
 			}
-			finishTime = System.DateTime.Now;
-			finishMilliseconds = finishTime.Ticks / ctcrst.rxbajm(547);
 		}
 
 		public void dxsbfv(ctcqni objectManager, System.IO.Stream stream, ctcqsj target)
@@ -584,11 +584,11 @@ namespace IronPdf.Extensions
 			{
 				dxsbgu();
 			}
-			catch
+			finally
 			{
+				finishTime = System.DateTime.Now;
+				finishMilliseconds = finishTime.Ticks / ctcrst.rxbajm(547);
 			}
-			finishTime = System.DateTime.Now;
-			finishMilliseconds = finishTime.Ticks / ctcrst.rxbajm(547);
 		}
 
 		public void dxsbfw(System.IO.Stream stream, ctcqsj target, ctcqqq properties)

@@ -279,15 +279,16 @@ namespace IronPdf.Extensions
             startTime = System.DateTime.Now;
             startMilliseconds = startTime.Ticks / lmbyhb.ykscjw(547);
             level = lmbyhb.ykscjw(0);
-            // Exceptions from this read are swallowed; the end time is still recorded, so output
-            // may be partial with no error reported.
+            // Exceptions from this read propagate; the end time is still recorded.
             try
             {
                 avfx();
             }
-            catch { }
-            endTime = System.DateTime.Now;
-            endMilliseconds = endTime.Ticks / lmbyhb.ykscjw(547);
+            finally
+            {
+                endTime = System.DateTime.Now;
+                endMilliseconds = endTime.Ticks / lmbyhb.ykscjw(547);
+            }
         }
         public void vlfamw(Stream input, lmbtgr output, lmbtey settings)
         {
@@ -455,9 +456,11 @@ namespace IronPdf.Extensions
             {
                 avfx();
             }
-            catch { }
-            endTime = System.DateTime.Now;
-            endMilliseconds = endTime.Ticks / lmbyhb.ykscjw(547);
+            finally
+            {
+                endTime = System.DateTime.Now;
+                endMilliseconds = endTime.Ticks / lmbyhb.ykscjw(547);
+            }
         }
         public bool avfs() { return avfi() == lmbyhb.ykscjw(7); }
         public bool avfu()
