@@ -10,6 +10,7 @@ namespace IronPdf.Extensions
         private int _groupDepth;
         private RtfDocumentInfo _documentInfo;
         private RtfTableRow _currentRow;
+        private bool _rowHandedOver;
         private int _cellIndex = -1;
 
         public RtfTableHandler() : base((RtfParser)null)
@@ -24,7 +25,7 @@ namespace IronPdf.Extensions
         /// </summary>
         public override bool OnDocumentEnd()
         {
-            if (_currentRow != null)
+            if (_currentRow != null && !_rowHandedOver)
             {
                 Parser.GetTableRows().Add(_currentRow);
             }
@@ -43,7 +44,11 @@ namespace IronPdf.Extensions
                 // Records the cell count under the row's number, e.g. key "2" with value "4" for a
                 // second row of four cells.
                 _documentInfo.SetValue(_rowIndex.ToString(), _currentRow.GetCellCount().ToString());
-                Parser.GetTableRows().Add(_currentRow);
+                if (!_rowHandedOver)
+                {
+                    Parser.GetTableRows().Add(_currentRow);
+                    _rowHandedOver = true;
+                }
             }
             return true;
         }
@@ -65,6 +70,7 @@ namespace IronPdf.Extensions
                     // Every row word starts a new row with left alignment and no cells, replacing
                     // any row not yet handed over.
                     _currentRow = new RtfTableRow(Parser.GetTableRows());
+                    _rowHandedOver = false;
                     _groupDepth = 0;
                     _currentRow.SetAlignment(0);
                     _cellIndex = -1;
