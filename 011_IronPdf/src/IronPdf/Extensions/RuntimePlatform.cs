@@ -31,7 +31,7 @@ namespace IronPdf.Extensions
         /// </summary>
         internal static fvduod GetRuntime()
         {
-            if (RuntimeInformation.IsOSPlatform(OSPlatform.OSX))
+            if (global::System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(OSPlatform.OSX))
             {
                 fvduod macRuntime = fvduod.dyewsq();
                 if (macRuntime != null)
@@ -39,7 +39,7 @@ namespace IronPdf.Extensions
                     return macRuntime;
                 }
             }
-            if (RuntimeInformation.IsOSPlatform(OSPlatform.Linux))
+            if (global::System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(OSPlatform.Linux))
             {
                 fvduod linuxRuntime = fvduod.dyewsp();
                 if (linuxRuntime != null)
@@ -47,7 +47,7 @@ namespace IronPdf.Extensions
                     return linuxRuntime;
                 }
             }
-            if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
+            if (global::System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
             {
                 fvduod windowsRuntime = fvduod.dyewsr();
                 if (windowsRuntime != null)
@@ -84,15 +84,15 @@ namespace IronPdf.Extensions
         /// </summary>
         internal static string GetPlatformName()
         {
-            if (RuntimeInformation.IsOSPlatform(OSPlatform.OSX))
+            if (global::System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(OSPlatform.OSX))
             {
                 return fvedlo.igfdbp(25354);
             }
-            if (RuntimeInformation.IsOSPlatform(OSPlatform.Linux))
+            if (global::System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(OSPlatform.Linux))
             {
                 return fvedlo.igfdbp(25358);
             }
-            if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
+            if (global::System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
             {
                 return fvedlo.igfdbp(25360);
             }
@@ -104,15 +104,15 @@ namespace IronPdf.Extensions
         /// </summary>
         internal static string GetPlatformSuffix()
         {
-            if (RuntimeInformation.IsOSPlatform(OSPlatform.OSX))
+            if (global::System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(OSPlatform.OSX))
             {
                 return fvedlo.igfdbp(25295);
             }
-            if (RuntimeInformation.IsOSPlatform(OSPlatform.Linux))
+            if (global::System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(OSPlatform.Linux))
             {
                 return fvedlo.igfdbp(25297);
             }
-            if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
+            if (global::System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
             {
                 return fvedlo.igfdbp(25307);
             }
