@@ -110,7 +110,7 @@ namespace IronPdf.Extensions
             algorithms[wwbpcs.dulxbi(134306)] = wwbjno.khccpi;
             algorithms[wwbpcs.dulxbi(134336)] = wwbjhs.yrktvv;
             algorithms[wwbpcs.dulxbi(134352)] = wwbjno.khccph;
-            algorithms[wwbpcs.dulxbi(134368)] = wwbjhs.yrktvu;
+            algorithms[wwbpcs.dulxbi(134368)] = wwbjhs.yrktvx;
             algorithms[wwbpcs.dulxbi(134384)] = wwbjhs.yrktvw;
             algorithms[wwbpcs.dulxbi(134418)] = wwbjmk.socwol;
             algorithms[wwbpcs.dulxbi(134425)] = wwbjmk.socwoj;
