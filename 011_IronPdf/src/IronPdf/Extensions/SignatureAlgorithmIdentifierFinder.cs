@@ -140,7 +140,7 @@ namespace IronPdf.Extensions
             algorithms[StringTable.Get(372821)] = X9ObjectIdentifiers.ECDsaWithSha224;
             algorithms[StringTable.Get(372805)] = X9ObjectIdentifiers.ECDsaWithSha224;
             algorithms[StringTable.Get(372853)] = X9ObjectIdentifiers.ECDsaWithSha384;
-            algorithms[StringTable.Get(372837)] = X9ObjectIdentifiers.ECDsaWithSha256;
+            algorithms[StringTable.Get(372837)] = X9ObjectIdentifiers.ECDsaWithSha512;
             digestOids[NistObjectIdentifiers.IdRsassaPkcs1V15WithSha3_512] = NistObjectIdentifiers.IdSha3_512;
             digestOids[PkcsObjectIdentifiers.MD2WithRsaEncryption] = PkcsObjectIdentifiers.MD2;
             digestOids[PkcsObjectIdentifiers.MD4WithRsaEncryption] = PkcsObjectIdentifiers.MD4;
