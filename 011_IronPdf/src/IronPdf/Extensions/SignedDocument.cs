@@ -212,6 +212,7 @@ namespace IronPdf.Extensions
             if (size < 0)
                 throw new ArgumentOutOfRangeException(fvdvhf.lgbvvv(fvedlo.igfdbp(107072), fvedlp.igfdbs(1761)));
             salt = fvduxt.aygrsn(size);
+            InvalidateCache();
         }
 
         public void SetSalt(byte[] value)
@@ -221,9 +222,10 @@ namespace IronPdf.Extensions
                 throw new ArgumentNullException(fvdvhf.lgbvvv(fvedlo.igfdbp(107091), fvedlp.igfdbs(1346)));
             }
 
-            // The array is stored as given, and the cached content bytes are not cleared, so a new
-            // salt only shows up in the content once the entry list changes or Serialize runs.
+            // The array is stored as given, and the cached content bytes and signature are cleared,
+            // so the new salt shows up in the content the next time it is built.
             salt = value;
+            InvalidateCache();
         }
 
         public void Add(fvdutf entry)
@@ -325,7 +327,7 @@ namespace IronPdf.Extensions
 
         private byte[] GetContentBytes()
         {
-            // Content bytes are built once and reused until the entries change, so Sign and Verify
+            // Content bytes are built once and reused until the entries or salt change, so Sign and Verify
             // see the same bytes.
             if (contentBytes == null)
             {
