@@ -77,8 +77,8 @@ namespace IronPdf.Extensions
 				newEntries[i] = entries[i];
 				// Any entry starting before index and reaching past it is treated as a SpanEntry
 				// and loses one slot, since the removed slot sat inside its span; a slot holding a
-				// SingleEntry here fails the cast.
-				if ((newEntries[i] != null) && (i + ((SpanEntry)newEntries[i]).Span > index))
+				// SingleEntry here is left as it is.
+				if ((newEntries[i] is SpanEntry) && (i + ((SpanEntry)newEntries[i]).Span > index))
 					((SpanEntry)newEntries[i]).Span = ((SpanEntry)entries[i]).Span - IntPool.Get(1);
 			}
 			for (i = index; i < count; i += IntPool.Get(1))
@@ -89,7 +89,7 @@ namespace IronPdf.Extensions
 			// An entry that started at the removed slot and spans more than one keeps its place at
 			// index with its span one shorter; otherwise the slot takes whatever was shifted down
 			// from index + 1.
-			if ((entries[index] != null) && (((SpanEntry)entries[index]).Span > IntPool.Get(1)))
+			if ((entries[index] is SpanEntry) && (((SpanEntry)entries[index]).Span > IntPool.Get(1)))
 			{
 				newEntries[index] = entries[index];
 				((SpanEntry)newEntries[index]).Span = ((SpanEntry)newEntries[index]).Span - IntPool.Get(1);
@@ -116,8 +116,8 @@ namespace IronPdf.Extensions
 				if (used[i])
 				{
 					// Rolls back only the slots this call marked, so a failed reservation leaves
-					// the table as it was; the clash slot itself is cleared too.
-					for (int j = i; j >= index; j -= IntPool.Get(1))
+					// the table as it was; the clash slot itself is left untouched.
+					for (int j = i - IntPool.Get(1); j >= index; j -= IntPool.Get(1))
 						used[j] = IntPool.Get(0) != 0;
 					return IntPool.Get(0) != 0;
 				}
