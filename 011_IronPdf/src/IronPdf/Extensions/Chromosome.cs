@@ -60,7 +60,7 @@ namespace IronPdf.Extensions
             if (!Reserve(index, size))
                 return -1;
             genes[index] = item;
-            position += size - 1;
+            position += size;
             return index;
         }
 
@@ -71,12 +71,12 @@ namespace IronPdf.Extensions
                     index, count));
             count--;
             bool[] newOccupied = new bool[count];
-            Object[] newGenes = new IOperation[count];
+            Object[] newGenes = new Object[count];
             for (int i = 0; i < index; i++)
             {
                 newOccupied[i] = occupied[i];
                 newGenes[i] = genes[i];
-                if (newGenes[i] != null && i + ((IOperation)newGenes[i]).Size > index)
+                if (newGenes[i] is IOperation && i + ((IOperation)newGenes[i]).Size > index)
                     ((IOperation)newGenes[i]).Size = ((IOperation)genes[i]).Size - 1;
             }
             for (int j = index; j < count; j++)
@@ -84,7 +84,7 @@ namespace IronPdf.Extensions
                 newOccupied[j] = occupied[j + 1];
                 newGenes[j] = genes[j + 1];
             }
-            if (genes[index] != null && ((IOperation)genes[index]).Size > 1)
+            if (genes[index] is IOperation && ((IOperation)genes[index]).Size > 1)
             {
                 newGenes[index] = genes[index];
                 ((IOperation)newGenes[index]).Size = ((IOperation)newGenes[index]).Size - 1;
@@ -111,7 +111,7 @@ namespace IronPdf.Extensions
             {
                 if (occupied[i])
                 {
-                    for (int j = i; j >= start; j--)
+                    for (int j = i - 1; j >= start; j--)
                     {
                         occupied[j] = false;
                     }

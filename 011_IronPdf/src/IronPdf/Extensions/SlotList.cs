@@ -56,9 +56,8 @@ namespace IronPdf.Extensions
 			if (!Reserve(index, span))
 				return -1;
 			entries[index] = entry;
-			// The cursor moves by span minus one, so a single entry leaves it where it is and a
-			// span of 3 advances it by 2.
-			cursor += (span - IntPool.Get(1));
+			// The cursor moves by span, so a single entry advances it by 1 and a span of 3 by 3.
+			cursor += span;
 			return index;
 		}
 		internal void RemoveAt(int index)

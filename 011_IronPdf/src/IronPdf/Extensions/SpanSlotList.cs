@@ -96,9 +96,9 @@ internal class SpanSlotList : lmbtbq
             return -1;
         }
         items[index] = item;
-        // The default position moves on by the extra slots taken, so a width 3 item added at
-        // default 0 shifts the default to 2.
-        defaultIndex += num - 1;
+        // The default position moves on by the slots taken, so a width 3 item added at
+        // default 0 shifts the default to 3.
+        defaultIndex += num;
         return index;
     }
 
@@ -112,14 +112,13 @@ internal class SpanSlotList : lmbtbq
         // one slot of span.
         capacity--;
         bool[] flagArray = new bool[capacity];
-        // The new array holds only lmbtba, so every stored item at or above index must be lmbtba
-        // or the copy throws.
-        object[] objArray = new lmbtba[capacity];
+        // The new array holds any accepted kind; only lmbtba items carry a span.
+        object[] objArray = new object[capacity];
         for (int num = 0; num < index; num++)
         {
             flagArray[num] = occupied[num];
             objArray[num] = items[num];
-            if ((objArray[num] != null) && ((num + ((lmbtba)objArray[num]).cavtet) > index))
+            if ((objArray[num] is lmbtba) && ((num + ((lmbtba)objArray[num]).cavtet) > index))
             {
                 ((lmbtba)objArray[num]).cavtet = ((lmbtba)items[num]).cavtet - 1;
             }
@@ -131,7 +130,7 @@ internal class SpanSlotList : lmbtbq
         }
         // An item spanning several slots that starts at the removed slot stays at that position
         // with its span cut by one.
-        if ((items[index] != null) && (((lmbtba)items[index]).cavtet > 1))
+        if ((items[index] is lmbtba) && (((lmbtba)items[index]).cavtet > 1))
         {
             objArray[index] = items[index];
             ((lmbtba)objArray[index]).cavtet--;
@@ -164,7 +163,7 @@ internal class SpanSlotList : lmbtbq
         {
             if (occupied[i])
             {
-                for (int j = i; j >= index; j--)
+                for (int j = i - 1; j >= index; j--)
                 {
                     occupied[j] = false;
                 }

@@ -96,7 +96,7 @@ namespace IronPdf.Extensions
 				return -1;
 			}
 			values[index] = val;
-			nElements += span - ctcrst.rxbajm(1);
+			nElements += span;
 			return index;
 		}
 
@@ -108,12 +108,12 @@ namespace IronPdf.Extensions
 			}
 			offset -= ctcrst.rxbajm(1);
 			bool[] array = new bool[offset];
-			object[] array2 = new ctcqms[offset];
+			object[] array2 = new object[offset];
 			for (int i = ctcrst.rxbajm(0); i < index; i += ctcrst.rxbajm(1))
 			{
 				array[i] = stored[i];
 				array2[i] = values[i];
-				if (array2[i] != null && i + ((ctcqms)array2[i]).bcyrer > index)
+				if (array2[i] is ctcqms && i + ((ctcqms)array2[i]).bcyrer > index)
 				{
 					((ctcqms)array2[i]).bcyrer = ((ctcqms)values[i]).bcyrer - ctcrst.rxbajm(1);
 				}
@@ -123,7 +123,7 @@ namespace IronPdf.Extensions
 				array[i] = stored[i + ctcrst.rxbajm(1)];
 				array2[i] = values[i + ctcrst.rxbajm(1)];
 			}
-			if (values[index] != null && ((ctcqms)values[index]).bcyrer > ctcrst.rxbajm(1))
+			if (values[index] is ctcqms && ((ctcqms)values[index]).bcyrer > ctcrst.rxbajm(1))
 			{
 				array2[index] = values[index];
 				((ctcqms)array2[index]).bcyrer = ((ctcqms)array2[index]).bcyrer - ctcrst.rxbajm(1);

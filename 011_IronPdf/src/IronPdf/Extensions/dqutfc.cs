@@ -104,8 +104,8 @@ namespace IronPdf.Extensions
 				return -1;
 			}
 			this.cells[column] = value;
-			// nextColumn moves by span minus one, so a single-column cell leaves it where it was.
-			this.nextColumn += span - 1;
+			// nextColumn moves by span, so the next cell starts after this one.
+			this.nextColumn += span;
 			return column;
 		}
 
@@ -121,13 +121,13 @@ namespace IronPdf.Extensions
 			}
 			this.columnCount--;
 			bool[] array = new bool[this.columnCount];
-			object[] array2 = new dqutdn[this.columnCount];
+			object[] array2 = new object[this.columnCount];
 			int num4 = 0;
 			while (num4 < column)
 			{
 				array[num4] = this.usedColumns[num4];
 				array2[num4] = this.cells[num4];
-				if (array2[num4] != null && num4 + ((dqutdn)array2[num4]).abrvdk > column)
+				if (array2[num4] is dqutdn && num4 + ((dqutdn)array2[num4]).abrvdk > column)
 				{
 					((dqutdn)array2[num4]).abrvdk = ((dqutdn)this.cells[num4]).abrvdk - 1;
 				}
@@ -142,7 +142,7 @@ namespace IronPdf.Extensions
 			}
 			// The cell that started at the removed column moves to the same index and keeps one
 			// less span. A single-column cell there is replaced by what shifted in.
-			if (this.cells[column] != null && ((dqutdn)this.cells[column]).abrvdk > 1)
+			if (this.cells[column] is dqutdn && ((dqutdn)this.cells[column]).abrvdk > 1)
 			{
 				array2[column] = this.cells[column];
 				((dqutdn)array2[column]).abrvdk = ((dqutdn)array2[column]).abrvdk - 1;

@@ -56,14 +56,14 @@ namespace IronPdf.Extensions
 			--ydvaye;
 
 			bool[] reserved = new bool[ydvaye];
-			Object[] cells = new dttkkn[ydvaye];
+			Object[] cells = new Object[ydvaye];
 
 		    for (int a = 0; a < column; ++a)
 			{
 				reserved[a] = ydvayg[a];
 
 				cells[a] = ydvayh[a];
-				if (cells[a] != null && a + ((dttkkn)cells[a]).tubflj > column)
+				if (cells[a] is dttkkn && a + ((dttkkn)cells[a]).tubflj > column)
 					((dttkkn)cells[a]).tubflj = ((dttkkn)ydvayh[a]).tubflj - 1;
 			}
 			for (int a = column; a < ydvaye; ++a)
@@ -71,7 +71,7 @@ namespace IronPdf.Extensions
 				reserved[a] = ydvayg[a + 1];
 				cells[a] = ydvayh[a + 1];
 			}
-			if (ydvayh[column] != null && ((dttkkn)ydvayh[column]).tubflj > 1)
+			if (ydvayh[column] is dttkkn && ((dttkkn)ydvayh[column]).tubflj > 1)
 			{
 				cells[column] = ydvayh[column];
 				((dttkkn)cells[column]).tubflj = ((dttkkn)cells[column]).tubflj - 1;
@@ -100,7 +100,7 @@ namespace IronPdf.Extensions
 			if (!kglvkq(column, d))
 				return -1;
 			ydvayh[column] = value;
-			ydvayf += d - 1;
+			ydvayf += d;
 			return column;
 		}
 		internal void affc(Object value, int column)
@@ -126,7 +126,7 @@ namespace IronPdf.Extensions
                 if (c)
                 {
 
-                    for (int d = b; d >= column; --d)
+                    for (int d = b - 1; d >= column; --d)
                         ydvayg[d] = false;
                     return false;
                 }

@@ -164,9 +164,9 @@ namespace IronPdf.Extensions
 			}
 			
 			args[index] = value;
-			// Moves nextIndex by the extra span of the stored argument, so the next cdembu call
-			// starts after it rather than inside it.
-			nextIndex += numberOfArgs - fvedlp.igfdbs(1);
+			// Moves nextIndex by the span of the stored argument, so the next cdembu call starts
+			// after it rather than inside it.
+			nextIndex += numberOfArgs;
 			return index;
 		}
 		
@@ -187,7 +187,7 @@ namespace IronPdf.Extensions
 			
 			System.Boolean[] tempNull = new System.Boolean[size];
 			
-			System.Object[] tempArgs = new fvdyft[size];
+			System.Object[] tempArgs = new System.Object[size];
 			
 			for (int i = fvedlp.igfdbs(0); i < index; i++)
 			{
@@ -196,7 +196,7 @@ namespace IronPdf.Extensions
 				
 				// An earlier object whose span reaches past the removed index loses one position,
 				// because the array is about to shrink under it.
-				if (tempArgs[i] != null && i + ((fvdyft) tempArgs[i]).vxryar > index)
+				if (tempArgs[i] is fvdyft && i + ((fvdyft) tempArgs[i]).vxryar > index)
 				{
 					((fvdyft) tempArgs[i]).vxryar = ((fvdyft) args[i]).vxryar - fvedlp.igfdbs(1);
 				}
@@ -212,7 +212,7 @@ namespace IronPdf.Extensions
 			
 			// If the removed slot held an object spanning several positions, the object stays at
 			// index and its span shrinks by one, so only one of its positions is dropped.
-			if (args[index] != null && ((fvdyft) args[index]).vxryar > fvedlp.igfdbs(1))
+			if (args[index] is fvdyft && ((fvdyft) args[index]).vxryar > fvedlp.igfdbs(1))
 			{
 				tempArgs[index] = args[index];
 				((fvdyft) tempArgs[index]).vxryar = ((fvdyft) tempArgs[index]).vxryar - fvedlp.igfdbs(1);
@@ -274,7 +274,7 @@ namespace IronPdf.Extensions
 			{
 				if (assigned[i])
 				{
-					for (int j = i; j >= index; j--)
+					for (int j = i - 1; j >= index; j--)
 					{
 						assigned[j] = false;
 					}

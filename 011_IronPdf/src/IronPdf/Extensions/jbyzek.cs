@@ -87,7 +87,7 @@ namespace IronPdf.Extensions
 				return -1;
 			}
 			slots[index] = element;
-			nextIndex += span - jbzaiw.upnwfu(1);
+			nextIndex += span;
 			return index;
 		}
 
@@ -99,12 +99,12 @@ namespace IronPdf.Extensions
 			}
 			size -= jbzaiw.upnwfu(1);
 			bool[] array = new bool[size];
-			object[] array2 = new jbyzcv[size];
+			object[] array2 = new object[size];
 			for (int i = 0; i < column; i++)
 			{
 				array[i] = taken[i];
 				array2[i] = slots[i];
-				if (array2[i] != null && i + ((jbyzcv)array2[i]).ovgdgr > column)
+				if (array2[i] is jbyzcv && i + ((jbyzcv)array2[i]).ovgdgr > column)
 				{
 					((jbyzcv)array2[i]).ovgdgr = ((jbyzcv)slots[i]).ovgdgr - jbzaiw.upnwfu(1);
 				}
@@ -114,7 +114,7 @@ namespace IronPdf.Extensions
 				array[j] = taken[j + jbzaiw.upnwfu(1)];
 				array2[j] = slots[j + jbzaiw.upnwfu(1)];
 			}
-			if (slots[column] != null && ((jbyzcv)slots[column]).ovgdgr > jbzaiw.upnwfu(1))
+			if (slots[column] is jbyzcv && ((jbyzcv)slots[column]).ovgdgr > jbzaiw.upnwfu(1))
 			{
 				array2[column] = slots[column];
 				((jbyzcv)array2[column]).ovgdgr = ((jbyzcv)array2[column]).ovgdgr - jbzaiw.upnwfu(1);

@@ -95,7 +95,7 @@ namespace IronPdf.Extensions
 				return -1;
 			}
 			items[index] = item;
-			nextIndex += num - oqlkwl.mkhgyn(1);
+			nextIndex += num;
 			return index;
 		}
 
@@ -112,13 +112,13 @@ namespace IronPdf.Extensions
 			}
 			count -= oqlkwl.mkhgyn(1);
 			bool[] array = new bool[count];
-			object[] array2 = new oqlfqn[count];
+			object[] array2 = new object[count];
 			int i;
 			for (i = oqlkwl.mkhgyn(0); i < index; i += oqlkwl.mkhgyn(1))
 			{
 				array[i] = reserved[i];
 				array2[i] = items[i];
-				if (array2[i] != null && i + ((oqlfqn)array2[i]).cuvupi > index)
+				if (array2[i] is oqlfqn && i + ((oqlfqn)array2[i]).cuvupi > index)
 				{
 					((oqlfqn)array2[i]).cuvupi = ((oqlfqn)items[i]).cuvupi - oqlkwl.mkhgyn(1);
 				}
@@ -130,7 +130,7 @@ namespace IronPdf.Extensions
 			}
 			// An entry that starts at the removed slot and spans more than one slot stays in place
 			// with its span reduced by one, instead of being replaced by the next slot.
-			if (items[index] != null && ((oqlfqn)items[index]).cuvupi > oqlkwl.mkhgyn(1))
+			if (items[index] is oqlfqn && ((oqlfqn)items[index]).cuvupi > oqlkwl.mkhgyn(1))
 			{
 				array2[index] = items[index];
 				((oqlfqn)array2[index]).cuvupi = ((oqlfqn)array2[index]).cuvupi - oqlkwl.mkhgyn(1);
@@ -151,7 +151,7 @@ namespace IronPdf.Extensions
 
 		/// <summary>
 		/// Claims the slots from start to start + length one by one. At the first slot already
-		/// marked, it clears the flags from that slot back to start and returns false.
+		/// marked, it clears the flags it set, from the slot before it back to start, and returns false.
 		/// </summary>
 		internal bool isonqf(int start, int length)
 		{
@@ -166,7 +166,7 @@ namespace IronPdf.Extensions
 					reserved[j] = oqlkwl.mkhgyn(1) != 0;
 					continue;
 				}
-				for (int num = j; num >= start; num -= oqlkwl.mkhgyn(1))
+				for (int num = j - oqlkwl.mkhgyn(1); num >= start; num -= oqlkwl.mkhgyn(1))
 				{
 					reserved[num] = oqlkwl.mkhgyn(0) != 0;
 				}

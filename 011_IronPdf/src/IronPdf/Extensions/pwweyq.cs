@@ -143,7 +143,7 @@ internal class pwwdue : pwwdtf
 			return -1;
 		}
 		xkigbe[column] = element;
-		xkigbg += span - 1;
+		xkigbg += span;
 		return column;
 	}
 
@@ -155,12 +155,12 @@ internal class pwwdue : pwwdtf
 		}
 		xkigbf--;
 		bool[] reserved = new bool[xkigbf];
-		object[] cells = new pwwdsp[xkigbf];
+		object[] cells = new object[xkigbf];
 		for (int i = 0; i < column; i++)
 		{
 			reserved[i] = xkigbi[i];
 			cells[i] = xkigbe[i];
-			if (cells[i] != null && i + ((pwwdsp)cells[i]).dexpwt > column)
+			if (cells[i] is pwwdsp && i + ((pwwdsp)cells[i]).dexpwt > column)
 			{
 				((pwwdsp)cells[i]).dexpwt = ((pwwdsp)xkigbe[i]).dexpwt - 1;
 			}
@@ -170,7 +170,7 @@ internal class pwwdue : pwwdtf
 			reserved[i] = xkigbi[i + 1];
 			cells[i] = xkigbe[i + 1];
 		}
-		if (xkigbe[column] != null && ((pwwdsp)xkigbe[column]).dexpwt > 1)
+		if (xkigbe[column] is pwwdsp && ((pwwdsp)xkigbe[column]).dexpwt > 1)
 		{
 			cells[column] = xkigbe[column];
 			((pwwdsp)cells[column]).dexpwt = ((pwwdsp)cells[column]).dexpwt - 1;

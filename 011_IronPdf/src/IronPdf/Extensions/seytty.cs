@@ -66,7 +66,7 @@ if (!lophmp(column, span))
 return -1;
 }
 cells[column] = element;
-currentColumn += span - seyvvw.vgnykc(1);
+currentColumn += span;
 return column;
 }
 internal void lophmm(int column)
@@ -77,12 +77,12 @@ throw new Exception(string.Format(seyvvz.vgnykm("", 58458), column));
 }
 columns -= seyvvw.vgnykc(1);
 bool[] newReserved = new bool[columns];
-object[] newCells = new seytsj[columns];
+object[] newCells = new object[columns];
 for (int i = seyvvw.vgnykc(0); i < column; i += seyvvw.vgnykc(1))
 {
 newReserved[i] = reserved[i];
 newCells[i] = cells[i];
-if (newCells[i] != null && i + ((seytsj)newCells[i]).kybugn > column)
+if (newCells[i] is seytsj && i + ((seytsj)newCells[i]).kybugn > column)
 {
 ((seytsj)newCells[i]).kybugn = ((seytsj)cells[i]).kybugn - seyvvw.vgnykc(1);
 }
@@ -92,7 +92,7 @@ for (int i = column; i < columns; i += seyvvw.vgnykc(1))
 newReserved[i] = reserved[i + seyvvw.vgnykc(1)];
 newCells[i] = cells[i + seyvvw.vgnykc(1)];
 }
-if (cells[column] != null && ((seytsj)cells[column]).kybugn > seyvvw.vgnykc(1))
+if (cells[column] is seytsj && ((seytsj)cells[column]).kybugn > seyvvw.vgnykc(1))
 {
 newCells[column] = cells[column];
 ((seytsj)newCells[column]).kybugn = ((seytsj)newCells[column]).kybugn - seyvvw.vgnykc(1);

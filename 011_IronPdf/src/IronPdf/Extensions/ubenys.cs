@@ -81,7 +81,7 @@ namespace IronPdf.Extensions
 			{
 				return -1;
 			}
-			currentColumn+=span-ubepde.sqfaer(1);
+			currentColumn+=span;
 			return column;
 		}
 		internal void DeleteColumn(int column)
@@ -92,13 +92,13 @@ namespace IronPdf.Extensions
 			}
 			columns-=ubepde.sqfaer(1);
 			bool[] newReserved=new bool[columns];
-			object[] newCells=new ubenxd[columns];
+			object[] newCells=new object[columns];
 			int i=ubepde.sqfaer(0);
 			for(;i<column;i+=ubepde.sqfaer(1))
 			{
 				newReserved[i]=reserved[i];
 				newCells[i]=cells[i];
-				if(newCells[i]!=null&&i+((ubenxd)newCells[i]).elykix>column)
+				if(newCells[i] is ubenxd&&i+((ubenxd)newCells[i]).elykix>column)
 				{
 					((ubenxd)newCells[i]).elykix=((ubenxd)cells[i]).elykix-ubepde.sqfaer(1);
 				}
@@ -109,7 +109,7 @@ namespace IronPdf.Extensions
 				newReserved[j]=reserved[j+ubepde.sqfaer(1)];
 				newCells[j]=cells[j+ubepde.sqfaer(1)];
 			}
-			if(cells[column]!=null&&((ubenxd)cells[column]).elykix>ubepde.sqfaer(1))
+			if(cells[column] is ubenxd&&((ubenxd)cells[column]).elykix>ubepde.sqfaer(1))
 			{
 				newCells[column]=cells[column];
 				((ubenxd)newCells[column]).elykix=((ubenxd)newCells[column]).elykix-ubepde.sqfaer(1);
@@ -136,7 +136,7 @@ namespace IronPdf.Extensions
 			{
 				if(reserved[i])
 				{
-					int j=i;
+					int j=i-ubepde.sqfaer(1);
 					for(;j>=column;j-=ubepde.sqfaer(1))
 					{
 						reserved[j]=ubepde.sqfaer(0)!=0;

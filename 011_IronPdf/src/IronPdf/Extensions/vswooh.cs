@@ -74,7 +74,7 @@ namespace IronPdf.Extensions
                 return -1;
             }
             cells[column] = element;
-            currentColumn += colspan - vswqqf.ymnhmm(1);
+            currentColumn += colspan;
             return column;
         }
 

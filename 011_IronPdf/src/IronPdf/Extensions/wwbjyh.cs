@@ -96,9 +96,9 @@ namespace IronPdf.Extensions
 		 }
 		 
 		 rfsvvy[index] = item;
-		 // Advances the append cursor by span-1 only, so the next rbftkj(item) call starts at the
+		 // Advances the append cursor by span, so the next rbftkj(item) call starts after the
 		 // last slot this item covers.
-		 rfsvwa += span - 1;
+		 rfsvwa += span;
 		 return index;
 	 }
 
@@ -111,7 +111,7 @@ namespace IronPdf.Extensions
 		 
 		 rfsvvz -= 1;
 		 bool[] array = new bool[rfsvvz];
-		 object[] array2 = new wwbjws[rfsvvz];
+		 object[] array2 = new object[rfsvvz];
 		 
 		 for ( int i = 0; i < index; i++)
 		 {
@@ -120,7 +120,7 @@ namespace IronPdf.Extensions
 			 
 			 // An item stored before the removed slot whose span reaches past it loses one slot of
 			 // span.
-			 if ( array2[i] != null && i + ((wwbjws)array2[i]).mixdpf > index)
+			 if ( array2[i] is wwbjws && i + ((wwbjws)array2[i]).mixdpf > index)
 			 {
 				 ((wwbjws)array2[i]).mixdpf = ((wwbjws)rfsvvy[i]).mixdpf - 1;
 			 }
@@ -134,7 +134,7 @@ namespace IronPdf.Extensions
 		 
 		 // If the removed slot held an item spanning more than one slot, it moves into the same
 		 // index with its span reduced by one instead of being dropped.
-		 if ( rfsvvy[index] != null && ((wwbjws)rfsvvy[index]).mixdpf > 1)
+		 if ( rfsvvy[index] is wwbjws && ((wwbjws)rfsvvy[index]).mixdpf > 1)
 		 {
 			 array2[index] = rfsvvy[index];
 			 ((wwbjws)array2[index]).mixdpf = ((wwbjws)array2[index]).mixdpf - 1;

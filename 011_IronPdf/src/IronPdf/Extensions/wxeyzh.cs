@@ -93,7 +93,7 @@ namespace IronPdf.Extensions
 		  if (!setUsed(hash, span)) return -1;
 
 		  items[hash] = o;
-		  nextHash += span - 1;
+		  nextHash += span;
 		  return hash;
 		}
 
@@ -107,19 +107,19 @@ namespace IronPdf.Extensions
 
 		  capacity -= 1;
 		  bool[] newValidIndices = new bool[capacity];
-		  Object[] reItems = new wxeyxs[capacity];
+		  Object[] reItems = new Object[capacity];
 		  for (int i = 0; i < index; i++)
 		  {
 		    newValidIndices[i] = validIndices[i];
 		    reItems[i] = items[i];
-		    if (reItems[i] != null && (i + ((wxeyxs)reItems[i]).obxugi > index)) ((wxeyxs)reItems[i]).obxugi = ((wxeyxs)items[i]).obxugi - 1;
+		    if (reItems[i] is wxeyxs && (i + ((wxeyxs)reItems[i]).obxugi > index)) ((wxeyxs)reItems[i]).obxugi = ((wxeyxs)items[i]).obxugi - 1;
 		  }
 		  for (int i = index; i < capacity; i++)
 		  {
 		    newValidIndices[i] = validIndices[i + 1];
 		    reItems[i] = items[i + 1];
 		  }
-		  if (items[index] != null && ((wxeyxs)items[index]).obxugi > 1)
+		  if (items[index] is wxeyxs && ((wxeyxs)items[index]).obxugi > 1)
 		  {
 		    reItems[index] = items[index];
 		    ((wxeyxs)reItems[index]).obxugi = ((wxeyxs)reItems[index]).obxugi - 1;
@@ -162,7 +162,7 @@ namespace IronPdf.Extensions
 		  {
 		    if (validIndices[i])
 		    {
-		      for (int j = i; j >= hash; j--)
+		      for (int j = i - 1; j >= hash; j--)
 		        validIndices[j] = false;
 		      return false;
 		    }

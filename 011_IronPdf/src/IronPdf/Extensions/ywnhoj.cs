@@ -82,7 +82,7 @@ namespace IronPdf.Extensions
                 return -1;
             }
 
-            nextIndex += domainLength - 1;
+            nextIndex += domainLength;
             return index;
         }
 
@@ -96,12 +96,12 @@ namespace IronPdf.Extensions
             count -= 1;
 
             var flags = new bool[count];
-            object[] newBuf = new ywnhmu[count];
+            object[] newBuf = new object[count];
             for (int i = 0; i < index; i++)
             {
                 flags[i] = occupied[i];
                 newBuf[i] = values[i];
-                if (newBuf[i] != null && i + ((ywnhmu)newBuf[i]).tldaxd > index)
+                if (newBuf[i] is ywnhmu && i + ((ywnhmu)newBuf[i]).tldaxd > index)
                 {
                     ((ywnhmu)newBuf[i]).tldaxd = ((ywnhmu)values[i]).tldaxd - 1;
                 }
@@ -113,7 +113,7 @@ namespace IronPdf.Extensions
                 newBuf[i] = values[i + 1];
             }
 
-            if (values[index] != null && ((ywnhmu)values[index]).tldaxd > 1)
+            if (values[index] is ywnhmu && ((ywnhmu)values[index]).tldaxd > 1)
             {
                 newBuf[index] = values[index];
                 ((ywnhmu)newBuf[index]).tldaxd -= 1;
@@ -144,7 +144,7 @@ namespace IronPdf.Extensions
             {
                 if (occupied[i])
                 {
-                    for (int j = i; j >= start; j--)
+                    for (int j = i - 1; j >= start; j--)
                     {
                         occupied[j] = false;
                     }
