@@ -77,7 +77,7 @@ namespace IronPdf.Extensions
             var index = 0;
             while (index < length)
             {
-                x.Append(source.Substring(pos, indexes[index]) + "<br>");
+                x.Append(source.Substring(pos, indexes[index] - pos) + "<br>");
                 pos = indexes[index];
                 // Only every second entry is visited, so with indexes {3, 5, 8} just 3 and 8 are
                 // used.
