@@ -57,6 +57,7 @@ namespace IronPdf.Extensions
                 StreamObject.ClearEntry(PdfKey.DecodeParms);
                 ChunkBuffer[0] = 26;
                 ChunkBuffer[1] = 225;
+                ChunkBuffer[2] = 0;
                 WriteChunk(ChunkBuffer, 3);
             }
             AtStart = false;
