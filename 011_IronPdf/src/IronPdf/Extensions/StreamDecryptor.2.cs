@@ -32,7 +32,7 @@ internal sealed class StreamDecryptor {
  /// RC4 has no trailing block to flush, so only AES returns data here.
  /// </summary>
  public byte[] Finish() {
-  if (isAes) return
+  if (isAes && aes != null) return
    aes.vqufpc();
   return null;
  }
@@ -53,8 +53,7 @@ internal sealed class StreamDecryptor {
    length -= count;
    if (ivLength != iv.Length)
     return null;
-   // The cipher is created only once the IV is complete, so Finish before that would dereference a
-   // null field.
+   // The cipher is created only once the IV is complete, so Finish before that returns null.
    aes = new oqlgep(oqlkwl.mkhgyn(0) != 0, key, iv);
    ivComplete = oqlkwl.mkhgyn(1) != 0;
    // Any bytes left after the IV in the same chunk are decrypted right away.
