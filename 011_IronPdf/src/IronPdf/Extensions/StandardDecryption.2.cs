@@ -34,7 +34,7 @@ namespace IronPdf.Extensions
 
 		public byte[] Finish()
 		{
-			if (aes)
+			if (aes && cipher != null)
 			{
 				return cipher.DoFinal();
 			}

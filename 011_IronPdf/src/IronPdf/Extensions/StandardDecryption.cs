@@ -27,7 +27,7 @@ namespace IronPdf.Extensions {
             rc4.SetKey(key, offset, length);
         }
         public byte[] Finish() {
-            if (isAes) {
+            if (isAes && aes != null) {
                 return aes.Finish();
             }
             // RC4 leaves nothing buffered, so there is nothing to flush and null is returned.

@@ -43,6 +43,10 @@ namespace IronPdf.Extensions
 		{
 			if (useAes)
 			{
+				if (aes == null)
+				{
+					return new byte[0];
+				}
 				return aes.wwwqet();
 			}
 			return null;
