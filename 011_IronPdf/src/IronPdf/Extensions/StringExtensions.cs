@@ -32,8 +32,8 @@ namespace IronPdf.Extensions {
             switch(_operatingSystem.Value) {
                 case IOperatingSystem.Windows: return Installation.Windows.FindPdfiumPath() ?? string.Empty;
                 case IOperatingSystem.Linux: return GetDependencyPdfiumPath() ?? string.Empty;
-                // On OSX this returns a message text, not a file path.
-                case IOperatingSystem.OSX: return GetPdfiumDependencySuggestion() ?? string.Empty;
+                // On OSX the path comes from the dependency settings, as on Linux.
+                case IOperatingSystem.OSX: return GetDependencyPdfiumPath() ?? string.Empty;
                 default: return string.Empty;
             }
         }
