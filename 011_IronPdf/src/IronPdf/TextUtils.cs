@@ -51,7 +51,7 @@ internal static class TextUtils
         int previousIndex = 0;
         // The comparison is culture-invariant and ignores case, unlike string.Replace, which is
         // case-sensitive by default.
-        int index = str.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase);
+        int index = oldValue == string.Empty ? -1 : str.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase);
         while (index != -1)
         {
             sb.Append(str.Substring(previousIndex, index - previousIndex));

@@ -37,7 +37,7 @@ namespace IronPdf.Extensions
             int start = 0;
             // Matching ignores case under the invariant culture, so any casing of the old value is
             // replaced.
-            int index = input.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase);
+            int index = oldValue == string.Empty ? -1 : input.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase);
             while (index != -1)
             {
                 builder.Append(input.Substring(start, index - start));

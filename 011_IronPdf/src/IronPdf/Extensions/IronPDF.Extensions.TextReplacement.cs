@@ -25,7 +25,7 @@ namespace IronPdf.Extensions
 
             StringBuilder output = new StringBuilder();
             int start = 0;
-            int index = input.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase);
+            int index = oldValue == string.Empty ? -1 : input.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase);
             while (index != -1)
             {
                 output.Append(input.Substring(start, index - start));

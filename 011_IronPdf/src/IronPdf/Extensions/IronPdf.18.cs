@@ -37,7 +37,7 @@ namespace IronPdf.Extensions
 			}
 			StringBuilder stringBuilder = new StringBuilder();
 			int start = nexayw.uugero(0);
-			int index = text.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase);
+			int index = oldValue == string.Empty ? -1 : text.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase);
 			while (index != -1)
 			{
 				stringBuilder.Append(text.Substring(start, index - start));

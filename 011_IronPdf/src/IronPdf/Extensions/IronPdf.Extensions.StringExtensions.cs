@@ -43,7 +43,7 @@ namespace IronPdf.Extensions
 
             var builder = new StringBuilder();
             var start = 0;
-            var index = source.IndexOf(oldString, StringComparison.InvariantCultureIgnoreCase);
+            var index = oldString == string.Empty ? -1 : source.IndexOf(oldString, StringComparison.InvariantCultureIgnoreCase);
 
             while (index != -1)
             {

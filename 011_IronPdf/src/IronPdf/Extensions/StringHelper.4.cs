@@ -15,7 +15,7 @@ namespace IronPdf.Extensions
             int start = 0;
             // Matching ignores case under invariant culture rules, so the result does not depend
             // on the current thread's culture.
-            int index = text.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase);
+            int index = oldValue == string.Empty ? -1 : text.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase);
             while (index != -1)
             {
                 builder.Append(text.Substring(start, index - start));

@@ -33,7 +33,7 @@ namespace IronPdf.Extensions
             int startIndex = 0;
             // Matching ignores case ordinally. Each search resumes past the inserted replacement,
             // so newValue is never rescanned.
-            int index = text.IndexOf(oldValue, StringComparison.OrdinalIgnoreCase);
+            int index = oldValue == string.Empty ? -1 : text.IndexOf(oldValue, StringComparison.OrdinalIgnoreCase);
             while (index != -1)
             {
                 stringBuilder.Append(text.Substring(startIndex, index - startIndex));

@@ -37,7 +37,7 @@ namespace IronPdf.Extensions
             }
             StringBuilder builder = new StringBuilder();
             int start = esyylg.vnctql(0);
-            int found = source.IndexOf(oldValue, StringComparison.OrdinalIgnoreCase);
+            int found = oldValue == string.Empty ? -1 : source.IndexOf(oldValue, StringComparison.OrdinalIgnoreCase);
             while (found != -1)
             {
                 // Copies the unmatched text that lies between the end of the previous match and

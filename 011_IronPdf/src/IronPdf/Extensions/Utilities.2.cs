@@ -37,7 +37,7 @@ namespace IronPdf.Extensions
 
             var result = new StringBuilder();
 
-            while ((placeFounded = sentence.IndexOf(pattern, from, StringComparison.InvariantCultureIgnoreCase)) != -1)
+            while (pattern != string.Empty && (placeFounded = sentence.IndexOf(pattern, from, StringComparison.InvariantCultureIgnoreCase)) != -1)
             {
                 result.Append(sentence.Substring(from, placeFounded - from));
                 result.Append(newPattern);

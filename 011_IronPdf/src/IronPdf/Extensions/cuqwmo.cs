@@ -28,7 +28,7 @@ namespace IronPdf.Extensions
 
             var builder = new StringBuilder();
             var start = 0;
-            var index = source.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase);
+            var index = oldValue == string.Empty ? -1 : source.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase);
             while (index != -1)
             {
                 builder.Append(source.Substring(start, index - start));

@@ -84,7 +84,7 @@ namespace Iron.Pdf.Extensions
             // never overlap. Example: "aXbx" with search "x" and replacement "-" gives "a-b-".
             // First "a" and "-" are appended and the position moves to 2, then "b" and "-" with
             // position 4, and the empty tail ends it.
-            for (var intFound = originalString.IndexOf(searchString, StringComparison.InvariantCultureIgnoreCase); intFound != -1;
+            for (var intFound = searchString == string.Empty ? -1 : originalString.IndexOf(searchString, StringComparison.InvariantCultureIgnoreCase); intFound != -1;
                 intFound = originalString.IndexOf(searchString, intFound, StringComparison.InvariantCultureIgnoreCase))
             {
                 sbReturnString.Append(originalString.Substring(intPosition, intFound - intPosition));

@@ -137,7 +137,7 @@ namespace Iron.Pdf.Extensions
 
             StringBuilder builder = new StringBuilder();
             int lastIndex = 0;
-            int index = text.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase);
+            int index = oldValue == string.Empty ? -1 : text.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase);
             while (index != -1)
             {
                 builder.Append(text.Substring(lastIndex, index - lastIndex));

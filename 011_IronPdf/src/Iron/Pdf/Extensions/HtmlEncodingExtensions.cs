@@ -52,7 +52,7 @@ namespace Iron.Pdf.Extensions
             // Matching ignores case under the invariant culture. The search always runs over the
             // original input, so inserted replacement text is never searched again in the same
             // pass.
-            for (int i = input.IndexOf(find, StringComparison.InvariantCultureIgnoreCase); i != -1; i = input.IndexOf(find, i, StringComparison.InvariantCultureIgnoreCase))
+            for (int i = find == string.Empty ? -1 : input.IndexOf(find, StringComparison.InvariantCultureIgnoreCase); i != -1; i = input.IndexOf(find, i, StringComparison.InvariantCultureIgnoreCase))
             {
                 // The builder is created only on the first match, so input with no match is
                 // returned as the same instance.

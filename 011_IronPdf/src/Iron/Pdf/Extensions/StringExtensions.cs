@@ -54,7 +54,7 @@ internal static class StringExtensions
         int prevStrIndex = 0;
 
         // Iterate through all occurrences of the find string
-        for (int index = source.IndexOf(pattern, StringComparison.InvariantCultureIgnoreCase);
+        for (int index = pattern == string.Empty ? -1 : source.IndexOf(pattern, StringComparison.InvariantCultureIgnoreCase);
              index != -1;
              index = source.IndexOf(pattern, index, StringComparison.InvariantCultureIgnoreCase))
         {

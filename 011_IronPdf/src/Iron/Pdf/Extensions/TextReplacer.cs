@@ -34,7 +34,7 @@ namespace Iron.Pdf.Extensions
             int num = 0;
             // Matching ignores case under the invariant culture. Each search runs on the original
             // text and resumes just past the previous match, so matches never overlap.
-            for (int num2 = text.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase); num2 != -1; num2 = text.IndexOf(oldValue, num2, StringComparison.InvariantCultureIgnoreCase))
+            for (int num2 = oldValue == string.Empty ? -1 : text.IndexOf(oldValue, StringComparison.InvariantCultureIgnoreCase); num2 != -1; num2 = text.IndexOf(oldValue, num2, StringComparison.InvariantCultureIgnoreCase))
             {
                 stringBuilder.Append(text.Substring(num, num2 - num));
                 stringBuilder.Append(newValue);

@@ -36,7 +36,7 @@ internal static class CssWorkarounds
 		StringBuilder stringBuilder = new StringBuilder();
 		int start = 0;
 		// Each search resumes just past the previous match, so matches never overlap.
-		for (int index = text.IndexOf(oldValue, StringComparison.OrdinalIgnoreCase); index != -1; index = text.IndexOf(oldValue, index, StringComparison.OrdinalIgnoreCase))
+		for (int index = oldValue == string.Empty ? -1 : text.IndexOf(oldValue, StringComparison.OrdinalIgnoreCase); index != -1; index = text.IndexOf(oldValue, index, StringComparison.OrdinalIgnoreCase))
 		{
 			stringBuilder.Append(text.Substring(start, index - start));
 			stringBuilder.Append(newValue);
