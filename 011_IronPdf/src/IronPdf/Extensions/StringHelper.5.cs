@@ -9,6 +9,8 @@ namespace IronPdf.Extensions
         {
             if (text == null)
                 return null;
+            if (oldValue != null && oldValue.Length == 0)
+                return text;
             StringBuilder stringBuilder = new StringBuilder();
             int startIndex = 0;
             // Matching is ordinal and resumes after each match. Inserted text is never rescanned

@@ -37,7 +37,7 @@ namespace IronPdf.Extensions
             StringBuilder sb = new StringBuilder();
             int start = 0;
             // Ordinal comparison matches exact characters, not culture rules.
-            int index = text.IndexOf(oldValue, StringComparison.Ordinal);
+            int index = oldValue == string.Empty ? -1 : text.IndexOf(oldValue, StringComparison.Ordinal);
             while (index != -1)
             {
                 sb.Append(text.Substring(start, index - start));

@@ -19,7 +19,7 @@ namespace IronPdf.Extensions
 
         /// <summary>
         /// Ordinal replace of every match without overlap, scanning left to right. A null source
-        /// returns null. An empty oldValue would match at the same index forever.
+        /// returns null. An empty oldValue matches nothing, so the source is returned unchanged.
         /// </summary>
         internal static string ReplaceOrdinal(string source, string oldValue, string newValue)
         {
@@ -30,7 +30,7 @@ namespace IronPdf.Extensions
 
             StringBuilder builder = new StringBuilder();
             int indexStart = 0;
-            int indexEnd = source.IndexOf(oldValue, StringComparison.Ordinal);
+            int indexEnd = oldValue == string.Empty ? -1 : source.IndexOf(oldValue, StringComparison.Ordinal);
 
             bool found = (indexEnd != -1);
 
