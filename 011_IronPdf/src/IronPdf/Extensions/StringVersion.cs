@@ -85,6 +85,16 @@ namespace IronPdf.Extensions
 
             for (int i = 0; i < minLength; i++)
             {
+                if (x.primaryVersion[i] != y.primaryVersion[i])
+                {
+                    // A longer run of digits at the first difference is the larger number.
+                    int xRun = DigitRunLength(x.primaryVersion, i);
+                    int yRun = DigitRunLength(y.primaryVersion, i);
+                    if (xRun != yRun)
+                    {
+                        return xRun < yRun ? -1 : 1;
+                    }
+                }
                 if (x.primaryVersion[i] < y.primaryVersion[i])
                 {
                     return -1;
@@ -104,6 +114,16 @@ namespace IronPdf.Extensions
                 return 1;
             }
             return -1;
+        }
+
+        private static int DigitRunLength(string s, int start)
+        {
+            int end = start;
+            while (end < s.Length && s[end] >= '0' && s[end] <= '9')
+            {
+                end++;
+            }
+            return end - start;
         }
 
         #region IComparer<StringVersion> Members
