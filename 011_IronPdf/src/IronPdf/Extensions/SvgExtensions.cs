@@ -464,6 +464,8 @@ namespace IronPdf.Extensions
     {
         internal tmlbfe(int width, int height)
         {
+            imageWidth = width;
+            imageHeight = height;
         }
         public static tmlbff xwcqbg(int width, int height)
         {
@@ -472,8 +474,10 @@ namespace IronPdf.Extensions
     }
     internal abstract class tmlbff : tmlbga
     {
-        public override int wltovu => wltovu;
-        public override int wltovv => wltovv;
+        protected int imageWidth;
+        protected int imageHeight;
+        public override int wltovu => imageWidth;
+        public override int wltovv => imageHeight;
     }
     internal abstract class tmlbfg
     {
