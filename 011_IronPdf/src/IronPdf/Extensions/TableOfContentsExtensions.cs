@@ -37,9 +37,8 @@ namespace IronPdf.Extensions {
                 index++;
             }
 
-            // When no entry matches, the loop runs out and the result equals the count of hylhef,
-            // one past the last valid index, not -1.
-            return index;
+            // When no entry matches, the loop runs out and the result is -1.
+            return -1;
         }
 
         /// <summary>

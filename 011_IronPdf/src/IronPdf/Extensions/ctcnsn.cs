@@ -22,7 +22,7 @@ namespace IronPdf.Extensions
                 index += (int)ctcqfa.rxbajm(1);
             }
 
-            return index;
+            return -1;
         }
 
         private void AddBookmarks(List<PdfBookMark> bookmarks, ctcrfz item, int level)

@@ -26,9 +26,8 @@ namespace IronPdf.Extensions
 					return i;
 				i += wxfbbf.ohecwr(1);
 			}
-			// When no page matches, the counter as it stands after the last page is returned, not
-			// -1.
-			return i;
+			// When no page matches, -1 is returned.
+			return -1;
 		}
 		
         private void AddBookmarks(List<PdfBookMark> bookmarks, wxfaax item, int indentLevel)
