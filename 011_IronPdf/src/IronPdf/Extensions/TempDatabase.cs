@@ -206,12 +206,18 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Clears pendingCount across the subtree and marks folder triggers, but leaves each
-        /// entry's flag and pendingOptionalCount unchanged.
+        /// Clears pendingCount and pendingOptionalCount across the subtree and marks each entry
+        /// and folder trigger as matched.
         /// </summary>
         internal void MarkAllMatched()
         {
             pendingCount = 0;
+            pendingOptionalCount = 0;
+
+            foreach (TriggerEntry trigger in triggers.Values)
+            {
+                trigger.IsMatched = true;
+            }
 
             foreach (TempDatabase child in folders.Values)
             {
