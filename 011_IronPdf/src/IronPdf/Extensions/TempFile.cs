@@ -32,7 +32,7 @@ namespace IronPdf.Extensions
             // GUID must be unique.
             // Thread ID required for when IronPDF is used in Parallel Threads.
             // AppDomain allows unloads under IIS and prevents cross temp file collision.
-            var fileName = string.Join("", Guid.NewGuid().ToString(), Thread.CurrentThread.ManagedThreadId.ToString(), System.AppDomain.CurrentDomain.Id.ToString(), ".pdf", extension.Trim('"', '/', '.', '\\'));
+            var fileName = string.Join("", Guid.NewGuid().ToString(), Thread.CurrentThread.ManagedThreadId.ToString(), System.AppDomain.CurrentDomain.Id.ToString(), ".", extension.Trim('"', '/', '.', '\\'));
 
             // Try all options until a valid WriteAccess folder path is avalible to the host machine.
             for (int i = 0; i < folders.Length; i++)
@@ -43,8 +43,8 @@ namespace IronPdf.Extensions
                     // Must be WriteAccess and exist.
                     Directory.CreateDirectory(folder);
 
-                    // The name is GUID, thread id, AppDomain id, ".pdf", then the trimmed
-                    // extension, so ".html" ends the name in "pdfhtml".
+                    // The name is GUID, thread id, AppDomain id, ".", then the trimmed
+                    // extension, so ".html" ends the name in ".html".
                     var path = Path.Combine(folder, fileName);
 
                     // Must be ReadAccess and WriteAccess.
