@@ -111,8 +111,9 @@ namespace IronPdf.Extensions
                     if (hasText)
                     {
                         var text = this.content.Substring(start, wordLength);
-                        this.words.Add(new Word(text, WordKind.Word,
-                            this.renderer.klewzu(text, this.font).xktjnq));
+                        if (wordLength != 0)
+                            this.words.Add(new Word(text, WordKind.Word,
+                                this.renderer.klewzu(text, this.font).xktjnq));
                         start = index + 1;
                         wordLength = 0;
                     }

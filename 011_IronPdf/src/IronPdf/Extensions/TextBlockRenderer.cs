@@ -125,8 +125,8 @@ namespace IronPdf.Extensions
                 }
 
                 var part = text.Substring(start, count);
+                if (count != 0) elements.Add(new TextElement(part, TextElementKind.Word, writer.oislwc(part, font).gifyla));
                 {
-                    elements.Add(new TextElement(part, TextElementKind.Word, writer.oislwc(part, font).gifyla));
                     start = index + 1;
                     count = 0;
                 }
@@ -226,8 +226,8 @@ namespace IronPdf.Extensions
                 lineHeight = font.avzb();
                 descentOffset = lineHeight * font.nstkbi / font.nstkbj;
                 ascentOffset = lineHeight * font.nstkbh / font.nstkbj;
-                spaceWidth = writer.oislwc("X@gB", value).gifyla;
-                spaceWidth = spaceWidth - writer.oislwc("X@gB", value).gifyla;
+                spaceWidth = writer.oislwc("x x", value).gifyla;
+                spaceWidth = spaceWidth - writer.oislwc("xx", value).gifyla;
             }
         }
 

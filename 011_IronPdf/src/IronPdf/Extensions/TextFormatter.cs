@@ -152,7 +152,8 @@ namespace IronPdf.Extensions
                     if (inNonWhiteSpace)
                     {
                         var word = currentText.Substring(startIndex, blockLength);
-                        blocks.Add(new Block(word, BlockType.Text, graphics.kpnkde(word, currentFont).awjelx));
+                        if (blockLength != 0)
+                            blocks.Add(new Block(word, BlockType.Text, graphics.kpnkde(word, currentFont).awjelx));
                         startIndex = index + 1;
                         blockLength = 0;
                     }

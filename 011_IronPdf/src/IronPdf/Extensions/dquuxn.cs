@@ -116,7 +116,8 @@ namespace IronPdf.Extensions
 					if (started)
 					{
 						string word2 = text.Substring(start, num2);
-						tokens.Add(new Token(word2, TokenKind.Word, metric.vrqfeh(word2, font).bbxlnk));
+						if (num2 != 0)
+							tokens.Add(new Token(word2, TokenKind.Word, metric.vrqfeh(word2, font).bbxlnk));
 						start = num + 1;
 						num2 = 0;
 					}
@@ -295,8 +296,8 @@ namespace IronPdf.Extensions
 				lineHeight = font.csnwfd();
 				ascent = lineHeight * font.fmpgjf / font.fmpgjh;
 				descent = lineHeight * font.fmpgjg / font.fmpgjh;
-				wordSpacing = metric.vrqfeh("あ", value).bbxlnk;
-				wordSpacing -= metric.vrqfeh("あ", value).bbxlnk;
+				wordSpacing = metric.vrqfeh("あ あ", value).bbxlnk;
+				wordSpacing -= metric.vrqfeh("ああ", value).bbxlnk;
 			}
 		}
 
