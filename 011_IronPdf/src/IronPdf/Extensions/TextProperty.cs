@@ -30,7 +30,9 @@ return name.ToLower();}set{if(value==null)
 // Setting a name or value notifies the parent so it can react to the change.
 name=value;if(parent!=null)
 {parent.vdrkgp();}}}
-public string RawName{get{return name;}}
+public string RawName{get{if(name==null)
+{name=source.ymljko.Substring(nameStart,nameLength);}
+return name;}}
 public dquswe Source{get{return source;}}
 public dquswi Parent{get{return parent;}}
 public dquswb Kind{get{return kind;}set{kind=value;}}

@@ -163,13 +163,16 @@ namespace IronPdf.Extensions
             }
         }
         /// <summary>
-        /// This returns null until Name or Name's setter has run, because the name is loaded
-        /// lazily. It is not lowercased.
+        /// The name is loaded lazily, as in Name. It is not lowercased.
         /// </summary>
         public string RawName
         {
             get
             {
+                if (name == null)
+                {
+                    name = package.Content.Substring(nameOffset, nameLength);
+                }
                 return name;
             }
         }
