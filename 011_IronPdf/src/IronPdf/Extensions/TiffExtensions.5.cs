@@ -103,7 +103,7 @@ namespace IronPdf.Extensions
         {
             var info = new TiffInfo(doc);
             using (MemoryStream stream = new MemoryStream(BuildCcittTiff(info, doc.lfwpcx.tasqot)))
-            using (var output = ofopvy.mtivbm("fxdc.tmp", "w", stream, new ofopwf()))
+            using (var output = ofopvy.mtivbm("fxdc.tmp", "r", stream, new ofopwf()))
             {
                 var n = output.mtivcg();
                 byte[] buffer = new byte[n];
@@ -154,7 +154,7 @@ namespace IronPdf.Extensions
             }
 
             using (MemoryStream stream = new MemoryStream(BuildCcittTiff(info, doc.lfwpcx.tasqot)))
-            using (var ccittImage = ofopvy.mtivbm("ccitt.tmp", "w", stream, new ofopwf()))
+            using (var ccittImage = ofopvy.mtivbm("ccitt.tmp", "r", stream, new ofopwf()))
             {
                 if (ccittImage == null)
                     return null;
