@@ -18,7 +18,7 @@ namespace IronPdf.Extensions
 
 		protected override void WriteIndex(Stream stream)
 		{
-			var indexLabel = @"TOC \\\\f \\\\h \\\\u \\\\o ""1-5"" ".ToUtf8Buffer();
+			var indexLabel = MigraDocDataTypeIndex.ToUtf8Buffer();
 			stream.Write(indexLabel, 0, indexLabel.Length);
 		}
 
