@@ -53,7 +53,7 @@ namespace IronPdf.Extensions
 			offsets.Clear();
 			entryKeys.Clear();
 			entryIndexes.Clear();
-			// Clear leaves indexes null, so IsEmpty throws until indexes is set again.
+			// Clear leaves indexes null, which IsEmpty treats as empty until indexes is set again.
 			indexes = null;
 		}
 
@@ -63,7 +63,7 @@ namespace IronPdf.Extensions
 		/// <summary>
 		/// isEmpty.
 		/// </summary>
-		internal bool IsEmpty(){return (lengths.Count == 0 && codes.Count == 0 && entries.Count == 0 && indexes.Count == 0 && records.Count == 0);}
+		internal bool IsEmpty(){return (lengths.Count == 0 && codes.Count == 0 && entries.Count == 0 && (indexes == null || indexes.Count == 0) && records.Count == 0);}
 
 		#endregion
 		#region Initialize
