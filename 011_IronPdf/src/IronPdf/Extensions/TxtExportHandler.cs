@@ -114,9 +114,9 @@ namespace IronPdf.Extensions
                 }
             }
 
-            // Max throws on a table with no rows, and columnWidths must hold at least this many
-            // entries or the next loop indexes past it.
-            int maxColumnCount = allRows.Max(row => row.CellCount);
+            // A table with no rows has no columns to widen, and columnWidths must hold at least
+            // this many entries or the next loop indexes past it.
+            int maxColumnCount = allRows.Count == 0 ? 0 : allRows.Max(row => row.CellCount);
             for (int colIdx = 0; colIdx < maxColumnCount; colIdx++)
             {
                 // Each used column is at least 4 wide; columns beyond the widest row stay at their
@@ -180,10 +180,11 @@ namespace IronPdf.Extensions
                                     {
                                         totalSpanWidth += columnWidths[colIdx + span] + 2;
                                     }
+                                    totalSpanWidth += spanColumns - 1;
 
-                                    // The merged block takes each column's padded width minus the
-                                    // final border, e.g. two columns of 4 give 12 chars wide with
-                                    // 11 tildes.
+                                    // The merged block takes each column's padded width plus the
+                                    // inner borders, e.g. two columns of 4 give 13 chars wide with
+                                    // 12 tildes.
                                     result.Append(" " + new string('~', totalSpanWidth - 1) + "|");
 
                                     colIdx += spanColumns;
@@ -204,6 +205,7 @@ namespace IronPdf.Extensions
                             {
                                 cellTotalWidth += columnWidths[colIdx + span] + 2;
                             }
+                            cellTotalWidth += cellSpanCount - 1;
 
                             string cellLineText = "";
                             if (cell.IsSpanOrigin && !string.IsNullOrEmpty(cell.Text))
@@ -259,7 +261,7 @@ namespace IronPdf.Extensions
                             // keeps only the origin cell itself; the first match wins.
                             for (int seekRow = 0; seekRow < allRows.Count; seekRow++)
                             {
-                                for (int seekCol = 0; seekCol < currentRow.CellCount; seekCol++)
+                                for (int seekCol = 0; seekCol < allRows[seekRow].CellCount; seekCol++)
                                 {
                                     if (allRows[seekRow].Cells[seekCol] == spanOrigin)
                                     {

@@ -111,8 +111,8 @@ namespace ObmerenPdf.Extractions
                     }
                 }
             }
-            // Max throws on an empty sequence, so a table with no rows to print fails here.
-            int maxColumnCount = rows.Max(row => row.CellCount);
+            // A table with no rows to print has no columns to widen.
+            int maxColumnCount = rows.Count == 0 ? 0 : rows.Max(row => row.CellCount);
             for (int i = 0; i < maxColumnCount; i++)
             {
                 // Columns narrower than 5 are widened to 5 so short or empty columns stay
@@ -172,6 +172,7 @@ namespace ObmerenPdf.Extractions
                                 {
                                     combinedWidth += columnWidths[columnIndex + i] + 2;
                                 }
+                                combinedWidth += cellColSpan - 1;
 
                                 // Add empty space with the combined width
                                 sb.Append($" {new string(' ', combinedWidth - 1)}|");
@@ -187,13 +188,14 @@ namespace ObmerenPdf.Extractions
                         {
                             // Non-spanned cell or span origin - calculate combined width if Colspan > 1
                             int combinedWidth = 0;
-                            // A horizontal span is drawn as one wide cell, and the inner pipes
-                            // between its columns are never written.
+                            // A horizontal span is drawn as one wide cell; the inner pipes between
+                            // its columns are not written but their places count in its width.
                             int cellColSpan = Math.Min(cell.ColSpan, currentRow.CellCount - columnIndex);
                             for (int i = 0; i < cellColSpan; i++)
                             {
                                 combinedWidth += columnWidths[columnIndex + i] + 2;
                             }
+                            combinedWidth += cellColSpan - 1;
                             
                             // Get text content for this line
                             string cellText = "";
@@ -248,7 +250,7 @@ namespace ObmerenPdf.Extractions
                             // the top.
                             for (int r = 0; r < rows.Count; r++)
                             {
-                                for (int c = 0; c < currentRow.CellCount; c++)
+                                for (int c = 0; c < rows[r].CellCount; c++)
                                 {
                                     if (rows[r].Cells[c] == originCell)
                                     {

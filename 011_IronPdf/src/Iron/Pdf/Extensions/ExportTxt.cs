@@ -297,10 +297,10 @@ namespace Iron.Pdf.Extensions
                             // Find the origin row index
                             int originRowIndex = -1;
                             // Row positions here count within rowsToExport, like rowIndex; each
-                            // row is scanned only up to the current row's cell count.
+                            // row is scanned up to its own cell count.
                             for (int r = 0; r < rowsToExport.Count; r++)
                             {
-                                for (int c = 0; c < row.CellCount; c++)
+                                for (int c = 0; c < rowsToExport[r].CellCount; c++)
                                 {
                                     if (rowsToExport[r].Cells[c] == originCell)
                                     {

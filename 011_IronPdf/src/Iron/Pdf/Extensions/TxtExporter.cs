@@ -123,7 +123,7 @@ internal class TxtExporter : IExporter
         }
         
         // Ensure minimum width for readability
-        var maxCellCount = allRows.Max(row => row.CellCount);
+        var maxCellCount = allRows.Count == 0 ? 0 : allRows.Max(row => row.CellCount);
         for (int i = 0; i < maxCellCount; i++)
         {
             // Every column gets at least 3 characters, so empty columns still draw a visible box.
@@ -180,6 +180,7 @@ internal class TxtExporter : IExporter
                                 {
                                     totalWidth += columnWidths[cellIndex + spanOffset] + 2; // +2 for padding
                                 }
+                                totalWidth += spanCount - 1; // inner borders
                                 
                                 // One space, totalWidth minus 1 blanks, then the bar: exactly the
                                 // width the origin box would use.
@@ -204,6 +205,7 @@ internal class TxtExporter : IExporter
                         {
                             totalWidth += columnWidths[cellIndex + spanOffset] + 2; // +2 for padding
                         }
+                        totalWidth += spanCount - 1; // inner borders
                         
                         // Get the text for this line
                         var cellText = "";
