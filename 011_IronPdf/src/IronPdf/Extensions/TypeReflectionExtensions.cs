@@ -51,12 +51,14 @@ namespace IronPdf.Extensions
 
         public static MethodInfo GetStaticMethod(this Type type, string name, Type[] parameterTypes)
         {
-            // Only the first static method with this name is checked, so an overload with the
-            // requested signature but found later is missed and null is returned.
-            MethodInfo method = type.FindStaticMethod(name);
-            if (method.ParametersMatch(parameterTypes))
+            // Every static method with this name is checked until one has the requested
+            // signature; null is returned when none does.
+            foreach (MethodInfo method in type.GetRuntimeMethods())
             {
-                return method;
+                if (method.IsStatic && method.Name == name && method.ParametersMatch(parameterTypes))
+                {
+                    return method;
+                }
             }
 
             return null;

@@ -48,16 +48,16 @@ namespace IronPdf.Extensions
 
         public static MethodInfo bdkskf(this Type type, string name, Type[] parameterTypes)
         {
-            // Only the first static method with that name is checked, so an overload with the
-            // wanted signature is missed if another comes first.
-            var m = type.bdkskj(name);
-
-            if (m is null || !m.bdkskg(parameterTypes))
+            // Every static method with that name is checked until one has the wanted signature.
+            foreach (var m in type.GetRuntimeMethods())
             {
-                return null;
+                if (m.IsStatic && m.Name == name && m.bdkskg(parameterTypes))
+                {
+                    return m;
+                }
             }
 
-            return m;
+            return null;
         }
 
         private static bool bdkskg(this MethodInfo method, Type[] parameterTypes)

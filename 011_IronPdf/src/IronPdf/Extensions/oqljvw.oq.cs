@@ -50,15 +50,17 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// Takes the first static method with this name and returns it only if its parameters
-		/// match; another overload of the same name is never tried.
+		/// Tries every static method with this name and returns the first whose parameters
+		/// match.
 		/// </summary>
 		public static MethodInfo ypkpnx(this Type type, string name, Type[] parameterTypes)
 		{
-			MethodInfo method = ypkpnx(type, name);
-			if (ypkpnx(method, parameterTypes))
+			foreach (MethodInfo method in type.GetRuntimeMethods())
 			{
-				return method;
+				if (method.IsStatic && method.Name == name && ypkpnx(method, parameterTypes))
+				{
+					return method;
+				}
 			}
 			return null;
 		}
