@@ -461,7 +461,18 @@ namespace IronPdf.Extensions
 
 			internal void ReadBytes(byte[] buffer, int offset, int count)
 			{
-				int read = _stream.Read(buffer, offset, count);
+				int read = 0;
+				while (read < count)
+				{
+					int chunk = _stream.Read(buffer, offset + read, count - read);
+					if (chunk <= 0)
+					{
+						throw new InvalidDataException("Unexpected end of deflate data.");
+					}
+
+					read += chunk;
+				}
+
 				// Position counts bits, so the byte count is multiplied by 8.
 				Position += read << 3;
 			}

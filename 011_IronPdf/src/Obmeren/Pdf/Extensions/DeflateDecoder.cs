@@ -457,7 +457,16 @@ namespace Obmeren.Pdf.Extensions
 
             internal void ReadBytes(byte[] buffer, int offset, int count)
             {
-                int num = this.stream.Read(buffer, offset, count);
+                int num = 0;
+                while (num < count)
+                {
+                    int chunk = this.stream.Read(buffer, offset + num, count - num);
+                    if (chunk <= 0)
+                    {
+                        throw new InvalidDataException("Unexpected end of deflate data.");
+                    }
+                    num += chunk;
+                }
                 // Position is in bits, so the byte count is multiplied by 8.
                 this.Position += num << 3;
             }

@@ -421,7 +421,16 @@ namespace Obmeren.Pdf.Extensions
 			/// </summary>
 			internal void ReadBytes(byte[] buffer, int offset, int count)
 			{
-				int num = stream.Read(buffer, offset, count);
+				int num = 0;
+				while (num < count)
+				{
+					int chunk = stream.Read(buffer, offset + num, count - num);
+					if (chunk <= 0)
+					{
+						throw new InvalidDataException("Unexpected end of deflate data.");
+					}
+					num += chunk;
+				}
 				Position += num << 3;
 			}
 		}
