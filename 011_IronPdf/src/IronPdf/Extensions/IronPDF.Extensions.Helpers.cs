@@ -11,7 +11,7 @@ namespace IronPdf.Extensions
     {
         internal static string FirstCharToUpperMobileFix(string input)
         {
-            if(!input.StartsWith("\u00fe\u00ff"))
+            if(!input.StartsWith("\u00FE\u00FF", StringComparison.Ordinal))
             {
                 return input;
             }

@@ -12,7 +12,7 @@ namespace IronPdf.Extensions
         /// </summary>
         internal static string DecodeBigEndianUnicodeChars(string s)
         {
-            if (s.StartsWith("\u00fe\u00ff"))
+            if (s.StartsWith("\u00FE\u00FF", StringComparison.Ordinal))
             {
                 var sb1 = new StringBuilder();
                 // Starts at 2 to skip the first two chars. An odd trailing char is paired with a

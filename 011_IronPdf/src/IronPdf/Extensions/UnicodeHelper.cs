@@ -36,7 +36,7 @@ namespace IronPdf.Extensions
         // Decodes a marked string whose characters each hold one byte of big-endian Unicode text
         internal static string DecodeBigEndianUnicode(string text)
         {
-            if (text.StartsWith("UTF-8"))
+            if (text.StartsWith("\u00FE\u00FF", StringComparison.Ordinal))
             {
                 StringBuilder textString = new StringBuilder();
 
