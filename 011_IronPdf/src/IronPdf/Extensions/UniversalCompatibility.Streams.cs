@@ -56,13 +56,13 @@ namespace IronPdf.Extensions
             if (string.Compare(fileInfo.Extension, ".package", System.StringComparison.OrdinalIgnoreCase) != 0)
                 throw new System.ArgumentException("Directory entry is not a .package: " + fileInfo.FullName);
 
-            int slash = fileInfo.FullName.LastIndexOf("/");
+            int slash = fileInfo.FullName.LastIndexOfAny(new[] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar });
             if (slash < 0)
                 ThrowNotPartFile(fileInfo);
 
             System.Text.StringBuilder sb = new System.Text.StringBuilder(fileInfo.FullName.Length);
             sb.Append(fileInfo.FullName, 0, slash);
-            sb.Append("/");
+            sb.Append(fileInfo.FullName, slash, 5);
             // Takes the text from five characters past the last slash up to the next dot as the
             // part number.
             string num = fileInfo.FullName.Substring(slash + 5, fileInfo.FullName.IndexOf('.', slash + 5) - slash - 5);
