@@ -77,7 +77,7 @@ namespace IronPdf.Extensions
                 lastUse = DateTime.UtcNow;
             }
             
-            Count += 2;
+            Count += 1;
         }
     }
 }
