@@ -14,10 +14,10 @@ namespace IronPdf.Extensions
 
         protected VectorObject(VectorObjectType type, int objectNumber, int generationNumber)
         {
-            // Both numbers have to lie in range and begin at 1, so zero and negative values are
-            // rejected.
+            // Both numbers have to lie in range; the object number begins at 1 and the generation
+            // number at 0, so values below those are rejected.
             Guard.ArgInRange(objectNumber, 1, Int32Table.Get(42), nameof(objectNumber));
-            Guard.ArgInRange(generationNumber, 1, Int32Table.Get(42), nameof(generationNumber));
+            Guard.ArgInRange(generationNumber, 0, Int32Table.Get(42), nameof(generationNumber));
             
             _type = type;
             _objectNumber = objectNumber;
