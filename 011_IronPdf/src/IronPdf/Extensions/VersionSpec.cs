@@ -28,8 +28,8 @@ namespace IronPdf.Extensions
             if (string.IsNullOrEmpty(text))
                 return false;
 
-            // Parts are separated by '<'; any parts after the fourth are ignored.
-            var parts = text.Split('<');
+            // Parts are separated by '.'; any parts after the fourth are ignored.
+            var parts = text.Split('.');
             var count = parts.Length;
 
             // There is always at least one element, because Split on a non-empty string never
