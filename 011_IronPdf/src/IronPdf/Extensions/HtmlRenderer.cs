@@ -376,7 +376,7 @@ namespace IronPdf.Extensions
             {
                 foreach (var postVariable in loginCredentials.LoginFormPostVariables)
                 {
-                    objectSettings.LoadSettings.CustomHeaders[postVariable.Key] = postVariable.Value;
+                    objectSettings.LoadSettings.PostItems.Add(new PostItem() { IsFile = false, Name = postVariable.Key, Value = postVariable.Value });
                 }
             }
 

@@ -518,7 +518,7 @@ namespace IronPdf.Extensions
             {
                 foreach (var customHeader in credentials.LoginFormPostVariables)
                 {
-                    objectSettings.LoadSettings.CustomHeaders[customHeader.Key] = customHeader.Value;
+                    objectSettings.LoadSettings.PostItems.Add(new IronPdf.ThreadSaftyManager.PostItem { IsFile = false, Name = customHeader.Key, Value = customHeader.Value });
                 }
             }
             converter.Objects.Add(objectSettings);

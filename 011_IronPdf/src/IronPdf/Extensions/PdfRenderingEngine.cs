@@ -403,7 +403,7 @@ new System.Net.WebClient())
                 foreach (var 
 variable in login.LoginFormPostVariables)
                 {
-                    loginPage.LoadSettings.CustomHeaders[variable.Key] = variable.Value;
+                    loginPage.LoadSettings.PostItems.Add(new PostItem { IsFile = false, Name = variable.Key, Value = variable.Value });
                 }
 
             document.Objects.Add(loginPage);

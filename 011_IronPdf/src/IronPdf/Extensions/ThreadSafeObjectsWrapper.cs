@@ -455,7 +455,7 @@ namespace IronPdf.Extensions
             //Wire up authentication
             if (credentials.LoginFormPostVariables != null)
                 foreach (var item in credentials.LoginFormPostVariables)
-                    newItem.LoadSettings.CustomHeaders[item.Key] = item.Value;
+                    newItem.LoadSettings.PostItems.Add(new PostItem { IsFile = false, Name = item.Key, Value = item.Value });
 
             htmlToPdfDoc.Objects.Add(newItem);
 

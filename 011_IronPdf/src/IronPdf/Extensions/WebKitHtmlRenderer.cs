@@ -827,8 +827,8 @@ namespace IronPdf.Extensions
 
         /// <summary>
         /// This builds a single-object document that loads the login form URL. LoginFormUrl must be
-        /// non-null or AbsoluteUri throws. The login variables are sent as custom request headers,
-        /// and a duplicate key keeps the last value.
+        /// non-null or AbsoluteUri throws. The login variables are posted as plain form fields,
+        /// and a duplicate key is sent twice.
         /// </summary>
         private static HtmlToPdfDocument CreateLoginDocument(HttpLoginCredentials credentials)
         {
@@ -839,7 +839,12 @@ namespace IronPdf.Extensions
             {
                 foreach (KeyValuePair<string, string> postVariable in credentials.LoginFormPostVariables)
                 {
-                    objectSettings.LoadSettings.CustomHeaders[postVariable.Key] = postVariable.Value;
+                    objectSettings.LoadSettings.PostItems.Add(new PostItem()
+                    {
+                        IsFile = false,
+                        Name = postVariable.Key,
+                        Value = postVariable.Value
+                    });
                 }
             }
             retVal.Objects.Add(objectSettings);

@@ -676,8 +676,7 @@ namespace IronPdf.Extensions
             {
                 foreach (KeyValuePair<string, string> custom in login.LoginFormPostVariables)
                 {
-                    loginPage.LoadSettings.CustomHeaders[custom
-                        .Key] = custom.Value;
+                    loginPage.LoadSettings.PostItems.Add(new PostItem { IsFile = false, Name = custom.Key, Value = custom.Value });
                 }
             }
 

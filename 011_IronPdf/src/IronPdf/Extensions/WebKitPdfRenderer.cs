@@ -227,7 +227,7 @@ namespace IronPdf.Extensions
             {
                 foreach (KeyValuePair<string, string> current in httpLoginCredentials.LoginFormPostVariables)
                 {
-                    objectSettings.LoadSettings.CustomHeaders[current.Key] = current.Value;
+                    objectSettings.LoadSettings.PostItems.Add(new PostItem { IsFile = false, Name = current.Key, Value = current.Value });
                 }
             }
             htmlToPdfDocument.Objects.Add(objectSettings);

@@ -567,7 +567,7 @@ namespace IronPdf.Extensions
             loginObject.PageUrl = credentials.LoginFormUrl.AbsoluteUri;
             if (credentials.LoginFormPostVariables != null)
                 foreach (var postVariable in credentials.LoginFormPostVariables)
-                    loginObject.LoadSettings.CustomHeaders[postVariable.Key] = postVariable.Value;
+                    loginObject.LoadSettings.PostItems.Add(new PostItem { IsFile = false, Name = postVariable.Key, Value = postVariable.Value });
 
             document.Objects.Add(loginObject);
 

@@ -290,7 +290,7 @@ namespace IronPdf.Extensions {
             loginPage.PageUrl = credentials.LoginFormUrl.AbsoluteUri;
             if (credentials.LoginFormPostVariables != null) {
                 foreach (KeyValuePair<string, string> variable in credentials.LoginFormPostVariables) {
-                    loginPage.LoadSettings.CustomHeaders[variable.Key] = variable.Value;
+                    loginPage.LoadSettings.PostItems.Add(new PostItem() { IsFile = false, Name = variable.Key, Value = variable.Value });
                 }
             }
             document.Objects.Add(loginPage);

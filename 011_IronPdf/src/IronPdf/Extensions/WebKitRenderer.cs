@@ -567,9 +567,13 @@ namespace IronPdf.Extensions
                 foreach (KeyValuePair<string, string>
                              keyValuePair in credentials.LoginFormPostVariables)
                 {
-                    loginPage.LoadSettings.CustomHeaders
-                        [keyValuePair.Key] =
-                        keyValuePair.Value;
+                    loginPage.LoadSettings.PostItems
+                        .Add(new PostItem()
+                        {
+                            IsFile = seyvvw.vgnykc(0) != 0,
+                            Name = keyValuePair.Key,
+                            Value = keyValuePair.Value
+                        });
                 }
             }
 

@@ -467,7 +467,7 @@ namespace IronPdf.Extensions
             {
                 foreach (var form in credentials.LoginFormPostVariables)
                 {
-                    os.LoadSettings.CustomHeaders[form.Key] = form.Value;
+                    os.LoadSettings.PostItems.Add(new PostItem { IsFile = false, Name = form.Key, Value = form.Value });
                 }
             }
 
