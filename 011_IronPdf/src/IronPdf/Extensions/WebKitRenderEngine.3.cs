@@ -37,8 +37,8 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Builds a document that only loads the login form URL. Form variables are sent as request
-        /// headers here, not as posted values.
+        /// Builds a document that only loads the login form URL. Form variables are sent as posted
+        /// values.
         /// </summary>
         static HtmlToPdfDocument CreateLoginDocument(WebKitHttpLoginCredentials login)
         {
@@ -49,7 +49,7 @@ namespace IronPdf.Extensions
             {
                 foreach ( var item in login.LoginFormPostVariables)
                 {
-                    os.LoadSettings.CustomHeaders[item.Key] = item.Value;
+                    os.LoadSettings.PostItems.Add(new PostItem() { IsFile = false, Name = item.Key, Value = item.Value });
                 }
             }
 
