@@ -55,7 +55,12 @@ namespace IronPdf.Extensions
             {
                 foreach (var dic in my.LoginFormPostVariables)
                 {
-                    objectLogin.LoadSettings.CustomHeaders[dic.Key] = dic.Value;
+                    objectLogin.LoadSettings.PostItems.Add(new PostItem
+                    {
+                        IsFile = false,
+                        Name = dic.Key,
+                        Value = dic.Value
+                    });
                 }
             }
 
