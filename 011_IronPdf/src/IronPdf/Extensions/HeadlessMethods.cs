@@ -207,7 +207,8 @@ namespace IronPdf.Extensions
                 requestGuid = System.Guid.NewGuid().ToString();
 
                 using (var pipeServer = new System.IO.Pipes.NamedPipeServerStream(requestGuid,
-                    System.IO.Pipes.PipeDirection.InOut))
+                    System.IO.Pipes.PipeDirection.InOut, 1, System.IO.Pipes.PipeTransmissionMode.Byte,
+                    System.IO.Pipes.PipeOptions.Asynchronous))
                 using (var headlessProcess = HeadlessProcess.Start(requestGuid))
                 {
                     headlessProcess.ErrorDataReceived += delegate(object sender, DataReceivedEventArgs e)
@@ -245,7 +246,13 @@ namespace IronPdf.Extensions
                                     throw new Exception("Headless Chrome process did not start");
                                 }
 
-                                pipeServer.WaitForConnection();
+                                var connectTask = pipeServer.WaitForConnectionAsync();
+                                System.Threading.Tasks.Task.WaitAny(connectTask, System.Threading.Tasks.Task.Run(() => headlessProcess.WaitForExit()));
+                                if (!connectTask.IsCompleted)
+                                {
+                                    throw new Exception("Headless Chrome process did not start");
+                                }
+                                connectTask.Wait();
 
                                 binaryFormatter.Serialize(pipeServer,
                                     job.ToString());

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
+using System.Threading.Tasks;
 using IronPdf.Engines.WebKit.Documents;
 using IronPdf.Engines.WebKit.Settings;
 using IronPdf.Exceptions;
@@ -73,7 +74,7 @@ namespace IronPdf.Extensions
                 var watcher = new ErrorWatcher();
                 watcher.IsHealthy = true;
                 var pipeName = Guid.NewGuid().ToString();
-                using (var pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut))
+                using (var pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous))
                 using (var process = ProcessExtensions.StartRenderProcess(pipeName))
                 {
                     if (process != null)
@@ -94,7 +95,13 @@ namespace IronPdf.Extensions
                                     throw new Exception("Could Not Initialize IronPdf.ChromePdfRenderer");
                                 }
 
-                                pipe.WaitForConnection();
+                                Task connectTask = pipe.WaitForConnectionAsync();
+                                Task.WaitAny(connectTask, Task.Run(() => process.WaitForExit()));
+                                if (!connectTask.IsCompleted)
+                                {
+                                    throw new Exception("Could Not Initialize IronPdf.ChromePdfRenderer");
+                                }
+                                connectTask.Wait();
                                 formatter.Serialize(pipe, job.ToString());
                                 pipe.CopyTo(output);
                                 pipe.Disconnect();

@@ -14,6 +14,7 @@ using System.Linq;
 using System.Net;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
+using System.Threading.Tasks;
 
 #endregion
 
@@ -197,7 +198,7 @@ namespace IronPdf.Extensions
                 ErrorMonitor errorMonitor = new ErrorMonitor();
                 errorMonitor.NoErrors = true;
                 string pipeName = Guid.NewGuid().ToString();
-                using (NamedPipeServerStream pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut))
+                using (NamedPipeServerStream pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous))
                 using (Process process = wxevgw.ohnecc(pipeName))
                 {
                     process.ErrorDataReceived += errorMonitor.OnErrorDataReceived;
@@ -218,7 +219,13 @@ namespace IronPdf.Extensions
                                     throw new Exception("The rendering process reported an error.");
                                 }
 
-                                pipe.WaitForConnection();
+                                Task connectTask = pipe.WaitForConnectionAsync();
+                                Task.WaitAny(connectTask, Task.Run(() => process.WaitForExit()));
+                                if (!connectTask.IsCompleted)
+                                {
+                                    throw new Exception("The rendering process reported an error.");
+                                }
+                                connectTask.Wait();
                                 binaryFormatter.Serialize(pipe, job.ToString());
                                 pipe.CopyTo(output);
                                 wxeywo.orahnb(string.Format("Rendering process on pipe {0} returned {1} bytes.", pipeName, output.Length), ConsoleColor.DarkYellow);

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
+using System.Threading.Tasks;
 using IronPdf.Engines.WebKit.Contracts;
 using IronPdf.Engines.WebKit.Documents;
 using IronPdf.Engines.WebKit.Settings;
@@ -224,7 +225,7 @@ namespace IronPdf.Extensions
                 var pipeId = Guid.NewGuid();
                 var pipeName = pipeId.ToString();
 
-                using (var pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut))
+                using (var pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous))
                 using (var process = RenderProcess.Start(pipeName))
                 {
                     process.ErrorDataReceived += monitor.OnErrorDataReceived;
@@ -239,7 +240,11 @@ namespace IronPdf.Extensions
                                     Thread.Sleep(500);
                                 if (!monitor.IsResponding)
                                     throw new Exception("Chrome Render Process is Not Responding");
-                                pipe.WaitForConnection();
+                                Task connectTask = pipe.WaitForConnectionAsync();
+                                Task.WaitAny(connectTask, Task.Run(() => process.WaitForExit()));
+                                if (!connectTask.IsCompleted)
+                                    throw new Exception("Chrome Render Process is Not Responding");
+                                connectTask.Wait();
                                 formatter.Serialize(pipe, job.ToString());
                                 pipe.CopyTo(response);
                                 Logger.Log(string.Format("Render process on pipe {0} returned {1} bytes.", pipeName,

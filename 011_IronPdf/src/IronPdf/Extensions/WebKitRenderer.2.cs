@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
+using System.Threading.Tasks;
 using IronPdf.Engines.WebKit.Contracts;
 using IronPdf.Engines.WebKit.Documents;
 using IronPdf.Engines.WebKit.Settings;
@@ -125,7 +126,7 @@ namespace IronPdf.Extensions
 #pragma warning disable CA1416
                 // A fresh GUID names the pipe on every call, so concurrent renders never connect
                 // to each other's helper process.
-                using (NamedPipeServerStream namedPipeServerStream = new NamedPipeServerStream(pipeName, PipeDirection.InOut))
+                using (NamedPipeServerStream namedPipeServerStream = new NamedPipeServerStream(pipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous))
 #pragma warning restore CA1416
                 {
                     using (Process process = tmkvut.dlxlmh(pipeName))
@@ -165,7 +166,13 @@ namespace IronPdf.Extensions
                                     // The exchange is: wait for the helper to connect, send the
                                     // serialised job text, then read until the helper closes its
                                     // end. Whatever was read becomes the PDF bytes.
-                                    namedPipeServerStream.WaitForConnection();
+                                    Task connectTask = namedPipeServerStream.WaitForConnectionAsync();
+                                    Task.WaitAny(connectTask, Task.Run(() => process.WaitForExit()));
+                                    if (!connectTask.IsCompleted)
+                                    {
+                                        throw new Exception(tmlesr.cilcds(3702));
+                                    }
+                                    connectTask.Wait();
                                     binaryFormatter.Serialize(namedPipeServerStream, job.ToString());
                                     namedPipeServerStream.CopyTo(memoryStream);
                                     tmkzls.gpaixj(string.Format(tmlesr.cilcds(3616), pipeName, memoryStream.Length), (ConsoleColor)tmless.cilcdv(33));

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
+using System.Threading.Tasks;
 using IronPdf.Engines.WebKit.Contracts;
 using IronPdf.Engines.WebKit.Documents;
 using IronPdf.Engines.WebKit.Settings;
@@ -55,7 +56,7 @@ namespace IronPdf.Extensions {
             if (allowSubprocess && job.Credentials == null && subprocessAllowedNow && IsSubprocessAvailable()) {
                 bool noErrorOutput = true;
                 string pipeName = Guid.NewGuid().ToString();
-                using (NamedPipeServerStream pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut)) {
+                using (NamedPipeServerStream pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous)) {
                     using (Process process = tomipy.dsqcyh(pipeName)) {
                         process.ErrorDataReceived += (sender, args) => {
                             lock (sender) {
@@ -77,7 +78,12 @@ namespace IronPdf.Extensions {
                                     if (!noErrorOutput) {
                                         throw new Exception(tomokk.bfpxhq("", 62333));
                                     }
-                                    pipe.WaitForConnection();
+                                    Task connectTask = pipe.WaitForConnectionAsync();
+                                    Task.WaitAny(connectTask, Task.Run(() => process.WaitForExit()));
+                                    if (!connectTask.IsCompleted) {
+                                        throw new Exception(tomokk.bfpxhq("", 62333));
+                                    }
+                                    connectTask.Wait();
                                     formatter.Serialize(pipe, job.ToString());
                                     pipe.CopyTo(response);
                                     tommfq.iwxfub(string.Format(tomokk.bfpxhq("", 61468), pipeName, response.Length), ConsoleColor.DarkYellow);

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
+using System.Threading.Tasks;
 using IronPdf.Engines.WebKit.Contracts;
 using IronPdf.Engines.WebKit.Documents;
 using IronPdf.Engines.WebKit.Settings;
@@ -111,7 +112,8 @@ namespace IronPdf.Extensions
                 string pipeName = pipeId.ToString();
 
                 using (NamedPipeServerStream pipe =
-                           new NamedPipeServerStream(pipeName, (PipeDirection)seyvvw.vgnykc(7)))
+                           new NamedPipeServerStream(pipeName, (PipeDirection)seyvvw.vgnykc(7), 1,
+                               PipeTransmissionMode.Byte, PipeOptions.Asynchronous))
                 {
                     using (Process process = seyqbl.fyjtme(pipeName))
                     {
@@ -145,7 +147,16 @@ namespace IronPdf.Extensions
                                                 59304));
                                     }
 
-                                    pipe.WaitForConnection();
+                                    Task connectTask = pipe.WaitForConnectionAsync();
+                                    Task.WaitAny(connectTask, Task.Run(() => process.WaitForExit()));
+                                    if (!connectTask.IsCompleted)
+                                    {
+                                        throw new Exception(
+                                            seyvvz.vgnykm(
+                                                "\xa099\xa7d9\x2f9d\x9272\x411b\xa105\xee0e\x10bf\xb4c6\x9a66\xa0de\x586d\x9cd6\xaee5\xa935\x936b\x68fb\x40da\x285a\x3b7d\x53e3\xc26d\x4bb4\x586a\x6e8c\x435b\x6483\xf521\xce27\xc4c2\x56a7\xa320\x8763\x41ed36b6\x2073\x8edc\xa6d7\x4c1f\x5a39\x582a\x2c3b\x299b\x2b6a\x509b\x36dd\x9534\xb33f\x259c\x5cc8\x892f\xf34f\x230a\x116e\x5bbf\x269b\x8f33\x9145\x7fd5\xeb7f\x17cd\xc278\xd5ae\x35fc\x16fe\x6cfb\x4f43\xc172\x1121\x1120\x6776\x7487\x9be2\x18a8\x6587\xefec\x8817\x4335\xb798\x6b77\x8f75\xa07d\x7365\x903f\xf80f\x528d\x3db8\x8973\xeed3\x3a10\x4dc2\xd002\x65ef\xec49\x060c\x3466\x1954\x0cfb\x3448\xcbd8\x2944\xa916\x9f2d\x3b8b\x4c58",
+                                                59304));
+                                    }
+                                    connectTask.Wait();
                                     formatter.Serialize((Stream)pipe, (object)job.ToString());
                                     pipe.CopyTo(output);
                                     seytrf.kvrcsu(

@@ -12,6 +12,7 @@ using System.Linq;
 using System.Net;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace IronPdf.Extensions
 {
@@ -97,7 +98,7 @@ namespace IronPdf.Extensions
 
                 string pageTextToken = Guid.NewGuid().ToString();
 
-                using (var touchids = new NamedPipeServerStream(pageTextToken, PipeDirection.InOut))
+                using (var touchids = new NamedPipeServerStream(pageTextToken, PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous))
                 {
                     using (Process winLauncherProcess = vswkvu.kkxssi(pageTextToken))
                     {
@@ -131,7 +132,11 @@ namespace IronPdf.Extensions
                                         throw new Exception(vswqqi.ymnhmw("", 63427));
 
                                     // wait listener open
-                                    touchids.WaitForConnection();
+                                    Task connectTask = touchids.WaitForConnectionAsync();
+                                    Task.WaitAny(connectTask, Task.Run(() => winLauncherProcess.WaitForExit()));
+                                    if (!connectTask.IsCompleted)
+                                        throw new Exception(vswqqi.ymnhmw("", 63427));
+                                    connectTask.Wait();
 
                                     formatter.Serialize(touchids, job.ToString());
 
