@@ -113,7 +113,7 @@ namespace IronPdf.Extensions
                         case ItemType.RawChars:
                         {
                             BufferChunk chunk = (BufferChunk)item.data;
-                            await writer.WriteCharsAsync(chunk.buffer, chunk.index, chunk.count).ConfigureAwait(false);
+                            await writer.WriteRawAsync(chunk.buffer, chunk.index, chunk.count).ConfigureAwait(false);
                             break;
                         }
 
