@@ -38,9 +38,9 @@ namespace IronPdf.Extensions
     {
       get
       {
-        // Hash of the whole name is compared against LocalNameHash, so a prefixed name like "a:b"
-        // only matches where those hashes agree; the string test still decides the match.
-        int code = StringTable.CalcHashCode(name);
+        // Hash of the local part of the name (after any prefix) is compared against LocalNameHash;
+        // the string test still decides the match.
+        int code = StringTable.CalcHashCode(name == null ? name : name.Substring(name.LastIndexOf(':') + 1));
         for (int index = 0; index < base.list.Count; ++index)
         {
           XmlAttribute xattribute = (XmlAttribute) base.list[index];
