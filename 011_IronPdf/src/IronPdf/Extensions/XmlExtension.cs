@@ -102,7 +102,7 @@ namespace IronPdf.Extensions
         internal static HtmlNode CreateBodyCss(string password, HtmlFormatOptions formatOptions, bool stripNonImageContent, int pageCount)
         {
             HtmlNode css = HtmlNode.CreateNode("<style />");
-            css.AppendChild(HtmlNode.CreateNode("body" + password + "{"));
+            css.AppendChild(HtmlNode.CreateNode("body {"));
             css.AppendChild(CreatePageCss(formatOptions, stripNonImageContent, pageCount));
             return css;
         }
@@ -111,14 +111,15 @@ namespace IronPdf.Extensions
             IEnumerable<int> indexes, bool stripNonImageContent, out int pageCount)
         {
             // With leaveOpen set to false, disposing the document also closes the caller's stream.
-            PdfToSvg.PdfDocument doc = PdfToSvg.PdfDocument.Open(stream, leaveOpen: false);
+            PdfToSvg.PdfDocument doc = PdfToSvg.PdfDocument.Open(stream, leaveOpen: false,
+                options: new OpenOptions { Password = password });
 
             try
             {
                 // ReSharper disable once InconsistentNaming
                 pageCount = 0;
                 HtmlNode divElementNode = HtmlNode.CreateNode("<div />");
-                divElementNode.AppendChild(HtmlNode.CreateNode("<div id=\"page" + password + "\" />"));
+                divElementNode.AppendChild(HtmlNode.CreateNode("<div id=\"page\" />"));
                 // Indexes are zero-based into doc.Pages, and each page gets a div with id
                 // "page{index}".
                 foreach (var item in indexes)
@@ -153,7 +154,7 @@ namespace IronPdf.Extensions
                 HtmlNode.CreateNode("background-color: " + formatOptions.BackgroundColor.ToHtmlCssColorCode() +
                                     ";margin:" + formatOptions.PdfPageMargin + ";}" +
                                     ".page {" + (stripNonImageContent ? "" : $"height: {pageCount}px;") +
-                                    "text-align: " + formatOptions.H1TextAlignment.ToCssValue() + ";margin: " +
+                                    "text-align: " + formatOptions.H1TextAlignment.ToCssValue() + ";color: " +
                                     (formatOptions.H1Color.ToHtmlCssColorCode() + ";font-size: ") + formatOptions.H1FontSize + "; margin:  auto;padding: 0; }"));
             return css;
         }
