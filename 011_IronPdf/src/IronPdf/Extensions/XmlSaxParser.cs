@@ -68,7 +68,9 @@ namespace IronPdf.Extensions
 
                             break;
                         case XmlNodeType.Text:
+                        case XmlNodeType.CDATA:
                         case XmlNodeType.Whitespace:
+                        case XmlNodeType.SignificantWhitespace:
                             Characters(reader.Value, 0, reader.Value.Length);
                             break;
                         case XmlNodeType.EndElement:
