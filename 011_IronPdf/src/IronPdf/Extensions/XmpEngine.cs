@@ -486,7 +486,7 @@ namespace IronPdf.Extensions
         /// </returns>
         public override int GetHashCode()
         {
-            return (this.Name, this.MetricsUpper, this.MetricsLower).GetHashCode();
+            return (this.Name, this.MetricsUpper?.Length ?? 0, this.MetricsLower?.Length ?? 0).GetHashCode();
         }
 
         /// <summary>
@@ -912,7 +912,7 @@ namespace IronPdf.Extensions
         /// </returns>
         public override int GetHashCode()
         {
-            return (this.Ranges, this.Names).GetHashCode();
+            return (this.Ranges, this.Names?.Length ?? 0).GetHashCode();
         }
     }
 
