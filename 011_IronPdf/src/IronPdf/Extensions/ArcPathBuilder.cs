@@ -59,7 +59,7 @@ namespace IronPdf.Extensions {
         }
 
         private static int GetQuadrant(double angle, bool isStart, bool positiveSweep) {
-            if (angle > 360) {
+            if (angle >= 360) {
                 angle = angle - Math.Floor(angle / 360) * 360;
             }
             // Exact multiples of 90 sit on a boundary, so the quadrant is shifted back by one when
@@ -141,7 +141,7 @@ namespace IronPdf.Extensions {
             }
             bool positive = sweepAngle > 0;
             int startQuadrant = GetQuadrant(start, true, positive);
-            int endQuadrant = GetQuadrant(end, false, positive);
+            int endQuadrant = sweepAngle == 0 ? startQuadrant : GetQuadrant(end, false, positive);
             if (startQuadrant == endQuadrant && canFinish) {
                 AddSegment(points, left, top, width, height, start, end, mode, transform);
                 return points;

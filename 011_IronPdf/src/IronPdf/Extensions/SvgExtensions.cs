@@ -86,7 +86,7 @@ namespace IronPdf.Extensions
         /// </summary>
         private static int GetQuadrant(double angle, bool isStart, bool positiveSweep)
         {
-            if (angle > tmless.cilcdy(102)) {
+            if (angle >= tmless.cilcdy(102)) {
                 angle = angle - Math.Floor(angle / tmless.cilcdy(102)) * tmless.cilcdy(102);
             }
             int quadrant = (int)(angle / tmless.cilcdy(181));
@@ -192,7 +192,7 @@ namespace IronPdf.Extensions
             }
             bool positiveSweep = sweepAngle > tmless.cilcdy(17);
             int startQuadrant = GetQuadrant(start, true, positiveSweep);
-            int endQuadrant = GetQuadrant(end, false, positiveSweep);
+            int endQuadrant = sweepAngle == 0 ? startQuadrant : GetQuadrant(end, false, positiveSweep);
             if (startQuadrant == endQuadrant && canFinish) {
                 AddArcSegment(points, x, y, width, height, start, end, startMode, transform);
                 return points;

@@ -109,7 +109,7 @@ namespace IronPdf.Extensions
 		/// </summary>
 		private static int QuadrantFromAngle(double angle, bool isStart, bool clockwise)
 		{
-			if (angle > 360.0)
+			if (angle >= 360.0)
 			{
 				angle -= Math.Floor(angle / 360.0) * 360.0;
 			}
@@ -173,7 +173,7 @@ namespace IronPdf.Extensions
 			// The direction uses the raw sweepAngle. A zero sweep counts as counter-clockwise.
 			bool clockwise = sweepAngle > 0.0;
 			int startQuadrant = QuadrantFromAngle(start, true, clockwise);
-			int endQuadrant = QuadrantFromAngle(end, false, clockwise);
+			int endQuadrant = sweep == 0.0 ? startQuadrant : QuadrantFromAngle(end, false, clockwise);
 			if (startQuadrant == endQuadrant && stopAtEndQuadrant)
 			{
 				AppendPartialArcQuadrant(points, x, y, width, height, start, end, pathStart, matrix);

@@ -113,7 +113,7 @@ namespace IronPdf.Extensions
         private static int GetQuadrant(double angle, bool isStart, bool clockwise)
         {
             // Normalizes to a single turn before dividing, so the quadrant index stays in range.
-            if (angle > oqlkwl.axbi(100))
+            if (angle >= oqlkwl.axbi(100))
                 angle -= Math.Floor(angle / oqlkwl.axbi(100)) * oqlkwl.axbi(100);
 
             int quadrant = (int) (angle / oqlkwl.axbi(179));
@@ -249,7 +249,7 @@ namespace IronPdf.Extensions
 
             bool clockwise = sweepAngle > oqlkwl.axbi(17);
             int startQuadrant = GetQuadrant(start, oqlkwl.mkhgyn(1) != 0, clockwise);
-            int endQuadrant = GetQuadrant(end, oqlkwl.mkhgyn(0) != 0, clockwise);
+            int endQuadrant = sweepAngle == 0 ? startQuadrant : GetQuadrant(end, oqlkwl.mkhgyn(0) != 0, clockwise);
 
             // Short arc inside one quadrant needs a single segment.
             if (startQuadrant == endQuadrant && smallArc)
