@@ -35,7 +35,9 @@ namespace IronPdf.Extensions
 
             // Searches every subfolder. The pattern matches any extension, such as pdfium.dll or
             // pdfium.so.
-            var foundFiles = Directory.GetFiles(searchPath, @"pdfium.*", SearchOption.AllDirectories);
+            var foundFiles = Directory.Exists(searchPath)
+                ? Directory.GetFiles(searchPath, @"pdfium.*", SearchOption.AllDirectories)
+                : new string[0];
             var localPdfiumNames =
                 System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceNames()
                     .Where(name => name.EndsWith(@"pdfium.dll")).ToArray();
