@@ -64,7 +64,7 @@ namespace IronPdf.Extensions
 
             // On .NET Core, IBM437 is available only after CodePagesEncodingProvider is
             // registered. Otherwise GetEncoding throws.
-            return Encoding.GetEncoding(DefaultEncodingName).GetBytes(str);
+            return Encoding.GetEncoding(_DefaultCodePage).GetBytes(str);
         }
 
         public static byte[] ConvertToArray(int flags, string str)
@@ -94,7 +94,7 @@ namespace IronPdf.Extensions
             if (data == null)
                 return string.Empty;
 
-            return Encoding.GetEncoding(DefaultEncodingName).GetString(data, 0, count);
+            return Encoding.GetEncoding(_DefaultCodePage).GetString(data, 0, count);
         }
 
         public static string ConvertToStringExt(int flags, byte[] data)
