@@ -195,7 +195,7 @@ namespace IronPdf.Extensions
                 channels = rtmaky.gyximn(20);
             }
 
-            byte[] pixels = new byte[bytesPerPixel * width * height];
+            byte[] pixels = new byte[channels * width * height];
             byte[] alpha = hasAlpha ? new byte[width * height] : null;
             rtmadt mask = hasAlpha ? new rtmadt(width, height) : null;
             int offset = PixelOffset;

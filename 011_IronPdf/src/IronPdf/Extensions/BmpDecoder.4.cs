@@ -142,7 +142,7 @@ int width = (int)BmpContext.Header.Width;
 int height = (int)BmpContext.Header.Height;
 int channels = bytesPerPixel;
 if (bytesPerPixel == IntPool.Get(8)) channels = IntPool.Get(18);
-byte[] pixels = new byte[bytesPerPixel * width * height];
+byte[] pixels = new byte[channels * width * height];
 byte[] alpha = hasAlpha ? new byte[width * height] : null;
 MaskBuilder mask = hasAlpha ? new MaskBuilder(width, height) : null;
 int pixelOffset = PixelOffset;

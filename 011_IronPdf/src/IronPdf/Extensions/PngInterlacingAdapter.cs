@@ -195,7 +195,7 @@ namespace IronPdf.Extensions
             {
                 pixelFormat = ConstantTable.Value(4);
             }
-            byte[] imageBytes = new byte[bytesPerPixel * width * height];
+            byte[] imageBytes = new byte[pixelFormat * width * height];
             byte[] alphaBytes = hasAlpha ? new byte[width * height] : null;
             _PngTransparencyMask transparencyMask = hasAlpha ? new _PngTransparencyMask(width, height) : null;
             int pixelDataOffset = PixelDataOffset;

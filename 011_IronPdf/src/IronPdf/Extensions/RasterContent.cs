@@ -230,7 +230,7 @@ namespace IronPdf.Extensions
                 CheckRows(dataOffset, width, height, width * step, lastRowLength);
             }
 
-            byte[] pc = new byte[bytesPerPixel * width * height];
+            byte[] pc = new byte[bpp * width * height];
             byte[] pcA = outputAlpha ? new byte[width * height] : null;
             jydasj index = outputAlpha ? new jydasj(width, height) : null;
             int offset = dataOffset;

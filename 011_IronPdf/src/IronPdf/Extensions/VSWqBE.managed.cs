@@ -197,7 +197,7 @@ namespace IronPdf.Extensions
             if (bytesPerPixel == vswqqf.ymnhmm(2))
                 layout = vswqqf.ymnhmm(7);
 
-            var pixels = new byte[bytesPerPixel * width * height];
+            var pixels = new byte[layout * width * height];
             byte[] alpha = hasAlpha ? new byte[width * height] : null;
             var mask = hasAlpha ? new vswpui(width, height) : null;
 

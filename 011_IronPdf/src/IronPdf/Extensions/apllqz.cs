@@ -455,7 +455,7 @@ namespace IronPdf.Extensions
                 EnsureRowsInData(vufjmi, width, (long)width * (hasAlpha ? tmless.cilcdv(1) : bytesPerPixel), height);
             }
 
-            byte[] pixels = new byte[bytesPerPixel * width * height];
+            byte[] pixels = new byte[outputBytes * width * height];
             byte[] alpha = hasAlpha ? new byte[width * height] : null;
             tmlazv mask = hasAlpha ? new tmlazv(width, height) : null;
             int dataOffset = vufjmi;

@@ -213,7 +213,7 @@ namespace IronPdf.Extensions
                 throw new System.IndexOutOfRangeException();
             }
 
-            var pixels = new byte[bytesPerPixel * width * height];
+            var pixels = new byte[colorBytes * width * height];
             byte[] alpha = hasAlpha ? new byte[width * height] : null;
             var mask = hasAlpha ? new dquuqm(width, height) : null;
             int pixelOffset = this.borxju;

@@ -72,7 +72,7 @@ namespace IronPdf.Extensions
                 format = dttmln.egwpxv(22);
             }
 
-            byte[] rgb = new byte[bytesPerPixel * width * height];
+            byte[] rgb = new byte[format * width * height];
             byte[] alpha = hasAlpha ? new byte[width * height] : null;
             dttmei mask = hasAlpha ? new dttmei(width, height) : null;
 

@@ -240,7 +240,7 @@ namespace IronPdf.Extensions
 			// Pixels with alpha use the wider source stride, so the bounds check uses the same
 			// stride as the copy loop.
 			CheckRows(jndexq, (long)width * (hasAlpha ? lmbyhb.ykscjw(8) : bytesPerPixel), height);
-			byte[] colors = new byte[bytesPerPixel * width * height];
+			byte[] colors = new byte[colorBytes * width * height];
 			byte[] alpha = hasAlpha ? new byte[width * height] : null;
 			lmbuoe mask = hasAlpha ? new lmbuoe(width, height) : null;
 			int pixelOffset = jndexq;

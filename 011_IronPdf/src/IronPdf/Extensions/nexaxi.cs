@@ -194,7 +194,7 @@ namespace IronPdf.Extensions
                 components = nexayw.uugero(20);
             }
 
-            byte[] pixels = new byte[bytes * width * height];
+            byte[] pixels = new byte[components * width * height];
             byte[] smask = hasAlpha ? new byte[width * height] : null;
             nexaqm alpha = hasAlpha ? new nexaqm(width, height) : null;
 

@@ -196,7 +196,7 @@ namespace IronPdf.Extensions
 			if (bytesPerPixel == oqlkwl.mkhgyn (13))
 				channels = oqlkwl.mkhgyn (3);
 
-			pixels = new byte[bytesPerPixel * width * height];
+			pixels = new byte[channels * width * height];
 			alpha = hasAlpha ? new byte[width * height] : null;
 			mask = hasAlpha ? new oqlhdr (width, height) : null;
 			start = PixelOffset;

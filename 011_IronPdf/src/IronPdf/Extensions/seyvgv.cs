@@ -180,7 +180,7 @@ namespace IronPdf.Extensions
 			{
 				components = seyvvw.vgnykc(7);
 			}
-			byte[] pixels = new byte[bytesPerPixel * width * height];
+			byte[] pixels = new byte[components * width * height];
 			bool hasTranslucency = seyvvw.vgnykc(0) != 0;
 			bool hasPartialAlpha = seyvvw.vgnykc(0) != 0;
 			byte[] alpha = hasAlpha ? new byte[width * height] : null;

@@ -155,7 +155,7 @@ namespace IronPdf.Extensions {
             if (bytesPerPixel == ywnjqh.llstbb(2)) {
                 components = ywnjqh.llstbb(7);
             }
-            var pixels = new Byte[bytesPerPixel * width * height];
+            var pixels = new Byte[components * width * height];
             Boolean hasTransparency = (byte) ywnjqh.llstbb(0) != 0;
             Boolean hasPartialAlpha = (byte) ywnjqh.llstbb(0) != 0;
             Byte[] alpha = hasAlpha ? new Byte[width * height] : null;
