@@ -97,7 +97,7 @@ namespace IronPdf.Extensions
             // Glyph widths are summed in font units, then scaled by the font size and divided by
             // the font's unit scale.
             result.sfoutp = width * state.fsvrmt / font.acdqfq;
-            if ((state.fsvrmt.etjmai & lmbuuw.utfgqh) == lmbuuw.utfgqh)
+            if ((style & lmbuuw.utfgqh) == lmbuuw.utfgqh)
             {
                 // When the flag is set, extra spacing proportional to the character count is added
                 // to the width.
