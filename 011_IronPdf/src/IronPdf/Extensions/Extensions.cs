@@ -231,7 +231,7 @@ namespace IronPdf.Extensions
                 int planarConfig = tif.GetField(TiffTag.PLANARCONFIG).First().ToInt();
                 int bitsPerSample = tif.GetField(TiffTag.BITSPERSAMPLE).First().ToInt();
                 int height = tif.GetField(TiffTag.IMAGELENGTH).First().ToInt();
-                int rowsPerStrip = tif.GetField(TiffTag.ROWSPERSTRIP).First().ToInt();
+                int rowsPerStrip = tif.GetFieldDefaulted(TiffTag.ROWSPERSTRIP).First().ToInt();
                 int photometric = tif.GetField(TiffTag.PHOTOMETRIC).First().ToInt();
                 int samplesPerPixel = tif.GetField(TiffTag.SAMPLESPERPIXEL).First().ToInt();
 

@@ -232,11 +232,11 @@ namespace IronPdf.Extensions
             {
                 var width = image.GetField(TiffTag.IMAGEWIDTH).First().ToInt();
                 var height = image.GetField(TiffTag.IMAGELENGTH).First().ToInt();
-                var bitsPerSample = image.GetField(TiffTag.BITSPERSAMPLE).First().ToInt();
+                var bitsPerSample = image.GetFieldDefaulted(TiffTag.BITSPERSAMPLE).First().ToInt();
                 var photometric = image.GetField(TiffTag.PHOTOMETRIC).First().ToInt();
-                var samplesPerPixel = image.GetField(TiffTag.SAMPLESPERPIXEL).First().ToInt();
-                var rowsPerStrip = image.GetField(TiffTag.ROWSPERSTRIP).First().ToInt();
-                var sampleFormat = image.GetField(TiffTag.SAMPLEFORMAT).First().ToInt();
+                var samplesPerPixel = image.GetFieldDefaulted(TiffTag.SAMPLESPERPIXEL).First().ToInt();
+                var rowsPerStrip = image.GetFieldDefaulted(TiffTag.ROWSPERSTRIP).First().ToInt();
+                var sampleFormat = image.GetFieldDefaulted(TiffTag.SAMPLEFORMAT).First().ToInt();
 
                 var row = 0;
                 var planarConfigField = image.GetField(TiffTag.PLANARCONFIG);

@@ -201,7 +201,7 @@ namespace IronPdf.Extensions
                     var heightField = tiff.GetField(TiffTag.IMAGELENGTH).First();
                     height = heightField.ToInt();
 
-                    var rowsField = tiff.GetField(TiffTag.ROWSPERSTRIP).First();
+                    var rowsField = tiff.GetFieldDefaulted(TiffTag.ROWSPERSTRIP).First();
                     rows = rowsField.ToInt();
 
                     var samplesField = tiff.GetField(TiffTag.SAMPLESPERPIXEL).First();

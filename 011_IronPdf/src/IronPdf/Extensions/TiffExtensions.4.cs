@@ -220,7 +220,7 @@ namespace IronPdf.Extensions
                 using (var bmpFile = Tiff.ClientOpen(_this.FileName(), "w", ms, new TiffStream()))
                 {
                     var width = _this.GetField(TiffTag.IMAGEWIDTH).First().ToInt();
-                    var rowsPerStrip = _this.GetField(TiffTag.ROWSPERSTRIP).First().ToInt();
+                    var rowsPerStrip = _this.GetFieldDefaulted(TiffTag.ROWSPERSTRIP).First().ToInt();
                     var photoMetric = _this.GetField(TiffTag.PHOTOMETRIC).First().ToInt();
                     var planarConfig = _this.GetField(TiffTag.PLANARCONFIG).First().ToInt();
                     var bitsPerSample = _this.GetField(TiffTag.BITSPERSAMPLE).First().ToInt();

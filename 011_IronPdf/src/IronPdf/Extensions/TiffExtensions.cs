@@ -160,7 +160,7 @@ namespace IronPdf.Extensions
                     int samplesPerPixel = source.GetField(TiffTag.SAMPLESPERPIXEL).First().ToInt();
                     int bitsPerSample = source.GetField(TiffTag.BITSPERSAMPLE).First().ToInt();
                     int photometric = source.GetField(TiffTag.PHOTOMETRIC).First().ToInt();
-                    int rowsPerStrip = source.GetField(TiffTag.ROWSPERSTRIP).First().ToInt();
+                    int rowsPerStrip = source.GetFieldDefaulted(TiffTag.ROWSPERSTRIP).First().ToInt();
                     int planarConfig = source.GetField(TiffTag.PLANARCONFIG).First().ToInt();
 
                     FieldValue[] orientationField = source.GetField(TiffTag.ORIENTATION);
