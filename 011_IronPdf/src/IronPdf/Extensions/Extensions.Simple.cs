@@ -521,10 +521,10 @@ namespace IronPdf.Extensions
                             switch (selector)
                             {
                                 case -167:
-                                    // Converting a negative short to ulong sign-extends it, so the
-                                    // upper 48 bits of the result become all ones. Upper bits from
-                                    // the input are never preserved on this path.
-                                    value = (ulong)shortValue;
+                                    // Converting back through ushort avoids sign extension, so the
+                                    // upper 48 bits of the result stay zero. Upper bits from the
+                                    // input are never preserved on this path.
+                                    value = (ushort)shortValue;
                                     selector = -14;
                                     break;
                                 case -166:
@@ -560,8 +560,8 @@ namespace IronPdf.Extensions
                     }
                 }
             }
-            // Truncates to the low 32 bits. On write-back a negative int sign-extends into the
-            // upper half of the ulong.
+            // Truncates to the low 32 bits. On write-back, casting through uint keeps the upper
+            // half of the ulong zero.
             int intValue = (int)value;
             int action = ubeopz.ffnjji.uuavnf(124);
             while (true)
@@ -570,7 +570,7 @@ namespace IronPdf.Extensions
                 switch (action)
                 {
                     case -175:
-                        value = (ulong)intValue;
+                        value = (uint)intValue;
                         action = -13;
                         continue;
                     case -174:

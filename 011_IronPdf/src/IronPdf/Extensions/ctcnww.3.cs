@@ -17,18 +17,18 @@ namespace IronPdf.Extensions
 			}
 			if (isTwoBytes)
 			{
-				// Casting back from a negative short sign-extends, so the upper 48 bits become
-				// ones.
+				// Casting back through ushort avoids sign extension, so the upper 48 bits stay
+				// zero.
 				short shortValue = (short)value;
 				owitba(ref shortValue);
-				value = (ulong)shortValue;
+				value = (ushort)shortValue;
 				return;
 			}
-			// Same sign extension as the short case: a negative int fills the upper 32 bits with
-			// ones.
+			// As in the short case: casting back through uint keeps the upper 32 bits
+			// zero.
 			int intValue = (int)value;
 			owitbb(ref intValue);
-			value = (ulong)intValue;
+			value = (uint)intValue;
 		}
 		public static void owitbf(short[] amz, int a)
 		{

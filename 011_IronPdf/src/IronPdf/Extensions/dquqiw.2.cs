@@ -41,16 +41,16 @@ namespace IronPdf.Extensions
                 short t = (short)value;
                 uddtgz(ref t);
 
-                // Converting a negative short to ulong sign-extends it, so the upper bits become
-                // all ones whenever the swapped value has its top bit set.
-                value = (ulong)t;
+                // Converting back through ushort avoids sign extension, so the upper bits stay
+                // zero even when the swapped value has its top bit set.
+                value = (ushort)t;
                 return;
             }
             int intValue = (int)value;
             uddtha(ref intValue);
-            // The same sign extension applies here: a swapped int with its top bit set fills the
-            // upper 32 bits of value with ones.
-            value = (ulong)intValue;
+            // The same holds here: converting back through uint keeps the upper 32 bits of value
+            // zero.
+            value = (uint)intValue;
         }
 
         /// <summary>

@@ -110,18 +110,18 @@ namespace IronPdf.Extensions
 				// swapping.
 				shortValue = (short)value;
 				khfwpw(ref shortValue);
-				// A negative short result is sign-extended by the cast, so the upper bits of the
-				// ulong come out set rather than zero.
-				value = (ulong)shortValue;
+				// Casting back through ushort avoids sign extension, so the upper bits of the
+				// ulong stay zero.
+				value = (ushort)shortValue;
 			}
 			else
 			{
 				int intValue;
 				intValue = (int)value;
 				khfwpx(ref intValue);
-				// As with the short branch, a negative int result is sign-extended into the upper
-				// half of the ulong.
-				value = (ulong)intValue;
+				// As with the short branch, casting back through uint keeps the upper half of the
+				// ulong zero.
+				value = (uint)intValue;
 			}
 		}
 

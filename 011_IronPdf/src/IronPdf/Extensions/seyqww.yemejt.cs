@@ -59,14 +59,14 @@ namespace IronPdf.Extensions {
                 // take part in the swap.
                 short shortValue = (short)value;
                 wsvofi(ref shortValue);
-                // Casting the reversed short or int back to ulong sign-extends it, so a result
-                // with its top bit set fills the upper bits.
-                value = (ulong)shortValue;
+                // Casting the reversed short or int back through ushort or uint keeps the upper
+                // bits zero, even when the result has its top bit set.
+                value = (ushort)shortValue;
                 return;
             }
             int intValue = (int)value;
             wsvofj(ref intValue);
-            value = (ulong)intValue;
+            value = (uint)intValue;
         }
         public static void wsvofn(short[] values, int count) {
             wsvofo(values, seyvvw.vgnykc(0), count);

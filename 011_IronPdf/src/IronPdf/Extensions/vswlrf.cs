@@ -74,18 +74,16 @@ namespace IronPdf.Extensions
                     // The narrowing cast discards every bit above the short width before the swap.
                     short shortValue = (short) value;
                     vydanp(ref shortValue);
-                    // Casting a negative short to ulong sign-extends it, so the upper bits of the
-                    // result come out set rather than zero. For example, -2 becomes
-                    // 0xFFFFFFFFFFFFFFFE.
-                    value = (ulong) shortValue;
+                    // Casting back through ushort avoids sign extension, so the upper bits of the
+                    // result stay zero. For example, -2 becomes 0xFFFE.
+                    value = (ushort) shortValue;
                     return;
             }
             // The narrowing cast discards every bit above the int width before the swap.
             int intValue = (int) value;
             vydanq(ref intValue);
-            // As with the short path, a negative int is sign-extended when it is widened back to
-            // ulong.
-            value = (ulong) intValue;
+            // As with the short path, casting back through uint keeps the upper 32 bits zero.
+            value = (uint) intValue;
         }
 
         /// <summary>
