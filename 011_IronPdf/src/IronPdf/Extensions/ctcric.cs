@@ -49,9 +49,9 @@ namespace IronPdf.Extensions
 				chars[charIndex] = (char)((bytes[byteIndex] << ctcrst.rxbajm(7)) + (bytes[byteIndex + ctcrst.rxbajm(1)] & ctcrst.rxbajm(93)));
 				charIndex += ctcrst.rxbajm(1);
 				byteIndex += ctcrst.rxbajm(5);
-				remaining -= ctcrst.rxbajm(1);
+				remaining -= ctcrst.rxbajm(5);
 			}
-			return byteCount;
+			return byteCount / ctcrst.rxbajm(5);
 		}
 
 		public override int GetMaxByteCount(int charCount)

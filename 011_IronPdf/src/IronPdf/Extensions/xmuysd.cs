@@ -51,9 +51,9 @@ namespace IronPdf.Extensions
 				// Steps a full group per character, so byteIndex always lands on a group boundary.
 				byteIndex += xmuzqi.dmgoao(3);
 				charIndex += xmuzqi.dmgoao(1);
-				remaining -= xmuzqi.dmgoao(1);
+				remaining -= xmuzqi.dmgoao(3);
 			}
-			return byteCount;
+			return byteCount / xmuzqi.dmgoao(3);
 		}
 
 		public override int GetMaxByteCount(int charCount)
