@@ -1172,8 +1172,8 @@ namespace IronPdf.Extensions
                                 phase = -249;
                                 break;
                             case 1:
-                                values[offset] += (buffer[curcik.emplcv(4)] & curcik.emplcv(26)) << curcik.emplcv(87);
-                                values[offset] += buffer[curcik.emplcv(14)] & curcik.emplcv(26);
+                                values[offset] += (long)(buffer[curcik.emplcv(4)] & curcik.emplcv(26)) << curcik.emplcv(87);
+                                values[offset] += (long)(buffer[curcik.emplcv(14)] & curcik.emplcv(26)) << curcik.emplcv(36);
                                 phase = curbls.guphaf(131);
                                 break;
                             case 2:
@@ -1192,12 +1192,12 @@ namespace IronPdf.Extensions
                                 phase = -244;
                                 break;
                             case 5:
-                                values[offset] += (buffer[curcik.emplcv(27)] & curcik.emplcv(26)) << curcik.emplcv(5);
+                                values[offset] += (long)(buffer[curcik.emplcv(27)] & curcik.emplcv(26)) << curcik.emplcv(99);
                                 state = curalf.vbhixz.kpleib(91);
                                 label = 11;
                                 break;
                             case 6:
-                                values[offset] += buffer[curcik.emplcv(33)] << curcik.emplcv(87);
+                                values[offset] += (long)buffer[curcik.emplcv(33)] << curcik.emplcv(110);
                                 // processed advances in the same step as one of the adds, but
                                 // offset advances in a later step. The loop test only runs after
                                 // both.
@@ -1262,7 +1262,7 @@ namespace IronPdf.Extensions
                         switch (state)
                         {
                             case -136:
-                                values[offset] += (buffer[curcik.emplcv(2)] & curcik.emplcv(26)) << curcik.emplcv(35);
+                                values[offset] += (long)(buffer[curcik.emplcv(2)] & curcik.emplcv(26)) << curcik.emplcv(103);
                                 state = -8;
                                 break;
                             case -135:

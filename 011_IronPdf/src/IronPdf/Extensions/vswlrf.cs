@@ -241,11 +241,11 @@ namespace IronPdf.Extensions
                 values[offset] = bytes[vswqqf.ymnhmm(0)] & vswqqf.ymnhmm(28);
                 values[offset] += (bytes[vswqqf.ymnhmm(1)] & vswqqf.ymnhmm(28)) << vswqqf.ymnhmm(8);
                 values[offset] += (bytes[vswqqf.ymnhmm(6)] & vswqqf.ymnhmm(28)) << vswqqf.ymnhmm(37);
-                values[offset] += (bytes[vswqqf.ymnhmm(7)] & vswqqf.ymnhmm(28)) << vswqqf.ymnhmm(82);
-                values[offset] += bytes[vswqqf.ymnhmm(2)] & vswqqf.ymnhmm(28);
-                values[offset] += (bytes[vswqqf.ymnhmm(29)] & vswqqf.ymnhmm(28)) << vswqqf.ymnhmm(8);
-                values[offset] += (bytes[vswqqf.ymnhmm(5)] & vswqqf.ymnhmm(28)) << vswqqf.ymnhmm(37);
-                values[offset] += bytes[vswqqf.ymnhmm(35)] << vswqqf.ymnhmm(82);
+                values[offset] += (long) (bytes[vswqqf.ymnhmm(7)] & vswqqf.ymnhmm(28)) << vswqqf.ymnhmm(82);
+                values[offset] += (long) (bytes[vswqqf.ymnhmm(2)] & vswqqf.ymnhmm(28)) << vswqqf.ymnhmm(38);
+                values[offset] += (long) (bytes[vswqqf.ymnhmm(29)] & vswqqf.ymnhmm(28)) << vswqqf.ymnhmm(94);
+                values[offset] += (long) (bytes[vswqqf.ymnhmm(5)] & vswqqf.ymnhmm(28)) << vswqqf.ymnhmm(98);
+                values[offset] += (long) bytes[vswqqf.ymnhmm(35)] << vswqqf.ymnhmm(106);
                 index += vswqqf.ymnhmm(1);
                 offset += vswqqf.ymnhmm(1);
             }
