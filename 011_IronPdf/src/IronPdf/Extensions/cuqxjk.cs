@@ -419,9 +419,9 @@ namespace IronPdf.Extensions
                 {
                     entry.rcvdya = ( ulong ) values [ curcik.emplcv ( 0 ) ] << curcik.emplcv ( 103 ) ;
                     if ( entry.rcvdxz >= curcik.emplcv ( 3 ) )
-                        entry.rcvdya |= ( ulong ) values [ curcik.emplcv ( 1 ) ] << curcik.emplcv ( 36 ) ;
+                        entry.rcvdya |= ( ulong ) ( ushort ) values [ curcik.emplcv ( 1 ) ] << curcik.emplcv ( 36 ) ;
                     if ( entry.rcvdxz >= curcik.emplcv ( 4 ) )
-                        entry.rcvdya |= ( ulong ) values [ curcik.emplcv ( 3 ) ] << curcik.emplcv ( 35 ) ;
+                        entry.rcvdya |= ( ulong ) ( ushort ) values [ curcik.emplcv ( 3 ) ] << curcik.emplcv ( 35 ) ;
                     if ( entry.rcvdxz == curcik.emplcv ( 14 ) )
                         entry.rcvdya |= ( ulong ) values [ curcik.emplcv ( 4 ) ] & ( ulong ) curcik.emplcv ( 233 ) ;
                 }
@@ -431,9 +431,9 @@ namespace IronPdf.Extensions
                     // lowest-placed value contributes before the others are ORed in.
                     entry.rcvdya = ( ulong ) values [ curcik.emplcv ( 0 ) ] & ( ulong ) curcik.emplcv ( 233 ) ;
                     if ( entry.rcvdxz >= curcik.emplcv ( 3 ) )
-                        entry.rcvdya |= ( ulong ) values [ curcik.emplcv ( 1 ) ] << curcik.emplcv ( 35 ) ;
+                        entry.rcvdya |= ( ulong ) ( ushort ) values [ curcik.emplcv ( 1 ) ] << curcik.emplcv ( 35 ) ;
                     if ( entry.rcvdxz >= curcik.emplcv ( 4 ) )
-                        entry.rcvdya |= ( ulong ) values [ curcik.emplcv ( 3 ) ] << curcik.emplcv ( 36 ) ;
+                        entry.rcvdya |= ( ulong ) ( ushort ) values [ curcik.emplcv ( 3 ) ] << curcik.emplcv ( 36 ) ;
                     if ( entry.rcvdxz == curcik.emplcv ( 14 ) )
                         entry.rcvdya |= ( ulong ) values [ curcik.emplcv ( 4 ) ] << curcik.emplcv ( 103 ) ;
                 }

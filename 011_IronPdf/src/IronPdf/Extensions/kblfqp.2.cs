@@ -40,12 +40,12 @@ namespace IronPdf.Extensions
                 entry.uxebhc = ((ulong)values[kbljmm.ohbdnm(0)] << kbljmm.ohbdnm(101));
                 if(entry.uxebhb >= kbljmm.ohbdnm(5))
                 {
-                    entry.uxebhc |= ((ulong)values[kbljmm.ohbdnm(1)] << kbljmm.ohbdnm(38));
+                    entry.uxebhc |= ((ulong)(ushort)values[kbljmm.ohbdnm(1)] << kbljmm.ohbdnm(38));
                 }
 
                 if(entry.uxebhb >= kbljmm.ohbdnm(6))
                 {
-                    entry.uxebhc |= ((ulong)values[kbljmm.ohbdnm(5)] << kbljmm.ohbdnm(37));
+                    entry.uxebhc |= ((ulong)(ushort)values[kbljmm.ohbdnm(5)] << kbljmm.ohbdnm(37));
                 }
 
                 if(entry.uxebhb == kbljmm.ohbdnm(2))
@@ -58,12 +58,12 @@ namespace IronPdf.Extensions
                 entry.uxebhc = ((ulong)values[kbljmm.ohbdnm(0)] & (ulong)kbljmm.ohbdnm(164));
                 if(entry.uxebhb >= kbljmm.ohbdnm(5))
                 {
-                    entry.uxebhc |= ((ulong)values[kbljmm.ohbdnm(1)] << kbljmm.ohbdnm(37));
+                    entry.uxebhc |= ((ulong)(ushort)values[kbljmm.ohbdnm(1)] << kbljmm.ohbdnm(37));
                 }
 
                 if(entry.uxebhb >= kbljmm.ohbdnm(6))
                 {
-                    entry.uxebhc |= ((ulong)values[kbljmm.ohbdnm(5)] << kbljmm.ohbdnm(38));
+                    entry.uxebhc |= ((ulong)(ushort)values[kbljmm.ohbdnm(5)] << kbljmm.ohbdnm(38));
                 }
 
                 if(entry.uxebhb == kbljmm.ohbdnm(2))
