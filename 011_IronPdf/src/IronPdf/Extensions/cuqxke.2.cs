@@ -392,7 +392,7 @@ namespace IronPdf.Extensions {
             do {
                 _w = width >> curcik.emplcv(1);
 
-                do {
+                for (; _w > curcik.emplcv(0); _w -= curcik.emplcv(1)) {
                     int shared1 = src[src_pos + curcik.emplcv(3)];
                     int shared2 = src[src_pos + curcik.emplcv(4)];
 
@@ -401,7 +401,7 @@ namespace IronPdf.Extensions {
 
                     dst_pos += curcik.emplcv(3);
                     src_pos += curcik.emplcv(14);
-                } while ((_w = _w - curcik.emplcv(1)) != 0);
+                }
 
                 // An odd width leaves one last pixel, and it gets its own chroma pair.
                 if ((width & curcik.emplcv(1)) != 0) {

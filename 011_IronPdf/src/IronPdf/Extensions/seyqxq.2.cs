@@ -976,8 +976,8 @@ namespace IronPdf.Extensions
                 // Count of whole pixel pairs in the row. An odd last pixel is handled after the
                 // pair loop.
                 column = width >> seyvvw.vgnykc(1);
-                bool morePairs;
-                do
+                bool morePairs = column > 0;
+                while (morePairs)
                 {
                     int firstChroma = data[dataIndex + seyvvw.vgnykc(6)];
                     int route = seyvvw.vgnykc(34), branch = seyvvw.vgnykc(44), step = 3;
@@ -1069,7 +1069,7 @@ namespace IronPdf.Extensions
                                 break;
                         }
                     }
-                } while (morePairs);
+                }
 
                 // An odd width leaves one pixel, which is written from the first brightness sample
                 // of a group with its two colour samples.

@@ -201,8 +201,8 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Expands samples where blocks pair pixels horizontally only, one output row per sample row.
     /// rows must be nonzero on entry because the outer loop is a do-while that tests after
-    /// decrementing. width must give at least one pair, since the pair counter is decremented
-    /// before it is tested for zero.
+    /// decrementing. The pair count is tested before each pair, so a width of one converts only
+    /// the odd last pixel.
     /// </summary>
     private static void cbjbvo(tomjmb converter, int[] pixels, int pixelIndex, int gap, int pairs, int reserved, int width, int rows, byte[] samples, int sampleIndex, int sampleStride)
     {
@@ -214,8 +214,8 @@ namespace IronPdf.Extensions
       do
       {
         pairs = width >> tomokh.bfpxhg(1);
-        bool morePairs;
-        do
+        bool morePairs = pairs > 0;
+        while (morePairs)
         {
           int first = samples[sampleIndex + tomokh.bfpxhg(6)];
           // Two nested dispatch variables drive the chain: 'state' selects dispatching or
@@ -307,7 +307,7 @@ namespace IronPdf.Extensions
               state = tomoga.jnpnis(82);
             }
           }
-        } while (morePairs);
+        }
 
         // Odd width: one trailing pixel remains, and it still consumes a whole sample block.
         if ((width & tomokh.bfpxhg(1)) != 0)

@@ -1131,16 +1131,17 @@ namespace IronPdf.Extensions
             // Padding in columns is scaled by the ratio of two constants to turn it into bytes,
             // matching the group size over the pixels it covers.
             dataSkip = dataSkip * ubepde.sqfaer(3) / ubepde.sqfaer(2);
-            // Both loops are do-while, so at least one row and one column pair are always
-            // processed. The caller must pass a height of at least 1, because the row loop only
-            // stops when height counts down to exactly zero.
+            // The row loop is a do-while, so at least one row is always processed. The caller must
+            // pass a height of at least 1, because the row loop only stops when height counts down
+            // to exactly zero. The pair loop tests its count first, so a width of one converts no
+            // pair.
             do
             {
                 // Whole pairs per row. For an odd width the last column is left to the block after
                 // the pair loop.
                 column = width >> ubepde.sqfaer(1);
-                bool morePairs;
-                do
+                bool morePairs = column > 0;
+                while (morePairs)
                 {
                     int chromaB = data[offset + ubepde.sqfaer(2)];
                     int step = 6;
@@ -1257,7 +1258,6 @@ namespace IronPdf.Extensions
                     }
                     morePairs = step == 14;
                 }
-                while (morePairs);
                 // The trailing group for an odd width supplies one luma sample and its own chroma
                 // pair.
                 if ((width & ubepde.sqfaer(1)) != 0)

@@ -243,13 +243,13 @@ namespace IronPdf.Extensions
 		{
 			// Padding is converted from pixels to bytes of the packed luma/chroma layout.
 			dataSkip = dataSkip * wxfbbf.ohecwr(2) / wxfbbf.ohecwr(6);
-			// Both loops are do-while, so the body runs before the counter is tested. Callers must
-			// pass a nonzero height and a width whose halved value is nonzero, or the counters
-			// pass zero and keep decrementing.
+			// The row loop is do-while, so its body runs before the counter is tested. Callers must
+			// pass a nonzero height, or the counter passes zero and keeps decrementing. The pair
+			// loop tests its counter first, so a width of one converts no pair.
 			do
 			{
 				column = width >> wxfbbf.ohecwr(1);
-				do
+				for (; column > wxfbbf.ohecwr(0); column -= wxfbbf.ohecwr(1))
 				{
 					int cb = data[dataOffset + wxfbbf.ohecwr(6)];
 					int cr = data[dataOffset + wxfbbf.ohecwr(7)];
@@ -258,7 +258,6 @@ namespace IronPdf.Extensions
 					pixelIndex += wxfbbf.ohecwr(6);
 					dataOffset += wxfbbf.ohecwr(2);
 				}
-				while ((column -= wxfbbf.ohecwr(1)) != 0);
 				// An odd width leaves one pixel that still consumes a full luma/chroma group.
 				if ((width & wxfbbf.ohecwr(1)) != 0)
 				{

@@ -365,11 +365,11 @@ namespace IronPdf.Extensions
             bufferShift = bufferShift * xmuzqi.dmgoao(14) / xmuzqi.dmgoao(3);
             do
             {
-                // Pairs per row come from halving the width. A width of one gives zero pairs, but
-                // the do-while still runs the pair body once before testing.
+                // Pairs per row come from halving the width. A width of one gives zero pairs, and
+                // the pair count is tested before the pair body runs, so no pair is converted.
                 x = width >> xmuzqi.dmgoao(1);
-                bool morePairs;
-                do
+                bool morePairs = x > 0;
+                while (morePairs)
                 {
                     int cb = buffer[offset + xmuzqi.dmgoao(3)];
                     int state = xmuzqi.dmgoao(65);
@@ -446,7 +446,6 @@ namespace IronPdf.Extensions
                         dispatch = xmuuit.haljcl(95);
                     }
                 }
-                while (morePairs);
                 // An odd width leaves one pixel. It takes its own chroma pair and consumes a full
                 // group of bytes.
                 if ((width & xmuzqi.dmgoao(1)) != 0)

@@ -404,10 +404,10 @@ namespace IronPdf.Extensions
                 // This is the number of pixel pairs in the row. An odd last pixel is handled
                 // separately below.
                 column = width >> ywnjqh.llstbb(1);
-                bool morePairs = false;
+                bool morePairs = column > 0;
                 // Each pass converts one pair. `morePairs` is set only through the state that
                 // continues after the counter is decremented.
-                do
+                while (morePairs)
                 {
                     int cb = buffer[bufferOffset + ywnjqh.llstbb(6)];
                     int action = ywnjqh.llstbb(6);
@@ -492,7 +492,7 @@ namespace IronPdf.Extensions
                                 break;
                         }
                     }
-                } while (morePairs);
+                }
 
                 // An odd width leaves one pixel that still consumes a whole pair-sized group in
                 // the buffer.
