@@ -339,6 +339,7 @@ namespace IronPdf.Extensions
                         {
                             converter.qqofxa(out target[targetIndex + curcik.emplcv(1)], source[sourceIndex + curcik.emplcv(1)], sample1, sample2);
                         }
+                        handled = curcik.emplcv(1) != 0;
                     }
                     if (remaining == curcik.emplcv(1) | handled)
                     {
@@ -454,7 +455,7 @@ namespace IronPdf.Extensions
                 state = curcik.emplcv(2);
             }
 
-            if (!generalOnly && (width & curcik.emplcv(1)) == 0)
+            if (!generalOnly && (width & curcik.emplcv(4)) == 0)
             {
                 // Each pass converts the pair of rows at targetIndex and row1Index.
                 for (; rows >= curcik.emplcv(3); rows -= curcik.emplcv(3))

@@ -520,7 +520,7 @@ namespace IronPdf.Extensions
 
             // The fast path needs whole blocks in both directions. Otherwise the edge-aware loop
             // below is used.
-            if (!partialRows && (width & nexayw.uugero(2)) == 0)
+            if (!partialRows && (width & nexayw.uugero(20)) == 0)
             {
                 for (; height >= nexayw.uugero(5); height -= nexayw.uugero(5))
                 {

@@ -326,8 +326,8 @@ namespace IronPdf.Extensions
                         }
                         cascadeColumn = tmless.cilcdv(2) != 0;
                     }
-                    // cascadeColumn is not set again after this block, but it is still true if any
-                    // earlier column matched, so the last column position below still runs.
+                    // cascadeColumn is set again at the end of this block, so an exact match here
+                    // also runs the last column position below.
                     if (columns == tmless.cilcdv(4) | cascadeColumn)
                     {
                         cascadeRow = tmless.cilcdv(0) != 0;
@@ -350,6 +350,7 @@ namespace IronPdf.Extensions
                         {
                             decoder.oylegj(out pixels[pixelIndex + tmless.cilcdv(2)], samples[sampleIndex + tmless.cilcdv(2)], edgeCb, edgeCr);
                         }
+                        cascadeColumn = tmless.cilcdv(2) != 0;
                     }
                     if (columns == tmless.cilcdv(2) | cascadeColumn)
                     {

@@ -427,6 +427,7 @@ namespace IronPdf.Extensions
                         {
                             converter.hbpmqn(out pixels[pixelIndex + wxfbbf.ohecwr(1)], samples[sampleIndex + wxfbbf.ohecwr(1)], edgeChroma1, edgeChroma2);
                         }
+                        rowWritten = wxfbbf.ohecwr(1) != 0;
                     }
 
                     if (count == wxfbbf.ohecwr(1) | rowWritten)
@@ -567,7 +568,7 @@ namespace IronPdf.Extensions
 
             // The fast path needs the width to divide evenly into blocks as well as the height.
             // Any other input takes the checked edge path.
-            if (!partialBlocks && (width & wxfbbf.ohecwr(1)) == 0)
+            if (!partialBlocks && (width & wxfbbf.ohecwr(7)) == 0)
             {
                 for (; height >= wxfbbf.ohecwr(6); height -= wxfbbf.ohecwr(6))
                 {

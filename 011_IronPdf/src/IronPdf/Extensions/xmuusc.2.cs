@@ -547,7 +547,7 @@ namespace IronPdf.Extensions
             }
             // The fast path needs both an even height and an aligned width. Otherwise every block
             // goes through the edge-checking loop.
-            if (!needsEdgeHandling && (width & xmuzqi.dmgoao(1)) == 0)
+            if (!needsEdgeHandling && (width & xmuzqi.dmgoao(4)) == 0)
             {
                 for (; height >= xmuzqi.dmgoao(3); height -= xmuzqi.dmgoao(3))
                 {
