@@ -61,6 +61,11 @@ namespace IronPdf.Extensions
                         format = ImageFormat.Bmp;
                     }
                 }
+                else
+                {
+                    mimeType = "image/bmp";
+                    format = ImageFormat.Bmp;
+                }
 
                 kx.Save( stream , format );
 
