@@ -21,7 +21,7 @@ namespace IronPdf.Extensions
             {
                 return rootUri;
             }
-            string customRootPath = Uri.UnescapeDataString(rootUri.AbsolutePath);
+            string customRootPath = rootUri.LocalPath;
             if (!Directory.Exists(customRootPath))
             {
                 if (Directory.Exists(Uri.UnescapeDataString(customRootPath)))
@@ -112,7 +112,7 @@ namespace IronPdf.Extensions
             {
                 if (path.StartsWith("file:///"))
                 {
-                    path = path.Substring("file:///".Length);
+                    path = path.Substring("file:///".Length - (Path.DirectorySeparatorChar == '/' ? 1 : 0));
                 }
                 if (!path.StartsWith("http") && !path.StartsWith("") && File.Exists(path))
                 {

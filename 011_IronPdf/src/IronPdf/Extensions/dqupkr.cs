@@ -37,9 +37,9 @@ namespace IronPdf.Extensions
 
             if ( string.Equals( baseUri.Scheme , Uri.UriSchemeFile , StringComparison.OrdinalIgnoreCase ) )
             {
-                // AbsolutePath is percent-escaped, so a space arrives as %20 and must be unescaped
-                // to match the path on disk.
-                string relativePathToUse = Uri.UnescapeDataString( baseUri.AbsolutePath );
+                // LocalPath is unescaped and in the platform's own form, so it matches the path on
+                // disk.
+                string relativePathToUse = baseUri.LocalPath;
                 // A second unescape is kept only when it names an existing folder and the first
                 // does not, covering input escaped twice (%2520 to %20 to a space).
                 if ( !Directory.Exists( relativePathToUse ) && Directory.Exists( Uri.UnescapeDataString( relativePathToUse ) ) )
@@ -82,7 +82,7 @@ namespace IronPdf.Extensions
                 // Stripping the prefix lets the remainder be tried as a local path.
                 if ( input.StartsWith( "file:///" ) )
                 {
-                    input = input.Substring( "file:///".Length );
+                    input = input.Substring( "file:///".Length - ( Path.DirectorySeparatorChar == '/' ? 1 : 0 ) );
                 }
 
                 // Only existing files starting with "~" or "." are expanded against the current
@@ -149,7 +149,7 @@ namespace IronPdf.Extensions
             {
                 if ( le.StartsWith( "file:///" ) )
                 {
-                    le = le.Substring( "file:///".Length );
+                    le = le.Substring( "file:///".Length - ( Path.DirectorySeparatorChar == '/' ? 1 : 0 ) );
                 }
 
                 if ( ( le.StartsWith( "~" ) || le.StartsWith( "." ) ) && File.Exists( le ) )

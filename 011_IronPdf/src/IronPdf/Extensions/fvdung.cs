@@ -25,7 +25,7 @@ namespace IronPdf.Extensions
             }
             if (string.Equals(baseUri.Scheme, Uri.UriSchemeFile, StringComparison.OrdinalIgnoreCase))
             {
-                string path = Uri.UnescapeDataString(baseUri.AbsolutePath);
+                string path = baseUri.LocalPath;
                 // The path is unescaped a second time only if that finds a folder the single pass
                 // missed, so a doubly escaped folder URI still resolves.
                 if (!Directory.Exists(path) && Directory.Exists(Uri.UnescapeDataString(path)))
