@@ -21,7 +21,7 @@ namespace IronPdf.Extensions
         {
             get
             {
-                return false;
+                return true;
             }
         }
 
