@@ -15,7 +15,7 @@ namespace IronPdf.Extensions
         {
             get
             {
-                return false;
+                return true;
             }
         }
 
