@@ -298,7 +298,7 @@ namespace IronPdf.Extensions
                 return valueLong;
             }
 
-            if (double.TryParse(readStringValue, out var value))
+            if (double.TryParse(readStringValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var value))
             {
                 return value;
             }

@@ -224,7 +224,7 @@ namespace IronPdf.Extensions
 				return longValue;
 			}
 			double doubleValue;
-			if (double.TryParse(text, out doubleValue))
+			if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out doubleValue))
 			{
 				return doubleValue;
 			}

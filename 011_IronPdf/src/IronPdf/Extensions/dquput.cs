@@ -212,7 +212,7 @@ namespace IronPdf.Extensions
 
 		/// <summary>
 		/// With no quotes, the token is tried as int, then long, then double, then bool. The first
-		/// success wins, so "5" becomes int and not long. The number parsers use the current
+		/// success wins, so "5" becomes int and not long. The number parsers use the invariant
 		/// culture.
 		/// </summary>
 		private static object ParseValue(StringBuilder builder, bool quoted)
@@ -223,17 +223,17 @@ namespace IronPdf.Extensions
 				return text;
 			}
 			int intValue;
-			if (int.TryParse(text, out intValue))
+			if (int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out intValue))
 			{
 				return intValue;
 			}
 			long longValue;
-			if (long.TryParse(text, out longValue))
+			if (long.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out longValue))
 			{
 				return longValue;
 			}
 			double doubleValue;
-			if (double.TryParse(text, out doubleValue))
+			if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out doubleValue))
 			{
 				return doubleValue;
 			}

@@ -255,7 +255,7 @@ namespace IronPdf.Extensions
             }
 
             double doubleValue;
-            if (double.TryParse(value, out doubleValue))
+            if (double.TryParse(value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out doubleValue))
             {
                 return doubleValue;
             }

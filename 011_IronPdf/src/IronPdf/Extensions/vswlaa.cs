@@ -203,7 +203,7 @@ namespace IronPdf.Extensions
 				return longValue;
 			}
 			double doubleValue;
-			if (double.TryParse(value, out doubleValue))
+			if (double.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out doubleValue))
 			{
 				return doubleValue;
 			}
