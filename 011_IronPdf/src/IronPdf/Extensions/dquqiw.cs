@@ -130,13 +130,13 @@ namespace IronPdf.Extensions
                     values[dquyjj.rdaihh(3)] = (short)((long)entry.fohtmu & dquyjj.rdaihh(1198));
                 }
                 if (count >= dquyjj.rdaihh(3)) {
-                    values[dquyjj.rdaihh(2)] = (short)(entry.fohtmu >> dquyjj.rdaihh(103));
+                    values[dquyjj.rdaihh(2)] = (short)(entry.fohtmu >> dquyjj.rdaihh(35));
                 }
                 if (count >= dquyjj.rdaihh(2)) {
                     values[dquyjj.rdaihh(1)] = (short)(entry.fohtmu >> dquyjj.rdaihh(36));
                 }
                 if (count >= dquyjj.rdaihh(1)) {
-                    values[dquyjj.rdaihh(0)] = (short)(entry.fohtmu >> dquyjj.rdaihh(35));
+                    values[dquyjj.rdaihh(0)] = (short)(entry.fohtmu >> dquyjj.rdaihh(103));
                 }
                 return dquyjj.rdaihh(1) != 0;
             }
