@@ -19,6 +19,8 @@ namespace IronPdf.Extensions
 
         private dqutim currentGroup;
 
+        private bool groupHandedOn;
+
         /// <summary>
         /// Starts at -1 so the first item element advances it to index 0; reset to -1 whenever a
         /// new group starts.
@@ -42,7 +44,7 @@ namespace IronPdf.Extensions
         {
             // A group still open at this point is handed back through ilsfco without being written
             // to the registry.
-            if (currentGroup != null)
+            if (currentGroup != null && !groupHandedOn)
             {
                 cgwnhp.qyoftw().ilsfco(currentGroup);
             }
@@ -65,7 +67,11 @@ namespace IronPdf.Extensions
                 // groups started before it plus one; a later group with the same number replaces
                 // nothing unless fywegy does.
                 registry.fywegy(groupCount.ToString(), currentGroup.xsbehv().ToString());
-                cgwnhp.qyoftw().ilsfco(currentGroup);
+                if (!groupHandedOn)
+                {
+                    cgwnhp.qyoftw().ilsfco(currentGroup);
+                    groupHandedOn = true;
+                }
             }
             return dquyjj.rdaihh(1) != 0;
         }
@@ -99,6 +105,7 @@ namespace IronPdf.Extensions
                     // this element brings depth below 0, so nested elements inside the group are
                     // counted relative to it.
                     currentGroup = new dqutim(cgwnhp.qyoftw());
+                    groupHandedOn = false;
                     currentGroup.xsbeic(dquyjj.rdaihh(0));
                     itemIndex = -1;
                     groupCount += dquyjj.rdaihh(1);
