@@ -136,8 +136,8 @@ namespace IronPdf.Extensions
       else
       {
          // The fallback branch also sets hnwqaw, concatenating phsgnk, the phsgnm text and phsgnj.
-         // It does not check phsgnm for null.
-         pageSetup.hnwqaw(settings.phsgnk + settings.phsgnm.qfvvxv + settings.phsgnj);
+         // A missing phsgnm contributes no text.
+         pageSetup.hnwqaw(settings.phsgnk + settings.phsgnm?.qfvvxv + settings.phsgnj);
          pageSetup.hnwqbk(dquyjj.rdaihh(1199));
       }
       for (int index = dquyjj.rdaihh(0); index < settings.phsgne.Count; index += dquyjj.rdaihh(1))
@@ -276,7 +276,7 @@ namespace IronPdf.Extensions
     public override void ysifij(bool value)
     {
       base.ysifij(value);
-      for (int index = dquyjj.rdaihh(0); index < this.children.Count; index += dquyjj.rdaihh(1))
+      for (int index = dquyjj.rdaihh(0); this.children != null && index < this.children.Count; index += dquyjj.rdaihh(1))
         ((dqutgj) this.children[index]).ysifij(value);
     }
 
@@ -286,7 +286,7 @@ namespace IronPdf.Extensions
     public override void ysifik(bool value)
     {
       base.ysifik(value);
-      for (int index1 = dquyjj.rdaihh(0); index1 < this.children.Count; index1 += dquyjj.rdaihh(1))
+      for (int index1 = dquyjj.rdaihh(0); this.children != null && index1 < this.children.Count; index1 += dquyjj.rdaihh(1))
         ((dqutgj) this.children[index1]).ysifik(value);
       for (int index2 = dquyjj.rdaihh(0); index2 < this.pageSettings.Count; index2 += dquyjj.rdaihh(1))
         ((dqutio) this.pageSettings[index2]).ysifik(value);

@@ -78,7 +78,7 @@ else if(source.atnmql){
 if(source.atnmqm)level.saydis(dttmln.egwpxv(22));
 else level.saydis(dttmln.egwpxv(5));}
 else{
-level.saydik(string.Concat(source.atnmql,source.atnmql.hiwaxu,source.atnmqk));
+level.saydik(string.Concat(source.atnmql,source.atnmql?.hiwaxu,source.atnmqk));
 level.saydis(dttmln.egwpxv(274));}
 for(int i=dttmln.egwpxv(0);i<source.atnmqk.Count;i+=dttmln.egwpxv(2)){
 try{
