@@ -145,6 +145,7 @@ namespace IronPdf.Extensions
             ambcjd = afrp.ambcjd;
             ambcje = afrp.ambcje;
             ambcjf = afrp.ambcjf;
+            ambcjg = afrp.ambcjg;
             ambcjh = afrp.ambcjh;
             ambcji = afrp.ambcji;
             ambcjj = afrp.ambcjj;
