@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 
 namespace IronPdf.Extensions
@@ -258,9 +259,9 @@ namespace IronPdf.Extensions
                 // Integer and double values.
                 case IntegerType:
                 // Integer and double values share one path and are written as their default text
-                // form, with no type-specific formatting.
+                // form in the invariant culture, with no type-specific formatting.
                 case DoubleType:
-                    bytes = dqutdt.lcnfjw(this.value.ToString());
+                    bytes = dqutdt.lcnfjw(Convert.ToString(this.value, CultureInfo.InvariantCulture));
                     stream.Write(bytes, 0, bytes.Length);
                     break;
 
