@@ -260,7 +260,8 @@ namespace IronPdf.Extensions
 
         /// <summary>
         /// Writes in a fixed order: header, body, separator, compressed content, then trailer. An
-        /// IOException stops the write partway and leaves partial output.
+        /// IOException stops the write partway, leaves partial output and is passed on to the
+        /// caller.
         /// </summary>
         public void ilsfcz(Stream output)
         {
@@ -274,7 +275,7 @@ namespace IronPdf.Extensions
             }
             catch (IOException)
             {
-                return;
+                throw;
             }
         }
     }
