@@ -76,14 +76,14 @@ namespace IronPdf.Extensions
             var firstSize = first.xxudgv;
             canvas.hgpqza();
             canvas.hgpqyx();
-            // Offsets the canvas by the first element's width plus the gap, and by its bcrniv
-            // minus its ftsrhy. This transform is set before the first element draws, and the
-            // second draws after another hgpqza/hgpqyx pair.
-            canvas.hgpqxj(dquyjj.rdaihj(16), dquyjj.rdaihj(1), dquyjj.rdaihj(1), dquyjj.rdaihj(16), firstSize.uguhqy + usjufq,
-                firstSize.bcrniv - first.ftsrhy);
             first.ywbxei(canvas, style, alternateStyle);
             canvas.hgpqza();
             canvas.hgpqyx();
+            // Offsets the canvas by the first element's width plus the gap, and by its bcrniv
+            // minus its ftsrhy. This transform is set after the first element draws and after
+            // another hgpqza/hgpqyx pair, just before the second draws.
+            canvas.hgpqxj(dquyjj.rdaihj(16), dquyjj.rdaihj(1), dquyjj.rdaihj(1), dquyjj.rdaihj(16), firstSize.uguhqy + usjufq,
+                firstSize.bcrniv - first.ftsrhy);
             second.ywbxei(canvas, style, alternateStyle);
             return xxudgv;
         }
