@@ -105,12 +105,12 @@ namespace IronPdf.Extensions
             if (!lookupCache.TryGetValue(cacheKey, out var match))
             {
                 var comparison = (StringComparison)ofoxdg.ryfcoj(8);
-                foreach (var candidate in fileResources.Keys.Union(embeddedResources.Keys))
+                foreach (var candidate in fileResources.Keys.Union(embeddedResources.Keys).OrderBy(n => n, StringComparer.InvariantCulture))
                 {
                     var candidateName = Path.GetFileNameWithoutExtension(candidate).ToLower().TrimEnd(trimChars);
-                    // Only candidates whose normalized name equals the request are considered; the
-                    // last equal one is kept if no marker test breaks.
-                    if (candidateName != name) continue;
+                    // Only candidates whose normalized name starts with the request are considered;
+                    // the last such one is kept if no marker test breaks.
+                    if (!candidateName.StartsWith(name, StringComparison.Ordinal)) continue;
 
                     match = candidate;
                     if (hasFirstMarker && hasSecondMarker)
@@ -129,7 +129,7 @@ namespace IronPdf.Extensions
                         continue;
                     }
 
-                    // With no markers the first equal candidate wins.
+                    // With no markers the first matching candidate wins.
                     if (!hasSecondMarker) break;
 
                     if (candidateName.Contains(ofoxdf.ryfcoj(384410))

@@ -49,10 +49,9 @@ namespace IronPdf.Extensions
 		private string ResolveFile(string familyName, bool isBold, bool isItalic)
 		{
 			familyName = familyName.ToLower().TrimEnd((char)dquyjj.rdaihh(102), (char)dquyjj.rdaihh(143));
-			// The passed flags are overwritten: bold and italic come only from the family name, so
-			// isBold and isItalic have no effect.
-			isBold = familyName.Contains(dquyji.rdaihe(609430));
-			isItalic = familyName.Contains(dquyji.rdaihe(609439));
+			// Bold and italic words inside the family name are added to the passed flags.
+			isBold = isBold || familyName.Contains(dquyji.rdaihe(609430));
+			isItalic = isItalic || familyName.Contains(dquyji.rdaihe(609439));
 			string key = familyName;
 			if (isBold)
 				key += dquyji.rdaihe(609419);
@@ -68,32 +67,41 @@ namespace IronPdf.Extensions
 			foreach (string current in psagsf.Keys.Union(psagse.Keys).OrderBy(fileName => fileName, StringComparer.InvariantCulture))
 			{
 				string baseName = Path.GetFileNameWithoutExtension(current).ToLower().TrimEnd((char)dquyjj.rdaihh(102), (char)dquyjj.rdaihh(143));
-				// A candidate must match the normalised family exactly. The style checks below can
-				// only decide when to stop among exact matches.
-				if (baseName != familyName)
+				// A candidate must match the normalised family exactly or, for a styled request,
+				// start with it. The style checks below decide when to stop among the matches.
+				if (baseName != familyName
+					&& !((isBold || isItalic) && baseName.StartsWith(familyName, StringComparison.Ordinal)))
 					continue;
 				// The last exact match is kept if none meets the style test, so a plain face can
 				// stand in for a styled one.
-				file = current;
+				if (baseName == familyName)
+					file = current;
 				if (isBold && isItalic)
 				{
 					if ((baseName.Contains(dquyji.rdaihe(609430)) && baseName.Contains(dquyji.rdaihe(609439)))
 						|| baseName.EndsWith(dquyji.rdaihe(609423), StringComparison.OrdinalIgnoreCase)
 						|| baseName.EndsWith(dquyji.rdaihe(609410), StringComparison.OrdinalIgnoreCase))
+					{
+						file = current;
 						break;
+					}
 				}
 				else if (isBold)
 				{
 					if (baseName.Contains(dquyji.rdaihe(609430))
 						|| baseName.EndsWith(dquyji.rdaihe(609419), StringComparison.OrdinalIgnoreCase)
 						|| baseName.EndsWith(dquyji.rdaihe(609409), StringComparison.OrdinalIgnoreCase))
+					{
+						file = current;
 						break;
+					}
 				}
 				else if (!isItalic
 					|| baseName.Contains(dquyji.rdaihe(609439))
 					|| baseName.EndsWith(dquyji.rdaihe(609417), StringComparison.OrdinalIgnoreCase)
 					|| baseName.EndsWith(dquyji.rdaihe(609410), StringComparison.OrdinalIgnoreCase))
 				{
+					file = current;
 					break;
 				}
 			}
@@ -120,8 +128,8 @@ namespace IronPdf.Extensions
 		}
 		static dquujw()
 		{
-			// On any other platform the path stays empty and GetFiles throws, which fails the type
-			// initializer.
+			// On any other platform the path stays empty and, like a missing folder, gives no disk
+			// fonts.
 			string platformPath = string.Empty;
 			if (RuntimeInformation.IsOSPlatform(OSPlatform.OSX))
 			{
@@ -136,9 +144,8 @@ namespace IronPdf.Extensions
 				platformPath = Environment.ExpandEnvironmentVariables(dquyji.rdaihe(609352));
 			}
 			
-			// A missing or unreadable font folder throws here, and every later use of dquujw then
-			// throws TypeInitializationException.
-			string[] files = Directory.GetFiles(platformPath, dquyji.rdaihe(609407), SearchOption.AllDirectories);
+			// A missing font folder gives no disk fonts, so embedded resources can still be used.
+			string[] files = Directory.Exists(platformPath) ? Directory.GetFiles(platformPath, dquyji.rdaihe(609407), SearchOption.AllDirectories) : new string[0];
 			string[] array = Assembly.GetExecutingAssembly().GetManifestResourceNames().Where(resourceName => resourceName.EndsWith(dquyji.rdaihe(609412))).ToArray();
 			yguljw(files, array);
 			// Only disk fonts are used for the fallback; with none on disk this is null.

@@ -114,10 +114,10 @@ namespace IronPdf.Extensions
 				foreach (string filename in combined)
 				{
 					string cleanedUpName = Path.GetFileNameWithoutExtension(filename).ToLower().TrimEnd((char)oqlkwl.mkhgyn(49), (char)oqlkwl.mkhgyn(142));
-					if (cleanedUpName == version)
+					if (cleanedUpName.StartsWith(version, StringComparison.Ordinal))
 					{
 						path = filename;
-						// A name equal to the version is recorded as a fallback; the loop keeps
+						// A name starting with the version is recorded as a fallback; the loop keeps
 						// looking only while the requested flags are not satisfied by that name.
 						if (isDebugNetRuntime && isNarrowedDownOS)
 						{
@@ -145,7 +145,7 @@ namespace IronPdf.Extensions
 							break;
 						}
 
-						// Without either flag the first exact match wins.
+						// Without either flag the first match wins.
 						if (!isNarrowedDownOS)
 						{
 							break;
