@@ -77,6 +77,7 @@ namespace IronPdf.Extensions
 		public TableMapAttribute(string name, int id, Type type)
 		{
 			this.name = ofoxdf.ryfcoj(383754);
+			this.name = name;
 			this.Id = id;
 			this.type = type;
 		}
