@@ -19,7 +19,7 @@ internal class AesCbcCipher  {
         try {
             length = cipher.DoFinal(output, 0);
         } catch (Exception) {
-            return output;
+            throw;
         }
         if (length != output.Length) {
             byte[] trimmed = new byte[length];

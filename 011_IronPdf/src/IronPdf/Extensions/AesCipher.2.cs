@@ -23,7 +23,7 @@ namespace IronPdf.Extensions
 			}
 			catch
 			{
-				return output;
+				throw;
 			}
 			if (length == output.Length)
 			{

@@ -31,7 +31,7 @@ namespace IronPdf.Extensions
 			}
 			catch (Exception)
 			{
-				return array;
+				throw;
 			}
 			// The size from xxgiwh(0) is an upper bound, so the result is trimmed to the bytes
 			// actually produced.

@@ -14,8 +14,7 @@ namespace IronPdf.Extensions {
             cipher.yrtdum(forEncryption, parameters);
         }
         /// <summary>
-        /// Flushes whatever the cipher still holds. If that throws, the full-size zeroed buffer is
-        /// returned rather than the exception.
+        /// Flushes whatever the cipher still holds. If that throws, the exception is passed on.
         /// </summary>
         public byte[] Finish() {
             byte[] output = new byte[cipher.yrtduo(fvedlp.igfdbs(0))];
@@ -23,7 +22,7 @@ namespace IronPdf.Extensions {
             try {
                 length = cipher.yrtdur(output, fvedlp.igfdbs(0));
             } catch {
-                return output;
+                throw;
             }
             // The final output can be shorter than the size reserved for it, so it is trimmed to
             // the count actually written.

@@ -28,7 +28,7 @@ namespace IronPdf.Extensions
             }
             catch
             {
-                return output;
+                throw;
             }
             if (length == output.Length)
             {

@@ -228,7 +228,7 @@ namespace IronPdf.Extensions
             try {
                 written = cipher.ygcnri(buffer, 0);
             } catch (System.Exception) {
-                return buffer;
+                throw;
             }
             if (written != buffer.Length) {
                 byte[] result = new byte[written];

@@ -25,7 +25,7 @@ namespace IronPdf.Extensions
 			}
 			catch (Exception)
 			{
-				return array;
+				throw;
 			}
 			byte[] array2 = new byte[num];
 			Array.Copy(array, 0, array2, 0, num);

@@ -326,7 +326,7 @@ namespace IronPdf.Extensions
             }
             catch (Exception)
             {
-                return buffer;
+                throw;
             }
             if (written != buffer.Length)
             {

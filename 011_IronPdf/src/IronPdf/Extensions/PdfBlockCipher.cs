@@ -24,7 +24,7 @@ namespace IronPdf.Extensions
             }
             catch (Exception)
             {
-                return buffer;
+                throw;
             }
             if (written == buffer.Length)
             {

@@ -28,9 +28,8 @@ namespace IronPdf.Extensions
 			}
 			catch (Exception)
 			{
-				// Any failure in the final step is caught here, and the full buffer is returned
-				// untrimmed.
-				return output;
+				// Any failure in the final step is passed on to the caller.
+				throw;
 			}
 
 			// If the final step writes fewer bytes than estimated, only those bytes are returned.

@@ -24,7 +24,7 @@ namespace IronPdf.Extensions
             }
             catch (Exception)
             {
-                return output;
+                throw;
             }
 
             if (written == output.Length)

@@ -29,9 +29,8 @@ namespace IronPdf.Extensions
             }
             catch
             {
-                // If finishing fails, the full-size buffer is returned as it stands, so callers
-                // cannot tell failure from data.
-                return output;
+                // If finishing fails, the error is passed on to the caller.
+                throw;
             }
             // The result is trimmed when fewer bytes were produced than were reserved.
             if (length == output.Length)

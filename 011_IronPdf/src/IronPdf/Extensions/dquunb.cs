@@ -28,7 +28,7 @@ namespace IronPdf.Extensions
             }
             catch (Exception)
             {
-                return output;
+                throw;
             }
             // The reserved size is only an upper bound, so the result is cut to the byte count
             // actually written.

@@ -368,7 +368,7 @@ namespace IronPdf.Extensions
 			}
 			catch (Exception)
 			{
-				return array3;
+				throw;
 			}
 			int num2 = num;
 			int num3 = array3.Length;

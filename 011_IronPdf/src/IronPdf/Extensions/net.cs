@@ -314,7 +314,7 @@ namespace IronPdf.Extensions
             }
             catch
             {
-                return output;
+                throw;
             }
             // The final call may produce fewer bytes than the size estimate, so the buffer is cut
             // to the reported length.

@@ -29,7 +29,7 @@ namespace IronPdf.Extensions
             }
             catch (Exception)
             {
-                return buffer;
+                throw;
             }
 
             // Finishing can write fewer bytes than were reserved. For example, if 16 are reserved

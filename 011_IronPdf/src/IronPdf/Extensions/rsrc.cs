@@ -195,7 +195,7 @@ namespace IronPdf.Extensions {
             try {
                 length = cipher.xyfqer(buffer, 0);
             } catch (Exception) {
-                return buffer;
+                throw;
             }
             if (length == buffer.Length)
                 return buffer;

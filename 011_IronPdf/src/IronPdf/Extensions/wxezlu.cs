@@ -23,7 +23,7 @@ namespace IronPdf.Extensions {
             }
             catch
             {
-                return buffer;
+                throw;
             }
             
             if (counts == buffer.Length)

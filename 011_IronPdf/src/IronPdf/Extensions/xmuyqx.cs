@@ -23,7 +23,7 @@ namespace IronPdf.Extensions
 			}
 			catch (Exception)
 			{
-				return array;
+				throw;
 			}
 			if (length != array.Length)
 			{
