@@ -96,6 +96,7 @@ namespace IronPdf.Extensions
         /// </summary>
         public byte[] uhklsr(byte[] input, bool forEncryption)
         {
+            Reset();
             MemoryStream output = new MemoryStream();
             byte[] updated = Update(input, dquyjj.rdaihh(0), input.Length, forEncryption);
             if (updated != null)

@@ -85,6 +85,7 @@ namespace IronPdf.Extensions
         }
         public byte[] frueks(byte[] data, bool mode)
         {
+            Reset();
             MemoryStream limitedStream = new MemoryStream();
             byte[] updated = this.Update(data, 0, data.Length, mode);
             if (updated != null)

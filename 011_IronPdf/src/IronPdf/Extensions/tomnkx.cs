@@ -11,6 +11,7 @@ namespace IronPdf.Extensions
         /// </summary>
         public byte[] lxfasf(byte[] data, bool encrypt)
         {
+            this.hlviyi();
             MemoryStream output = new MemoryStream();
             byte[] updated = Update(data, tomokh.bfpxhg(0), data.Length, encrypt);
             if (updated != null)
