@@ -103,8 +103,8 @@ namespace IronPdf.Extensions
                 int rowLength = (width * bitsPerPixel + wwbpct.dulxbi(33)) / wwbpct.dulxbi(4);
                 for (int row = 0; row < height; row += wwbpct.dulxbi(1))
                 {
-                    mask.fwmdjf(row);
-                    int target = (height - wwbpct.dulxbi(1) - row) * rowLength;
+                    mask.fwmdjf(((BmpImageData)stakni.gbhibc).IsTopDown ? height - wwbpct.dulxbi(1) - row : row);
+                    int target = (((BmpImageData)stakni.gbhibc).IsTopDown ? row : height - wwbpct.dulxbi(1) - row) * rowLength;
                     for (int column = 0; column < rowLength; column += wwbpct.dulxbi(1))
                     {
                         if (isGrayscale && (int)colorCount != 0)

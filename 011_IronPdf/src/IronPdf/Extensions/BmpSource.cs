@@ -98,8 +98,8 @@ namespace IronPdf.Extensions
                 int rowLength = (width * bitsPerPixel + jbzaiw.upnwfu(35)) / jbzaiw.upnwfu(7);
                 for (int row = 0; row < height; row++)
                 {
-                    mask.txacpa(row);
-                    int targetIndex = (height - 1 - row) * rowLength;
+                    mask.txacpa(((BmpSource)vbnrdj.khojmd).IsTopDown ? height - 1 - row : row);
+                    int targetIndex = (((BmpSource)vbnrdj.khojmd).IsTopDown ? row : height - 1 - row) * rowLength;
                     for (int column = 0; column < rowLength; column++)
                     {
                         byte value = Data[pixelOffset + sourceIndex];

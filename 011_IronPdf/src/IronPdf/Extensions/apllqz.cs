@@ -374,8 +374,8 @@ namespace IronPdf.Extensions
                 int stride = (width * bitsPerPixel + tmless.cilcdv(34)) / tmless.cilcdv(7);
                 for (int row = tmless.cilcdv(0); row < height; row += tmless.cilcdv(2))
                 {
-                    mask.wubdsb(row);
-                    int target = (height - tmless.cilcdv(2) - row) * stride;
+                    mask.wubdsb(((tmlbhb)xtehod.jqrhxj).vufjmh ? height - tmless.cilcdv(2) - row : row);
+                    int target = (((tmlbhb)xtehod.jqrhxj).vufjmh ? row : height - tmless.cilcdv(2) - row) * stride;
                     for (int column = tmless.cilcdv(0); column < stride; column += tmless.cilcdv(2))
                     {
                         if (grayscale && (int)colorCount != tmless.cilcdv(0))
@@ -464,12 +464,12 @@ namespace IronPdf.Extensions
             {
                 for (int row = tmless.cilcdv(0); row < height; row += tmless.cilcdv(2))
                 {
-                    int target = tmless.cilcdv(5) * (height - tmless.cilcdv(2) - row) * width;
+                    int target = tmless.cilcdv(5) * (vufjmh ? row : height - tmless.cilcdv(2) - row) * width;
                     int alphaIndex = tmless.cilcdv(0);
                     if (hasAlpha)
                     {
-                        mask.wubdsb(row);
-                        alphaIndex = (height - tmless.cilcdv(2) - row) * width;
+                        mask.wubdsb(vufjmh ? height - tmless.cilcdv(2) - row : row);
+                        alphaIndex = (vufjmh ? row : height - tmless.cilcdv(2) - row) * width;
                     }
                     for (int column = tmless.cilcdv(0); column < width; column += tmless.cilcdv(2))
                     {

@@ -26,6 +26,9 @@ namespace IronPdf.Extensions
             int paletteOffset = ((dquuxs) this.wymivv.ltvvua).borxjs;
             int pixelOffset = ((dquuxs) this.wymivv.ltvvua).borxju;
             uint paletteCount = this.wymivv.wydley.cfhriw;
+            if (paletteCount == 0 && bitsPerPixel == dquyjj.rdaihh(4)) {
+                paletteCount = (uint) dquyjj.rdaihh(16);
+            }
             int width = (int) this.wymivv.wydley.cfhrjf;
             int height = (int) this.wymivv.wydley.cfhrix;
             long requiredPixelBytes = ((long) width * bitsPerPixel + dquyjj.rdaihh(33)) / dquyjj.rdaihh(4) * height;
@@ -129,8 +132,8 @@ namespace IronPdf.Extensions
             if (bitsPerPixel == dquyjj.rdaihh(4) || bitsPerPixel == dquyjj.rdaihh(13) || bitsPerPixel == dquyjj.rdaihh(1)) {
                 int rowBytes = (width * bitsPerPixel + dquyjj.rdaihh(33)) / dquyjj.rdaihh(4);
                 for (int row = dquyjj.rdaihh(0); row < height; row += dquyjj.rdaihh(1)) {
-                    mask.bhgaux(row);
-                    int target = (height - dquyjj.rdaihh(1) - row) * rowBytes;
+                    mask.bhgaux(((dquuxs) this.wymivv.ltvvua).borxjt ? height - dquyjj.rdaihh(1) - row : row);
+                    int target = (((dquuxs) this.wymivv.ltvvua).borxjt ? row : height - dquyjj.rdaihh(1) - row) * rowBytes;
                     for (int column = dquyjj.rdaihh(0); column < rowBytes; column += dquyjj.rdaihh(1)) {
                         if (grayscale && (int) paletteCount != dquyjj.rdaihh(0)) {
                             pixels[target] = palette[dquyjj.rdaihh(3) * this.drbcjn[pixelOffset + sourceIndex]];
@@ -220,11 +223,11 @@ namespace IronPdf.Extensions
             int sourceIndex = dquyjj.rdaihh(0);
             if (colorBytes == dquyjj.rdaihh(3)) {
                 for (int row = dquyjj.rdaihh(0); row < height; row += dquyjj.rdaihh(1)) {
-                    int target = dquyjj.rdaihh(3) * (height - dquyjj.rdaihh(1) - row) * width;
+                    int target = dquyjj.rdaihh(3) * (this.borxjt ? row : height - dquyjj.rdaihh(1) - row) * width;
                     int alphaIndex = dquyjj.rdaihh(0);
                     if (hasAlpha) {
-                        mask.bhgaux(row);
-                        alphaIndex = (height - dquyjj.rdaihh(1) - row) * width;
+                        mask.bhgaux(this.borxjt ? height - dquyjj.rdaihh(1) - row : row);
+                        alphaIndex = (this.borxjt ? row : height - dquyjj.rdaihh(1) - row) * width;
                     }
 
                     for (int column = dquyjj.rdaihh(0); column < width; column += dquyjj.rdaihh(1)) {

@@ -105,8 +105,8 @@ namespace IronPdf.Extensions
 				int stride = (width * bitsPerPixel + seyvvw.vgnykc(35)) / seyvvw.vgnykc(8);
 				for (int row = seyvvw.vgnykc(0); row < height; row += seyvvw.vgnykc(1))
 				{
-					mask.dmxtai(row);
-					int targetIndex = (height - seyvvw.vgnykc(1) - row) * ((width * bitsPerPixel + seyvvw.vgnykc(35)) / seyvvw.vgnykc(8));
+					mask.dmxtai(ssnasp ? height - seyvvw.vgnykc(1) - row : row);
+					int targetIndex = (ssnasp ? row : height - seyvvw.vgnykc(1) - row) * ((width * bitsPerPixel + seyvvw.vgnykc(35)) / seyvvw.vgnykc(8));
 					for (int column = seyvvw.vgnykc(0); column < stride; column += seyvvw.vgnykc(1))
 					{
 						if (isGray && (int)paletteSize != seyvvw.vgnykc(0))
@@ -191,12 +191,12 @@ namespace IronPdf.Extensions
 			{
 				for (int row = seyvvw.vgnykc(0); row < height; row += seyvvw.vgnykc(1))
 				{
-					int pixelIndex = seyvvw.vgnykc(7) * (height - seyvvw.vgnykc(1) - row) * width;
+					int pixelIndex = seyvvw.vgnykc(7) * (ssnasp ? row : height - seyvvw.vgnykc(1) - row) * width;
 					int alphaIndex = seyvvw.vgnykc(0);
 					if (hasAlpha)
 					{
-						mask.dmxtai(row);
-						alphaIndex = (height - seyvvw.vgnykc(1) - row) * width;
+						mask.dmxtai(ssnasp ? height - seyvvw.vgnykc(1) - row : row);
+						alphaIndex = (ssnasp ? row : height - seyvvw.vgnykc(1) - row) * width;
 					}
 					for (int column = seyvvw.vgnykc(0); column < width; column += seyvvw.vgnykc(1))
 					{

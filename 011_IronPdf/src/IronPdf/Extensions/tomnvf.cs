@@ -131,8 +131,8 @@ namespace IronPdf.Extensions
 				int rowBytes = (width * bitsPerPixel + tomokh.bfpxhg(35)) / tomokh.bfpxhg(8);
 				for (int row = 0; row < height; row++)
 				{
-					mask.iejupa(row);
-					int target = (height - 1 - row) * ((width * bitsPerPixel + tomokh.bfpxhg(35)) / tomokh.bfpxhg(8));
+					mask.iejupa(((tomnvf)this.ygirvy.jeorkt).jstjmm ? height - 1 - row : row);
+					int target = (((tomnvf)this.ygirvy.jeorkt).jstjmm ? row : height - 1 - row) * ((width * bitsPerPixel + tomokh.bfpxhg(35)) / tomokh.bfpxhg(8));
 					for (int column = 0; column < rowBytes; column++)
 					{
 						if (grayscale && (int)paletteCount != 0)
