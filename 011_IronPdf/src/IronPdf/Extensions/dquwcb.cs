@@ -158,7 +158,7 @@ namespace IronPdf.Extensions
                         && ltfogx == other.ltfogx
                         && ltfogy.Equals(other.ltfogy)
                         && ltfogz.Equals(other.ltfogz)
-                        && ltfoha.Equals(other.ltfoha)
+                        && System.Object.Equals(ltfoha, other.ltfoha)
                         && ArraysEqual(ltfohb, other.ltfohb)
                         && ArraysEqual(ltfohc, other.ltfohc)
                         && ArraysEqual(ltfohd, other.ltfohd));
