@@ -89,9 +89,9 @@ namespace IronPdf.Extensions
                 throw new dquxzo(dquxyr.vvcuva, fhhtpx.xruyqr);
             }
 
-            // The stream is opened here, so it is disposed here, after the follow-up step has
-            // finished.
-            using (stream)
+            // The stream is opened here; it is disposed here only if setup fails, since parsing
+            // keeps reading from it afterwards.
+            try
             {
                 var encoding = fhhtpx.xruyqt?.firptg;
 
@@ -99,6 +99,11 @@ namespace IronPdf.Extensions
                 fhhtre = fhhtpy.hpwgps;
                 if (fhhtpx.xruyqt != null && fhhtpx.xruyqt.firpth)
                     await wwwmck(fhhtpx.xruyqt).ConfigureAwait(false);
+            }
+            catch
+            {
+                stream.Dispose();
+                throw;
             }
 
             // Clearing fhhtpx after the load marks its inputs as used up, so later code must not

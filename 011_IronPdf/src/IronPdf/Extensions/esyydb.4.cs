@@ -102,9 +102,9 @@ namespace IronPdf.Extensions
                 throw new esyybl(esyyao.alqggl, hndafj.sueakt);
             }
 
-            // The stream is disposed once loading and the optional follow-up step finish, or if
-            // either throws.
-            using (stream)
+            // The stream is disposed here only if loading or the optional follow-up step throws,
+            // since parsing keeps reading from it afterwards.
+            try
             {
                 Encoding encoding = null;
                 if (hndafj.sueakv != null)
@@ -121,6 +121,11 @@ namespace IronPdf.Extensions
                 {
                     await fphhyu(hndafj.sueakv).ConfigureAwait(false);
                 }
+            }
+            catch
+            {
+                stream.Dispose();
+                throw;
             }
             // Clearing hndafj makes a second call fail on hndafj access, so each load runs at most
             // once.
