@@ -2,7 +2,7 @@ using System.Threading.Tasks;
 
 namespace IronPdf.Extensions
 {
-    internal sealed class dquybe : dquyaz, dquxzc, dquxzd
+    internal sealed partial class dquybe : dquyaz, dquxzc, dquxzd
     {
         private async Task<int> FindAsync(bool moveToResult, char target)
         {
