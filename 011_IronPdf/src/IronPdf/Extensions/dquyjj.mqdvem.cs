@@ -81,9 +81,8 @@ internal static partial class dquvly {
         }
         System.Text.StringBuilder sb = new System.Text.StringBuilder(file.FullName.Length);
         sb.Append(file.FullName, 0, underscore);
-        // The number is taken between the last underscore and a later underscore; with no later
-        // underscore IndexOf returns -1, the length goes negative and Substring throws.
-        string intString = file.FullName.Substring(underscore + 1, file.FullName.IndexOf('_', underscore + 1) - underscore - 1);
+        // The number is taken between the last underscore and the extension.
+        string intString = file.FullName.Substring(underscore + 1, file.FullName.Length - file.Extension.Length - underscore - 1);
         int count = 0;
         if (System.Int32.TryParse(intString, out count) == false)
         {
