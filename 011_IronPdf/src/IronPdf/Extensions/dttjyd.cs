@@ -116,6 +116,7 @@ namespace IronPdf.Extensions
             // stream.
             style = reader.ReadWord();
             width = reader.ReadWord();
+            reader.ReadWord();
             color = reader.ReadColor();
         }
         public int Style
