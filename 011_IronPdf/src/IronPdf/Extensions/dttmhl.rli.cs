@@ -30,14 +30,14 @@ namespace IronPdf.Extensions {
             };
         }
         /// <summary>
-        /// Refills this entry in place. It reads Size before Value and Kind, the same order Write
+        /// Refills this entry in place. It reads Value and Kind before Size, the same order Write
         /// emits them, so a Write followed by a Load round-trips.
         /// </summary>
         public void Load(dttmgq reader) {
             Name = reader.afyi();
-            Size = (int) reader.afyg();
             Value = reader.afyg();
             Kind = reader.afyf();
+            Size = (int) reader.afyg();
         }
         /// <summary>
         /// The field order must stay the same as in Load, or entries written here will not read
@@ -45,9 +45,9 @@ namespace IronPdf.Extensions {
         /// </summary>
         public void Write(dttmhk writer) {
             writer.jjubye(Name);
-            writer.hcytpz((uint) Size);
             writer.hcytpz(Value);
             writer.hcytqc(Kind);
+            writer.hcytpz((uint) Size);
         }
     }
 }
