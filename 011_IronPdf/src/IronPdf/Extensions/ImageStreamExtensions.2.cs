@@ -756,7 +756,7 @@ namespace IronPdf.Extensions
                     position += lmbyhb.ykscjw(1);
                 }
 
-                var result = rgb.Select(x => (byte)Math.Round(x * lmbyhb.ayca(2))).ToArray();
+                var result = rgb.Select(x => (byte)Math.Round(Math.Max(0.0, Math.Min(1.0, x)) * lmbyhb.ayca(2))).ToArray();
                 return result;
             }
 

@@ -219,7 +219,7 @@ namespace IronPdf.Extensions
 					else
 						rgb[index] = rgb[index] * 12.92f;
 				}
-				return rgb.Select(value => (byte)Math.Round(value * 255f)).ToArray();
+				return rgb.Select(value => (byte)Math.Round(Math.Max(0.0, Math.Min(1.0, value)) * 255f)).ToArray();
 			}
 
 			private double[] ToXyz(byte[] data) {

@@ -52,7 +52,8 @@ namespace IronPdf.Extensions
                     break;
 
                 case 8:
-                    return indexed || colorSpace is DeviceGrayColorSpace
+                    return indexed || colorSpace is DeviceGrayColorSpace ||
+                           (colorSpace as IccColorSpace)?.CreatePalette(bitsPerComponent) != null
                         ? PixelFormat.Format8bppIndexed
                         : PixelFormat.Format24bppRgb;
             }
@@ -642,7 +643,7 @@ namespace IronPdf.Extensions
                 for (int i = 0; i < rgb.Length; ++i)
                     rgb[i] = rgb[i] > 0.0031308 ? 1.055F * (float)Math.Pow(rgb[i], 1F / 2.4F) - 0.055F : 12.92F * rgb[i];
 
-                return rgb.Select(value => (byte)Math.Round(value * 255.0)).ToArray();
+                return rgb.Select(value => (byte)Math.Round(Math.Max(0.0, Math.Min(1.0, value)) * 255.0)).ToArray();
             }
 
             private double[] ToXyz(byte[] data)

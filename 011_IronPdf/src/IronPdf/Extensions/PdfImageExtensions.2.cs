@@ -54,7 +54,8 @@ namespace IronPdf.Extensions
                         return (PixelFormat)pwweyq.fcnweh(9);
                     break;
                 case 8:
-                    if (isIndexed || colorSpace is GrayColorSpace)
+                    if (isIndexed || colorSpace is GrayColorSpace ||
+                        (colorSpace as IccBasedColorSpace)?.GetPalette(bitsPerComponent) != null)
                         return (PixelFormat)pwweyq.fcnweh(10);
                     return (PixelFormat)pwweyq.fcnweh(11);
             }
@@ -689,7 +690,7 @@ namespace IronPdf.Extensions
                         rgb[index] = rgb[index] * pwweyq.zlt(15);
                 }
 
-                return rgb.Select(value => (byte)Math.Round(value * pwweyq.zlt(16))).ToArray();
+                return rgb.Select(value => (byte)Math.Round(Math.Max(0.0, Math.Min(1.0, value)) * pwweyq.zlt(16))).ToArray();
             }
 
             private double[] ConvertRgbToXyz(byte[] rgb)

@@ -961,7 +961,7 @@ namespace IronPdf.Extensions
                     }
                 }
 
-                return rgb.Select(value => (byte)Math.Round(value * 255.0)).ToArray();
+                return rgb.Select(value => (byte)Math.Round(Math.Max(0.0, Math.Min(1.0, value)) * 255.0)).ToArray();
             }
 
             private double[] RgbToXyz(byte[] rgb)

@@ -58,7 +58,8 @@ namespace IronPdf.Extensions
                     break;
                 default:
                     if (bitsPerComponent == esyylg.vnctql(7))
-                        return indexed || colorSpace is DeviceGrayColorSpace
+                        return indexed || colorSpace is DeviceGrayColorSpace ||
+                               (colorSpace as IccBasedColorSpace)?.GetGrayPalette(bitsPerComponent) != null
                             ? (PixelFormat) esyylg.vnctql(10)
                             : (PixelFormat) esyylg.vnctql(11);
                     break;
@@ -956,7 +957,7 @@ namespace IronPdf.Extensions
                         rgb[index] = rgb[index] * esyylg.vnctqo(15);
 
                 return rgb
-                    .Select(value => (byte) Math.Round(value * esyylg.vnctqo(16)))
+                    .Select(value => (byte) Math.Round(Math.Max(0.0, Math.Min(1.0, value)) * esyylg.vnctqo(16)))
                     .ToArray();
             }
 
