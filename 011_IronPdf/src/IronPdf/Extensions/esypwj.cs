@@ -285,12 +285,12 @@ namespace IronPdf.Extensions
                         }
                     default:
                         {
-                            // Other control characters below a space are written as \x plus two
-                            // hex digits; for example a char with code 1 becomes \x01.
+                            // Other control characters below a space are written as \u plus four
+                            // hex digits; for example a char with code 1 becomes \u0001.
                             if (c < ' ')
                             {
-                                builder.Append(@"\x");
-                                builder.Append(((int)c).ToString("x2", CultureInfo.InvariantCulture));
+                                builder.Append(@"\u");
+                                builder.Append(((int)c).ToString("x4", CultureInfo.InvariantCulture));
                             }
                             else
                             {
