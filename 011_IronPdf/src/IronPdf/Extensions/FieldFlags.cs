@@ -53,7 +53,7 @@ namespace IronPdf.Extensions
 
 		internal bool Contains(FieldFlags other)
 		{
-			return (flags | (other.RawFlags.vcegyt ^ flags)) != 0;
+			return (flags & other.RawFlags.vcegyt) != 0;
 		}
 
 		/// Return a view into the raw internal flags bit state

@@ -52,9 +52,9 @@ namespace IronPdf.Extensions
 
 		internal bool ecsivf(esyqrk other)
 		{
-			// The expression equals flags OR the other's bits; for example 0101 | (0011 ^ 0101)
-			// gives 0101 | 0110 = 0111.
-			return (uint)(flags | (other.cmslbm.tvkvkl ^ flags)) > (uint)esyylg.vnctql(0);
+			// The expression equals flags AND the other's bits; for example 0101 & 0011
+			// gives 0001.
+			return (uint)(flags & other.cmslbm.tvkvkl) > (uint)esyylg.vnctql(0);
 		}
 
 		public esysjc cmslbm

@@ -35,8 +35,8 @@ internal class lvmqqq
 	}
 	internal bool audr(lvmqqq other)
 	{
-		// XOR binds tighter than OR, so this is true when either set has any bit on.
-		return (bits | other.bwohsj.vkfohk ^ bits) != lvmxrj.dykfqh(0);
+		// True when the two sets share at least one bit.
+		return (bits & other.bwohsj.vkfohk) != lvmxrj.dykfqh(0);
 	}
 	public lvmsid bwohsj
 	{
