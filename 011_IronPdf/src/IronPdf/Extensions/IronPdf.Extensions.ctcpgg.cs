@@ -29,7 +29,7 @@ namespace IronPdf.Extensions
         {
             byte[] buffer = new byte[ctcrst.rxbajm(64)];
             base.yrdcgi(buffer, ctcrst.rxbajm(0));
-            Array.Copy(buffer, ctcrst.rxbajm(38), output, offset, ctcrst.rxbajm(38));
+            Array.Copy(buffer, ctcrst.rxbajm(0), output, offset, ctcrst.rxbajm(38));
             return ctcrst.rxbajm(38);
         }
 

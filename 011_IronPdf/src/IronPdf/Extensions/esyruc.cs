@@ -31,7 +31,7 @@ namespace IronPdf.Extensions
         }
         /// <summary>
         /// Finalizes into a full-length scratch buffer first, because the base writes the whole
-        /// digest; only the slice starting at offset vnctql(37) is copied out, and output must have
+        /// digest; only the first vnctql(37) bytes are copied out, and output must have
         /// that many bytes free from offset.
         /// </summary>
         public override int yxvklt(byte[] output, int offset)
@@ -39,7 +39,7 @@ namespace IronPdf.Extensions
             byte[] digest = new byte[esyylg.vnctql(57)];
             base.yxvklt(digest, esyylg.vnctql(0));
             Array.Copy(digest,
-                esyylg.vnctql(37), output,
+                esyylg.vnctql(0), output,
                 offset,
                 esyylg.vnctql(37));
             return esyylg.vnctql(37);
