@@ -248,7 +248,7 @@ namespace IronPdf.Extensions
 					emvobi = (jbyzgb)context.yfr().ijgtsj(block.xjbniz)[0];
 				}
 				IEnumerator enumerator;
-				if (emvoaj.kttgsg())
+				if (emvoaj.kttgsg() && block.xjbniz != null)
 				{
 					StringBuilder stringBuilder = new StringBuilder();
 					enumerator = block.xjbniz.GetEnumerator();

@@ -31,9 +31,8 @@ namespace IronPdf.Extensions
                     // fails if that element is not an esytiq.
                     ovfohr = (esytiq)document.iqoqrx().cxvwup(listItem.rvaegt)[esyylg.vnctql(0)];
                 }
-                // rvaegt is enumerated here without a null check, so this branch expects rvaegt to
-                // be set.
-                if (ovfogs.iqoqrt())
+                // rvaegt is enumerated here, so this branch runs only when rvaegt is set.
+                if (ovfogs.iqoqrt() && listItem.rvaegt != null)
                 {
                     StringBuilder stringBuilder = new StringBuilder();
                     IEnumerator enumerator = listItem.rvaegt.GetEnumerator();
