@@ -49,6 +49,7 @@ namespace IronPdf.Extensions
 
         public esytix()
         {
+            this.items = new ArrayList();
             this.box = new esytiw();
             this.qjktlf = esyylg.vnctql(3);
         }
@@ -56,6 +57,7 @@ namespace IronPdf.Extensions
         public esytix(string afhr)
           : base(afhr)
         {
+            this.items = new ArrayList();
             this.box = new esytiw();
             this.qjktlf = esyylg.vnctql(3);
         }
@@ -63,6 +65,7 @@ namespace IronPdf.Extensions
         public esytix(esytga afhs)
           : base(afhs)
         {
+            this.items = new ArrayList();
             this.box = new esytiw();
             this.qjktlf = esyylg.vnctql(3);
         }

@@ -24,7 +24,7 @@ namespace IronPdf.Extensions
         private float boundBottom;
         private int objectNumber = 0;
         private int rotateValue = 0;
-        private ArrayList elements;
+        private ArrayList elements = new ArrayList();
 
         private readonly bool initialFlag;
         private jbyzim document;

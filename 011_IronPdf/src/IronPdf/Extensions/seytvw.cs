@@ -30,7 +30,7 @@ namespace IronPdf.Extensions
 
         private int contentNumber;
 
-        private ArrayList children;
+        private ArrayList children = new ArrayList();
 
         private readonly bool isStandalone;
 

@@ -29,7 +29,7 @@ namespace IronPdf.Extensions
 
 		private int parentReference;
 
-		private ArrayList children;
+		private ArrayList children = new ArrayList();
 
 		private readonly bool isMarked;
 

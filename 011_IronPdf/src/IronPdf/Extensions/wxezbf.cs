@@ -35,7 +35,7 @@ namespace IronPdf.Extensions
 
 		private int indexNumber;
 
-		private ArrayList children;
+		private ArrayList children = new ArrayList();
 
 		private readonly bool marked;
 
