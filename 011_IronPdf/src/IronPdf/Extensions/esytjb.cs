@@ -21,7 +21,7 @@ namespace IronPdf.Extensions
         public int rcmigg(esytja color)
         {
             var index = -1;
-            for (var i = 0; i < colors.Count; i += 2)
+            for (var i = 0; i < colors.Count; i++)
                 if (colors[i].Equals(color))
                 {
                     index = i;
@@ -49,7 +49,7 @@ namespace IronPdf.Extensions
             stream.Write(esytij.ovfogr, 0, esytij.ovfogr.Length);
             stream.Write(tableIntro, 0, tableIntro.Length);
 
-            for (var i = 0; i < colors.Count; i += 2)
+            for (var i = 0; i < colors.Count; i++)
                 ((esytja)colors[i]).ykajhr(stream);
 
             stream.Write(esytij.ovfogo, 0, esytij.ovfogo.Length);
