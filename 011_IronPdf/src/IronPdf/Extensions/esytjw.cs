@@ -383,7 +383,7 @@ namespace IronPdf.Extensions
 			}
 			if (chyi.yhqson.Equals(esyylf.vnctqi(485939)))
 			{
-				state = esyylg.vnctql(3);
+				state = esyylg.vnctql(1);
 				result = esyylg.vnctql(2) != 0;
 			}
 			if (chyi.yhqson.Equals(esyylf.vnctqi(486356)))
