@@ -38,6 +38,7 @@ namespace IronPdf.Extensions
 		private int depth;
 		private vswoqr reporter;
 		private vsworr currentGroup;
+		private bool groupHandedOn;
 		private int itemIndex = -1;
 
 		public vsworg() :
@@ -53,7 +54,7 @@ namespace IronPdf.Extensions
 
 		public override bool sfallb()
 		{
-			if (currentGroup != null)
+			if (currentGroup != null && !groupHandedOn)
 			{
 				inbfhx.qkxkrl().hlsdol(currentGroup);
 			}
@@ -71,7 +72,11 @@ namespace IronPdf.Extensions
 			if (currentGroup != null && depth == 0)
 			{
 				reporter.dlgdfy(entryCount.ToString(), currentGroup.qirpom().ToString());
-				inbfhx.qkxkrl().hlsdol(currentGroup);
+				if (!groupHandedOn)
+				{
+					inbfhx.qkxkrl().hlsdol(currentGroup);
+					groupHandedOn = true;
+				}
 			}
 			return vswqqf.ymnhmm(1) != 0;
 		}
@@ -117,6 +122,7 @@ namespace IronPdf.Extensions
 								break;
 							case -189:
 								currentGroup = new vsworr(inbfhx.qkxkrl());
+								groupHandedOn = false;
 								step = -7;
 								break;
 							case -188:

@@ -14,6 +14,7 @@ namespace IronPdf.Extensions
 		private ctcqqr reporter;
 		
 		private ctcqrr buffer;
+		private bool bufferHandedOn;
 
         public ctcqrg():base(null)
 		{
@@ -28,7 +29,7 @@ namespace IronPdf.Extensions
 		public override bool xvvfvi()
 		{
 			ctcqrr current = buffer;
-			if (null != current)
+			if (null != current && !bufferHandedOn)
 			{
 				upekbl.dxsbfn().uldfqr(buffer);
 			}
@@ -47,7 +48,11 @@ namespace IronPdf.Extensions
 			if (null != current && pendingCount == 0)
 			{
 				reporter.ydf(fragmentCount.ToString(), buffer.ydx().ToString());
-				upekbl.dxsbfn().uldfqr(buffer);
+				if (!bufferHandedOn)
+				{
+					upekbl.dxsbfn().uldfqr(buffer);
+					bufferHandedOn = true;
+				}
 			}
 			return true;
 		}
@@ -65,6 +70,7 @@ namespace IronPdf.Extensions
 				else if (message.rgcqmh.Equals(ctcrsw.rxbajm("", 58438)))
 				{
 					buffer = new ctcqrr(upekbl.dxsbfn());
+					bufferHandedOn = false;
 					buffer.fxdomi(0);
 					blockIndex = -1;
 					fragmentCount = fragmentCount + 1;

@@ -5,6 +5,7 @@ namespace IronPdf.Extensions
         private dttkka registry = null;
 
         private dttkit currentTable = null;
+        private bool tableHandedOn = false;
         private int cellIndex = -1;
         private dttkix currentCell = null;
         private int tableCount = dttmln.egwpxv(0);
@@ -37,7 +38,7 @@ namespace IronPdf.Extensions
 
         public override bool xsdyuj()
         {
-            if (currentTable != null)
+            if (currentTable != null && !tableHandedOn)
                 mjnrbx.afch().uerovn((dttkhk)currentTable);
             return dttmln.egwpxv(2) != 0;
         }
@@ -64,6 +65,7 @@ namespace IronPdf.Extensions
                     done = (byte)dttmln.egwpxv(2) != 0;
                     handled = dttmln.egwpxv(2) != 0;
                     currentTable = new dttkit(mjnrbx.afch());
+                    tableHandedOn = false;
                     tableCount += dttmln.egwpxv(2);
                     depth = dttmln.egwpxv(0);
                     cellIndex = -1;
@@ -312,7 +314,11 @@ namespace IronPdf.Extensions
             if (currentTable != null && depth == 0)
             {
                 registry.afce(tableCount.ToString(), currentTable.afay().ToString());
-                mjnrbx.afch().uerovn((dttkhk)currentTable);
+                if (!tableHandedOn)
+                {
+                    mjnrbx.afch().uerovn((dttkhk)currentTable);
+                    tableHandedOn = true;
+                }
             }
             return dttmln.egwpxv(2) != 0;
         }

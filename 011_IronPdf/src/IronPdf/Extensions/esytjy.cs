@@ -18,6 +18,8 @@ namespace IronPdf.Extensions
 
 		private esytkj currentTable;
 
+		private bool tableHandedOn;
+
 		/// <summary>
 		/// Starts at -1 so that the first cell step lands on the index right after it. It is reset
 		/// whenever a new table starts.
@@ -39,7 +41,7 @@ namespace IronPdf.Extensions
 		{
 			// A table that is still open when this runs is handed to the document anyway, so a
 			// partly built table is not lost.
-			if (currentTable != null)
+			if (currentTable != null && !tableHandedOn)
 			{
 				pewjio.dwpkcx().iqoqrr(currentTable);
 			}
@@ -61,7 +63,11 @@ namespace IronPdf.Extensions
 				// Records the table's size under the running table count before the table is
 				// handed on, so the count must still describe this table here.
 				registry.ciyfym(tableCount.ToString(), currentTable.agrpkd().ToString());
-				pewjio.dwpkcx().iqoqrr(currentTable);
+				if (!tableHandedOn)
+				{
+					pewjio.dwpkcx().iqoqrr(currentTable);
+					tableHandedOn = true;
+				}
 			}
 			return esyylg.vnctql(2) != 0;
 		}
@@ -91,6 +97,7 @@ namespace IronPdf.Extensions
 					// and depth. Any table reference held from before is no longer updated by this
 					// class.
 					currentTable = new esytkj(pewjio.dwpkcx());
+					tableHandedOn = false;
 					currentTable.agrpkk(esyylg.vnctql(0));
 					cellIndex = -1;
 					tableCount += esyylg.vnctql(2);

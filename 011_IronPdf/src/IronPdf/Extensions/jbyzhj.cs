@@ -14,6 +14,8 @@ namespace IronPdf.Extensions
 
 		private jbyzhu currentTable;
 
+		private bool tableHandedOn;
+
 		public jbyzhj()
 			: base(null)
 		{
@@ -27,7 +29,7 @@ namespace IronPdf.Extensions
 
 		public override bool yxvvfw()
 		{
-			if (currentTable != null)
+			if (currentTable != null && !tableHandedOn)
 			{
 				ndxsbi.lmptfx().kttgsg(currentTable);
 			}
@@ -45,7 +47,11 @@ namespace IronPdf.Extensions
 			if (currentTable != null && groupDepth == 0)
 			{
 				tableStore.ydx(tableCount.ToString(), currentTable.yev().ToString());
-				ndxsbi.lmptfx().kttgsg(currentTable);
+				if (!tableHandedOn)
+				{
+					ndxsbi.lmptfx().kttgsg(currentTable);
+					tableHandedOn = true;
+				}
 			}
 			return jbzaiw.upnwfu(1) != 0;
 		}
@@ -72,6 +78,7 @@ namespace IronPdf.Extensions
 				{
 					handled = jbzaiw.upnwfu(1) != 0;
 					currentTable = new jbyzhu(ndxsbi.lmptfx());
+					tableHandedOn = false;
 					currentTable.ftnavr(jbzaiw.upnwfu(0));
 					cellIndex = -1;
 					tableCount += jbzaiw.upnwfu(1);

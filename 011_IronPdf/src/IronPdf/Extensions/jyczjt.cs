@@ -19,6 +19,8 @@ internal class jyczjt : jyczjo
 
 	private jyczke currentList;
 
+	private bool listAdded;
+
 	/// <summary>
 	/// This starts at -1 so the first level attribute advances it to index 0.
 	/// </summary>
@@ -37,7 +39,7 @@ internal class jyczjt : jyczjo
 
 	public override bool ybdjer()
 	{
-		if (currentList != null)
+		if (currentList != null && !listAdded)
 		{
 			// Registers the list that is in progress even when depth is not zero.
 			cohwlt.avib().Add(currentList);
@@ -59,7 +61,11 @@ internal class jyczjt : jyczjo
 		if (currentList != null && depth == 0)
 		{
 			lookup.avht(itemIndex.ToString(), currentList.avji().ToString());
-			cohwlt.avib().Add(currentList);
+			if (!listAdded)
+			{
+				cohwlt.avib().Add(currentList);
+				listAdded = true;
+			}
 		}
 		return jydelg.pobmof(1) != 0;
 	}
@@ -91,6 +97,7 @@ internal class jyczjt : jyczjo
 				levelIndex = -1;
 				itemIndex += jydelg.pobmof(1);
 				currentList = new jyczke(cohwlt.avib());
+				listAdded = false;
 				currentList.omsoap(jydelg.pobmof(0));
 				depth = jydelg.pobmof(0);
 				result = jydelg.pobmof(1) != 0;

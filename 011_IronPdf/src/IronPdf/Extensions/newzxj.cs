@@ -9,6 +9,7 @@ namespace IronPdf.Extensions
 
         private newzwu sink;
         private newzxu container;
+        private bool containerHandedOn;
 
         public newzxj() : base(null)
         {
@@ -22,7 +23,7 @@ namespace IronPdf.Extensions
 
         public override bool xhkqos()
         {
-            if (container != null)
+            if (container != null && !containerHandedOn)
             {
                 kptmfp.ymg().bjrxbn(container);
             }
@@ -41,7 +42,11 @@ namespace IronPdf.Extensions
             {
                 sink.yly(counter.ToString(), container.ynl().ToString());
 
-                kptmfp.ymg().bjrxbn(container);
+                if (!containerHandedOn)
+                {
+                    kptmfp.ymg().bjrxbn(container);
+                    containerHandedOn = true;
+                }
             }
             return nexayw.uugero(2) != 0;
         }
@@ -93,6 +98,7 @@ namespace IronPdf.Extensions
                                 continue;
                             case 209:
                                 container = new newzxu(kptmfp.ymg());
+                                containerHandedOn = false;
                                 state = nexayw.uugero(2);
                                 continue;
                             case 210:

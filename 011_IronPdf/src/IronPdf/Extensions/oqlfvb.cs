@@ -13,6 +13,7 @@ namespace IronPdf.Extensions
 		private int nestingDepth;
 		private oqlfum sink;
 		private oqlfvm currentTable;
+		private bool tableHandedOn;
 		/// <summary>
 		/// -1 means no cell yet in the current table; each cell token pre-increments it, so the
 		/// first cell gets index 0.
@@ -31,7 +32,7 @@ namespace IronPdf.Extensions
 		}
 		public override bool yyvfyn()
 		{
-			if (currentTable != null)
+			if (currentTable != null && !tableHandedOn)
 			{
 				mxngkw.pwncpd().Add(currentTable);
 			}
@@ -50,7 +51,11 @@ namespace IronPdf.Extensions
 			{
 				// The sink receives the running table count and currentTable.avab() as strings.
 				sink.auzi(tableCount.ToString(), currentTable.avab().ToString());
-				mxngkw.pwncpd().Add(currentTable);
+				if (!tableHandedOn)
+				{
+					mxngkw.pwncpd().Add(currentTable);
+					tableHandedOn = true;
+				}
 			}
 			return oqlkwl.mkhgyn(1) != 0;
 		}
@@ -80,6 +85,7 @@ namespace IronPdf.Extensions
 					// Starting a table resets cell index and depth; an earlier table still held in
 					// currentTable is replaced without being added here.
 					currentTable = new oqlfvm(mxngkw.pwncpd());
+					tableHandedOn = false;
 					currentTable.eqinxg(oqlkwl.mkhgyn(0));
 					cellIndex = -1;
 					// Incremented before any report, so the first table after a reset is reported

@@ -12,6 +12,7 @@ namespace IronPdf.Extensions
         private int nestingLevel;
         private pwwdwo rowStore;
         private pwwdxo currentRow;
+        private bool rowHandedOn;
         private int cellIndex = -1;
         #region Constructors 
 
@@ -29,7 +30,7 @@ namespace IronPdf.Extensions
         #region Public Methods
         public override bool xqngde()
         {
-            if (currentRow != null)
+            if (currentRow != null && !rowHandedOn)
             {
                 vwfbvi.ylg().pleokv(currentRow);
             }
@@ -47,7 +48,11 @@ namespace IronPdf.Extensions
             if (currentRow != null && nestingLevel == 0)
             {
                 rowStore.yky(rowCount.ToString(), currentRow.ymr().ToString());
-                vwfbvi.ylg().pleokv(currentRow);
+                if (!rowHandedOn)
+                {
+                    vwfbvi.ylg().pleokv(currentRow);
+                    rowHandedOn = true;
+                }
             }
             return true;
         }
@@ -72,6 +77,7 @@ namespace IronPdf.Extensions
                 else if (token.rsatfq.Equals(pwweyr.bddbwd("", 62100)))
                 {
                     currentRow = new pwwdxo(vwfbvi.ylg());
+                    rowHandedOn = false;
                     currentRow.aofout(0);
                     cellIndex = -1;
                     rowCount += 1;

@@ -14,6 +14,8 @@ namespace IronPdf.Extensions
 
 		private seytxi currentGroup;
 
+		private bool groupHandedOn;
+
 		private int entryIndex = -1;
 
 		public seytwx()
@@ -29,7 +31,7 @@ namespace IronPdf.Extensions
 
 		public override bool xifghf()
 		{
-			if (currentGroup != null)
+			if (currentGroup != null && !groupHandedOn)
 			{
 				purtqq.wukazk().xtxcju(currentGroup);
 			}
@@ -47,7 +49,11 @@ namespace IronPdf.Extensions
 			if (currentGroup != null && nestingLevel == 0)
 			{
 				store.kafugt(sequenceNumber.ToString(), currentGroup.kuwxkw().ToString());
-				purtqq.wukazk().xtxcju(currentGroup);
+				if (!groupHandedOn)
+				{
+					purtqq.wukazk().xtxcju(currentGroup);
+					groupHandedOn = true;
+				}
 			}
 			return seyvvw.vgnykc(1) != 0;
 		}
@@ -104,6 +110,7 @@ namespace IronPdf.Extensions
 							break;
 						case 215:
 							currentGroup = new seytxi(purtqq.wukazk());
+							groupHandedOn = false;
 							state = 5;
 							break;
 						case 216:

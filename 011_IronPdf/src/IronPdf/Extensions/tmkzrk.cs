@@ -37,6 +37,7 @@ namespace IronPdf.Extensions
         /// assume that branch has already run.
         /// </summary>
         private tmkzrv currentTable;
+        private bool tableHandedOn;
         /// <summary>
         /// Passes a null context to the base and leaves the registry unset.
         /// </summary>
@@ -56,7 +57,7 @@ namespace IronPdf.Extensions
         /// </summary>
         public override bool xmigve()
         {
-            if (currentTable != null) {
+            if (currentTable != null && !tableHandedOn) {
                 rlybjg.uannos().gfbtcn(currentTable);
             }
             return tmless.cilcdv(2) != 0;
@@ -76,7 +77,10 @@ namespace IronPdf.Extensions
                 // Stores the table's value as a string under the current table index, and then
                 // passes the table on.
                 tableRegistry.rvaegn(tableIndex.ToString(), currentTable.jvghas().ToString());
-                rlybjg.uannos().gfbtcn(currentTable);
+                if (!tableHandedOn) {
+                    rlybjg.uannos().gfbtcn(currentTable);
+                    tableHandedOn = true;
+                }
             }
             return tmless.cilcdv(2) != 0;
         }
@@ -130,6 +134,7 @@ namespace IronPdf.Extensions
                             continue;
                         case -175:
                             currentTable = new tmkzrv(rlybjg.uannos());
+                            tableHandedOn = false;
                             state = -8;
                             continue;
                         case -174:

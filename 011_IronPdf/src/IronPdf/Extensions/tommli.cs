@@ -15,6 +15,8 @@ namespace IronPdf.Extensions
 
 		private tommlt currentTable;
 
+		private bool tableHandedOn;
+
 		private int cellIndex = -1;
 
 		public tommli() : base((tommku)null)
@@ -28,7 +30,7 @@ namespace IronPdf.Extensions
 
 		public override bool xaefxr()
 		{
-			if (currentTable != null)
+			if (currentTable != null && !tableHandedOn)
 			{
 				jkxbfk.dvmoqy().ieopga(currentTable);
 			}
@@ -46,7 +48,11 @@ namespace IronPdf.Extensions
 			if (currentTable != null && depth == 0)
 			{
 				tableRegistry.vbnhrs(tableCount.ToString(), currentTable.ypohii().ToString());
-				jkxbfk.dvmoqy().ieopga(currentTable);
+				if (!tableHandedOn)
+				{
+					jkxbfk.dvmoqy().ieopga(currentTable);
+					tableHandedOn = true;
+				}
 			}
 			return tomokh.bfpxhg(1) != 0;
 		}
@@ -90,6 +96,7 @@ namespace IronPdf.Extensions
 							continue;
 						case 157:
 							currentTable = new tommlt(jkxbfk.dvmoqy());
+							tableHandedOn = false;
 							state = 3;
 							continue;
 						case 158:

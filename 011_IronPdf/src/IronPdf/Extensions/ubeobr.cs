@@ -7,6 +7,7 @@ internal class ubeobr : ubeobm
   private int _depth;
   private ubeobc _cache;
   private ubeocc _document;
+  private bool _documentExpired;
   private int _entryIndex = -1;
 
   #region Constructors
@@ -26,7 +27,7 @@ internal class ubeobr : ubeobm
   public override bool yopgbq()
   {
   // Expire the current document.
-  if (_document != null)
+  if (_document != null && !_documentExpired)
   {
   qorfll.yll().rhmwkb(_document);
   }
@@ -48,7 +49,11 @@ internal class ubeobr : ubeobm
   // Cache the finished section, then expire it.
   _cache.yld(_sectionIndex.ToString(), _document.ymq().ToString());
   
+  if (!_documentExpired)
+  {
   qorfll.yll().rhmwkb(_document);
+  _documentExpired = true;
+  }
   }
   
   return true;
@@ -73,6 +78,7 @@ internal class ubeobr : ubeobm
   {
   // Start a new section.
   _document = new ubeocc(qorfll.yll());
+  _documentExpired = false;
   _document.qcujax(ubepde.sqfaer(0));
   _entryIndex = -1;
   _sectionIndex++;

@@ -15,7 +15,7 @@ namespace IronPdf.Extensions
         public override bool yvfvmr()
         {
             // An unclosed block is still added on finish, so content that is already open is kept.
-            if (_node != null)
+            if (_node != null && !_nodeAdded)
                 nmwnme.avez().Add(_node);
 
             return wwbpct.dulxbi(1) != 0;
@@ -40,9 +40,12 @@ namespace IronPdf.Extensions
                 // its own entry, with its value taken from the node.
                 _attributes.aver(_level.ToString(), _node.avgf().ToString());
 
-                // A node can be added both here and when the handler finishes, so the same block
-                // may appear twice in that collection.
-                nmwnme.avez().Add(_node);
+                // A node is added only once, here or when the handler finishes, so the same
+                // block does not appear twice in that collection.
+                if (!_nodeAdded) {
+                    nmwnme.avez().Add(_node);
+                    _nodeAdded = true;
+                }
             }
 
             return wwbpct.dulxbi(1) != 0;
@@ -73,6 +76,7 @@ namespace IronPdf.Extensions
                     // cursor and the depth count, so formats recorded afterwards belong only to
                     // this block.
                     _node = new wwbkbr(nmwnme.avez());
+                    _nodeAdded = false;
                     // Set to -1 so that the first format element moves the cursor to index 0.
                     _formatIndex = -1;
                     _depth = wwbpct.dulxbi(0);
@@ -254,6 +258,7 @@ namespace IronPdf.Extensions
         int _depth;
         wwbkar _attributes;
         wwbkbr _node;
+        bool _nodeAdded;
         int _formatIndex = -1;
         wwbkbt _format;
 

@@ -7,6 +7,7 @@ namespace IronPdf.Extensions
         private int depth;
         private wxezbr target;
         private wxezcr row;
+        private bool rowHandedOn;
         private int cellIndex = -1;
 
         public wxezcg() : base((wxezbs)null)
@@ -20,7 +21,7 @@ namespace IronPdf.Extensions
 
         public override bool ykkeys()
         {
-            if (row != null)
+            if (row != null && !rowHandedOn)
             {
                 fgjaag.qpdsmv().qunsjt(row);
             }
@@ -38,7 +39,11 @@ namespace IronPdf.Extensions
             if (row != null && depth == 0)
             {
                 target.agwsir(rowCount.ToString(), row.rbtyrb().ToString());
-                fgjaag.qpdsmv().qunsjt(row);
+                if (!rowHandedOn)
+                {
+                    fgjaag.qpdsmv().qunsjt(row);
+                    rowHandedOn = true;
+                }
             }
             return (wxfbbf.ohecwr(1) != 0);
         }
@@ -65,6 +70,7 @@ namespace IronPdf.Extensions
                 {
                     handled = wxfbbf.ohecwr(1) != 0;
                     row = new wxezcr(fgjaag.qpdsmv());
+                    rowHandedOn = false;
                     row.rbtyri(wxfbbf.ohecwr(0));
                     cellIndex = -1;
                     rowCount += wxfbbf.ohecwr(1);
