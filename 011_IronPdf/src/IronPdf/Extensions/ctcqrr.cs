@@ -20,7 +20,7 @@ namespace IronPdf.Extensions
     public static readonly byte[] mwyzbe;
     public static readonly byte[] mwyzbf;
     public static readonly byte[] mwyzbg;
-    private readonly ArrayList items;
+    private readonly ArrayList items = new ArrayList();
     private ArrayList listLevels;
     private string name;
     private ctcqrr parentList;

@@ -35,7 +35,7 @@ public static readonly byte[]pelrri;
 public static readonly byte[]pelrrj;
 public static readonly byte[]pelrrk;
 public static readonly byte[]pelrrl;
-private System.Collections.ArrayList children;
+private System.Collections.ArrayList children=new System.Collections.ArrayList();
 private dttkit parent=null;
 private int startValue=-1;
 private int levelMode=dttmln.egwpxv(5);

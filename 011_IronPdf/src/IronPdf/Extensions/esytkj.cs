@@ -44,7 +44,7 @@ namespace IronPdf.Extensions
 
 		public static readonly byte[] ovfonj;
 
-		private readonly ArrayList items;
+		private readonly ArrayList items = new ArrayList();
 
 		private ArrayList levels;
 

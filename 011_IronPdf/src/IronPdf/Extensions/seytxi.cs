@@ -20,7 +20,7 @@ namespace IronPdf.Extensions {
 		public static readonly byte[] wvqvsk;
 		public static readonly byte[] wvqvsl;
 
-		private readonly System.Collections.ArrayList children;
+		private readonly System.Collections.ArrayList children = new System.Collections.ArrayList();
 
 		private int number = -1;
 

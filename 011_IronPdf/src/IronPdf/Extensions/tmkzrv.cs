@@ -40,7 +40,7 @@ namespace IronPdf.Extensions
 
         public static readonly byte[] igfpiv;
 
-        private readonly ArrayList items;
+        private readonly ArrayList items = new ArrayList();
 
         private ArrayList levels;
 

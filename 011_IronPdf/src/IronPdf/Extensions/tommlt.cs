@@ -11,7 +11,7 @@ namespace IronPdf.Extensions
 
 		public const int biebqm = 1;
 
-		private readonly ArrayList children;
+		private readonly ArrayList children = new ArrayList();
 
 		private int index = -1;
 

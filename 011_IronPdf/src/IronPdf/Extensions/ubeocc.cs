@@ -24,7 +24,7 @@ namespace IronPdf.Extensions
         public static readonly byte[] qkwajm;
         public static readonly byte[] qkwajn;
         public static readonly byte[] qkwajo;
-        private readonly System.Collections.ArrayList elements;
+        private readonly System.Collections.ArrayList elements = new System.Collections.ArrayList();
         private System.Collections.ArrayList layouts;
         private string name;
         private ubeocc parent;

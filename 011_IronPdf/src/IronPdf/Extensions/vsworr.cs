@@ -26,7 +26,7 @@ namespace IronPdf.Extensions
 
         public static readonly byte[] tospin;
 
-        private readonly System.Collections.ArrayList items;
+        private readonly System.Collections.ArrayList items = new System.Collections.ArrayList();
 
         private System.Collections.ArrayList listLevels;
 

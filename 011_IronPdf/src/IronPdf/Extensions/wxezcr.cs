@@ -19,7 +19,7 @@ namespace IronPdf.Extensions
 
         public static readonly byte[] xkfryi;
 
-        private readonly ArrayList childItems;
+        private readonly ArrayList childItems = new ArrayList();
 
         private int order;
 
