@@ -160,7 +160,7 @@ namespace IronPdf.Extensions
             {
                 case m_TypeLong: //Long
                 case m_TypeDouble: //Double
-                    stream.Write(TextEncoder.GetBytes(m_Value.ToString()), 0, TextEncoder.GetBytes(m_Value.ToString()).Length);
+                    stream.Write(TextEncoder.GetBytes(System.Convert.ToString(m_Value, System.Globalization.CultureInfo.InvariantCulture)), 0, TextEncoder.GetBytes(System.Convert.ToString(m_Value, System.Globalization.CultureInfo.InvariantCulture)).Length);
                     break;
 
                 case m_TypeBoolean: //Boolean

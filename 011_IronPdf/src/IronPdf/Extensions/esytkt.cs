@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 
 namespace IronPdf.Extensions
@@ -137,9 +138,9 @@ namespace IronPdf.Extensions
 			{
 			case TypeLong:
 			case TypeDouble:
-				// ToString uses the current culture, so a double may be written with a comma as
-				// decimal separator on some systems.
-				bytes = esytfq.qfjegd(value.ToString());
+				// Numbers are written with the invariant culture, so a double always uses a dot as
+				// decimal separator.
+				bytes = esytfq.qfjegd(System.Convert.ToString(value, CultureInfo.InvariantCulture));
 				chwb.Write(bytes, 0, bytes.Length);
 				break;
 			case TypeBool:
