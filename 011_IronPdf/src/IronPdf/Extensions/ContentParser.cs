@@ -81,6 +81,9 @@ namespace IronPdf.Extensions {
                 var name = new PdfName(tokenizer.StringValue, RuntimeConstants.Get(0) != 0);
 
                 var value = ReadObject();
+                if (value == null) {
+                    throw new IOException (StringResources.Get("", 63387));
+                }
                 var type = value.Type;
                 if (-type == RuntimeConstants.Get(8)) {
                     throw new IOException (StringResources.Get("", 57646));

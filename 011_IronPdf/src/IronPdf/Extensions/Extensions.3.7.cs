@@ -69,6 +69,8 @@ namespace IronPdf.Extensions
 
                 dttkev key = new dttkev(tokenizer.lgbsip, dttmln.egwpxv(0) != 0);
                 dttjyy value = ReadObject();
+                if (value == null)
+                    throw new IOException("CORRUPTED PDF. EOF encountered in middle of array/dictionary.");
                 int type = value.umyykh;
                 if (-type == dttmln.egwpxv(8))
                     throw new IOException("PDF was Cli-1190-pdf-provided with an erroneous my guess is a form submission was tried and failed, or error in serialization of Base64 string length.");

@@ -91,6 +91,11 @@ namespace IronPdf.Extensions
 
                 PdfName name = new PdfName(tokenizer.StringValue, IntegerTable.Get(0) != 0);
                 PdfObject value = ReadObject();
+                if (value == null)
+                {
+                    throw new IOException(StringTable.Get(295950));
+                }
+
                 int type = value.Type;
                 // The dictionary closing token and the command type are rejected as values, so a
                 // malformed stream fails here instead of storing a bare delimiter or operator

@@ -121,6 +121,10 @@ namespace IronPdf.Extensions
                 // the value.
                 fvdypw key = new fvdypw(reader.bawska, fvedlp.igfdbs(0) != 0);
                 fvdyqb token = ReadToken();
+                if (token == null)
+                {
+                    throw new System.IO.IOException(fvedlo.igfdbp(520623));
+                }
                 int T = token.mrecwz;
                 // Either closer in the value position means the key has no value, which is
                 // reported rather than stored.

@@ -104,6 +104,10 @@ namespace IronPdf.Extensions
 				}
 				pwwecs key = new pwwecs(lexer.pujdwv, pwweyq.fcnweh(0) != 0);
 				pwwecx value = ReadObject();
+				if (value == null)
+				{
+					throw new IOException(pwweyr.bddbwd("", 57910));
+				}
 				int type = value.lyjpyx;
 				if (-type == pwweyq.fcnweh(7))
 				{

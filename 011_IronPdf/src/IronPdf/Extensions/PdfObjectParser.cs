@@ -74,6 +74,8 @@ namespace IronPdf.Extensions
                     throw new IOException(ywnjqk.llstbl("΢", 58655));
                 ywnhwx key = new ywnhwx(this.lexer.aifdib, ywnjqh.llstbb(0) != 0);
                 ywnhxc value = this.ReadObject();
+                if (value == null)
+                    throw new IOException(ywnjqk.llstbl("΢", 60840));
                 int kind = value.rlbxlz;
                 if (-kind == ywnjqh.llstbb(8))
                     throw new IOException(ywnjqk.llstbl("΢", 62477));

@@ -396,6 +396,10 @@ namespace IronPdf.Extensions
 				}
 				mumedg key = new mumedg(mmeeaq.webwst, mumfwq.eyypbk(0) != 0);
 				mumedl value = enbhfr();
+				if (value == null)
+				{
+					throw new IOException(mumfwt.eyypbu("", 59016));
+				}
 				int type = value.dcokqy;
 				if (-type == mumfwq.eyypbk(8))
 				{

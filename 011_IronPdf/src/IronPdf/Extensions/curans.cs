@@ -104,6 +104,10 @@ namespace IronPdf.Extensions
                 }
                 curapa key = new curapa(this.vquohn.eleife, curcik.emplcv(0) != 0);
                 curapf value = this.gvfrmx();
+                if (value == null)
+                {
+                    throw new IOException(curcin.empldf("", 58979));
+                }
                 int heqtpu = value.heqtpu;
                 if (-heqtpu == curcik.emplcv(5))
                 {

@@ -90,6 +90,11 @@ namespace IronPdf.Extensions
 
                 esytpn key = new esytpn(tokenizer.pxrwlo, esyylg.vnctql(0) != 0);
                 esytps value = vccika();
+                if (value == null)
+                {
+                    throw new System.IO.IOException(esyylf.vnctqi(520078));
+                }
+
                 int num = value.kxboun;
                 // vccika returns kinds it does not map as esytpl with the negated kind, so
                 // negating kxboun recovers the raw token kind. Two such kinds are rejected as

@@ -122,6 +122,8 @@ namespace IronPdf.Extensions
                     throw new IOException(lvmxri.dykfqh(264811));
                 lvmtfm key = new lvmtfm(this.tokeniser.qpmbhx, lvmxrj.dykfqh(0) != 0);
                 lvmtfr value = this.ReadObject();
+                if (value == null)
+                    throw new IOException(lvmxri.dykfqh(264579));
                 int token = value.fijgkj;
                 // A value that is a closing delimiter means a key had no value, so both cases
                 // throw instead of storing a delimiter.

@@ -78,6 +78,8 @@ namespace IronPdf.Extensions
           throw new IOException(seyvvz.vgnykm("", 57469));
         seyucm key = new seyucm(lexer.vjswdz, seyvvw.vgnykc(0) != 0);
         seyucr val = yalpwo();
+        if (val == null)
+          throw new IOException(seyvvz.vgnykm("", 59764));
         if (-val.wbpkhn == seyvvw.vgnykc(8))
           throw new IOException(seyvvz.vgnykm("", 58082));
         if (-val.wbpkhn == seyvvw.vgnykc(5))
