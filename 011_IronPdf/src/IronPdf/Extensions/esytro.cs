@@ -119,7 +119,7 @@ namespace IronPdf.Extensions
 
             esytnw markerAppearance = default(esytnw);
             // With a colour set, the marker copies the on appearance and takes the field's font
-            // and size. Without one, it starts from a default value.
+            // and size. Without one, it does the same and takes a default fill.
             if (rdjlui != null)
             {
                 markerAppearance = (esytnw)onAppearance.xiywnx;
@@ -128,6 +128,8 @@ namespace IronPdf.Extensions
             }
             else
             {
+                markerAppearance = (esytnw)onAppearance.xiywnx;
+                markerAppearance.sspazm(rvdjew, rdjlud);
                 markerAppearance.sspbam(esyylg.vnctqn(1));
             }
             result.lkxpip = markerAppearance;
