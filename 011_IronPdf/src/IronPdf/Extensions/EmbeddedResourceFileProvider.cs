@@ -23,7 +23,7 @@ namespace IronPdf.Extensions
 
         /// <summary>
         /// Chooses the font folder by operating system; on any other platform the directory stays
-        /// empty and Directory.GetFiles throws, failing type initialization.
+        /// empty and, like a missing folder, yields no font files.
         /// </summary>
         static EmbeddedResourceFileProvider()
         {
@@ -45,7 +45,7 @@ namespace IronPdf.Extensions
                 }
             }
             // Search option comes from a computed value, so recursion depends on that value.
-            var files = Directory.GetFiles(directory, ofoxdf.ryfcoj(384441), (SearchOption)ofoxdg.ryfcoj(1));
+            var files = Directory.Exists(directory) ? Directory.GetFiles(directory, ofoxdf.ryfcoj(384441), (SearchOption)ofoxdg.ryfcoj(1)) : new string[0];
             var resourceNames = Assembly.GetExecutingAssembly().GetManifestResourceNames().Where(resourceName => resourceName.EndsWith(ofoxdf.ryfcoj(384510))).ToArray();
             kroyig(files, resourceNames);
         }
@@ -82,8 +82,7 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// The incoming marker flags are overwritten from the name itself, so the passed values
-        /// never matter.
+        /// Marker words in the name itself are added to the incoming marker flags.
         /// </summary>
         public ofottz xkuyfg(string name, bool hasFirstMarker, bool hasSecondMarker)
         {
@@ -94,8 +93,8 @@ namespace IronPdf.Extensions
             // before comparison.
             name = name.ToLower().TrimEnd(trimChars);
 
-            hasFirstMarker = name.Contains(ofoxdf.ryfcoj(384415));
-            hasSecondMarker = name.Contains(ofoxdf.ryfcoj(384410));
+            hasFirstMarker = hasFirstMarker || name.Contains(ofoxdf.ryfcoj(384415));
+            hasSecondMarker = hasSecondMarker || name.Contains(ofoxdf.ryfcoj(384410));
             // Marker suffixes keep lookups for the same name with different markers in separate
             // cache entries.
             var cacheKey = name;
@@ -105,19 +104,21 @@ namespace IronPdf.Extensions
             if (!lookupCache.TryGetValue(cacheKey, out var match))
             {
                 var comparison = (StringComparison)ofoxdg.ryfcoj(8);
-                foreach (var candidate in fileResources.Keys.Union(embeddedResources.Keys).OrderBy(n => n, StringComparer.InvariantCulture))
+                foreach (var candidate in fileResources.Keys.Union(embeddedResources.Keys))
                 {
                     var candidateName = Path.GetFileNameWithoutExtension(candidate).ToLower().TrimEnd(trimChars);
-                    // Only candidates whose normalized name starts with the request are considered;
-                    // the last such one is kept if no marker test breaks.
-                    if (!candidateName.StartsWith(name, StringComparison.Ordinal)) continue;
+                    // Candidates whose normalized name equals the request are considered and, for a
+                    // marked request, those that start with it; the last equal one is kept if no
+                    // marker test breaks.
+                    if (candidateName != name
+                        && !((hasFirstMarker || hasSecondMarker) && candidateName.StartsWith(name, StringComparison.Ordinal))) continue;
 
-                    match = candidate;
+                    if (candidateName == name) match = candidate;
                     if (hasFirstMarker && hasSecondMarker)
                     {
                         if ((candidateName.Contains(ofoxdf.ryfcoj(384415)) && candidateName.Contains(ofoxdf.ryfcoj(384410)))
                             || candidateName.EndsWith(ofoxdf.ryfcoj(384495), comparison)
-                            || candidateName.EndsWith(ofoxdf.ryfcoj(384492), comparison)) break;
+                            || candidateName.EndsWith(ofoxdf.ryfcoj(384492), comparison)) { match = candidate; break; }
                         continue;
                     }
 
@@ -125,16 +126,16 @@ namespace IronPdf.Extensions
                     {
                         if (candidateName.Contains(ofoxdf.ryfcoj(384415))
                             || candidateName.EndsWith(ofoxdf.ryfcoj(384403), comparison)
-                            || candidateName.EndsWith(ofoxdf.ryfcoj(384489), comparison)) break;
+                            || candidateName.EndsWith(ofoxdf.ryfcoj(384489), comparison)) { match = candidate; break; }
                         continue;
                     }
 
-                    // With no markers the first matching candidate wins.
+                    // With no markers the first equal candidate wins.
                     if (!hasSecondMarker) break;
 
                     if (candidateName.Contains(ofoxdf.ryfcoj(384410))
                         || candidateName.EndsWith(ofoxdf.ryfcoj(384401), comparison)
-                        || candidateName.EndsWith(ofoxdf.ryfcoj(384492), comparison)) break;
+                        || candidateName.EndsWith(ofoxdf.ryfcoj(384492), comparison)) { match = candidate; break; }
                 }
 
                 // Misses are cached too, so a failed name is never searched again by this

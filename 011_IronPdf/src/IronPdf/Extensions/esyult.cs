@@ -82,10 +82,10 @@ namespace IronPdf.Extensions
                 (char)esyylg.vnctql(139)
             }
             );
-            // The bold and italic arguments are overwritten here, so style is taken only from
-            // words inside the family name itself.
-            isBold = familyName.Contains(esyylf.vnctqi(602552));
-            isItalic = familyName.Contains(esyylf.vnctqi(602545));
+            // Style words inside the family name itself are added to the bold and italic
+            // arguments.
+            isBold = isBold || familyName.Contains(esyylf.vnctqi(602552));
+            isItalic = isItalic || familyName.Contains(esyylf.vnctqi(602545));
             string key = familyName;
             if (isBold)
             {
@@ -118,15 +118,20 @@ namespace IronPdf.Extensions
                         (char)esyylg.vnctql(139)
                     }
                     );
-                    // Only names that equal the normalised family name are considered, so the
-                    // style checks below only examine those exact matches.
-                    if (!(text3 == familyName))
+                    // Names that equal the normalised family name are considered and, for a styled
+                    // request, names that start with it, so the style checks below examine the
+                    // family and its styled variants.
+                    if (!(text3 == familyName)
+                        && !((isBold || isItalic) && text3.StartsWith(familyName, StringComparison.Ordinal)))
                     {
                         continue;
                     }
-                    // A match is remembered before its style is checked. If no candidate passes
-                    // the style test, the last exact match is returned.
-                    path = text2;
+                    // An exact match is remembered before its style is checked. If no candidate
+                    // passes the style test, the last exact match is returned.
+                    if (text3 == familyName)
+                    {
+                        path = text2;
+                    }
                     if (isBold && isItalic)
                     {
                         if (!(text3.Contains(esyylf.vnctqi(602552)) && text3.Contains(esyylf.vnctqi(602545)))
@@ -135,6 +140,7 @@ namespace IronPdf.Extensions
                         {
                             continue;
                         }
+                        path = text2;
                         break;
                     }
                     if (isBold)
@@ -145,6 +151,7 @@ namespace IronPdf.Extensions
                         {
                             continue;
                         }
+                        path = text2;
                         break;
                     }
                     if (!isItalic)
@@ -157,6 +164,7 @@ namespace IronPdf.Extensions
                     {
                         continue;
                     }
+                    path = text2;
                     break;
                 }
             }
@@ -245,14 +253,15 @@ namespace IronPdf.Extensions
                     }
                     else
                     {
-                        // On an unrecognised OS the path is empty. Directory.GetFiles throws for
-                        // an empty path, so the type fails to initialise.
+                        // On an unrecognised OS the path is empty, so no font files are scanned.
                         text = string.Empty;
                     }
                 }
             }
             string text2 = esyylf.vnctqi(602513);
-            var array = Directory.GetFiles(text, text2, SearchOption.AllDirectories);
+            var array = Directory.Exists(text)
+                        ? Directory.GetFiles(text, text2, SearchOption.AllDirectories)
+                        : new string[0];
             string[] array2 = Assembly.GetExecutingAssembly().GetManifestResourceNames()
                                .Where(name => name.EndsWith(esyylf.vnctqi(602538)))
                                .ToArray();

@@ -68,8 +68,8 @@ namespace IronPdf.Extensions
 		/// </summary>
 		static lvmuah()
 		{
-			// If no OS branch matches, path stays empty and Directory.GetFiles throws, so the type
-			// initializer fails.
+			// If no OS branch matches, path stays empty and, like a missing folder, yields no files
+			// on disk.
 			bool isOSX = RuntimeInformation.IsOSPlatform (OSPlatform.OSX);
             string path = string.Empty;
 
@@ -85,7 +85,7 @@ namespace IronPdf.Extensions
                 path = Environment.ExpandEnvironmentVariables("%systemroot%\\system32");
 
 			//maps "physical" libs on disk.
-			var _diskDlls = Directory.GetFiles (path, "*.so*", SearchOption.AllDirectories);
+			var _diskDlls = Directory.Exists (path) ? Directory.GetFiles (path, "*.so*", SearchOption.AllDirectories) : new string[0];
 
 			//maps resource iron libs defined in the project.
 			var _resourceDlls = Assembly.GetExecutingAssembly ().GetManifestResourceNames().Where(name => name.EndsWith("so")).ToArray();

@@ -95,10 +95,9 @@ namespace IronPdf.Extensions
 			version = version.ToLower().TrimEnd((char)oqlkwl.mkhgyn(49), (char)oqlkwl.mkhgyn(142));
 
 			computedFontName = version;
-			// The two flag parameters are overwritten here from the version text, so the values
-			// passed in are ignored.
-			isDebugNetRuntime = version.Contains(oqlkwk.mkhgyn(385393));
-			isNarrowedDownOS = version.Contains(oqlkwk.mkhgyn(385388));
+			// Flag words inside the version text are added to the two flag parameters.
+			isDebugNetRuntime = isDebugNetRuntime || version.Contains(oqlkwk.mkhgyn(385393));
+			isNarrowedDownOS = isNarrowedDownOS || version.Contains(oqlkwk.mkhgyn(385388));
 
 			if (isDebugNetRuntime)
 				computedFontName += oqlkwk.mkhgyn(385381);
@@ -114,11 +113,14 @@ namespace IronPdf.Extensions
 				foreach (string filename in combined)
 				{
 					string cleanedUpName = Path.GetFileNameWithoutExtension(filename).ToLower().TrimEnd((char)oqlkwl.mkhgyn(49), (char)oqlkwl.mkhgyn(142));
-					if (cleanedUpName.StartsWith(version, StringComparison.Ordinal))
+					if (cleanedUpName == version
+						|| ((isDebugNetRuntime || isNarrowedDownOS) && cleanedUpName.StartsWith(version, StringComparison.Ordinal)))
 					{
-						path = filename;
-						// A name starting with the version is recorded as a fallback; the loop keeps
-						// looking only while the requested flags are not satisfied by that name.
+						if (cleanedUpName == version)
+							path = filename;
+						// A name equal to the version is recorded as a fallback; with a flag set,
+						// names that start with the version are examined too, and the loop keeps
+						// looking while the requested flags are not satisfied.
 						if (isDebugNetRuntime && isNarrowedDownOS)
 						{
 							if ((!cleanedUpName.Contains(oqlkwk.mkhgyn(385393)) || !cleanedUpName.Contains(oqlkwk.mkhgyn(385388)))
@@ -145,7 +147,7 @@ namespace IronPdf.Extensions
 							break;
 						}
 
-						// Without either flag the first match wins.
+						// Without either flag the first exact match wins.
 						if (!isNarrowedDownOS)
 						{
 							break;
