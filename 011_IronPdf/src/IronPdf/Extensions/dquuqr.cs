@@ -32,7 +32,7 @@ namespace IronPdf.Extensions
 		{
 			get
 			{
-				return tftbdw(document.isjraf.eenewh(dquyjj.rdaihh(0)));
+				return tftbdw(document.isjraf.eenewh(dquyjj.rdaihh(1)));
 			}
 		}
 

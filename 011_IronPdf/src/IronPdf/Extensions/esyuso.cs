@@ -27,7 +27,7 @@ namespace IronPdf.Extensions
 			}
 		}
 
-		public Guid gwuflf => txijte(fsvavb.epfdmq.owoufz(esyylg.vnctql(0)));
+		public Guid gwuflf => txijte(fsvavb.epfdmq.owoufz(esyylg.vnctql(2)));
 
 		public string gwuflg
 		{
