@@ -626,7 +626,7 @@ namespace IronPdf.Extensions
             if (string.IsNullOrEmpty(fullName))
             {
                 fullName = familyName;
-                if (string.IsNullOrEmpty(styleName))
+                if (!string.IsNullOrEmpty(styleName))
                 {
                     fullName = fullName + jydelf.pobmof(407365) + styleName + jydelf.pobmof(407362);
                 }

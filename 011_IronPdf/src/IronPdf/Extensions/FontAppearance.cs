@@ -54,7 +54,7 @@ namespace IronPdf.Extensions
             if (string.IsNullOrEmpty(this.baseFontName))
             {
                 this.baseFontName = this.apiName;
-                if (string.IsNullOrEmpty(this.internalName))
+                if (!string.IsNullOrEmpty(this.internalName))
                 {
                     this.baseFontName = this.baseFontName + "  /V" + this.internalName + "/p";
                 }

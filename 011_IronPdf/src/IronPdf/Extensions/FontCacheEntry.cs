@@ -55,7 +55,7 @@ namespace IronPdf.Extensions
             fullName = fontInfo.ijrmix.jrwmoi;
             if (string.IsNullOrEmpty(fullName)) {
                 fullName = familyName;
-                if (string.IsNullOrEmpty(styleName)) {
+                if (!string.IsNullOrEmpty(styleName)) {
                     fullName = fullName + mumfwt.eyypbu("", 61700) + styleName + mumfwt.eyypbu("", 60696);
                 }
             }

@@ -64,7 +64,7 @@ namespace IronPdf.Extensions
             if (string.IsNullOrEmpty(this.fullName))
             {
                 this.fullName = this.familyName;
-                if (string.IsNullOrEmpty(this.styleName))
+                if (!string.IsNullOrEmpty(this.styleName))
                 {
                     this.fullName += lmbyha.ykscjw(405735) + this.styleName + lmbyha.ykscjw(405732);
                 }

@@ -63,7 +63,7 @@ namespace IronPdf.Extensions
 			if (string.IsNullOrEmpty(fullName))
 			{
 				fullName = familyName;
-				if (string.IsNullOrEmpty(styleName))
+				if (!string.IsNullOrEmpty(styleName))
 				{
 					fullName = fullName + wxfbbi.ohecxb("", 63725) + styleName + wxfbbi.ohecxb("", 60236);
 				}

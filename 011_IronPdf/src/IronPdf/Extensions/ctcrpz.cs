@@ -80,7 +80,7 @@ namespace IronPdf.Extensions
             if (string.IsNullOrEmpty(GoogleStyleFontName))
             {
                 GoogleStyleFontName = InMemoryProgramaticDefaultUniqueId;
-                if (string.IsNullOrEmpty(StyleName))
+                if (!string.IsNullOrEmpty(StyleName))
                 {
                     GoogleStyleFontName = GoogleStyleFontName + ctcrsw.rxbajm("", 59079) + StyleName + ctcrsw.rxbajm("", 57732);
                 }

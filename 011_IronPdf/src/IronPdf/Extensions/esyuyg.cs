@@ -73,7 +73,7 @@ namespace IronPdf.Extensions
             if (string.IsNullOrEmpty(displayName))
             {
                 displayName = name;
-                if (string.IsNullOrEmpty(qualifier))
+                if (!string.IsNullOrEmpty(qualifier))
                 {
                     displayName = displayName + esyylf.vnctqi(610939) + qualifier + esyylf.vnctqi(610918);
                 }

@@ -53,7 +53,7 @@ namespace IronPdf.Extensions
             if (string.IsNullOrEmpty(qualifiedName))
             {
                 qualifiedName = name;
-                if (string.IsNullOrEmpty(suffix))
+                if (!string.IsNullOrEmpty(suffix))
                     qualifiedName += (tmlesr.cilcds(613680) + suffix + tmlesr.cilcds(613683));
             }
             primaryFlag = settings.kwxkhb.hrrlth;
