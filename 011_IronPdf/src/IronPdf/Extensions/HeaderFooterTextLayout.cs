@@ -113,7 +113,8 @@ namespace IronPdf.Extensions
                         start = i + jydelg.pobmof(1);
                         wordLen = jydelg.pobmof(0);
                         
-                        tokens.Add(new Token(txt, (TokenKind)jydelg.pobmof(0), renderer.pxakvz(txt, font).crhjum));
+                        if (txt.Length != jydelg.pobmof(0))
+                            tokens.Add(new Token(txt, (TokenKind)jydelg.pobmof(0), renderer.pxakvz(txt, font).crhjum));
                     }
                     else ++wordLen;
                     

@@ -174,7 +174,10 @@ namespace IronPdf.Extensions
 					if (hasContent)
 					{
 						string word = this.text.Substring(start, count);
-						this.words.Add(new TextLayout.Word(word, (TextLayout.WordKind)tmless.cilcdv(0), this.renderer.gtjpyp(word, this.font).wiefag));
+						if (count != 0)
+						{
+							this.words.Add(new TextLayout.Word(word, (TextLayout.WordKind)tmless.cilcdv(0), this.renderer.gtjpyp(word, this.font).wiefag));
+						}
 						start = index + tmless.cilcdv(2);
 						count = tmless.cilcdv(0);
 					}

@@ -135,7 +135,10 @@ namespace IronPdf.Extensions
                     if (wordStarted)
                     {
                         string word = content.Substring(start, count);
-                        items.Add(new LayoutItem(word, (LayoutItemKind)esyylg.vnctql(0), renderer.ihektk(word, font).fbkqbd));
+                        if (count != 0)
+                        {
+                            items.Add(new LayoutItem(word, (LayoutItemKind)esyylg.vnctql(0), renderer.ihektk(word, font).fbkqbd));
+                        }
                         count = esyylg.vnctql(0);
                         start = index + esyylg.vnctql(2);
                     }
