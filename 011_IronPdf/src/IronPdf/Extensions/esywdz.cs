@@ -143,7 +143,7 @@ namespace IronPdf.Extensions
                     if (cxhllz == other.cxhllz)
                         if (cxhlma.Equals(other.cxhlma))
                             if (cxhlmb.Equals(other.cxhlmb))
-                                if (cxhlmc.Equals(other.cxhlmc))
+                                if (cxhlmc is null ? other.cxhlmc is null : cxhlmc.Equals(other.cxhlmc))
                                     if (ArraysEqual(cxhlmd, other.cxhlmd))
                                         if (ArraysEqual(cxhlme, other.cxhlme))
                                             return ArraysEqual(cxhlmf, other.cxhlmf);
