@@ -387,14 +387,14 @@ namespace IronPdf.Extensions
         {
             if (typeString is null)
             {
-                // a null type means a group section, cannot repeat.
-                return false;
+                // a null type means the default group type, which matches any declaration.
+                return true;
             }
 
-            // A record with no type of its own cannot match any given type.
+            // A record with no type of its own matches any given type.
             if (FactoryTypeName is null)
             {
-                return false;
+                return true;
             }
 
             return bvcwci(helper, typeString);
