@@ -33,7 +33,7 @@ namespace IronPdf.Extensions
             {
                 items = new esyxyw[count];
                 int i = esyylg.vnctql(0);
-                for (; i < count - esyylg.vnctql(2); i += esyylg.vnctql(2)) items[i] = new esyxyw(source.ghwurb, source.ghwurf[i * esyylg.vnctql(4)], source.ghwurf[i * esyylg.vnctql(4) + esyylg.vnctql(2)]);
+                for (; i < count; i += esyylg.vnctql(2)) items[i] = new esyxyw(source.ghwurb, source.ghwurf[i * esyylg.vnctql(4)], source.ghwurf[i * esyylg.vnctql(4) + esyylg.vnctql(2)]);
             }
 
             return items[index];

@@ -151,7 +151,7 @@ namespace IronPdf.Extensions
             {
                 int a = tmless.cilcdv(0);
                 headers = new tmlegi[count];
-                while (a < count - tmless.cilcdv(2))
+                while (a < count)
                 {
                     // Each header is built from the shared table value plus two stored values read
                     // from positions derived from the entry index.
