@@ -65,7 +65,7 @@ namespace IronPdf.Extensions
 
         public override int GetHashCode()
         {
-            return oqlial.loxhvo<oqlins, oqljyk[], oqliqm[][]>(Source, Components, Values);
+            return oqlial.loxhvo<oqlins, int, int>(Source, Components.Length, Values.Length);
         }
 
         private bool ValuesEqual(ComponentMapping other)

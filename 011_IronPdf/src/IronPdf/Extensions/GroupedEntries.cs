@@ -31,9 +31,9 @@ namespace IronPdf.Extensions {
 		}
 
 		public override int GetHashCode() {
-			// The arrays are passed to ggahha.fhybhb as whole objects, so the hash depends on how
-			// that method treats array references.
-			return ggahha.fhybhb(Owner, Items, Groups);
+			// Only the array lengths go into the hash, so instances built from separate arrays with
+			// equal contents hash alike.
+			return ggahha.fhybhb(Owner, Items.Length, Groups.Length);
 		}
 
 		private readonly ggahuh owner;

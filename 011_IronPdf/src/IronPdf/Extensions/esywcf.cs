@@ -67,7 +67,7 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return esyvpd.llrscl(mybhfv, mybhfw, mybhfx);
+			return esyvpd.llrscl(mybhfv, mybhfw.Length, mybhfx.Length);
 		}
 
 		private bool ImageSetsEqual(esywcf other)

@@ -23,8 +23,7 @@ namespace IronPdf.Extensions
             // index.
             global::IronPdf.Extensions.tmlbws.whdrdr(bdje.Length == bdjf.Length, global::IronPdf.Extensions.tmlesr.cilcds(647802), global::IronPdf.Extensions.tmlesr.cilcds(647699));
             this.kind = bdjd;
-            // The arrays are stored by reference, so later changes to them change equality and the
-            // hash.
+            // The arrays are stored by reference, so later changes to them change equality.
             this.entries = bdje;
             this.entryValues = bdjf;
         }
@@ -86,7 +85,7 @@ namespace IronPdf.Extensions
 
         public override int GetHashCode()
         {
-            return global::IronPdf.Extensions.tmlbwp.ufyapb<global::IronPdf.Extensions.tmlcjw, global::IronPdf.Extensions.tmlduo[], global::IronPdf.Extensions.tmlcmq[][]>(this.vofprk, this.vofprl, this.vofprm);
+            return global::IronPdf.Extensions.tmlbwp.ufyapb<global::IronPdf.Extensions.tmlcjw, int, int>(this.vofprk, this.vofprl.Length, this.vofprm.Length);
         }
 
         private bool ValuesEqual(global::IronPdf.Extensions.tmlcjr other)

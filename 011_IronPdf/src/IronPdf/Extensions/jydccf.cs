@@ -38,12 +38,12 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// The arrays are passed to the hash as they are. Whether their contents or their
-        /// references are hashed depends on jydbpd.oicruw.
+        /// Only the array lengths go into the hash, so instances built from separate arrays with
+        /// equal contents hash alike.
         /// </summary>
         public override int GetHashCode()
         {
-            return jydbpd.oicruw(Kind, Items, Groups);
+            return jydbpd.oicruw(Kind, Items.Length, Groups.Length);
         }
     }
 }
