@@ -105,11 +105,11 @@ namespace IronPdf.Extensions
 
             // The index counts only the images actually yielded, so skipped entries leave no gaps.
             int index = 0;
-            fvdzoa resources = doc.ornjmx.obejue("Root");
+            fvdzoa resources = doc.ornjmx.obejue("Resources");
             // A missing entry ends the sequence empty instead of throwing.
             if (resources == null)
                 yield break;
-            fvdzoa xObjects = resources.ornjmx.obejue("Page");
+            fvdzoa xObjects = resources.ornjmx.obejue("XObject");
             if (xObjects == null)
                 yield break;
 
@@ -140,10 +140,10 @@ namespace IronPdf.Extensions
 
             // The index counts only the data actually yielded.
             int index = 0;
-            fvdzoa resources = doc.ornjmx.obejue("Root");
+            fvdzoa resources = doc.ornjmx.obejue("Resources");
             if (resources == null)
                 yield break;
-            fvdzoa xObjects = resources.ornjmx.obejue("Page");
+            fvdzoa xObjects = resources.ornjmx.obejue("XObject");
             if (xObjects == null)
                 yield break;
 
