@@ -62,7 +62,7 @@ namespace IronPdf.Extensions
 				try
 				{
 					cipherStream = new MemoryStream(cipherData.nfhbfw);
-					stream = decryptionProvider.mriuvq(method, keyInfo, cipherStream);
+					stream = provider.mriuvq(method, keyInfo, cipherStream);
 					// A null or zero-length result counts as a failure, so empty plain text never
 					// replaces the markup.
 					if (stream == null || stream.Length == 0)
@@ -71,9 +71,27 @@ namespace IronPdf.Extensions
 					}
 					streamReader = new StreamReader(stream);
 					string xml = streamReader.ReadToEnd();
-					// The parent's whole content is replaced, so any siblings of the encrypted
-					// element are lost too.
-					nodes[i].ParentNode.InnerXml = xml;
+					// Only the encrypted element is replaced, so any siblings of the encrypted
+					// element are kept. Below the document the text is parsed inside a stand-in
+					// copy of the parent, so namespaces declared above the element stay in scope.
+					XmlNode encryptedNode = nodes[i];
+					XmlNode parent = encryptedNode.ParentNode;
+					if (parent.NodeType == XmlNodeType.Document)
+					{
+						parent.InnerXml = xml;
+					}
+					else
+					{
+						XmlNode holder = parent.OwnerDocument.CreateElement(parent.Prefix, parent.LocalName, parent.NamespaceURI);
+						parent.AppendChild(holder);
+						holder.InnerXml = xml;
+						parent.RemoveChild(holder);
+						while (holder.FirstChild != null)
+						{
+							parent.InsertBefore(holder.FirstChild, encryptedNode);
+						}
+						parent.RemoveChild(encryptedNode);
+					}
 				}
 				finally
 				{
