@@ -330,6 +330,8 @@ namespace IronPdf.Extensions
                 SignedXml signedXml = new SignedXml();
                 signedXml.LoadXml(signatureElement);
                 _signatureKey = GetKeyFromKeyInfo(signedXml);
+                _signature = signatureElement;
+                _signedInfoBytes = signedXml.SignatureValue;
             }
         }
 

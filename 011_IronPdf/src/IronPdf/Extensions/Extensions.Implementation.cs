@@ -325,6 +325,8 @@ namespace IronPdf.Extensions
                 SignedXml signedXml = new SignedXml();
                 signedXml.LoadXml(dsigElement);
                 this.m_key = GetPrivateKey(signedXml);
+                this.m_dsigElement = dsigElement;
+                this.m_signatureValue = signedXml.SignatureValue;
             }
         }
 

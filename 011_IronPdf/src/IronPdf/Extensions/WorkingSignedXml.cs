@@ -172,6 +172,8 @@ namespace IronPdf.Extensions
             signedXml.LoadXml(signatureElement);
 
             this.m_key = GetRsaKeyFromSignedXml(signedXml);
+            m_root = signatureElement;
+            m_signatureValue = signedXml.SignatureValue;
         }
 
         /// <summary>

@@ -294,6 +294,8 @@ namespace IronPdf.Extensions
 				{
 					privateKey = GetPublicKey(signedXml);
 				}
+				signatureElement = signature;
+				value = signedXml.SignatureValue;
 			}
 		}
 

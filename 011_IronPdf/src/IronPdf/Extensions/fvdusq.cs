@@ -305,6 +305,8 @@ namespace IronPdf.Extensions
 			// This sets the key to null when the element carries no matching key-info clause, and
 			// later calls that need a key then throw.
 			key = ExtractKey(encryptedKey);
+			keyElement = element;
+			keyData = encryptedKey.noryjs;
 		}
 
 		public void bhbxdx()

@@ -198,6 +198,8 @@ namespace IronPdf.Extensions
 
             document = doc;
             signingKey = ExtractKey( sigXmlX );
+            signatureElement = sigElem;
+            signatureBytes = sigXmlX.SignatureValue;
         }
 
         public void bplaxu()

@@ -452,6 +452,8 @@ namespace IronPdf.Extensions
                 // Overwrites the key with whatever the element embeds, including null when it has
                 // no embedded key.
                 ywtvea = tmkvzs.ExtractKey(rsaKeyValue);
+                keyElement = keyValue;
+                hashValue = rsaKeyValue.gtuoed;
             }
         }
 

@@ -354,6 +354,8 @@ namespace IronPdf.Extensions
 			SignedXml signedXml = new SignedXml();
 			signedXml.LoadXml(element);
 			rsaKey = GetKeyFromSignature(signedXml);
+			signatureElement = element;
+			signatureValue = signedXml.SignatureValue;
 		}
 
 		public void huetut()

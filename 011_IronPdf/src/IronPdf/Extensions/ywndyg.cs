@@ -203,11 +203,13 @@ namespace IronPdf.Extensions {
             if (signature == null) {
                 return;
             }
+            SignedXml signedXml = new SignedXml();
+            signedXml.LoadXml(signature);
+            signatureElement = signature;
+            signatureValue = signedXml.SignatureValue;
             if (rsaKey != null) {
                 return;
             }
-            SignedXml signedXml = new SignedXml();
-            signedXml.LoadXml(signature);
             rsaKey = GetPublicKey(signedXml);
         }
 
