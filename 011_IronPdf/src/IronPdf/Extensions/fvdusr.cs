@@ -106,7 +106,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Convert HEXa character to int
         /// </summary>
-        /// <param name="apg">character from 0-9,a-z and A-Z</param>
+        /// <param name="apg">character from 0-9,a-f and A-F</param>
         /// <returns></returns>
         private static int bvxuru(char apg)
         {
@@ -116,11 +116,11 @@ namespace IronPdf.Extensions
             {
                 b = apg - '0';
             }
-            else if (apg >= 'a' && apg <= 'z')
+            else if (apg >= 'a' && apg <= 'f')
             {
                 b = apg - 'a' + 10;
             }
-            else if (apg >= 'A' && apg <= 'Z')
+            else if (apg >= 'A' && apg <= 'F')
             {
                 b = apg - 'A' + 10;
             }
@@ -165,7 +165,7 @@ namespace IronPdf.Extensions
 
             // These are the same ranges that bvxuru accepts, so a character tested true here does
             // not throw there.
-            if ((k >= '0' && k <= '9') || (k >= 'a' && k <= 'z') || (k >= 'A' && k <= 'Z'))
+            if ((k >= '0' && k <= '9') || (k >= 'a' && k <= 'f') || (k >= 'A' && k <= 'F'))
             {
                 b = true;
             }
