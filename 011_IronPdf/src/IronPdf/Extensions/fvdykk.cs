@@ -533,6 +533,7 @@ namespace IronPdf.Extensions
 				if (chtz.vwabmp.Equals("\u0096"))
 				{
 					dataMode = 1;
+					binaryBytesLeft = chtz.xmriht();
 					result = true;
 				}
 				if (chtz.vwabmp.Equals("\u009a"))

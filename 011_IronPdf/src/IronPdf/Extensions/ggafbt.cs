@@ -581,9 +581,9 @@ namespace IronPdf.Extensions
 				}
 				if (keyword.xsintw.Equals(ggakdc.aibjvo(300417)))
 				{
-					// Only the mode is set here, so binaryByteCount keeps its earlier value, which
-					// is the reset value after wsaeob.
+					// Switches to raw bytes and takes the byte count from the keyword's parameter.
 					readMode = ggakdd.aibjvo(1);
+					binaryByteCount = keyword.avjj();
 					handled = ggakdd.aibjvo(1) != 0;
 				}
 				if (keyword.xsintw.Equals(ggakdc.aibjvo(300445)))
