@@ -104,7 +104,7 @@ namespace IronPdf.Extensions
             }
             else
             {
-                entry.Append(string.Concat(settings.Marker, settings.Marker.Text, settings.Extent));
+                entry.Append(string.Concat(settings.Marker, settings.Marker != null ? settings.Marker.Text : null, settings.Extent));
                 entry.SetStyle(Constants.GetInt(274));
             }
 

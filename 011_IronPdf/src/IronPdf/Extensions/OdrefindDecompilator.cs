@@ -329,7 +329,7 @@ internal partial class ofosmg : ofoskg, ofoske, ofoskd, ofosig
         }
         else
         {
-            value.bgoamz(string.Concat(settings.dsletk, settings.dsletk.skcmnz, settings.dsletj));
+            value.bgoamz(string.Concat(settings.dsletk, settings.dsletk != null ? settings.dsletk.skcmnz : null, settings.dsletj));
             value.bgoanh(ofoxdg.ryfcoj(274));
         }
 

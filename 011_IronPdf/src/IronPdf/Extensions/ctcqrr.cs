@@ -93,7 +93,7 @@ namespace IronPdf.Extensions
       }
       else
       {
-        level.yufoxh(string.Concat(list.ltvgqs, list.ltvgqs.enuxdh, list.ltvgqr));
+        level.yufoxh(string.Concat(list.ltvgqs, list.ltvgqs != null ? list.ltvgqs.enuxdh : null, list.ltvgqr));
         level.yufoxp(ctcrst.rxbajm(274));
       }
       for (int index = 0; index < list.ltvgqr.Count; ++index)

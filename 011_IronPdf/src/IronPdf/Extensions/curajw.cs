@@ -95,7 +95,7 @@ namespace IronPdf.Extensions
             }
             else
             {
-                firstLevel.qrcpzc(string.Concat(format.ygmbrt, format.ygmbrv.kboour, format.ygmbrs));
+                firstLevel.qrcpzc(string.Concat(format.ygmbrt, format.ygmbrv != null ? format.ygmbrv.kboour : null, format.ygmbrs));
                 firstLevel.qrcpzq(curcik.emplcv(236));
             }
 

@@ -115,7 +115,7 @@ namespace IronPdf.Extensions
 			}
 			else
 			{
-				style.gajrxw(string.Concat(source.pwhbem, source.pwhbeo.spuhfc, source.pwhbel));
+				style.gajrxw(string.Concat(source.pwhbem, source.pwhbeo != null ? source.pwhbeo.spuhfc : null, source.pwhbel));
 				style.gajryk(fvedlp.igfdbs(1276));
 			}
 			// A fvdyfy thrown while converting one element skips only that element, so a bad child

@@ -119,7 +119,7 @@ namespace IronPdf.Extensions
 			}
 			else
 			{
-				box.lyagaq(string.Concat(a.mrenij, a.mrenij.jlmneu, a.mrenii));
+				box.lyagaq(string.Concat(a.mrenij, a.mrenij != null ? a.mrenij.jlmneu : null, a.mrenii));
 				box.lyagay(ggakdd.aibjvo(274));
 			}
 

@@ -250,7 +250,7 @@ namespace IronPdf.Extensions
 			}
 			else
 			{
-				content.qunckf(string.Concat(definition.jsfmhi, definition.jsfmhi.qjxclo, definition.jsfmhh));
+				content.qunckf(string.Concat(definition.jsfmhi, definition.jsfmhi != null ? definition.jsfmhi.qjxclo : null, definition.jsfmhh));
 				content.qunckn(jbzaiw.upnwfu(274));
 			}
 			for (int i = jbzaiw.upnwfu(0); i < definition.jsfmhh.Count; i += jbzaiw.upnwfu(1))

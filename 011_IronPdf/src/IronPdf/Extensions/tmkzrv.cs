@@ -149,7 +149,7 @@ namespace IronPdf.Extensions
                 // For a custom marker, the level text is the pre-text, the symbol and the
                 // post-text joined, and the numbering style is set to the fixed code 1182, which
                 // the writers test for.
-                level.mtjdte(string.Concat(list.shqqbp, list.shqqbr.fngkda, list.shqqbo));
+                level.mtjdte(string.Concat(list.shqqbp, list.shqqbr != null ? list.shqqbr.fngkda : null, list.shqqbo));
                 level.mtjdts(tmless.cilcdv(1182));
             }
             // The step comes from tmless.cilcdv(2), so the index advances by whatever that

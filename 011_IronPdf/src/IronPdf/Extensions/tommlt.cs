@@ -128,7 +128,7 @@ namespace IronPdf.Extensions
 			}
 			else
 			{
-				entry.wgmnzc(string.Concat(settings.tmbskb, settings.tmbskd.osehdd, settings.tmbska));
+				entry.wgmnzc(string.Concat(settings.tmbskb, settings.tmbskd != null ? settings.tmbskd.osehdd : null, settings.tmbska));
 				entry.wgmnzq(tomokh.bfpxhg(220));
 			}
 			for (int i = tomokh.bfpxhg(0); i < settings.tmbsjv.Count; i += tomokh.bfpxhg(1))

@@ -103,7 +103,7 @@ namespace IronPdf.Extensions
             }
             else
             {
-                layout.icadld(string.Concat(source.lfkogs, source.lfkogs.lqlfgx, source.lfkogr));
+                layout.icadld(string.Concat(source.lfkogs, source.lfkogs != null ? source.lfkogs.lqlfgx : null, source.lfkogr));
                 layout.icadll(ubepde.sqfaer(274));
             }
 

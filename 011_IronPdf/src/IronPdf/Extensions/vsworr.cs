@@ -112,7 +112,7 @@ namespace IronPdf.Extensions
                 }
                 else
                 {
-                    level.nrgoky(list.jcqbzi + list.jcqbzk.gjynqf + list.jcqbzh);
+                    level.nrgoky(list.jcqbzi + (list.jcqbzk != null ? list.jcqbzk.gjynqf : null) + list.jcqbzh);
                     level.nrgolm((int)(vswqqf.ymnhmm(279)));
                 }
             }

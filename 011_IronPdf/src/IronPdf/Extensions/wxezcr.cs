@@ -136,7 +136,7 @@ namespace IronPdf.Extensions
             }
             else
             {
-                xezctRect.bbybrh(definition.lfgyyk + definition.lfgyym.sqthug + definition.lfgyyj);
+                xezctRect.bbybrh(definition.lfgyyk + (definition.lfgyym != null ? definition.lfgyym.sqthug : null) + definition.lfgyyj);
                 xezctRect.bbybrv(wxfbbf.ohecwr(229));
             }
 

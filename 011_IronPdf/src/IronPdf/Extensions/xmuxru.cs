@@ -121,7 +121,7 @@ namespace IronPdf.Extensions
 			}
 			else
 			{
-				style.oqjhpx(string.Concat(list.grxpih, list.grxpij.ffijbz, list.grxpig));
+				style.oqjhpx(string.Concat(list.grxpih, list.grxpij != null ? list.grxpij.ffijbz : null, list.grxpig));
 				style.oqjhql(xmuzqi.dmgoao(247));
 			}
 			for (int i = xmuzqi.dmgoao(0); i < list.grxpib.Count; i += xmuzqi.dmgoao(1))
