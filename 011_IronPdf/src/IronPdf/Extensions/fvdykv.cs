@@ -51,12 +51,11 @@ namespace IronPdf.Extensions
 		{
 			if (entries.Contains(item))
 			{
-				return entries.IndexOf(item);
+				return entries.IndexOf(item) + 1;
 			}
 			entries.Add(item);
-			// A newly added item returns Count, one past its zero-based slot, while an item
-			// already present returns its zero-based position; for an empty list the first item
-			// returns 1.
+			// A newly added item returns Count, its one-based position, as does an item already
+			// present; for an empty list the first item returns 1.
 			return entries.Count;
 		}
 
