@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 
 namespace IronPdf.Extensions
@@ -135,7 +136,7 @@ namespace IronPdf.Extensions
 			{
 			case LongKind:
 			case DoubleKind:
-				WriteBytes(stream, fvdyfz.xkbtls(propertyValue.ToString()));
+				WriteBytes(stream, fvdyfz.xkbtls(System.Convert.ToString(propertyValue, CultureInfo.InvariantCulture)));
 				break;
 			case BoolKind:
 				if ((bool)propertyValue)

@@ -192,7 +192,7 @@ namespace IronPdf.Extensions
 				case 0:
 				case 2:
 					{
-						bytes = xmuxnb.aygais(propertyValue.ToString());
+						bytes = xmuxnb.aygais(Convert.ToString(propertyValue, System.Globalization.CultureInfo.InvariantCulture));
 						stream.Write(bytes, xmuzqi.dmgoao(0), bytes.Length);
 						break;
 					}
