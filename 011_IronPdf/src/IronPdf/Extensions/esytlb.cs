@@ -282,7 +282,7 @@ namespace IronPdf.Extensions
 
     /// <summary>
     /// The order is fixed: preamble bytes, header, resource tables, encoder output, then the
-    /// closing bytes. An IOException stops the rest silently.
+    /// closing bytes. An IOException stops the rest and is passed on to the caller.
     /// </summary>
     public void iqoqsc(Stream stream)
     {
@@ -296,6 +296,7 @@ namespace IronPdf.Extensions
     }
     catch (IOException)
     {
+        throw;
     }
     }
     }

@@ -235,7 +235,7 @@ internal sealed class fvdylk : fvdyis {
 
     /// <summary>
     /// Writes the document: fixed opening bytes, the header section, an end marker, then the
-    /// buffered body. IO errors are swallowed, possibly leaving partial output.
+    /// buffered body. IO errors are passed on to the caller, possibly leaving partial output.
     /// </summary>
     public void neyfcw (Stream output) {
         try {
@@ -245,6 +245,7 @@ internal sealed class fvdylk : fvdyis {
             output.Write (headerEndBytes, fvedlp.igfdbs (0), headerEndBytes.Length);
             contentWriter.rvltlr (output);
         } catch (IOException) {
+            throw;
         }
     }
 

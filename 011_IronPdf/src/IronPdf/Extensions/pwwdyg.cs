@@ -254,6 +254,7 @@ namespace IronPdf.Extensions
 			}
 			catch (IOException)
 			{
+				throw;
 			}
 		}
 	}

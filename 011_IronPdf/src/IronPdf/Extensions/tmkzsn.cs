@@ -294,7 +294,7 @@ namespace IronPdf.Extensions
 
         /// <summary>
         /// Write order is fixed: prolog, document tag, header tables, cached body, then closing
-        /// bytes. IOExceptions are swallowed, so a failed write can leave output truncated.
+        /// bytes. IOExceptions are passed on to the caller, so a failed write can leave output truncated.
         /// </summary>
         public void gfbtcy(Stream output)
         {
@@ -308,6 +308,7 @@ namespace IronPdf.Extensions
             }
             catch (IOException)
             {
+                throw;
             }
         }
     }

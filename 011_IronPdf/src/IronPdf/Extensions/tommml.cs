@@ -239,6 +239,7 @@ namespace IronPdf.Extensions
 			}
 			catch (IOException)
 			{
+				throw;
 			}
 		}
 

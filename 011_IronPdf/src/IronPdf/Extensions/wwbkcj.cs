@@ -298,6 +298,7 @@ namespace IronPdf.Extensions
             }
             catch(System.IO.IOException x)
             {
+                throw;
             }
 		}
 	}
