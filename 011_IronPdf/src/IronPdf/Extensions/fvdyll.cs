@@ -124,6 +124,7 @@ internal sealed class fvdyll : fvdyis {
             headerGroup.yprnwy (output);
             trailerSection.bwinrn (output);
         } catch (IOException) {
+            throw;
         }
     }
 }
