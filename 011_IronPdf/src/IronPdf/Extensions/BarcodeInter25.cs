@@ -118,7 +118,7 @@ namespace IronPdf.Extensions
                     var fullCode = Code;
                     if (GenerateChecksum && ChecksumText)
                     {
-                        fullCode += GetChecksum(fullCode);
+                        fullCode += GetChecksum(KeepNumbers(fullCode));
                     }
                     fontX = Font.GetWidthPoint(AltText != null ? AltText : fullCode, Size);
                 }
@@ -142,7 +142,7 @@ namespace IronPdf.Extensions
             {
                 if (GenerateChecksum && ChecksumText)
                 {
-                    fullCode += GetChecksum(fullCode);
+                    fullCode += GetChecksum(KeepNumbers(fullCode));
                 }
                 fullCode = AltText != null ? AltText : fullCode;
                 fontX = Font.GetWidthPoint(fullCode, Size);

@@ -142,7 +142,7 @@ namespace IronPdf.Extensions
                 // The check digit is shown in the caption only when both flags are set, and an
                 // explicit caption overrides the computed text.
                 if (hvyvbe && hvyvaz)
-                    text += avko(text).ToString();
+                    text += avko(avkp(text)).ToString();
                 text = hvyvaw != null ? hvyvaw : text;
                 textWidth = hvyvbd.hmwpgd(text, hvyvbi);
             }
@@ -229,7 +229,7 @@ namespace IronPdf.Extensions
 
                     string text = hvyvba;
                     if (hvyvbe && hvyvaz)
-                        text = text + avko(text).ToString();
+                        text = text + avko(avkp(text)).ToString();
                     textWidth = hvyvbd.hmwpgd(hvyvaw != null ? hvyvaw : text, hvyvbi);
                 }
 

@@ -119,7 +119,7 @@ namespace IronPdf.Extensions
             if (BarCodeFont != null)
             {
                 if (IncludeChecksum && ShowChecksumText)
-                    text = text + GetCheckDigit(text);
+                    text = text + GetCheckDigit(NormalizeData(text));
                 text = OverridingText != null ? OverridingText : text;
                 textWidth = BarCodeFont.MeasureText(text, FontSize);
             }
@@ -212,7 +212,7 @@ namespace IronPdf.Extensions
 
                     var text = Data;
                     if (IncludeChecksum && ShowChecksumText)
-                        text = text + GetCheckDigit(text);
+                        text = text + GetCheckDigit(NormalizeData(text));
                     textWidth = BarCodeFont.MeasureText(OverridingText != null ? OverridingText : text, FontSize);
                 }
 

@@ -140,7 +140,7 @@ namespace IronPdf.Extensions
             if (atddik != null)
             {
                 if (atddil && atddig)
-                    _text = $"{_text}{GetCheckDigit(_text)}";
+                    _text = $"{_text}{GetCheckDigit(GetDigits(_text))}";
 
                 _text = atddid ?? _text;
                 textWidth = atddik.rqslyn(_text, atddip);
@@ -239,7 +239,7 @@ namespace IronPdf.Extensions
 
                     var _text = atddih;
                     if (atddil && atddig)
-                        _text = $"{_text}{GetCheckDigit(_text)}";
+                        _text = $"{_text}{GetCheckDigit(GetDigits(_text))}";
 
                     x = atddik.rqslyn(atddid ?? _text, atddip);
                 }

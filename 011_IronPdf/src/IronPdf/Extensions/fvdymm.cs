@@ -156,7 +156,7 @@ namespace IronPdf.Extensions {
                 // be shown; the bars always carry it when enabled.
                 if (sthuvm && sthuvh) {
                     var str = caption;
-                    var c = CalculateChecksum(caption);
+                    var c = CalculateChecksum(ProcessText(caption));
                     caption = str + c;
                 }
                 var shownText = sthuve != null ? sthuve : caption;
@@ -254,7 +254,7 @@ namespace IronPdf.Extensions {
                     var caption = sthuvi;
                     if (sthuvm && sthuvh) {
                         var str = caption;
-                        var c = CalculateChecksum(caption);
+                        var c = CalculateChecksum(ProcessText(caption));
                         caption = str + c;
                     }
                     captionWidth = sthuvl.pttrll(sthuve != null ? sthuve : caption, sthuvq);

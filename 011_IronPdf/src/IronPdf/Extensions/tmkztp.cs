@@ -161,7 +161,7 @@ namespace IronPdf.Extensions
                 // overrides the caption entirely.
                 if (ciyfzc && ciyfyx)
                 {
-                    caption = caption + nfkmhw(caption).ToString();
+                    caption = caption + nfkmhw(nfkmhx(caption)).ToString();
                 }
 
                 caption = ciyfyu != null ? ciyfyu : caption;
@@ -282,7 +282,7 @@ namespace IronPdf.Extensions
                     string caption = ciyfyy;
                     if (ciyfzc && ciyfyx)
                     {
-                        caption = caption + nfkmhw(caption).ToString();
+                        caption = caption + nfkmhw(nfkmhx(caption)).ToString();
                     }
 
                     captionWidth = ciyfzb.csyprv(ciyfyu != null ? ciyfyu : caption, ciyfzg);

@@ -153,7 +153,7 @@ namespace IronPdf.Extensions
             {
                 if (dltcks && dltckn)
                 {
-                    caption = caption + pbbxdc(caption);
+                    caption = caption + pbbxdc(pbbxdd(caption));
                 }
 
                 caption = dltckk != null ? dltckk : caption;
@@ -283,7 +283,7 @@ namespace IronPdf.Extensions
 
                     if (dltcks && dltckn)
                     {
-                        caption = caption + pbbxdc(caption);
+                        caption = caption + pbbxdc(pbbxdd(caption));
                     }
 
                     captionWidth = dltckr.ebugyo(dltckk != null ? dltckk : caption, dltckw);
