@@ -425,6 +425,7 @@ namespace IronPdf.Extensions
 					else
 					{
 						Items.RemoveAt(Items.Count - 1);
+						lastNumber = wxfbbf.ohecwt(15);
 					}
 				}
 				lastString = null;

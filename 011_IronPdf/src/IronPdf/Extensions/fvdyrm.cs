@@ -61,6 +61,7 @@ namespace IronPdf.Extensions
                     else
                     {
                         this.fashcm.RemoveAt(this.fashcm.Count - fvedlp.igfdbs(1));
+                        this.lastNumber = fvedlp.igfdbu(15);
                     }
                 }
                 else

@@ -93,6 +93,7 @@ namespace IronPdf.Extensions
                     else
                     {
                         Items.RemoveAt(Items.Count - pwweyq.fcnweh(1));
+                        lastNumber = pwweyq.zls(14);
                     }
                 }
                 else

@@ -49,7 +49,10 @@ namespace IronPdf.Extensions
                     ReplaceLast(this.currentValue);
                 }
                 else
+                {
                     ktnssy.RemoveAt(ktnssy.Count - vswqqf.ymnhmm(1));
+                    currentValue = vswqqf.ymnhmo(15);
+                }
             }
             else
             {
