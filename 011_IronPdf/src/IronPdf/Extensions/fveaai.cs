@@ -43,6 +43,11 @@ namespace IronPdf.Extensions
 		public fveaai(string content, fvdzzi size, fveaap measure)
 			: base(content, size, measure)
 		{
+			// The parameterless constructor passes empty content, to be set later through sfwhdg.
+			if (!string.IsNullOrEmpty(content))
+			{
+				nthjej(content);
+			}
 		}
 
 		/// <summary>
