@@ -101,8 +101,8 @@ namespace IronPdf.Extensions
 			{
 				throw new ArgumentNullException(fvedlo.igfdbp(631410));
 			}
-			fveaam obj = new fveaam(base.novpux, base.novpuv, base.novpuw, base.novpuu);
-			obj.bheptp(base.novpuu, base.novpuw, base.novpuv, base.novpux.Length, base.novpux, fvedlp.igfdbs(0), fvedlp.igfdbs(0), fvedlp.igfdbs(0));
+			fveaam obj = new fveaam(newValue, base.novpuv, base.novpuw, base.novpuu);
+			obj.bheptp(base.novpuu, base.novpuw, base.novpuv, newValue.Length, newValue, fvedlp.igfdbs(0), fvedlp.igfdbs(0), fvedlp.igfdbs(0));
 		}
 
 		/// <summary>
