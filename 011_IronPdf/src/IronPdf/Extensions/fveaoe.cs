@@ -75,7 +75,7 @@ namespace IronPdf.Extensions
                     "Expected *.001 extension, but got " + file.FullName);
             }
 
-            var start = file.FullName.LastIndexOf(".");
+            var start = file.FullName.LastIndexOf('.', file.FullName.Length - file.Extension.Length - 1);
 
             if (start < 0)
             {
@@ -86,8 +86,7 @@ namespace IronPdf.Extensions
 
             result.Append(file.FullName, 0, start);
 
-            // Takes the text between the last dot and the next dot; since the last dot has none
-            // after it, IndexOf returns -1 and the length goes negative.
+            // Takes the text between the dot before the number and the dot of the extension.
             string numberAsString = file.FullName.Substring(
                 start + 1,
                 file.FullName.IndexOf(
