@@ -184,7 +184,7 @@ namespace IronPdf.Extensions
                 && this.uvjkrq == other.uvjkrq
                 && this.uvjkrr.Equals(other.uvjkrr)
                 && this.uvjkrs.Equals(other.uvjkrs)
-                && this.uvjkrt.Equals(other.uvjkrt)
+                && (ReferenceEquals(this.uvjkrt, null) ? ReferenceEquals(other.uvjkrt, null) : this.uvjkrt.Equals(other.uvjkrt))
                 && fvebeh.SequencesEqual(this.uvjkru, other.uvjkru)
                 && fvebeh.SequencesEqual(this.uvjkrv, other.uvjkrv)
                 && fvebeh.SequencesEqual(this.uvjkrw, other.uvjkrw);

@@ -195,7 +195,7 @@ namespace IronPdf.Extensions
                    && this.mOutputCount == other.OutputCount
                    && this.matrix.Equals(other.Matrix)
                    && this.vector.Equals(other.Vector)
-                   && this.edgesSequence.Equals(other.EdgesSequence)
+                   && (ReferenceEquals(this.edgesSequence, null) ? ReferenceEquals(other.EdgesSequence, null) : this.edgesSequence.Equals(other.EdgesSequence))
                    && SequencesEqual(this.edgesFromParent, other.EdgesEnd)
                    && SequencesEqual(this.edgeChain, other.EdgesStart)
                    && SequencesEqual(this.edgePredicates, other.EdgesMatches);

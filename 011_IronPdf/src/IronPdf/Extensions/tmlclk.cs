@@ -155,7 +155,7 @@ namespace IronPdf.Extensions
                    && xdepqq == other.xdepqq
                    && (xdepqr).Equals(other.xdepqr)
                    && (xdepqs).Equals(other.xdepqs)
-                   && xdepqt.Equals(other.xdepqt)
+                   && (ReferenceEquals(xdepqt, null) ? ReferenceEquals(other.xdepqt, null) : xdepqt.Equals(other.xdepqt))
                    && EqualsCurve(xdepqu, other.xdepqu)
                    && EqualsCurve(xdepqv, other.xdepqv)
                    && EqualsCurve(xdepqw, other.xdepqw);
