@@ -498,6 +498,7 @@ namespace IronPdf.Extensions
                 gpastm();
                 return;
             }
+            gpasta();
 
             while (true)
             {
