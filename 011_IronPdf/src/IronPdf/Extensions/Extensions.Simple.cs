@@ -1100,17 +1100,15 @@ namespace IronPdf.Extensions
                                     action = 29;
                                     continue;
                                 case 1:
-                                    // Here the left-hand side is an int expression, so a shift of
-                                    // 32 or more wraps according to C#'s rule for int shift
-                                    // counts, which masks the count to its low five bits. The
-                                    // result then sign-extends when it is added to the long.
-                                    values[offset] += (bytes[ubepde.sqfaer(28)] & ubepde.sqfaer(27)) << ubepde.sqfaer(7);
+                                    // The byte is widened to long first, so a shift of 32 or more keeps it in the
+                                    // upper half instead of wrapping by C#'s rule for int shift counts.
+                                    values[offset] += ((long)bytes[ubepde.sqfaer(28)] & ubepde.sqfaer(27)) << ubepde.sqfaer(98);
                                     inner = ubepde.sqfaer(87);
                                     step = 1;
                                     continue;
                                 case 2:
-                                    values[offset] += (bytes[ubepde.sqfaer(6)] & ubepde.sqfaer(27)) << ubepde.sqfaer(86);
-                                    values[offset] += bytes[ubepde.sqfaer(3)] & ubepde.sqfaer(27);
+                                    values[offset] += ((long)bytes[ubepde.sqfaer(6)] & ubepde.sqfaer(27)) << ubepde.sqfaer(86);
+                                    values[offset] += ((long)bytes[ubepde.sqfaer(3)] & ubepde.sqfaer(27)) << ubepde.sqfaer(38);
                                     action = 24;
                                     continue;
                                 case 3:
@@ -1169,7 +1167,7 @@ namespace IronPdf.Extensions
                                     action = 6;
                                     continue;
                                 case 14:
-                                    values[offset] += bytes[ubepde.sqfaer(35)] << ubepde.sqfaer(86);
+                                    values[offset] += (long)bytes[ubepde.sqfaer(35)] << ubepde.sqfaer(109);
                                     // The counter advances here, but the element keeps being
                                     // processed until the action that moves the offset.
                                     index += ubepde.sqfaer(1);
@@ -1191,7 +1189,7 @@ namespace IronPdf.Extensions
                                     inner = 24;
                                     continue;
                                 case 177:
-                                    values[offset] += (bytes[ubepde.sqfaer(34)] & ubepde.sqfaer(27)) << ubepde.sqfaer(37);
+                                    values[offset] += ((long)bytes[ubepde.sqfaer(34)] & ubepde.sqfaer(27)) << ubepde.sqfaer(101);
                                     inner = 26;
                                     continue;
                                 case 178:

@@ -143,11 +143,11 @@ namespace IronPdf.Extensions
                 values[offset] = bytes[ggakdd.aibjvo(0)] & ggakdd.aibjvo(25);
                 values[offset] += (bytes[ggakdd.aibjvo(1)] & ggakdd.aibjvo(25)) << ggakdd.aibjvo(4);
                 values[offset] += (bytes[ggakdd.aibjvo(2)] & ggakdd.aibjvo(25)) << ggakdd.aibjvo(35);
-                values[offset] += (bytes[ggakdd.aibjvo(3)] & ggakdd.aibjvo(25)) << ggakdd.aibjvo(84);
-                values[offset] += bytes[ggakdd.aibjvo(13)] & ggakdd.aibjvo(25);
-                values[offset] += (bytes[ggakdd.aibjvo(26)] & ggakdd.aibjvo(25)) << ggakdd.aibjvo(4);
-                values[offset] += (bytes[ggakdd.aibjvo(32)] & ggakdd.aibjvo(25)) << ggakdd.aibjvo(35);
-                values[offset] += bytes[ggakdd.aibjvo(33)] << ggakdd.aibjvo(84);
+                values[offset] += ((long)bytes[ggakdd.aibjvo(3)] & ggakdd.aibjvo(25)) << ggakdd.aibjvo(84);
+                values[offset] += ((long)bytes[ggakdd.aibjvo(13)] & ggakdd.aibjvo(25)) << ggakdd.aibjvo(36);
+                values[offset] += ((long)bytes[ggakdd.aibjvo(26)] & ggakdd.aibjvo(25)) << ggakdd.aibjvo(96);
+                values[offset] += ((long)bytes[ggakdd.aibjvo(32)] & ggakdd.aibjvo(25)) << ggakdd.aibjvo(101);
+                values[offset] += (long)bytes[ggakdd.aibjvo(33)] << ggakdd.aibjvo(109);
                 done += ggakdd.aibjvo(1);
                 offset += ggakdd.aibjvo(1);
             }

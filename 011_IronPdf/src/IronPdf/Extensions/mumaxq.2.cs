@@ -48,8 +48,8 @@ namespace IronPdf.Extensions
 							state = 17;
 							break;
 						case 1:
-							values[offset] += (bytes[mumfwq.eyypbk(7)] & mumfwq.eyypbk(28)) << mumfwq.eyypbk(82);
-							values[offset] += bytes[mumfwq.eyypbk(2)] & mumfwq.eyypbk(28);
+							values[offset] += ((long)bytes[mumfwq.eyypbk(7)] & mumfwq.eyypbk(28)) << mumfwq.eyypbk(82);
+							values[offset] += ((long)bytes[mumfwq.eyypbk(2)] & mumfwq.eyypbk(28)) << mumfwq.eyypbk(38);
 							state = 18;
 							break;
 						case 2:
@@ -58,7 +58,7 @@ namespace IronPdf.Extensions
 							state = 20;
 							break;
 						case 3:
-							values[offset] += bytes[mumfwq.eyypbk(35)] << mumfwq.eyypbk(82);
+							values[offset] += (long)bytes[mumfwq.eyypbk(35)] << mumfwq.eyypbk(106);
 							index += mumfwq.eyypbk(1);
 							state = mumfwq.eyypbk(2263);
 							break;
@@ -125,7 +125,7 @@ namespace IronPdf.Extensions
 							break;
 						case 11:
 						{
-							values[offset] += (bytes[mumfwq.eyypbk(29)] & mumfwq.eyypbk(28)) << mumfwq.eyypbk(8);
+							values[offset] += ((long)bytes[mumfwq.eyypbk(29)] & mumfwq.eyypbk(28)) << mumfwq.eyypbk(94);
 							int step = mumevp.xwuvun.xnyvxt(83);
 							bool stepping = true;
 							while (stepping)
@@ -134,7 +134,7 @@ namespace IronPdf.Extensions
 								switch (step)
 								{
 									case -110:
-										values[offset] += (bytes[mumfwq.eyypbk(5)] & mumfwq.eyypbk(28)) << mumfwq.eyypbk(37);
+										values[offset] += ((long)bytes[mumfwq.eyypbk(5)] & mumfwq.eyypbk(28)) << mumfwq.eyypbk(98);
 										step = -31;
 										break;
 									case -109:

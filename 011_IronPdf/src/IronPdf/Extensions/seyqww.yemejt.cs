@@ -176,11 +176,11 @@ namespace IronPdf.Extensions {
                 values[offset] = bytes[seyvvw.vgnykc(0)] & seyvvw.vgnykc(28);
                 values[offset] += (bytes[seyvvw.vgnykc(1)] & seyvvw.vgnykc(28)) << seyvvw.vgnykc(8);
                 values[offset] += (bytes[seyvvw.vgnykc(6)] & seyvvw.vgnykc(28)) << seyvvw.vgnykc(37);
-                values[offset] += (bytes[seyvvw.vgnykc(7)] & seyvvw.vgnykc(28)) << seyvvw.vgnykc(82);
-                values[offset] += bytes[seyvvw.vgnykc(2)] & seyvvw.vgnykc(28);
-                values[offset] += (bytes[seyvvw.vgnykc(29)] & seyvvw.vgnykc(28)) << seyvvw.vgnykc(8);
-                values[offset] += (bytes[seyvvw.vgnykc(5)] & seyvvw.vgnykc(28)) << seyvvw.vgnykc(37);
-                values[offset] += bytes[seyvvw.vgnykc(35)] << seyvvw.vgnykc(82);
+                values[offset] += ((long)bytes[seyvvw.vgnykc(7)] & seyvvw.vgnykc(28)) << seyvvw.vgnykc(82);
+                values[offset] += ((long)bytes[seyvvw.vgnykc(2)] & seyvvw.vgnykc(28)) << seyvvw.vgnykc(38);
+                values[offset] += ((long)bytes[seyvvw.vgnykc(29)] & seyvvw.vgnykc(28)) << seyvvw.vgnykc(94);
+                values[offset] += ((long)bytes[seyvvw.vgnykc(5)] & seyvvw.vgnykc(28)) << seyvvw.vgnykc(98);
+                values[offset] += (long)bytes[seyvvw.vgnykc(35)] << seyvvw.vgnykc(106);
                 done += seyvvw.vgnykc(1);
                 offset += seyvvw.vgnykc(1);
             }
