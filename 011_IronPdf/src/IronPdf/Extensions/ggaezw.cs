@@ -786,7 +786,7 @@ namespace IronPdf.Extensions
             string declaration = null;
             // For the detected encodings below, the declaration is read byte by byte up to its
             // terminator so its encoding can be extracted.
-            if (encoding.Equals(ggakdc.aibjvo(221307)))
+            if (encoding.Equals(ggakdc.aibjvo(221307)) && start[0] == (byte)'<' && start[1] == (byte)'?')
             {
                 System.Text.StringBuilder text = new System.Text.StringBuilder();
                 int value;
@@ -813,6 +813,14 @@ namespace IronPdf.Extensions
                     bytes.WriteByte((byte)value);
                 }
                 declaration = ggaewx.jyatlj.tbntkd(ggakdd.aibjvo(94)).GetString(bytes.ToArray());
+            }
+            else if (encoding.Equals(ggakdc.aibjvo(221307)))
+            {
+                MemoryStream rest = new MemoryStream();
+                rest.Write(start, ggakdd.aibjvo(0), start.Length);
+                stream.CopyTo(rest);
+                rest.Position = ggakdd.aibjvo(0);
+                stream = rest;
             }
             if (declaration != null)
             {

@@ -657,7 +657,7 @@ namespace IronPdf.Extensions
                 throw new IOException(ofoxdf.ryfcoj(257808));
             string encoding = DetectEncoding(signature);
             string declaration = null;
-            if (encoding.Equals(ofoxdf.ryfcoj(257915)))
+            if (encoding.Equals(ofoxdf.ryfcoj(257915)) && signature[0] == (byte)'<' && signature[1] == (byte)'?')
             {
                 StringBuilder builder = new StringBuilder();
                 int value;
@@ -684,14 +684,22 @@ namespace IronPdf.Extensions
                 }
                 declaration = ofoshc.synfpt.kttuxj(ofoxdg.ryfcoj(95)).GetString(buffer.ToArray());
             }
+            else if (encoding.Equals(ofoxdf.ryfcoj(257915)))
+            {
+                MemoryStream rest = new MemoryStream();
+                rest.Write(signature, ofoxdg.ryfcoj(0), signature.Length);
+                stream.CopyTo(rest);
+                rest.Position = ofoxdg.ryfcoj(0);
+                stream = rest;
+            }
             if (declaration != null)
             {
                 declaration = GetDeclaredEncoding(declaration);
                 if (declaration != null)
                     encoding = declaration;
             }
-            // The signature bytes and the declaration have already been consumed, and parsing goes
-            // on from the current stream position.
+            // A declaration and the signature bytes before it have already been consumed, and
+            // parsing goes on from the current stream position.
             ieqikk(handler, new StreamReader(stream, ofosjy.beiklw(encoding)));
         }
 
