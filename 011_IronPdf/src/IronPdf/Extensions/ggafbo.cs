@@ -382,7 +382,7 @@ namespace IronPdf.Extensions
         {
             if (value.Length == 0)
             {
-                value = "Сardinal";
+                value = DefaultIndex;
             }
             this.referenceIndex = value;
         }
