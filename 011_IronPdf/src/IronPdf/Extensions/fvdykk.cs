@@ -154,7 +154,13 @@ namespace IronPdf.Extensions
 				{
 					try
 					{
-						hexDecoder.kvyauk((char)int.Parse(hexDigits.ToString(), NumberStyles.HexNumber));
+						int parsed = int.Parse(hexDigits.ToString(), NumberStyles.HexNumber);
+						hexDecoder.kvyauk((char)parsed);
+						if (binaryData == null)
+						{
+							binaryData = new MemoryStream();
+						}
+						binaryData.WriteByte((byte)parsed);
 					}
 					catch
 					{

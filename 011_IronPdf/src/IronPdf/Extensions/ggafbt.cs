@@ -192,7 +192,13 @@ namespace IronPdf.Extensions
 					{
 						// A pair that fails to parse is skipped, but the buffer is still replaced
 						// below, so later digits stay paired.
-						hexBytes.ifidbg((char)int.Parse(hexDigits.ToString(), (NumberStyles)ggakdd.aibjvo(568)));
+						int value = int.Parse(hexDigits.ToString(), (NumberStyles)ggakdd.aibjvo(568));
+						hexBytes.ifidbg((char)value);
+						if (binaryData == null)
+						{
+							binaryData = new MemoryStream();
+						}
+						binaryData.WriteByte((byte)value);
 					}
 					catch
 					{
