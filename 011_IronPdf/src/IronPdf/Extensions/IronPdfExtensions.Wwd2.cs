@@ -317,7 +317,7 @@ namespace IronPdf.Extensions
         public override void PropagateState(bool value)
         {
             base.PropagateState(value);
-            for (int i = Constants.GetInt(0); i < children.Count; i += Constants.GetInt(1))
+            for (int i = Constants.GetInt(0); children != null && i < children.Count; i += Constants.GetInt(1))
             {
                 ((BrilaLioNode)children[i]).PropagateState(value);
             }
@@ -326,7 +326,7 @@ namespace IronPdf.Extensions
         public override void PropagateFlag(bool value)
         {
             base.PropagateFlag(value);
-            for (int i = Constants.GetInt(0); i < children.Count; i += Constants.GetInt(1))
+            for (int i = Constants.GetInt(0); children != null && i < children.Count; i += Constants.GetInt(1))
             {
                 BrilaLioNode child = (BrilaLioNode)children[i];
                 child.PropagateFlag(value);

@@ -247,7 +247,7 @@ namespace IronPdf.Extensions
 		public override void ypgkdc(bool value)
 		{
 			base.ypgkdc(value);
-			for (int index = fvedlp.igfdbs(0); index < ejuybc.Count; index += fvedlp.igfdbs(1))
+			for (int index = fvedlp.igfdbs(0); ejuybc != null && index < ejuybc.Count; index += fvedlp.igfdbs(1))
 			{
 				((fvdyip)ejuybc[index]).ypgkdc(value);
 			}
@@ -256,7 +256,7 @@ namespace IronPdf.Extensions
 		public override void ypgkdd(bool value)
 		{
 			base.ypgkdd(value);
-			for (int index = fvedlp.igfdbs(0); index < ejuybc.Count; index += fvedlp.igfdbs(1))
+			for (int index = fvedlp.igfdbs(0); ejuybc != null && index < ejuybc.Count; index += fvedlp.igfdbs(1))
 			{
 				((fvdyip)ejuybc[index]).ypgkdd(value);
 			}

@@ -291,7 +291,7 @@ namespace IronPdf.Extensions
 		{
 			base.ypbuxm(ambs);
 			
-			for (int index = ggakdd.aibjvo(0); index < qinxjy.Count; index += ggakdd.aibjvo(1)) 
+			for (int index = ggakdd.aibjvo(0); qinxjy != null && index < qinxjy.Count; index += ggakdd.aibjvo(1)) 
 			{
 				((ggaezy) qinxjy[index]).ypbuxm(ambs);
 			}
@@ -304,7 +304,7 @@ namespace IronPdf.Extensions
 		{
 			base.ypbuxn(amcd);
 			
-			for (int index = ggakdd.aibjvo(0); index < qinxjy.Count; index += ggakdd.aibjvo(1)) 
+			for (int index = ggakdd.aibjvo(0); qinxjy != null && index < qinxjy.Count; index += ggakdd.aibjvo(1)) 
 			{
 				ggaezy child = (ggaezy) qinxjy[index];
 				child.ypbuxn(amcd);

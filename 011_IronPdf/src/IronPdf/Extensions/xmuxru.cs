@@ -320,7 +320,7 @@ namespace IronPdf.Extensions
 		public override void ujglup(bool flag)
 		{
 			base.ujglup(flag);
-			for (int i = xmuzqi.dmgoao(0); i < items.Count; i += xmuzqi.dmgoao(1))
+			for (int i = xmuzqi.dmgoao(0); items != null && i < items.Count; i += xmuzqi.dmgoao(1))
 			{
 				((xmuxpr)items[i]).ujglup(flag);
 			}
@@ -329,7 +329,7 @@ namespace IronPdf.Extensions
 		public override void ujgluq(bool flag)
 		{
 			base.ujgluq(flag);
-			for (int i = xmuzqi.dmgoao(0); i < items.Count; i += xmuzqi.dmgoao(1))
+			for (int i = xmuzqi.dmgoao(0); items != null && i < items.Count; i += xmuzqi.dmgoao(1))
 			{
 				((xmuxpr)items[i]).ujgluq(flag);
 			}
