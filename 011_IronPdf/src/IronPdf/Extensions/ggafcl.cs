@@ -49,8 +49,8 @@ namespace IronPdf.Extensions
                 case DoubleKind:
                     {
                         // Integers are boxed as long and doubles as double, so ToString gives
-                        // their text form.
-                        byte[] quantity = ggaexi.avfh(value.ToString());
+                        // their text form, written in the invariant culture.
+                        byte[] quantity = ggaexi.avfh(System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
                         amdz.Write(quantity, 0, quantity.Length);
                         break;
                     }

@@ -82,8 +82,8 @@ namespace IronPdf.Extensions
                 case TypeInteger:
                 case TypeDouble:
 					{
-                        stream.Write(mumdtj.vqkxrf(propertyValue.ToString()), mumfwq.eyypbk(0),  
-                            mumdtj.vqkxrf(propertyValue.ToString()).Length);
+                        stream.Write(mumdtj.vqkxrf(System.Convert.ToString(propertyValue, System.Globalization.CultureInfo.InvariantCulture)), mumfwq.eyypbk(0),  
+                            mumdtj.vqkxrf(System.Convert.ToString(propertyValue, System.Globalization.CultureInfo.InvariantCulture)).Length);
                         break;
                     }
                 case TypeBoolean:
