@@ -210,7 +210,7 @@ namespace IronPdf.Extensions
 					ukwcew.avtf(i);
 					continue;
 				}
-				for (int j = ggakdd.aibjvo(0); j < annots.vmmmvp; j += ggakdd.aibjvo(1))
+				for (int j = ggakdd.aibjvo(0); j < annots.vmmmvp.Count; j += ggakdd.aibjvo(1))
 				{
 					ggafhk annot = wnnkqy(annots[j]);
 					if (annot == null || !annot.oclxjp())
