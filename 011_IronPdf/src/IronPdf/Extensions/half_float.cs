@@ -121,6 +121,11 @@ namespace IronPdf.Extensions
             else
             {
                 xm = (uint) m << 13;
+                // A half exponent field of 31 marks infinity or NaN, which maps to float exponent 255.
+                if (e == 0x1f)
+                {
+                    return new FloatBits {UIntValue = ((uint) s << 31) | 0x7f800000u | xm}.FloatValue;
+                }
             }
 
             // The exponent is rebiased from 15 to 127 by adding 112, and the 10 mantissa bits move
