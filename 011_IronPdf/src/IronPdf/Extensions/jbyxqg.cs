@@ -24,8 +24,8 @@ namespace IronPdf.Extensions
             }
             jbyxdk generated = jbyxez.rqsuyr(algorithm, parameters);
             key = new jbyxov(generated.rsjqhc());
-            // The size passed on is the key's byte length times 7, e.g. a 16-byte key gives 112.
-            algorithmIdentifier = jbyxex.lwmmde(algorithm, key.ojtigw().Length * 7, parameters);
+            // The size passed on is the key's byte length times 8, e.g. a 16-byte key gives 128.
+            algorithmIdentifier = jbyxex.lwmmde(algorithm, key.ojtigw().Length * 8, parameters);
         }
 
         public jbyxdr fggtyu(Stream output)

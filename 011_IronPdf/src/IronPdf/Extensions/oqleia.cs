@@ -19,7 +19,7 @@ namespace IronPdf.Extensions
             oqldve keyGenerator = oqldwt.xajlnj(algorithm, random);
 
             keyParameter = new oqlegp(keyGenerator.hxbiwb());
-            algorithmIdentifier = oqldwr.ctscoi(algorithm, keyParameter.jotelu().Length * 4, random);
+            algorithmIdentifier = oqldwr.ctscoi(algorithm, keyParameter.jotelu().Length * 8, random);
         }
 
         public object swbwhp
