@@ -84,9 +84,12 @@ namespace IronPdf.Extensions
                 first[jbzaiw.upnwfu(0)] = new jbyyio(jbzaiw.upnwfu(0), (jbyygc)firstTagged);
                 vector.bakjak(first);
             }
-            jbyygc[] second = new jbyygc[jbzaiw.upnwfu(1)];
-            second[jbzaiw.upnwfu(0)] = new jbyyio(jbzaiw.upnwfu(5), (jbyygc)secondTagged);
-            vector.bakjak(second);
+            if (secondTagged != null)
+            {
+                jbyygc[] second = new jbyygc[jbzaiw.upnwfu(1)];
+                second[jbzaiw.upnwfu(0)] = new jbyyio(jbzaiw.upnwfu(5), (jbyygc)secondTagged);
+                vector.bakjak(second);
+            }
             return new IronPdf.Extensions.jbyyig(vector);
         }
     }
