@@ -6,8 +6,8 @@ namespace IronPdf.Extensions
     {
         /// <summary>
         /// These constants are not referenced; the code uses literal kinds, where the copy
-        /// constructor and yfl give odd pages kind 5 and even pages kind 2, while smkcfq stores
-        /// kind 2 as odd and kind 4 as even.
+        /// constructor and yfl give odd pages kind 2 and even pages kind 4, matching how smkcfq
+        /// stores kind 2 as odd and kind 4 as even.
         /// </summary>
         private const int KindEven = 2;
 
@@ -64,12 +64,12 @@ namespace IronPdf.Extensions
 
             if (source.GetOddPages() != null)
             {
-                oddPages = new jbyzhz(owner, source.GetOddPages(), 5);
+                oddPages = new jbyzhz(owner, source.GetOddPages(), 2);
             }
 
             if (source.GetEvenPages() != null)
             {
-                evenPages = new jbyzhz(owner, source.GetEvenPages(), 2);
+                evenPages = new jbyzhz(owner, source.GetEvenPages(), 4);
             }
 
             // The assignment runs before the call, so the new number is pushed to every variant
@@ -145,9 +145,9 @@ namespace IronPdf.Extensions
             if (mode == 1)
             {
                 mode = 5;
-                this.oddPages = new jbyzhz(this.owner, this.allPages, 5);
+                this.oddPages = new jbyzhz(this.owner, this.allPages, 2);
                 this.oddPages.psugde(this.number);
-                this.evenPages = new jbyzhz(this.owner, this.allPages, 2);
+                this.evenPages = new jbyzhz(this.owner, this.allPages, 4);
                 this.evenPages.psugde(this.number);
                 this.allPages = null;
             }
@@ -157,13 +157,13 @@ namespace IronPdf.Extensions
                 // is kept.
                 if (this.oddPages == null && this.allPages != null)
                 {
-                    this.oddPages = new jbyzhz(this.owner, this.allPages, 5);
+                    this.oddPages = new jbyzhz(this.owner, this.allPages, 2);
                     this.oddPages.psugde(this.number);
                 }
 
                 if (this.evenPages == null && this.allPages != null)
                 {
-                    this.evenPages = new jbyzhz(this.owner, this.allPages, 2);
+                    this.evenPages = new jbyzhz(this.owner, this.allPages, 4);
                     this.evenPages.psugde(this.number);
                 }
 

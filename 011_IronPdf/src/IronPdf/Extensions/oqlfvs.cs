@@ -49,9 +49,9 @@ internal sealed class oqlfvs : oqlfrb, oqlftj, oqlfrm
 		}
 		if (a.GetSlot4() != null)
 		{
-			// The copied fourth variant is built with kind 13, the same kind avar uses when it
+			// The copied fourth variant is built with kind 4, the same kind avar uses when it
 			// creates slot4 from slot1.
-			slot4 = new oqlfvr(owner, a.GetSlot4(), 13);
+			slot4 = new oqlfvr(owner, a.GetSlot4(), 4);
 		}
 		// Pushes the new object number into every copied variant.
 		lvfrap(number);
@@ -127,7 +127,7 @@ internal sealed class oqlfvs : oqlfrb, oqlftj, oqlfrm
 			state = StateSplit;
 			slot2 = new oqlfvr(owner, slot1, 2);
 			slot2.dfdorm(number);
-			slot4 = new oqlfvr(owner, slot1, 13);
+			slot4 = new oqlfvr(owner, slot1, 4);
 			slot4.dfdorm(number);
 			// Dropping slot1 here keeps yasrdg from writing the source variant after its derived
 			// forms.
@@ -147,7 +147,7 @@ internal sealed class oqlfvs : oqlfrb, oqlftj, oqlfrm
 		}
 		if (slot4 == null && slot1 != null)
 		{
-			slot4 = new oqlfvr(owner, slot1, 13);
+			slot4 = new oqlfvr(owner, slot1, 4);
 			slot4.dfdorm(number);
 		}
 		slot1 = null;
