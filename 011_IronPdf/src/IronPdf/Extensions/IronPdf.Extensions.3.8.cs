@@ -227,7 +227,7 @@ namespace IronPdf.Extensions
             }
             catch (System.Exception)
             {
-                return arss;
+                throw;
             }
             if (len == arss.Length)
             {

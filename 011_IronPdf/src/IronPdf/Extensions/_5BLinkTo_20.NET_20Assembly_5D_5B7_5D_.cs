@@ -16,8 +16,8 @@ namespace IronPdf.Extensions
 			}
 			catch
 			{
-				// If the read fails, the untrimmed buffer is returned as it stands.
-				return buffer;
+				// If the read fails, the error is passed on to the caller.
+				throw;
 			}
 			if (count == buffer.Length)
 			{

@@ -22,9 +22,8 @@ namespace IronPdf.Extensions
             }
             catch
             {
-                // If the final read fails, the whole sized buffer is returned untrimmed rather
-                // than an error.
-                return buffer;
+                // If the final read fails, the error is passed on to the caller.
+                throw;
             }
             // A full read hands back the buffer itself, avoiding a second copy.
             if (byteCountRead == buffer.Length)

@@ -31,7 +31,7 @@ namespace IronPdf.Extensions
             }
             catch (System.Exception)
             {
-                result = buffer;
+                throw;
             }
             return result;
         }
