@@ -180,7 +180,7 @@ internal partial class ReliableHandshake
     {
         // Reassemblers are reset before the flight becomes the previous one, so a repeat of it can
         // be detected afresh.
-        ResetAll(currentInboundFlight);
+        if (currentInboundFlight != null) ResetAll(currentInboundFlight);
         previousInboundFlight = currentInboundFlight;
         currentInboundFlight = nextFlight;
     }

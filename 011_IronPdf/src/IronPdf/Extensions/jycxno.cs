@@ -238,7 +238,7 @@ namespace IronPdf.Extensions
         private void ouxvrx(IDictionary filters)
         {
             // The outgoing table's filters are reset before it becomes the previous table.
-            auqg(mofltq);
+            if (mofltq != null) auqg(mofltq);
             mofltr = mofltq;
             mofltq = filters;
         }

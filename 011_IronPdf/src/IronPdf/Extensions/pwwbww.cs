@@ -200,7 +200,7 @@ namespace IronPdf.Extensions
 
         private void ReplaceInboundFlight(IDictionary nextFlight)
         {
-            ResetAll(this.currentInboundFlight);
+            if (this.currentInboundFlight != null) ResetAll(this.currentInboundFlight);
             previousInboundFlight = this.currentInboundFlight;
             this.currentInboundFlight = nextFlight;
         }

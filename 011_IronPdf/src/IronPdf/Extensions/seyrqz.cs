@@ -160,7 +160,7 @@ namespace IronPdf.Extensions
 
         private void PrepareInboundFlight(IDictionary nextFlight)
         {
-            ResetAll(currentInboundFlight);
+            if (currentInboundFlight != null) ResetAll(currentInboundFlight);
             currentInboundFlight = nextFlight;
             previousInboundFlight = currentInboundFlight;
         }
