@@ -402,9 +402,8 @@ namespace IronPdf.Extensions
                     // jyczil elements get the same settings flag before they write themselves.
                     if (element is jyczil) ((jyczil) element).aldvuj(settings.avhd().avhk());
                     element.yvufco(output);
-                    // A separator goes between elements, but not after the last one and not after
-                    // a jyczil element.
-                    if (!(element is jyczil) && index < elements.Count - jydelg.pobmof(1))
+                    // A separator goes after a jyczil element, but not after the last element.
+                    if (element is jyczil && index < elements.Count - jydelg.pobmof(1))
                     {
                         output.Write(jyczil.opiafn, jydelg.pobmof(0), jyczil.opiafn.Length);
                     }

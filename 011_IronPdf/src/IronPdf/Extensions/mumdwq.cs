@@ -400,7 +400,7 @@ namespace IronPdf.Extensions
                     if (part is mumdwj) ((mumdwj)part).kjlckq(document.ssphvb().qjwdot());
 		            
                     part.xtysvf(output);
-		            if (!(part is mumdwj) && index < parts.Count - mumfwq.eyypbk(1))
+		            if (part is mumdwj && index < parts.Count - mumfwq.eyypbk(1))
 		            {
 		                output.Write(mumdwj.bjrfvm, mumfwq.eyypbk(0), mumdwj.bjrfvm.Length);
 		            }

@@ -350,7 +350,7 @@ namespace IronPdf.Extensions
                     if(child is seytvp)
                         ((seytvp)child).nxsuoj(context.xnhszb().vprrfa());
                     child.ydujlp(output);
-                    if(!(child is seytvp) && index < children.Count - seyvvw.vgnykc(1))
+                    if(child is seytvp && index < children.Count - seyvvw.vgnykc(1))
                         output.Write(seytvp.wvqvml, seyvvw.vgnykc(0), seytvp.wvqvml.Length);
                 }
             }

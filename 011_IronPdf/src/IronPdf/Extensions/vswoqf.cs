@@ -418,7 +418,7 @@ namespace IronPdf.Extensions
 						((vswopy)child).ifghbl(document.atbtsd().snqbis());
 					}
 					child.yakeie(output);
-					if (!(child is vswopy) && i < children.Count - vswqqf.ymnhmm(1))
+					if (child is vswopy && i < children.Count - vswqqf.ymnhmm(1))
 					{
 						output.Write(vswopy.tospcn, vswqqf.ymnhmm(0), vswopy.tospcn.Length);
 					}

@@ -448,7 +448,7 @@ namespace IronPdf.Extensions
 						((wxezay)child).etmayj(settings.lavyxa().jcxxlu());
 					}
 					child.yprppd(output);
-					if (!(child is wxezay) && i < children.Count - 1)
+					if (child is wxezay && i < children.Count - 1)
 					{
 						output.Write(wxezay.xkfrsi, 0, wxezay.xkfrsi.Length);
 					}
