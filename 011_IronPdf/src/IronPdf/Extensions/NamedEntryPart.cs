@@ -9,6 +9,8 @@ namespace IronPdf.Extensions
 
 		private readonly Hashtable entries;
 
+		private int nextNumber;
+
 		public NamedEntryPart(mumdyu document)
 			: base(document)
 		{
@@ -53,7 +55,7 @@ namespace IronPdf.Extensions
 		{
 			mumdwx entry = new mumdwx(bjrfuv, template);
 			entry.jgwgpy();
-			entry.jgwgpm(entries.Count);
+			entry.jgwgpm(nextNumber++);
 			entries[entry.jgwgpx()] = entry;
 		}
 

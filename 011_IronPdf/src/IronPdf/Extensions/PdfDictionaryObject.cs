@@ -10,6 +10,8 @@ namespace IronPdf.Extensions
 
 		private readonly Hashtable entries;
 
+		private int nextNumber;
+
 		public PdfDictionaryObject(xmuxsm document)
 			: base(document)
 		{
@@ -54,7 +56,7 @@ namespace IronPdf.Extensions
 		{
 			xmuxqp entry = new xmuxqp(jnqdvj, template);
 			entry.gxafbr();
-			entry.gxafbf(entries.Count);
+			entry.gxafbf(nextNumber++);
 			entries[entry.gxafbq()] = entry;
 		}
 

@@ -9,6 +9,8 @@ namespace IronPdf.Extensions
 
 		private readonly Hashtable styles;
 
+		private int nextNumber;
+
 		public StyleSheet(jbyzim document)
 			: base(document)
 		{
@@ -54,7 +56,7 @@ namespace IronPdf.Extensions
 		{
 			ParagraphStyle registered = new ParagraphStyle(emvoaj, style);
 			registered.ResolveInheritance();
-			registered.SetStyleNumber(styles.Count);
+			registered.SetStyleNumber(nextNumber++);
 			styles[registered.GetStyleName()] = registered;
 		}
 

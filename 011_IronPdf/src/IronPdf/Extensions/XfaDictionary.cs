@@ -9,6 +9,8 @@ namespace IronPdf.Extensions {
 
         private readonly Hashtable entries;
 
+        private int nextNumber;
+
         public XfaDictionary(ubeocu writer):base(writer){
             entries=new Hashtable();
         }
@@ -42,7 +44,7 @@ namespace IronPdf.Extensions {
         public void AddEntry(ubeoax source){
             ubeoax entry = new ubeoax(qkwacx,source);
             entry.yla();
-            entry.vgdxsk(entries.Count);
+            entry.vgdxsk(nextNumber++);
             entries[entry.ylc()]=entry;
         }
 

@@ -5,6 +5,8 @@ namespace IronPdf.Extensions {
         private bool defaultsAdded;
         
         private readonly System.Collections.Hashtable entries;
+
+        private int nextNumber;
         
         public curais(curako context) : 
                 base(context) {
@@ -41,7 +43,7 @@ namespace IronPdf.Extensions {
             curair entry;
             entry = new curair(depynd, template);
             entry.untycs();
-            entry.untycg(entries.Count);
+            entry.untycg(nextNumber++);
             entries[entry.untycr()] = entry;
         }
         

@@ -10,6 +10,7 @@ namespace IronPdf.Extensions
     {
         private bool initialized;
         private readonly System.Collections.Hashtable entries;
+        private int nextNumber;
         public dquthi(dqutje owner) : base(owner)
         {
             entries = new System.Collections.Hashtable();
@@ -56,9 +57,8 @@ namespace IronPdf.Extensions
         {
             dquthh entry = new dquthh(ambcag, template);
             entry.iebcrc();
-            // The index is the entry count before insertion; for example, the fourth distinct
-            // entry gets 3.
-            entry.iebcqq(entries.Count);
+            // The index counts every entry added; for example, the fourth entry added gets 3.
+            entry.iebcqq(nextNumber++);
             entries[entry.iebcrb()] = entry;
         }
 

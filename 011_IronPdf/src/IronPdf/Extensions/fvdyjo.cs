@@ -14,6 +14,8 @@ namespace IronPdf.Extensions
 
 		private readonly System.Collections.Hashtable styles;
 
+		private int nextNumber;
+
 		public fvdyjo(fvdylk owner) : base(owner)
 		{
 			styles = new System.Collections.Hashtable();
@@ -70,11 +72,11 @@ namespace IronPdf.Extensions
 		public void cgddby(fvdyjn style)
 		{
 			// The stored object is a new copy, resolved against its base before it is stored. Its
-			// index is the count before insertion, so indices follow the order of addition,
+			// index counts every entry added, so indices follow the order of addition,
 			// starting at 0.
 			fvdyjn copy = new fvdyjn(ejuxuk, style);
 			copy.wxsqls();
-			copy.wxsqlg(styles.Count);
+			copy.wxsqlg(nextNumber++);
 			styles[copy.wxsqlr()] = copy;
 		}
 

@@ -22,6 +22,8 @@ namespace IronPdf.Extensions
 
 		private readonly Hashtable entries;
 
+		private int nextNumber;
+
 		public jyczja(jyczkw owner)
 			: base(owner)
 		{
@@ -70,8 +72,8 @@ namespace IronPdf.Extensions
 		{
 			jycziz entry = new jycziz(opiaew, template);
 			entry.avhq();
-			// The number is the count before insertion, so entries get 0, 1, 2 in the order added.
-			entry.skhrnp(entries.Count);
+			// The number counts every entry added, so entries get 0, 1, 2 in the order added.
+			entry.skhrnp(nextNumber++);
 			// A copy whose name is already present replaces the older entry.
 			entries[entry.avhs()] = entry;
 		}

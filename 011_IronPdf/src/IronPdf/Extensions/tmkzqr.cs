@@ -12,6 +12,8 @@ namespace IronPdf.Extensions
 		private Boolean 	defaultsLoaded;
 		private readonly Hashtable entries;
 
+		private int nextNumber;
+
 		public tmkzqr( tmkzsn doc) : base( doc ) 
 		{
 			entries = new Hashtable();
@@ -61,14 +63,14 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// The stored clone is numbered with the entry count before insertion, so distinct keys get
-		/// 0, 1, 2 and so on.
+		/// The stored clone is numbered by counting every entry added, so entries get 0, 1, 2 and
+		/// so on in the order added.
 		/// </summary>
 		public void gmyrys(tmkzqq pdfobj )
 		{
             tmkzqq clon = new tmkzqq(this.igfpce, pdfobj );
 			clon.rdxjpr();
-			clon.rdxjpf(entries.Count);
+			clon.rdxjpf(nextNumber++);
 			entries[clon.rdxjpq()] = clon;
 		}
 

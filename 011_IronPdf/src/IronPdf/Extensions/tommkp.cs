@@ -8,6 +8,8 @@ namespace IronPdf.Extensions
 		private bool initialized;
 		private readonly System.Collections.Hashtable stylesByName;
 
+		private int nextNumber;
+
 		public tommkp(tommml document) : base(document)
 		{
 			stylesByName = new System.Collections.Hashtable();
@@ -51,7 +53,7 @@ namespace IronPdf.Extensions
 		{
 			tommko copy = new tommko(biebkj, style);
 			copy.prcpws();
-			copy.prcpwg(stylesByName.Count);
+			copy.prcpwg(nextNumber++);
 			stylesByName[copy.prcpwr()] = copy;
 		}
 

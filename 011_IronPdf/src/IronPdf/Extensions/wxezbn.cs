@@ -8,6 +8,8 @@ namespace IronPdf.Extensions
         private bool defaultsLoaded;
         private readonly Hashtable entries;
 
+        private int nextNumber;
+
         public wxezbn(wxezdj owner) : base(owner)
         {
             entries = new Hashtable();
@@ -51,7 +53,7 @@ namespace IronPdf.Extensions
         {
             var entry = new wxezbm(xkfrrr, template);
             entry.mgsxix();
-            entry.mgsxil(entries.Count);
+            entry.mgsxil(nextNumber++);
             entries[entry.mgsxiw()] = entry;
         }
 
