@@ -130,10 +130,10 @@ internal sealed class jyczjr : jyczjo
 		{
 			return;
 		}
-		// Keeps only the first word, so "Times New Roman" is registered as "Times".
-		if (fontName.Length > 0 && fontName.IndexOf(" ", StringComparison.OrdinalIgnoreCase) >= 0)
+		// Keeps only the text before the first ';' terminator, so multi-word names stay whole.
+		if (fontName.Length > 0 && fontName.IndexOf(";", StringComparison.OrdinalIgnoreCase) >= 0)
 		{
-			fontName = fontName.Substring(0, fontName.IndexOf(" ", StringComparison.OrdinalIgnoreCase));
+			fontName = fontName.Substring(0, fontName.IndexOf(";", StringComparison.OrdinalIgnoreCase)).Trim();
 		}
 		// The alternate name is tried only when the first registration reports failure. An empty
 		// spacing parses as "0"; a non-numeric spacing throws FormatException.
