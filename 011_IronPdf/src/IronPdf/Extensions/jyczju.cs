@@ -102,7 +102,7 @@ namespace IronPdf.Extensions {
 						String.Empty
 					});
 					instance = new jyczju();
-					benivi(typeof(jyczjv).FullName, new Object[2]
+					benivi("3beppth33", new Object[2]
 					{
 						"wrappinghost",
 						String.Empty
