@@ -56,12 +56,11 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// This getter returns value7, the same field as nnqigd, so value7 is reachable twice and
-		/// no getter reads it under a different name.
+		/// This getter returns value16, the setting that nnqigs stores.
 		/// </summary>
 		public int nnqigb()
 		{
-			return value7;
+			return value16;
 		}
 
 		public int nnqigc()
@@ -154,6 +153,8 @@ namespace IronPdf.Extensions
 
 		private int value15;
 
+		private int value16;
+
 		private string nameSuffix = string.Empty;
 
 		public override bool vwafsx(int character)
@@ -237,8 +238,7 @@ namespace IronPdf.Extensions
 
 		public void nnqigs(int value)
 		{
-			// Both nnqigs and nnqigu write value7, so the later call wins.
-			value7 = value;
+			value16 = value;
 		}
 
 		public int nnqigt(int value)
@@ -310,6 +310,7 @@ namespace IronPdf.Extensions
 			value3 = 0;
 			value4 = 0;
 			value5 = 0;
+			value16 = 0;
 			value6 = 0;
 			value7 = 0;
 			value8 = 0;

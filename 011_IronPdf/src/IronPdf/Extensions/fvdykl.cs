@@ -32,6 +32,8 @@ namespace IronPdf.Extensions
 
 		private int value14;
 
+		private int value16;
+
 		private string label = string.Empty;
 
 		private int value15 = -1;
@@ -94,11 +96,11 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// This returns value7, the same field as the next getter, not a separate setting.
+		/// This returns value16, the setting that blgwtq stores.
 		/// </summary>
 		public int blgwsz()
 		{
-			return value7;
+			return value16;
 		}
 
 		public int blgwta()
@@ -232,11 +234,11 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// This and the setter further down both write value7, so the later call wins.
+		/// This writes value16, the setting that blgwsz returns.
 		/// </summary>
 		public void blgwtq(int value)
 		{
-			value7 = value;
+			value16 = value;
 		}
 
 		public int blgwtr(int value)
@@ -321,6 +323,7 @@ namespace IronPdf.Extensions
 			value9 = fvedlp.igfdbs(0);
 			value11 = fvedlp.igfdbs(0);
 			value10 = fvedlp.igfdbs(0);
+			value16 = fvedlp.igfdbs(0);
 		}
 
 		public void blgwub(string value)

@@ -51,6 +51,8 @@ namespace IronPdf.Extensions
 
         private int value15;
 
+        private int value16;
+
         /// <summary>
         /// With a null owner, context stays null until ybdjex supplies an owner.
         /// </summary>
@@ -106,7 +108,7 @@ namespace IronPdf.Extensions
 
         public int oamyce()
         {
-            return value7;
+            return value16;
         }
 
         public int oamycf()
@@ -242,7 +244,7 @@ namespace IronPdf.Extensions
 
         public void oamycd(int value)
         {
-            value7 = value;
+            value16 = value;
         }
 
         public int avjd(int value)
@@ -327,6 +329,7 @@ namespace IronPdf.Extensions
             value12 = -1;
             value13 = jydelg.pobmof(0);
             value14 = jydelg.pobmof(0);
+            value16 = jydelg.pobmof(0);
         }
 
         public void oamyca(string value)

@@ -21,6 +21,7 @@ namespace IronPdf.Extensions
         private int value12;
         private int value13;
         private int value14;
+        private int value15;
         private string label = string.Empty;
         /// <summary>
         /// -1 is the start value here and the value a reset returns it to, never zero.
@@ -77,11 +78,11 @@ namespace IronPdf.Extensions
             return value5;
         }
         /// <summary>
-        /// Returns value7, as gdxavp also does; value6 is returned by gdxavo.
+        /// Returns value15, the setting gdxavm stores; value6 is returned by gdxavo.
         /// </summary>
         public int gdxavn()
         {
-            return value7;
+            return value15;
         }
         public int gdxavo()
         {
@@ -226,11 +227,11 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Writes value7, the same field gdxavn writes, so the last of the two calls wins.
+        /// Writes value15, the setting gdxavn returns.
         /// </summary>
         public void gdxavm(int value)
         {
-            value7 = value;
+            value15 = value;
         }
 
         public int auzw(int value)
@@ -313,6 +314,7 @@ namespace IronPdf.Extensions
             value1 = 0;
             value6 = 0;
             value12 = 0;
+            value15 = 0;
         }
 
         public void gdxavj(string value)

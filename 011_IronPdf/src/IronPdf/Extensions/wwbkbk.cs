@@ -17,6 +17,7 @@ namespace IronPdf.Extensions
         private int twelfthValue;
         private int thirteenthValue;
         private int fourteenthValue;
+        private int fifteenthValue;
         private string label = string.Empty;
         private int index = -1;
         private string text = string.Empty;
@@ -57,10 +58,9 @@ namespace IronPdf.Extensions
         public int xscghl() => this.fifthValue;
 
         /// <summary>
-        /// This getter reads seventhValue, the same field xscgho returns, and both xscghl and
-        /// xscghm write it.
+        /// This getter reads fifteenthValue, the field xscghl writes.
         /// </summary>
-        public int xscghm() => this.seventhValue;
+        public int xscghm() => this.fifteenthValue;
 
         public int xscghn() => this.sixthValue;
 
@@ -134,7 +134,7 @@ namespace IronPdf.Extensions
 
         public void xscghk(int value) => this.fifthValue = value;
 
-        public void xscghl(int value) => this.seventhValue = value;
+        public void xscghl(int value) => this.fifteenthValue = value;
 
         public int avga(int value)
         {
