@@ -208,14 +208,14 @@ namespace IronPdf.Extensions
         public override void ysfxyn(bool value)
         {
             base.ysfxyn(value);
-            for (int i = curcik.emplcv(0); i < items.Count; i += curcik.emplcv(1))
+            for (int i = curcik.emplcv(0); items != null && i < items.Count; i += curcik.emplcv(1))
                 ((curaht)items[i]).ysfxyn(value);
         }
 
         public override void ysfxyo(bool value)
         {
             base.ysfxyo(value);
-            for (int i = curcik.emplcv(0); i < items.Count; i += curcik.emplcv(1))
+            for (int i = curcik.emplcv(0); items != null && i < items.Count; i += curcik.emplcv(1))
                 ((curaht)items[i]).ysfxyo(value);
             for (int i = curcik.emplcv(0); i < levels.Count; i += curcik.emplcv(1))
                 ((curajy)levels[i]).ysfxyo(value);

@@ -371,7 +371,7 @@ namespace IronPdf.Extensions
 		public override void wvljkq(bool value)
 		{
 			base.wvljkq(value);
-			for (int i = jbzaiw.upnwfu(0); i < children.Count; i += jbzaiw.upnwfu(1))
+			for (int i = jbzaiw.upnwfu(0); children != null && i < children.Count; i += jbzaiw.upnwfu(1))
 			{
 				((jbyzfr)children[i]).wvljkq(value);
 			}
@@ -380,7 +380,7 @@ namespace IronPdf.Extensions
 		public override void wvljkr(bool value)
 		{
 			base.wvljkr(value);
-			for (int i = jbzaiw.upnwfu(0); i < children.Count; i += jbzaiw.upnwfu(1))
+			for (int i = jbzaiw.upnwfu(0); children != null && i < children.Count; i += jbzaiw.upnwfu(1))
 			{
 				((jbyzfr)children[i]).wvljkr(value);
 			}

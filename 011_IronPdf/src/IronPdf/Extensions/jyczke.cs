@@ -281,7 +281,7 @@ namespace IronPdf.Extensions {
 		public override void yhenbn(bool value) {
 			base.yhenbn(value);
 
-			for (int index = jydelg.pobmof(0); index < items.Count; index += jydelg.pobmof(1)) {
+			for (int index = jydelg.pobmof(0); items != null && index < items.Count; index += jydelg.pobmof(1)) {
 				((jyczib)items[index]).yhenbn(value);
 			}
 		}
@@ -289,7 +289,7 @@ namespace IronPdf.Extensions {
 		public override void yhenbo(bool value) {
 			base.yhenbo(value);
 
-			for (int index = jydelg.pobmof(0); index < items.Count; index += jydelg.pobmof(1)) {
+			for (int index = jydelg.pobmof(0); items != null && index < items.Count; index += jydelg.pobmof(1)) {
 				((jyczib)items[index]).yhenbo(value);
 			}
 
