@@ -141,13 +141,15 @@ namespace IronPdf.Extensions
 		/// <summary>
 		/// Copies the level's settings from source but takes a fresh identifier from the document's
 		/// allocator (qinxdg.avkk). It does not copy number, previous, code, firstFlag, secondFlag,
-		/// linkedFormat or optionalId, so those keep their field defaults in the copy.
+		/// linkedFormat or optionalId; optionalId is set to -1, as the main constructor does, and
+		/// the rest keep their field defaults in the copy.
 		/// </summary>
 		public ggafcd(ggafcd source)
 			: base(source.qinxdg)
 		{
 			// The copy gets its own identifier so the two levels never share one in the output.
 			identifier = qinxdg.avkk();
+			optionalId = -1;
 			kind = source.kind;
 			formatText = source.formatText;
 			baseValue = source.baseValue;

@@ -79,6 +79,7 @@ namespace IronPdf.Extensions {
 		/// </summary>
 		public jyczkg(jyczkg source) : base(source.opiaew) {
 			templateId = opiaew.avkf();
+			pictureIndex = -1;
 			alignment = source.alignment;
 			opiaex = source.opiaex;
 			startAt = source.startAt;
@@ -248,7 +249,7 @@ namespace IronPdf.Extensions {
 			stream.Write(LevelNumberFormatBytes, jydelg.pobmof(0), LevelNumberFormatBytes.Length);
 			int format = numberFormat;
 			int? formatCode = null;
-			if (format <= jydelg.pobmof(1252)) {
+			if (format <= jydelg.pobmof(1252) && format != jydelg.pobmof(274) && format != jydelg.pobmof(1145)) {
 				// Values 1 to 5 have their own codes. Any other value up to 1252 goes on to the
 				// 263-based table.
 				switch (format - jydelg.pobmof(1)) {
@@ -317,7 +318,7 @@ namespace IronPdf.Extensions {
 			stream.Write(LevelNumberFormatNBytes, jydelg.pobmof(0), LevelNumberFormatNBytes.Length);
 			format = numberFormat;
 			formatCode = null;
-			if (format <= jydelg.pobmof(1252)) {
+			if (format <= jydelg.pobmof(1252) && format != jydelg.pobmof(274) && format != jydelg.pobmof(1145)) {
 				switch (format - jydelg.pobmof(1)) {
 				case 0:
 					formatCode = jydelg.pobmof(0);

@@ -16,6 +16,7 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public wwbkbt(wwbkbt other) : base(other.tswxfq)
 		{
+			this.optionalIndex = -1;
 			this.objectId = this.tswxfq.avhc();
 			this.tswxfs = other.tswxfs;
 			this.tswxfr = other.tswxfr;
@@ -274,8 +275,8 @@ namespace IronPdf.Extensions
 			if (this.typeCode != 274)
 			{
 				stream.Write(wwbkbt.Segment17, 0, wwbkbt.Segment17.Length);
-				// Sizes below 14 get an extra zero written before the size.
-				if (this.size < 14)
+				// Sizes below 10 get an extra zero written before the size.
+				if (this.size < 10)
 				{
 					stream.Write(wwbkbt.koplpk(0), 0, wwbkbt.koplpk(0).Length);
 				}
