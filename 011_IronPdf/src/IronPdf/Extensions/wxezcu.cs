@@ -24,7 +24,7 @@ namespace IronPdf.Extensions
         {
             if (this.entries.Contains(entry))
             {
-                return this.entries.IndexOf(entry);
+                return this.entries.IndexOf(entry) + 1;
             }
             this.entries.Add(entry);
             return this.entries.Count;

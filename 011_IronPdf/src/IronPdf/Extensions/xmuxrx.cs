@@ -38,7 +38,7 @@ namespace IronPdf.Extensions
 		{
 			if (entries.Contains(entry))
 			{
-				return entries.IndexOf(entry);
+				return entries.IndexOf(entry) + 1;
 			}
 			entries.Add(entry);
 			return entries.Count;
