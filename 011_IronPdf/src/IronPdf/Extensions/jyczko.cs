@@ -144,11 +144,11 @@ namespace IronPdf.Extensions
             // array and 5 nested, matching the Kind constants.
             switch (kind - jydelg.pobmof(1))
             {
-                // Integers and doubles go through ToString, which for a double follows the current
-                // culture's number format.
+                // Integers and doubles go through ToString with the invariant culture's number
+                // format.
                 case 0:
                 case 2:
-                    bytes = jyczfl.avfd(_value.ToString());
+                    bytes = jyczfl.avfd(System.Convert.ToString(_value, System.Globalization.CultureInfo.InvariantCulture));
                     stream.Write(bytes, jydelg.pobmof(0), bytes.Length);
                     break;
                 case 1:
