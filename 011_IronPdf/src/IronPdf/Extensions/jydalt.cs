@@ -44,7 +44,7 @@ namespace IronPdf.Extensions
                 fontDirectory = string.Empty;
             }
             // Subfolders are searched as well.
-            string[] fontFiles = Directory.GetFiles(fontDirectory, jydelf.pobmof(380975), SearchOption.AllDirectories);
+            string[] fontFiles = Directory.Exists(fontDirectory) ? Directory.GetFiles(fontDirectory, jydelf.pobmof(380975), SearchOption.AllDirectories) : new string[0];
 
             string[] resourceNames = Assembly.GetExecutingAssembly().GetManifestResourceNames().Where(resourceName => resourceName.EndsWith(jydelf.pobmof(380950))).ToArray();
 
@@ -98,10 +98,9 @@ namespace IronPdf.Extensions
 
             // fontName must not be null. ToLower uses the current culture.
             fontName = fontName.ToLower().TrimEnd(new[] { (char)jydelg.pobmof(49), (char)jydelg.pobmof(142) });
-            // From here on, bold and italic come from text in the name, so the values passed in do
-            // not affect the result.
-            bold = fontName.Contains(jydelf.pobmof(380943));
-            italic = fontName.Contains(jydelf.pobmof(380938));
+            // Style words in the name are added to the bold and italic values passed in.
+            bold = bold || fontName.Contains(jydelf.pobmof(380943));
+            italic = italic || fontName.Contains(jydelf.pobmof(380938));
             key = fontName;
             // The key gets a suffix per style, so each style combination of one base name is
             // cached separately.
@@ -117,11 +116,14 @@ namespace IronPdf.Extensions
             foreach (var candidate in txeefp.Keys.Union(txeefo.Keys).OrderBy(name => name, StringComparer.InvariantCulture))
             {
                 var candidateName = Path.GetFileNameWithoutExtension(candidate).ToLower().TrimEnd(new[] { (char)jydelg.pobmof(49), (char)jydelg.pobmof(142) });
-                if (candidateName == fontName)
+                // An exact name matches and, for a styled request, a name that starts with it.
+                if (candidateName == fontName
+                    || ((bold || italic) && candidateName.StartsWith(fontName, StringComparison.Ordinal)))
                 {
-                    // This is recorded before the style checks. If no candidate passes them, the
-                    // last name match in sorted order is returned.
-                    found = candidate;
+                    // An exact match is recorded before the style checks. If no candidate passes
+                    // them, the last exact match in sorted order is returned.
+                    if (candidateName == fontName)
+                        found = candidate;
                     if (bold && italic)
                     {
                         if (!candidateName.Contains(jydelf.pobmof(380943)) || !candidateName.Contains(jydelf.pobmof(380938))) if (!candidateName.EndsWith(jydelf.pobmof(380959), StringComparison.InvariantCultureIgnoreCase) && !candidateName.EndsWith(jydelf.pobmof(380956), StringComparison.InvariantCultureIgnoreCase)) continue;

@@ -24,8 +24,7 @@ namespace IronPdf.Extensions
 
         /// <summary>
         /// Runs once per process; the search root depends on the OS, and on an unrecognised OS it
-        /// stays an empty string, which Directory.GetFiles rejects, so the type fails to
-        /// initialise.
+        /// stays an empty string, so, like a missing root, it yields no disk files.
         /// </summary>
         static oqlgxb()
         {
@@ -53,7 +52,7 @@ namespace IronPdf.Extensions
 				drive = oqlkwk.mkhgyn(385235);
 			}
 
-			string[] filesCached = Directory.GetFiles(drive, oqlkwk.mkhgyn(385297), SearchOption.AllDirectories);
+			string[] filesCached = Directory.Exists(drive) ? Directory.GetFiles(drive, oqlkwk.mkhgyn(385297), SearchOption.AllDirectories) : new string[0];
 
 			string[] resources = Assembly.GetExecutingAssembly().GetManifestResourceNames().Where(resource => resource.EndsWith(oqlkwk.mkhgyn(385368))).ToArray();
 
