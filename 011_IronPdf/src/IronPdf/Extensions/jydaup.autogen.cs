@@ -207,7 +207,8 @@ namespace IronPdf.Extensions
                             else
                             {
                                 metricsByName.Add(key, v);
-                                metricsByName.Add(v.nwwfls, v);
+                                if (!metricsByName.ContainsKey(v.nwwfls))
+                                    metricsByName.Add(v.nwwfls, v);
 
                                 // Ensure that we can also find Metrics By AKA
                                 if (!fontsByName.TryGetValue(v.nwwflt, out _))
