@@ -206,7 +206,7 @@ namespace IronPdf.Extensions
 					character = (char)(character | (edtfqt.tmrnoo.rbhrqx & lvmxrj.dykfqh(175)));
 				}
 				int glyph = xsmqss(character);
-				int value = xsmqss(glyph);
+				int value = xsmqss(xsmqst(glyph));
 				edtfqu[code] = value;
 			}
 		}
@@ -266,7 +266,7 @@ namespace IronPdf.Extensions
 		public int xsmqst(char character)
 		{
 			int glyph = xsmqss(character);
-			return xsmqss(glyph);
+			return xsmqss(xsmqst(glyph));
 		}
 
 		public double xsmqss(int glyphIndex, double size)

@@ -136,7 +136,7 @@ namespace IronPdf.Extensions
 					character = (char)(character | mxwsom.mvbjpj.stgyrw & jydelg.pobmof(174));
 				}
 				int glyph = tkkigz(character);
-				mxwson[code] = tkkigz(glyph);
+				mxwson[code] = tkkigz(tkkiha(glyph));
 			}
 		}
 
@@ -203,7 +203,7 @@ namespace IronPdf.Extensions
 		public int tkkiha(char character)
 		{
 			int glyph = tkkigz(character);
-			return tkkigz(glyph);
+			return tkkigz(tkkiha(glyph));
 		}
 
 		public override bool ngcawm
