@@ -6,7 +6,7 @@ namespace IronPdf.Extensions
         /// The ReaderWriterLock for locking read and write accesses
         /// to the <see cref="dquwuv"/> instance.
         /// </summary>
-        private System.Threading.ReaderWriterLock readerWriterLock;
+        private System.Threading.ReaderWriterLock readerWriterLock = new System.Threading.ReaderWriterLock();
 
         /// <summary>
         /// Whether to limit the length of the data values as a
@@ -63,8 +63,8 @@ namespace IronPdf.Extensions
         internal dquwuv(dquwnc owningInstance, dquwtl factory)
         {
             owner = owningInstance;
-            // The factory is set through its property. The file system, root and lock are not set
-            // by this constructor.
+            // The factory is set through its property. The file system and root are not set by
+            // this constructor.
             fucgld = factory;
         }
 

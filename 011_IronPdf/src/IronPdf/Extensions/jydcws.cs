@@ -8,7 +8,7 @@ namespace IronPdf.Extensions
     /// </summary>
     internal sealed class jydcws : jydcwl
     {
-        private ReaderWriterLock _hierarchyLock;
+        private ReaderWriterLock _hierarchyLock = new ReaderWriterLock();
         private bool _isDesignTime;
         private jydcwi _context;
         private jydcvi _host;
