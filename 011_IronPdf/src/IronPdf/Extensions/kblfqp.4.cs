@@ -439,7 +439,7 @@ namespace IronPdf.Extensions
                                         step = -8;
                                         break;
                                     case -146:
-                                        words[kbljmm.ohbdnm(0)] = BitConverter.ToInt32(bytes, kbljmm.ohbdnm(2));
+                                        words[kbljmm.ohbdnm(1)] = BitConverter.ToInt32(bytes, kbljmm.ohbdnm(2));
                                         step = -31;
                                         break;
                                     case -145:
