@@ -17,7 +17,7 @@ namespace IronPdf.Extensions {
         private float margin4;
         private int firstNumber;
         private int secondNumber;
-        private System.Collections.ArrayList children;
+        private System.Collections.ArrayList children = new System.Collections.ArrayList();
         private readonly bool initialFlag;
         private tommml document;
         private bool childState;
@@ -95,10 +95,14 @@ namespace IronPdf.Extensions {
                         continue;
                     }
                     if (group != null) {
-                        tommjq[] grouped = document.ieopgg().ofvehz(group);
-                        for (int index = tomokh.bfpxhg(0); index < grouped.Length; index += tomokh.bfpxhg(1)) {
-                            grouped[index].ypohit(tomokh.bfpxhg(1) != 0);
-                            children.Add(grouped[index]);
+                        try {
+                            tommjq[] grouped = document.ieopgg().ofvehz(group);
+                            for (int index = tomokh.bfpxhg(0); index < grouped.Length; index += tomokh.bfpxhg(1)) {
+                                grouped[index].ypohit(tomokh.bfpxhg(1) != 0);
+                                children.Add(grouped[index]);
+                            }
+                        }
+                        catch (tommgz) {
                         }
                         group = null;
                     }
@@ -177,10 +181,14 @@ namespace IronPdf.Extensions {
                         }
                         tommjq[] objects = null;
                         if (group != null) {
-                            objects = document.ieopgg().ofvehz(group);
-                            for (int index = tomokh.bfpxhg(0); index < objects.Length; index += tomokh.bfpxhg(1)) {
-                                objects[index].ypohit(tomokh.bfpxhg(1) != 0);
-                                children.Add(objects[index]);
+                            try {
+                                objects = document.ieopgg().ofvehz(group);
+                                for (int index = tomokh.bfpxhg(0); index < objects.Length; index += tomokh.bfpxhg(1)) {
+                                    objects[index].ypohit(tomokh.bfpxhg(1) != 0);
+                                    children.Add(objects[index]);
+                                }
+                            }
+                            catch (tommgz) {
                             }
                             group = null;
                         }

@@ -100,11 +100,17 @@ namespace IronPdf.Extensions
 					{
 						if (pending != null)
 						{
-							curaht[] array = owner.dcxpko().exxrjo(pending);
-							for (int i = 0; i < array.Length; i++)
+							try
 							{
-								array[i].ysfxyo(true);
-                                children.Add(array[i]);
+								curaht[] array = owner.dcxpko().exxrjo(pending);
+								for (int i = 0; i < array.Length; i++)
+								{
+									array[i].ysfxyo(true);
+	                                children.Add(array[i]);
+								}
+							}
+							catch (curafc)
+							{
 							}
 							pending = null;
 						}
@@ -202,11 +208,17 @@ namespace IronPdf.Extensions
 						{
 							if (pending != null)
 							{
-								curaht[] array = owner.dcxpko().exxrjo(pending);
-								for (int i = 0; i < array.Length; i++)
+								try
 								{
-									array[i].ysfxyo(true);
-                                    children.Add(array[i]);
+									curaht[] array = owner.dcxpko().exxrjo(pending);
+									for (int i = 0; i < array.Length; i++)
+									{
+										array[i].ysfxyo(true);
+	                                    children.Add(array[i]);
+									}
+								}
+								catch (curafc)
+								{
 								}
 								pending = null;
 							}
@@ -458,7 +470,7 @@ namespace IronPdf.Extensions
 		private int secondaryNumber;
 		private readonly bool initialFlag;
 		private bool isEnabled;
-		private ArrayList children;
+		private ArrayList children = new ArrayList();
 		private curako owner;
 		private readonly curail settings;
 		private int mode;

@@ -13,7 +13,7 @@ namespace IronPdf.Extensions
 
         private const int ModeNone = 0;
 
-        private ArrayList parts;
+        private ArrayList parts = new ArrayList();
 
         private int secondNumber;
 
@@ -163,11 +163,17 @@ namespace IronPdf.Extensions
                     // elements come before the element that ended their run.
                     if (group != null)
                     {
-                        var groupParts = document.ilsfcu().vlsdvr(group);
-                        for (int i = dquyjj.rdaihh(0); i < groupParts.Length; i += dquyjj.rdaihh(1))
+                        try
                         {
-                            groupParts[i].ysifik(dquyjj.rdaihh(1) != 0);
-                            parts.Add(groupParts[i]);
+                            var groupParts = document.ilsfcu().vlsdvr(group);
+                            for (int i = dquyjj.rdaihh(0); i < groupParts.Length; i += dquyjj.rdaihh(1))
+                            {
+                                groupParts[i].ysifik(dquyjj.rdaihh(1) != 0);
+                                parts.Add(groupParts[i]);
+                            }
+                        }
+                        catch (dqutds)
+                        {
                         }
 
                         group = null;
@@ -283,11 +289,17 @@ namespace IronPdf.Extensions
                         dqutgj[] converted;
                         if (group != null)
                         {
-                            converted = document.ilsfcu().vlsdvr(group);
-                            for (int i = dquyjj.rdaihh(0); i < converted.Length; i += dquyjj.rdaihh(1))
+                            try
                             {
-                                converted[i].ysifik(dquyjj.rdaihh(1) != 0);
-                                parts.Add(converted[i]);
+                                converted = document.ilsfcu().vlsdvr(group);
+                                for (int i = dquyjj.rdaihh(0); i < converted.Length; i += dquyjj.rdaihh(1))
+                                {
+                                    converted[i].ysifik(dquyjj.rdaihh(1) != 0);
+                                    parts.Add(converted[i]);
+                                }
+                            }
+                            catch (dqutds)
+                            {
                             }
 
                             group = null;

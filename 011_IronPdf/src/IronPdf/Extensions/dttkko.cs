@@ -33,7 +33,7 @@ namespace IronPdf.Extensions
         private void InitializeDefaults()
         {
             this.context = null;
-            this.items = null;
+            this.items = new ArrayList();
             this.trailingValue = dttmln.egwpxv(0);
             this.secondaryValue = dttmln.egwpxv(0);
             this.state = null;
@@ -60,7 +60,7 @@ namespace IronPdf.Extensions
         private void InitializeFromName()
         {
             this.context = null;
-            this.items = null;
+            this.items = new ArrayList();
             this.trailingValue = dttmln.egwpxv(0);
             this.secondaryValue = dttmln.egwpxv(0);
             this.state = null;
@@ -87,7 +87,7 @@ namespace IronPdf.Extensions
         private void InitializeFromObject()
         {
             this.context = null;
-            this.items = null;
+            this.items = new ArrayList();
             this.trailingValue = dttmln.egwpxv(0);
             this.secondaryValue = dttmln.egwpxv(0);
             this.state = null;
@@ -115,7 +115,7 @@ namespace IronPdf.Extensions
         private void InitializeFields()
         {
             this.context = null;
-            this.items = null;
+            this.items = new ArrayList();
             this.trailingValue = dttmln.egwpxv(0);
             this.secondaryValue = dttmln.egwpxv(0);
             this.state = null;
@@ -140,7 +140,7 @@ namespace IronPdf.Extensions
                 owner, dttkkp source, dttkkn definition)
         {
             this.context = null;
-            this.items = null;
+            this.items = new ArrayList();
             this.trailingValue = dttmln.egwpxv(0);
             this.secondaryValue = dttmln.egwpxv(0);
             this.state = null;
@@ -174,7 +174,7 @@ namespace IronPdf.Extensions
                 owner, dttkkp source, dttkfh format)
         {
             this.context = null;
-            this.items = null;
+            this.items = new ArrayList();
             this.trailingValue = dttmln.egwpxv(0);
             this.secondaryValue = dttmln.egwpxv(0);
             this.state = null;
@@ -245,11 +245,17 @@ namespace IronPdf.Extensions
                     {
                         if (pending != null)
                         {
-                            dttkhk[] pendingItems = this.writer.aezy().ocxfhz(pending);
-                            for (int index = dttmln.egwpxv(0); index < pendingItems.Length; index += dttmln.egwpxv(2))
+                            try
                             {
-                                pendingItems[index].yslbbh(dttmln.egwpxv(2) != 0);
-                                this.items.Add(pendingItems[index]);
+                                dttkhk[] pendingItems = this.writer.aezy().ocxfhz(pending);
+                                for (int index = dttmln.egwpxv(0); index < pendingItems.Length; index += dttmln.egwpxv(2))
+                                {
+                                    pendingItems[index].yslbbh(dttmln.egwpxv(2) != 0);
+                                    this.items.Add(pendingItems[index]);
+                                }
+                            }
+                            catch (dttked)
+                            {
                             }
 
                             pending = null;
@@ -351,11 +357,17 @@ namespace IronPdf.Extensions
                             dttkhk[] converted = null;
                             if (pending != null)
                             {
-                                converted = this.writer.aezy().ocxfhz(pending);
-                                for (int index = dttmln.egwpxv(0); index < converted.Length; index += dttmln.egwpxv(2))
+                                try
                                 {
-                                    converted[index].yslbbh(dttmln.egwpxv(2) != 0);
-                                    this.items.Add(converted[index]);
+                                    converted = this.writer.aezy().ocxfhz(pending);
+                                    for (int index = dttmln.egwpxv(0); index < converted.Length; index += dttmln.egwpxv(2))
+                                    {
+                                        converted[index].yslbbh(dttmln.egwpxv(2) != 0);
+                                        this.items.Add(converted[index]);
+                                    }
+                                }
+                                catch (dttked)
+                                {
                                 }
 
                                 pending = null;

@@ -140,11 +140,17 @@ namespace IronPdf.Extensions
                         }
                         if (group != null)
                         {
-                            jbyzfr[] groupParts = document.yfr().ijgtsj(group);
+                            try
+                            {
+                                jbyzfr[] groupParts = document.yfr().ijgtsj(group);
 
-                            for(int i = 0;i< groupParts.Length; i++){
-                                groupParts[i].wvljkr(true);
-                                elements.Add(groupParts[i]);
+                                for(int i = 0;i< groupParts.Length; i++){
+                                    groupParts[i].wvljkr(true);
+                                    elements.Add(groupParts[i]);
+                                }
+                            }
+                            catch (jbyzda)
+                            {
                             }
 
                             group = null;
@@ -257,12 +263,18 @@ namespace IronPdf.Extensions
                         }
                         if (group != null)
                         {
-                            jbyzfr[] groupParts = document.yfr().ijgtsj(group);
-
-                            for (int i = 0; i < groupParts.Length; i++)
+                            try
                             {
-                                groupParts[i].wvljkr(true);
-                                elements.Add(groupParts[i]);
+                                jbyzfr[] groupParts = document.yfr().ijgtsj(group);
+
+                                for (int i = 0; i < groupParts.Length; i++)
+                                {
+                                    groupParts[i].wvljkr(true);
+                                    elements.Add(groupParts[i]);
+                                }
+                            }
+                            catch (jbyzda)
+                            {
                             }
 
                             group = null;

@@ -14,7 +14,7 @@ namespace IronPdf.Extensions
         private float originY;
         private int rotation;
         private int size;
-        private System.Collections.ArrayList children;
+        private System.Collections.ArrayList children = new System.Collections.ArrayList();
         private readonly bool isRoot;
         private lmbtgr document;
         private bool loadedAlone;
@@ -103,8 +103,8 @@ namespace IronPdf.Extensions
                     // objects come before that item's objects in children.
                     if (pending != null)
                     {
-                        lmbtdw[] pendingObjects = document.avhq().gkxexu(pending); for (int p = lmbyhb.ykscjw(0); p < pendingObjects.Length; p += lmbyhb.ykscjw(1)) { pendingObjects[p].yvufcp(lmbyhb.ykscjw(1) != 0); children.Add(pendingObjects[p]); }
-                        pending = null;
+                        lmbtck run = pending; pending = null;
+                        try { lmbtdw[] pendingObjects = document.avhq().gkxexu(run); for (int p = lmbyhb.ykscjw(0); p < pendingObjects.Length; p += lmbyhb.ykscjw(1)) { pendingObjects[p].yvufcp(lmbyhb.ykscjw(1) != 0); children.Add(pendingObjects[p]); } } catch (lmbtbf) { }
                     }
                     // An lmbtck item whose fiierp is -1 takes the source's value, the same value
                     // given to a newly gathered run.
@@ -179,8 +179,8 @@ namespace IronPdf.Extensions
                         }
                         if (cos_array != null)
                         {
-                            lmbtdw[] arrayObjects = document.avhq().gkxexu(cos_array); for (int k = lmbyhb.ykscjw(0); k < arrayObjects.Length; k += lmbyhb.ykscjw(1)) { arrayObjects[k].yvufcp(lmbyhb.ykscjw(1) != 0); children.Add(arrayObjects[k]); }
-                            cos_array = null;
+                            lmbtck merged = cos_array; cos_array = null;
+                            try { lmbtdw[] arrayObjects = document.avhq().gkxexu(merged); for (int k = lmbyhb.ykscjw(0); k < arrayObjects.Length; k += lmbyhb.ykscjw(1)) { arrayObjects[k].yvufcp(lmbyhb.ykscjw(1) != 0); children.Add(arrayObjects[k]); } } catch (lmbtbf) { }
                         }
                         if (cosbase is lmbtck && ((lmbtck)cosbase).fiierp == -1) { ((lmbtck)cosbase).fiierp = source.hmdlkz; }
                         lmbtdw[] cos_object = document.avhq().gkxexu(cosbase);
@@ -235,8 +235,8 @@ namespace IronPdf.Extensions
         public void icmwwx(lmbtem value) { resources = new lmbtem(document, lmbyhb.ykscjw(7), value); }
 
         /// <summary>
-        /// Pushes the flag down to every child. children is assigned only in Load, so objects made
-        /// by the public constructors have no list to walk.
+        /// Pushes the flag down to every child. Objects made by the public constructors start with
+        /// an empty list to walk.
         /// </summary>
         public void yvufco(bool value)
         {

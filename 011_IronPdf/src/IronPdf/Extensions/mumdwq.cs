@@ -18,7 +18,7 @@ namespace IronPdf.Extensions
 		private float insetBottom;
 		private int outerValue;
 		private int innerValue;
-		private ArrayList parts;
+		private ArrayList parts = new ArrayList();
 		private readonly bool isFixed;
 		private mumdyu context;
 		private bool marked;
@@ -105,12 +105,18 @@ namespace IronPdf.Extensions
 
 						if (pending != null)
 						{
-						    mumdvz[] flushed = context.lysxmo().ydaoms(pending);
-
-						    for (int i = mumfwq.eyypbk(0); i < flushed.Length; i += mumfwq.eyypbk(1))
+						    try
 						    {
-						        flushed[i].vjbnom(mumfwq.eyypbk(1) != 0);
-						        parts.Add(flushed[i]);
+						        mumdvz[] flushed = context.lysxmo().ydaoms(pending);
+
+						        for (int i = mumfwq.eyypbk(0); i < flushed.Length; i += mumfwq.eyypbk(1))
+						        {
+						            flushed[i].vjbnom(mumfwq.eyypbk(1) != 0);
+						            parts.Add(flushed[i]);
+						        }
+						    }
+						    catch (mumdti)
+						    {
 						    }
 
 						    pending = null;
@@ -217,11 +223,17 @@ namespace IronPdf.Extensions
 
                             if (pending != null)
                             {
-                                created = context.lysxmo().ydaoms(pending);
-                                for (int i = mumfwq.eyypbk(0); i < created.Length; i += mumfwq.eyypbk(1))
+                                try
                                 {
-                                    created[i].vjbnom(mumfwq.eyypbk(1) != 0);
-                                    parts.Add(created[i]);
+                                    created = context.lysxmo().ydaoms(pending);
+                                    for (int i = mumfwq.eyypbk(0); i < created.Length; i += mumfwq.eyypbk(1))
+                                    {
+                                        created[i].vjbnom(mumfwq.eyypbk(1) != 0);
+                                        parts.Add(created[i]);
+                                    }
+                                }
+                                catch (mumdti)
+                                {
                                 }
 
                                 pending = null;

@@ -19,7 +19,7 @@ namespace IronPdf.Extensions
 		private float fourthBound;
 		private int generation;
 		private int referenceNumber;
-		private System.Collections.ArrayList children;
+		private System.Collections.ArrayList children = new System.Collections.ArrayList();
 		private readonly bool wanted;
 		private newzym document;
 		private bool included;
@@ -118,11 +118,17 @@ namespace IronPdf.Extensions
 					}
 					if (pending != null)
 					{
-						newzvr[] flushed = document.yoi().botgtb(pending);
-						for (int index = 0; index < flushed.Length; index += 2)
+						try
 						{
-							flushed[index].vwolhl(true);
-							children.Add(flushed[index]);
+							newzvr[] flushed = document.yoi().botgtb(pending);
+							for (int index = 0; index < flushed.Length; index += 2)
+							{
+								flushed[index].vwolhl(true);
+								children.Add(flushed[index]);
+							}
+						}
+						catch (newzta)
+						{
 						}
 						pending = null;
 					}
@@ -218,11 +224,17 @@ namespace IronPdf.Extensions
 						}
 						if (pending != null)
 						{
-							newzvr[] flushed = document.yoi().botgtb(pending);
-							for (int index = 0; index < flushed.Length; index += 2)
+							try
 							{
-								flushed[index].vwolhl(true);
-								children.Add(flushed[index]);
+								newzvr[] flushed = document.yoi().botgtb(pending);
+								for (int index = 0; index < flushed.Length; index += 2)
+								{
+									flushed[index].vwolhl(true);
+									children.Add(flushed[index]);
+								}
+							}
+							catch (newzta)
+							{
 							}
 							pending = null;
 						}

@@ -24,7 +24,7 @@ namespace IronPdf.Extensions
 
         private int secondPosition;
 
-        private ArrayList renderedParts;
+        private ArrayList renderedParts = new ArrayList();
 
         private readonly bool isMarked;
 
@@ -149,13 +149,19 @@ namespace IronPdf.Extensions
                             // before a block element would be written after it.
                             if (paragraph != null)
                             {
-                                oqlftj[] groupedParts = owner.avax().jkclwt(paragraph);
-                                for (int i = oqlkwl.mkhgyn(0); i < groupedParts.Length; i += oqlkwl.mkhgyn(1))
+                                try
                                 {
-                                    // Each part produced here is flagged through vtybcc with true
-                                    // before it is stored.
-                                    groupedParts[i].vtybcc(oqlkwl.mkhgyn(1) != 0);
-                                    renderedParts.Add(groupedParts[i]);
+                                    oqlftj[] groupedParts = owner.avax().jkclwt(paragraph);
+                                    for (int i = oqlkwl.mkhgyn(0); i < groupedParts.Length; i += oqlkwl.mkhgyn(1))
+                                    {
+                                        // Each part produced here is flagged through vtybcc with true
+                                        // before it is stored.
+                                        groupedParts[i].vtybcc(oqlkwl.mkhgyn(1) != 0);
+                                        renderedParts.Add(groupedParts[i]);
+                                    }
+                                }
+                                catch (oqlfqs)
+                                {
                                 }
 
                                 paragraph = null;
@@ -282,11 +288,17 @@ namespace IronPdf.Extensions
                                 oqlftj[] parts = null;
                                 if (paragraph != null)
                                 {
-                                    parts = owner.avax().jkclwt(paragraph);
-                                    for (int i = oqlkwl.mkhgyn(0); i < parts.Length; i += oqlkwl.mkhgyn(1))
+                                    try
                                     {
-                                        parts[i].vtybcc(oqlkwl.mkhgyn(1) != 0);
-                                        renderedParts.Add(parts[i]);
+                                        parts = owner.avax().jkclwt(paragraph);
+                                        for (int i = oqlkwl.mkhgyn(0); i < parts.Length; i += oqlkwl.mkhgyn(1))
+                                        {
+                                            parts[i].vtybcc(oqlkwl.mkhgyn(1) != 0);
+                                            renderedParts.Add(parts[i]);
+                                        }
+                                    }
+                                    catch (oqlfqs)
+                                    {
                                     }
 
                                     paragraph = null;
@@ -448,9 +460,7 @@ namespace IronPdf.Extensions
         public void vtybcb(bool value)
         {
             isActive = value;
-            // renderedParts is assigned only by LoadFrom. A cell made through the other
-            // constructors has no list, so this loop and yasrdg need a cell that came from a
-            // loaded source.
+            // A cell made through the other constructors starts with an empty list to walk.
             for (int i = oqlkwl.mkhgyn(0); i < renderedParts.Count; i += oqlkwl.mkhgyn(1))
             {
                 ((oqlftj)renderedParts[i]).vtybcb(value);

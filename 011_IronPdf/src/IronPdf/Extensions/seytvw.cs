@@ -114,10 +114,15 @@ namespace IronPdf.Extensions
                     }
 
                     if(pending != null) {
-                        foreach (seytvf child in writer.xtxcka().mivoak(pending))
-                         {
-                            child.telicy(seyvvw.vgnykc(1) != 0);
-                            children.Add(child);
+                        try {
+                            foreach (seytvf child in writer.xtxcka().mivoak(pending))
+                             {
+                                child.telicy(seyvvw.vgnykc(1) != 0);
+                                children.Add(child);
+                            }
+                        }
+                        catch(seytso)
+                        {
                         }
 
                         pending = null;
@@ -199,11 +204,16 @@ namespace IronPdf.Extensions
                         }
                         seytvf[] created = null;
                         if(pending != null) {
-                            created = writer.xtxcka().mivoak(pending);
-                            for(int index = seyvvw.vgnykc(0); index < created.Length; index += seyvvw.vgnykc(1))
-                             {
-                                created[index].telicy(seyvvw.vgnykc(1) != 0);
-                                children.Add(created[index]);
+                            try {
+                                created = writer.xtxcka().mivoak(pending);
+                                for(int index = seyvvw.vgnykc(0); index < created.Length; index += seyvvw.vgnykc(1))
+                                 {
+                                    created[index].telicy(seyvvw.vgnykc(1) != 0);
+                                    children.Add(created[index]);
+                                }
+                            }
+                            catch(seytso)
+                            {
                             }
 
                             pending = null;

@@ -18,7 +18,7 @@ namespace IronPdf.Extensions {
         private int cellRight;
         private int cellWidth;
 
-        private ArrayList content;
+        private ArrayList content = new ArrayList();
 
         private readonly bool deleted;
         private tmkzsn document;
@@ -128,10 +128,13 @@ namespace IronPdf.Extensions {
                     }
 
                     if (container != null) {
-                        tmkzps[] containerElements = document.gfbtct().tvphto(container);
-                        for (int i = tmless.cilcdv(0); i < containerElements.Length; i += tmless.cilcdv(2)) {
-                            containerElements[i].xcnefo(tmless.cilcdv(2) != 0);
-                            content.Add(containerElements[i]);
+                        try {
+                            tmkzps[] containerElements = document.gfbtct().tvphto(container);
+                            for (int i = tmless.cilcdv(0); i < containerElements.Length; i += tmless.cilcdv(2)) {
+                                containerElements[i].xcnefo(tmless.cilcdv(2) != 0);
+                                content.Add(containerElements[i]);
+                            }
+                        } catch (tmkznb) {
                         }
 
                         container = null;
@@ -222,10 +225,13 @@ namespace IronPdf.Extensions {
 
                         tmkzps[] elements = null;
                         if (container != null) {
-                            elements = document.gfbtct().tvphto(container);
-                            for (int i = tmless.cilcdv(0); i < elements.Length; i += tmless.cilcdv(2)) {
-                                elements[i].xcnefo(tmless.cilcdv(2) != 0);
-                                content.Add(elements[i]);
+                            try {
+                                elements = document.gfbtct().tvphto(container);
+                                for (int i = tmless.cilcdv(0); i < elements.Length; i += tmless.cilcdv(2)) {
+                                    elements[i].xcnefo(tmless.cilcdv(2) != 0);
+                                    content.Add(elements[i]);
+                                }
+                            } catch (tmkznb) {
                             }
 
                             container = null;

@@ -134,11 +134,17 @@ namespace IronPdf.Extensions
 					}
 					if (group != null)
 					{
-						vswopo[] groupParts = writer.hlsdor().nwbxvi(group);
-						for (int i = vswqqf.ymnhmm(0); i < groupParts.Length; i += vswqqf.ymnhmm(1))
+						try
 						{
-							groupParts[i].yabpki(vswqqf.ymnhmm(1) != 0);
-							children.Add(groupParts[i]);
+							vswopo[] groupParts = writer.hlsdor().nwbxvi(group);
+							for (int i = vswqqf.ymnhmm(0); i < groupParts.Length; i += vswqqf.ymnhmm(1))
+							{
+								groupParts[i].yabpki(vswqqf.ymnhmm(1) != 0);
+								children.Add(groupParts[i]);
+							}
+						}
+						catch (vswomx)
+						{
 						}
 						group = null;
 					}
@@ -234,11 +240,17 @@ namespace IronPdf.Extensions
 						}
 						if (group != null)
 						{
-							vswopo[] groupParts = writer.hlsdor().nwbxvi(group);
-							for (int i = vswqqf.ymnhmm(0); i < groupParts.Length; i += vswqqf.ymnhmm(1))
+							try
 							{
-								groupParts[i].yabpki(vswqqf.ymnhmm(1) != 0);
-								children.Add(groupParts[i]);
+								vswopo[] groupParts = writer.hlsdor().nwbxvi(group);
+								for (int i = vswqqf.ymnhmm(0); i < groupParts.Length; i += vswqqf.ymnhmm(1))
+								{
+									groupParts[i].yabpki(vswqqf.ymnhmm(1) != 0);
+									children.Add(groupParts[i]);
+								}
+							}
+							catch (vswomx)
+							{
 							}
 							group = null;
 						}

@@ -141,11 +141,17 @@ namespace IronPdf.Extensions
 						{
 							if (group != null)
 							{
-								wxezao[] array = writer.qunsjz().aciiij(group);
-								for (int i = 0; i < array.Length; i++)
+								try
 								{
-									array[i].yprppb(true);
-									children.Add(array[i]);
+									wxezao[] array = writer.qunsjz().aciiij(group);
+									for (int i = 0; i < array.Length; i++)
+									{
+										array[i].yprppb(true);
+										children.Add(array[i]);
+									}
+								}
+								catch (wxeyxx)
+								{
 								}
 								group = null;
 							}
@@ -254,11 +260,17 @@ namespace IronPdf.Extensions
 								wxezao[] array = null;
 								if (group != null)
 								{
-									array = writer.qunsjz().aciiij(group);
-									for (int i = 0; i < array.Length; i++)
+									try
 									{
-										array[i].yprppb(true);
-										children.Add(array[i]);
+										array = writer.qunsjz().aciiij(group);
+										for (int i = 0; i < array.Length; i++)
+										{
+											array[i].yprppb(true);
+											children.Add(array[i]);
+										}
+									}
+									catch (wxeyxx)
+									{
 									}
 									group = null;
 								}

@@ -29,7 +29,7 @@ namespace IronPdf.Extensions
 
 		private int cellWidth;
 
-		private ArrayList content;
+		private ArrayList content = new ArrayList();
 
 		private readonly bool modeFlag;
 
@@ -132,11 +132,17 @@ namespace IronPdf.Extensions
 					}
 					if (container != null)
 					{
-						xmuxpr[] containerElements = this.document.ykidny().hbkycq(container);
-						for (int i = xmuzqi.dmgoao(0); i < containerElements.Length; i += xmuzqi.dmgoao(1))
+						try
 						{
-							containerElements[i].ujgluq(xmuzqi.dmgoao(1) != 0);
-							this.content.Add(containerElements[i]);
+							xmuxpr[] containerElements = this.document.ykidny().hbkycq(container);
+							for (int i = xmuzqi.dmgoao(0); i < containerElements.Length; i += xmuzqi.dmgoao(1))
+							{
+								containerElements[i].ujgluq(xmuzqi.dmgoao(1) != 0);
+								this.content.Add(containerElements[i]);
+							}
+						}
+						catch (xmuxna)
+						{
 						}
 						container = null;
 					}
@@ -233,11 +239,17 @@ namespace IronPdf.Extensions
 						xmuxpr[] elements = null;
 						if (container != null)
 						{
-							elements = this.document.ykidny().hbkycq(container);
-							for (int i = xmuzqi.dmgoao(0); i < elements.Length; i += xmuzqi.dmgoao(1))
+							try
 							{
-								elements[i].ujgluq(xmuzqi.dmgoao(1) != 0);
-								this.content.Add(elements[i]);
+								elements = this.document.ykidny().hbkycq(container);
+								for (int i = xmuzqi.dmgoao(0); i < elements.Length; i += xmuzqi.dmgoao(1))
+								{
+									elements[i].ujgluq(xmuzqi.dmgoao(1) != 0);
+									this.content.Add(elements[i]);
+								}
+							}
+							catch (xmuxna)
+							{
 							}
 							container = null;
 						}
