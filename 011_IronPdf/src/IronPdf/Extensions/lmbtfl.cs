@@ -145,9 +145,9 @@ namespace IronPdf.Extensions
           this.FlushText();
         this.textBuffer.Append((char) amcz);
       }
-      // This check is separate from the avfu branch, so when both modes are on the character is
-      // buffered twice.
-      if (this.iiiywu.avfs())
+      // This check follows the avfu branch, so when both modes are on the character is
+      // buffered once.
+      else if (this.iiiywu.avfs())
         this.textBuffer.Append((char) amcz);
       return num != 0;
     }
@@ -172,6 +172,7 @@ namespace IronPdf.Extensions
           lmbtbd block = new lmbtbd();
           block.mqsief(this.textBuffer.ToString());
           this.pendingBlock.Add((object) block);
+          this.xckutd();
         }
         if (this.pendingBlock != null)
           this.CommitPendingBlock();
