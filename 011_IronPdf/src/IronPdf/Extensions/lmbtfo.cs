@@ -14,6 +14,7 @@ namespace IronPdf.Extensions
         private int depth;
 		private lmbtez triggerFactory;
 		private lmbtfz currentElement;
+		private lmbtfz addedElement;
         /// <summary>
         /// -1 means no entry has been selected yet for the current element.
         /// </summary>
@@ -38,10 +39,9 @@ namespace IronPdf.Extensions
 		/// </summary>
 		/// <returns></returns>
 		public override bool xckusu() {
-            if (currentElement != null)
+            if (currentElement != null && currentElement != addedElement)
             {
-                // This adds the current element again without the depth check in xckusy, so the
-                // same instance can appear in the list twice.
+                // This adds the current element only when xckusy has not already added it.
                 iiiywu.avfo().Add(currentElement);
             }
             return lmbyhb.ykscjw(1) != 0;
@@ -66,6 +66,7 @@ namespace IronPdf.Extensions
 			if ( currentElement != null && depth == 0 ) {
 				triggerFactory.avfg( triggerNumber.ToString(),currentElement.avgu().ToString() );
                 iiiywu.avfo().Add(currentElement);
+                addedElement = currentElement;
             }
 			return lmbyhb.ykscjw(1) != 0;
 		}
