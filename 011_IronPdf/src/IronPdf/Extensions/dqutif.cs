@@ -299,7 +299,7 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// Resets the buffer and the numeric settings, but value15, text and nameSuffix keep their
+		/// Resets the buffer and the numeric settings, but text and nameSuffix keep their
 		/// values across a reset.
 		/// </summary>
 		public override void vwaftd()
@@ -320,6 +320,7 @@ namespace IronPdf.Extensions
 			value12 = -1;
 			value13 = 0;
 			value14 = 0;
+			value15 = 0;
 		}
 
 		public void nnqihd(string suffix)

@@ -276,6 +276,7 @@ namespace IronPdf.Extensions
 			value12 = -1;
 			value13 = 0;
 			value14 = 0;
+			value15 = 0;
 		}
 
 		public void ssvres(string lnm)

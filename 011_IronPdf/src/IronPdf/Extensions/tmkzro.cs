@@ -254,7 +254,7 @@ namespace IronPdf.Extensions
 		public override void xmigvl()
 		{
 			// Resets collected text and attributes to zero, except value12, which returns to -1
-			// like its field initializer. Neither value15 nor label nor name is touched.
+			// like its field initializer. Neither label nor name is touched.
 			this.text = string.Empty;
 			this.value1 = tmless.cilcdv(0);
 			this.value2 = tmless.cilcdv(0);
@@ -270,6 +270,7 @@ namespace IronPdf.Extensions
 			this.value12 = -1;
 			this.value13 = tmless.cilcdv(0);
 			this.value14 = tmless.cilcdv(0);
+			this.value15 = tmless.cilcdv(0);
 		}
 
 		public void nudlih(string value)

@@ -212,6 +212,7 @@ namespace IronPdf.Extensions
 			this.value12 = -1;
 			this.value13 = wxfbbf.ohecwr(0);
 			this.value14 = wxfbbf.ohecwr(0);
+			this.value15 = wxfbbf.ohecwr(0);
 		}
 		public void ibsfdu(string value)
 		{
