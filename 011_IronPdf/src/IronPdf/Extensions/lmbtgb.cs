@@ -248,6 +248,7 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public lmbtgb(lmbtgb source) : base(source.uadbam)
 		{
+			reserved = -1;
 			objectNumber = uadbam.avhr();
 			style = source.style;
 			text = source.text;
@@ -314,7 +315,7 @@ namespace IronPdf.Extensions
 			byte[] code = null;
 			// The first switch covers the lowest range of kinds, and the second is tried only if
 			// the first set nothing.
-			if (kind <= lmbyhb.ykscjw(1252))
+			if (kind <= lmbyhb.ykscjw(1252) && kind != lmbyhb.ykscjw(274) && kind != lmbyhb.ykscjw(1145))
 			{
 				switch (kind - lmbyhb.ykscjw(1))
 				{

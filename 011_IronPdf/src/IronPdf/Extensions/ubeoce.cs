@@ -6,6 +6,7 @@ namespace IronPdf.Extensions
 	{
 		public ubeoce(ubeoce other) : base(other.qkwacx)
 		{
+			this.fixedIndex = -1;
 			this.kind = other.kind;
 			this.text = other.text;
 			this.mode = other.mode;
