@@ -46,7 +46,7 @@ namespace IronPdf.Extensions
             // its existing position.
             if (entries.Contains(entry))
             {
-                return entries.IndexOf(entry);
+                return entries.IndexOf(entry) + 1;
             }
             entries.Add(entry);
             return entries.Count;
