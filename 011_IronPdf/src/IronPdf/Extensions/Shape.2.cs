@@ -97,7 +97,7 @@ namespace IronPdf.Extensions
             {
                 case IntegerType:
                 case DoubleType:
-                    bytes = XmlText.GetBytes(this.value.ToString());
+                    bytes = XmlText.GetBytes(System.Convert.ToString(this.value, System.Globalization.CultureInfo.InvariantCulture));
                     stream.Write(bytes, 0, bytes.Length);
                     break;
                 case BooleanType:

@@ -176,7 +176,7 @@ namespace IronPdf.Extensions
             {
                 case 0:
                 case 2:
-                    WriteText(stream, propertyValue.ToString());
+                    WriteText(stream, System.Convert.ToString(propertyValue, System.Globalization.CultureInfo.InvariantCulture));
                     break;
                 case 1:
                     if ((bool)propertyValue)

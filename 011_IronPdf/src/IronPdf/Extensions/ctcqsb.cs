@@ -94,7 +94,7 @@ namespace IronPdf.Extensions {
             switch (propertyType - ctcrst.rxbajm(1)) {
                 case 0:
                 case 2:
-                    buffer = ctcqmy.ybh(propertyValue.ToString());
+                    buffer = ctcqmy.ybh(System.Convert.ToString(propertyValue, System.Globalization.CultureInfo.InvariantCulture));
                     output.Write(buffer, ctcrst.rxbajm(0), buffer.Length);
                     break;
                 case 1:

@@ -154,7 +154,7 @@ namespace IronPdf.Extensions
             {
                 case LongType:
                 case DoubleType:
-                    bytes = kbligr.yix(value.ToString());
+                    bytes = kbligr.yix(System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
                     stream.Write(bytes, 0, bytes.Length);
                     break;
                 case BooleanType:

@@ -149,9 +149,9 @@ namespace IronPdf.Extensions
                 case IntegerKind:
                 case DoubleKind:
                     {
-                        // ToString uses the current culture, so a decimal may be written with a
-                        // comma as its separator under some cultures.
-                        string text = value.ToString();
+                        // Formatted with the invariant culture, so a decimal is always written
+                        // with a period as its separator.
+                        string text = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
                         array = lmbtbg.avcx(text);
                         stream.Write(array, 0, array.Length);
                         break;

@@ -87,7 +87,7 @@ namespace IronPdf.Extensions
 			{
 			case LongType:
 			case DoubleType:
-				array = newztb.yjq(this.value.ToString());
+				array = newztb.yjq(System.Convert.ToString(this.value, System.Globalization.CultureInfo.InvariantCulture));
 				stream.Write(array, 0, array.Length);
 				break;
 			case BooleanType:

@@ -257,8 +257,8 @@ namespace IronPdf.Extensions
             {
                 case LongKind:
                 case DoubleKind:
-                    // Long and double values both go through ToString, so they share one branch.
-                    array = ofoshn.avdh(value.ToString());
+                    // Long and double values are both written in the invariant culture, so they share one branch.
+                    array = ofoshn.avdh(System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
                     stream.Write(array, 0, array.Length);
                     break;
                 // A flag is written as one of two fixed keywords, not as a number.

@@ -93,7 +93,7 @@ namespace IronPdf.Extensions
             {
                 case 0:
                 case 2:
-                    stream.Write(pwwdsv.yio(this.propertyValue.ToString()), pwweyq.fcnweh(0), pwwdsv.yio(this.propertyValue.ToString()).Length);
+                    stream.Write(pwwdsv.yio(System.Convert.ToString(this.propertyValue, System.Globalization.CultureInfo.InvariantCulture)), pwweyq.fcnweh(0), pwwdsv.yio(System.Convert.ToString(this.propertyValue, System.Globalization.CultureInfo.InvariantCulture)).Length);
                     break;
                 case 1:
                     if ((bool)this.propertyValue)

@@ -126,7 +126,7 @@ internal sealed class seytxs : seytvh
 			{
 			case 0:
 			case 2:
-				bytes = seytsp.dvydvm(propertyValue.ToString());
+				bytes = seytsp.dvydvm(System.Convert.ToString(propertyValue, System.Globalization.CultureInfo.InvariantCulture));
 				output.Write(bytes, seyvvw.vgnykc(0), bytes.Length);
 				break;
 			case 1:

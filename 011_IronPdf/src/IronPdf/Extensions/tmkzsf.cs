@@ -138,7 +138,7 @@ namespace IronPdf.Extensions
 			{
 			case 0:
 			case 2:
-				array = tmkznc.xjvbhw(propertyValue.ToString());
+				array = tmkznc.xjvbhw(System.Convert.ToString(propertyValue, System.Globalization.CultureInfo.InvariantCulture));
 				stream.Write(array, tmless.cilcdv(0), array.Length);
 				break;
 			case 1:

@@ -136,7 +136,7 @@ namespace IronPdf.Extensions
             {
                 case 0:
                 case 2:
-                    buffer = ubenxj.yiu(propertyValue.ToString());
+                    buffer = ubenxj.yiu(System.Convert.ToString(propertyValue, System.Globalization.CultureInfo.InvariantCulture));
                     stream.Write(buffer, ubepde.sqfaer(0), buffer.Length);
                     break;
                 case 1:

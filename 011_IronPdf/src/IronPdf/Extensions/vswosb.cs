@@ -118,7 +118,7 @@ namespace IronPdf.Extensions
 			{
 				case TypeLong:
 				case TypeDouble:
-					bytes = vswomy.kcgeka(propertyValue.ToString());
+					bytes = vswomy.kcgeka(System.Convert.ToString(propertyValue, System.Globalization.CultureInfo.InvariantCulture));
 					output.Write(bytes, vswqqf.ymnhmm(0), bytes.Length);
 					break;
 
