@@ -124,7 +124,7 @@ namespace IronPdf.Extensions
         }
         public bool ChangePassword(string oldPassword, string newPassword)
         {
-            if (!this.passwordHash.Equals(pwwdyn.giombl(oldPassword)))
+            if (this.passwordHash == null || !this.passwordHash.Equals(pwwdyn.giombl(oldPassword)))
             {
                 return (pwweyq.fcnweh(0) != 0);
             }
@@ -211,7 +211,7 @@ namespace IronPdf.Extensions
         }
         public bool RemovePassword(string password)
         {
-            if (!this.passwordHash.Equals(pwwdyn.giombl(password)))
+            if (this.passwordHash == null || !this.passwordHash.Equals(pwwdyn.giombl(password)))
             {
                 return (pwweyq.fcnweh(0) != 0);
             }

@@ -167,7 +167,7 @@ namespace IronPdf.Extensions
 		public bool ninbgd(string oldPassword, string newPassword)
 		{
 			bool result = seyvvw.vgnykc(0) != 0;
-			if (passwordHash.Equals(seytyh.dcoybq(oldPassword)))
+			if (passwordHash != null && passwordHash.Equals(seytyh.dcoybq(oldPassword)))
 			{
 				passwordHash = seytyh.dcoybq(newPassword);
 				result = seyvvw.vgnykc(1) != 0;
@@ -263,7 +263,7 @@ namespace IronPdf.Extensions
 
 		public bool ninbgp(string password)
 		{
-			if (!passwordHash.Equals(seytyh.dcoybq(password)))
+			if (passwordHash == null || !passwordHash.Equals(seytyh.dcoybq(password)))
 			{
 				return seyvvw.vgnykc(0) != 0;
 			}

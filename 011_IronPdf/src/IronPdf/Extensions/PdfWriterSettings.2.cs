@@ -94,12 +94,11 @@ namespace IronPdf.Extensions
         public void SetSecondSectionEnabled(bool value) => secondSectionEnabled = value;
 
         /// <summary>
-        /// Throws NullReferenceException if no password is set, because passwordHash is
-        /// dereferenced with no check.
+        /// Returns false if no password is set.
         /// </summary>
         public bool ChangePassword(string oldPassword, string newPassword)
         {
-            if (!passwordHash.Equals(lvmtbh.wjoqgm(oldPassword)))
+            if (passwordHash == null || !passwordHash.Equals(lvmtbh.wjoqgm(oldPassword)))
                 return lvmxrj.dykfqh(0) != 0;
 
             passwordHash = lvmtbh.wjoqgm(newPassword);
@@ -188,12 +187,12 @@ namespace IronPdf.Extensions
         public void SetDetailedTrackingEnabled(bool value) => detailedTrackingEnabled = value;
 
         /// <summary>
-        /// Like ChangePassword, this throws when no password is set. On success it clears both the
-        /// hash and the key length.
+        /// Like ChangePassword, this returns false when no password is set. On success it clears
+        /// both the hash and the key length.
         /// </summary>
         public bool RemovePassword(string password)
         {
-            if (!passwordHash.Equals(lvmtbh.wjoqgm(password)))
+            if (passwordHash == null || !passwordHash.Equals(lvmtbh.wjoqgm(password)))
                 return lvmxrj.dykfqh(0) != 0;
 
             keyLength = lvmxrj.dykfqh(0);

@@ -126,7 +126,7 @@ namespace IronPdf.Extensions
         }
         public bool injbqc(string myn, string a)
         {
-            if (!key.Equals(ctcqsq.tcvtnx(myn)))
+            if (key == null || !key.Equals(ctcqsq.tcvtnx(myn)))
             {
                 return ctcrst.rxbajm(0) != 0;
             }
@@ -221,7 +221,7 @@ namespace IronPdf.Extensions
         }
         public bool yfk(string myv)
         {
-            if (!key.Equals(ctcqsq.tcvtnx(myv)))
+            if (key == null || !key.Equals(ctcqsq.tcvtnx(myv)))
             {
                 return ctcrst.rxbajm(0) != 0;
             }

@@ -149,7 +149,7 @@ namespace IronPdf.Extensions
 		public bool lrxwxa(string oldValue, string newValue)
 		{
 			bool result = curcik.emplcv(0) != 0;
-			if (key.Equals(curakv.hpcwuy(oldValue)))
+			if (key != null && key.Equals(curakv.hpcwuy(oldValue)))
 			{
 				key = curakv.hpcwuy(newValue);
 				result = curcik.emplcv(1) != 0;
@@ -251,7 +251,7 @@ namespace IronPdf.Extensions
 
 		public bool lrxwxm(string value)
 		{
-			if (!key.Equals(curakv.hpcwuy(value)))
+			if (key == null || !key.Equals(curakv.hpcwuy(value)))
 			{
 				return curcik.emplcv(0) != 0;
 			}

@@ -153,9 +153,8 @@ namespace IronPdf.Extensions
 		public bool byorqg(string oldPassword, string newPassword)
 		{
 			bool result = dquyjj.rdaihh(0) != 0;
-			// Throws if no hash is stored, so callers should check byorpu first; on a mismatch the
-			// stored hash stays unchanged.
-			if (passwordHash.Equals(dqutjl.srmwxh(oldPassword)))
+			// Fails if no hash is stored; on a mismatch the stored hash stays unchanged.
+			if (passwordHash != null && passwordHash.Equals(dqutjl.srmwxh(oldPassword)))
 			{
 				passwordHash = dqutjl.srmwxh(newPassword);
 				result = dquyjj.rdaihh(1) != 0;
@@ -270,9 +269,9 @@ namespace IronPdf.Extensions
 		public bool byorqs(string password)
 		{
 			bool result = dquyjj.rdaihh(0) != 0;
-			// Throws when no hash is stored; on a match the hash is cleared and the type is reset,
+			// Fails when no hash is stored; on a match the hash is cleared and the type is reset,
 			// so byorpu then reports false.
-			if (passwordHash.Equals(dqutjl.srmwxh(password)))
+			if (passwordHash != null && passwordHash.Equals(dqutjl.srmwxh(password)))
 			{
 				passwordHash = null;
 				protectionType = dquyjj.rdaihh(0);

@@ -228,7 +228,7 @@ namespace IronPdf.Extensions
         {
             bool result = dttmln.egwpxv(0) != 0;
 
-            if (secret.Equals(dttkie.dduwxz(oldValue)))
+            if (secret != null && secret.Equals(dttkie.dduwxz(oldValue)))
             {
                 secret = dttkie.dduwxz(newValue);
                 result = dttmln.egwpxv(2) != 0;

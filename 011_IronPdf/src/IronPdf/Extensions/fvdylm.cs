@@ -148,12 +148,12 @@ namespace IronPdf.Extensions
 			flagD = value;
 		}
 		/// <summary>
-		/// Requires a password hash to be set, since it is dereferenced before comparing; the new
-		/// password is stored only when the old one hashes to the same value.
+		/// Fails when no password hash is set; the new password is stored only when the old one
+		/// hashes to the same value.
 		/// </summary>
 		public bool wmjbbc(string oldPassword, string newPassword)
 		{
-			if (!passwordHash.Equals(fvdylr.idohhh(oldPassword)))
+			if (passwordHash == null || !passwordHash.Equals(fvdylr.idohhh(oldPassword)))
 			{
 				return fvedlp.igfdbs(0) != 0;
 			}
@@ -252,12 +252,12 @@ namespace IronPdf.Extensions
 			flagH = value;
 		}
 		/// <summary>
-		/// Requires a password hash to be set; on a match, the mode is reset and the hash cleared
+		/// Fails when no password hash is set; on a match, the mode is reset and the hash cleared
 		/// together, so wmjbaq then reports no password.
 		/// </summary>
 		public bool wmjbbo(string password)
 		{
-			if (!passwordHash.Equals(fvdylr.idohhh(password)))
+			if (passwordHash == null || !passwordHash.Equals(fvdylr.idohhh(password)))
 			{
 				return fvedlp.igfdbs(0) != 0;
 			}

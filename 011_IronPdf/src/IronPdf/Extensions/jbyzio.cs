@@ -140,7 +140,7 @@ namespace IronPdf.Extensions {
         }
 
         public bool omdjbb(string currentPassword, string newPassword) {
-            if (!passwordHash.Equals(jbyzit.gfonto(currentPassword))) {
+            if (passwordHash == null || !passwordHash.Equals(jbyzit.gfonto(currentPassword))) {
                 return jbzaiw.upnwfu(0) != 0;
             }
             passwordHash = jbyzit.gfonto(newPassword);
@@ -224,7 +224,7 @@ namespace IronPdf.Extensions {
         }
 
         public bool ygi(string password) {
-            if (!passwordHash.Equals(jbyzit.gfonto(password))) {
+            if (passwordHash == null || !passwordHash.Equals(jbyzit.gfonto(password))) {
                 return jbzaiw.upnwfu(0) != 0;
             }
             protectionType = jbzaiw.upnwfu(0);

@@ -153,7 +153,7 @@ namespace IronPdf.Extensions
 		public bool cyaahz(string oldKey, string newKey)
 		{
 			bool result = kbljmm.ohbdnm(0) != 0;
-			if (protectionKey.Equals(kblimj.iccfkz(oldKey)))
+			if (protectionKey != null && protectionKey.Equals(kblimj.iccfkz(oldKey)))
 			{
 				protectionKey = kblimj.iccfkz(newKey);
 				result = (kbljmm.ohbdnm(1) != 0);
@@ -249,7 +249,7 @@ namespace IronPdf.Extensions
 		public bool yoo(string key)
 		{
 			bool result = kbljmm.ohbdnm(0) != 0;
-			if (protectionKey.Equals(kblimj.iccfkz(key)))
+			if (protectionKey != null && protectionKey.Equals(kblimj.iccfkz(key)))
 			{
 				protectionKey = null;
 				protectionLevel = kbljmm.ohbdnm(0);

@@ -161,7 +161,7 @@ namespace IronPdf.Extensions
         /// </summary>
         public bool jlvfrb(string oldPassword, string newPassword)
         {
-            if (password.Equals(lmbtgy.svkdwc(oldPassword)))
+            if (password != null && password.Equals(lmbtgy.svkdwc(oldPassword)))
             {
                 password = lmbtgy.svkdwc(newPassword);
                 return true;
@@ -296,7 +296,7 @@ namespace IronPdf.Extensions
         /// </summary>
         public bool avih(string currentPassword)
         {
-            if (password.Equals(lmbtgy.svkdwc(currentPassword)))
+            if (password != null && password.Equals(lmbtgy.svkdwc(currentPassword)))
             {
                 password = null;
                 keyMode = 0;

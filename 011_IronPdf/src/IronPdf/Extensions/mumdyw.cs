@@ -176,7 +176,7 @@ namespace IronPdf.Extensions
 
 		public bool envdwg(string oldPassword, string newPassword)
 		{
-			if (!passwordHash.Equals(mumdzb.btwfub(oldPassword)))
+			if (passwordHash == null || !passwordHash.Equals(mumdzb.btwfub(oldPassword)))
 			{
 				return mumfwq.eyypbk(0) != 0;
 			}
@@ -272,7 +272,7 @@ namespace IronPdf.Extensions
 
 		public bool envdws(string password)
 		{
-			if (!passwordHash.Equals(mumdzb.btwfub(password)))
+			if (passwordHash == null || !passwordHash.Equals(mumdzb.btwfub(password)))
 			{
 				return mumfwq.eyypbk(0) != 0;
 			}

@@ -107,13 +107,13 @@ namespace IronPdf.Extensions
         public void fymdvb(bool value) => optionFour = value;
 
         /// <summary>
-        /// Replaces the hash only when the current password hashes to the stored value; this throws
+        /// Replaces the hash only when the current password hashes to the stored value; this fails
         /// if no hash is stored yet.
         /// </summary>
         public bool fymduy(string current, string replacement)
         {
             bool result = ofoxdg.ryfcoj(0) != 0;
-            if (storedHash.Equals(ofosnf.oiennb(current)))
+            if (storedHash != null && storedHash.Equals(ofosnf.oiennb(current)))
             {
                 storedHash = ofosnf.oiennb(replacement);
                 result = ofoxdg.ryfcoj(1) != 0;
@@ -197,10 +197,10 @@ namespace IronPdf.Extensions
         public bool avja(string value)
         {
             bool result = ofoxdg.ryfcoj(0) != 0;
-            if (storedHash.Equals(ofosnf.oiennb(value)))
+            if (storedHash != null && storedHash.Equals(ofosnf.oiennb(value)))
             {
                 // Removing protection needs the matching password; it resets the level to code 0
-                // and drops the hash, so avix turns false. With no hash stored, this throws.
+                // and drops the hash, so avix turns false. With no hash stored, this fails.
                 level = ofoxdg.ryfcoj(0);
                 storedHash = null;
                 result = ofoxdg.ryfcoj(1) != 0;

@@ -139,9 +139,8 @@ namespace IronPdf.Extensions
         public bool cfhblx(string current, string replacement)
         {
             var result = oqlkwl.mkhgyn(0) != 0;
-            // secret is dereferenced directly, so calling this before any password is stored
-            // throws NullReferenceException instead of returning false.
-            if (secret.Equals(oqlfwl.wexudw(current)))
+            // Calling this before any password is stored returns false.
+            if (secret != null && secret.Equals(oqlfwl.wexudw(current)))
             {
                 secret = oqlfwl.wexudw(replacement);
                 result = oqlkwl.mkhgyn(1) != 0;
@@ -250,12 +249,12 @@ namespace IronPdf.Extensions
             return;
         }
         /// <summary>
-        /// Clears both password and level after a match. Like cfhblx(string, string), it throws
-        /// when no password is stored.
+        /// Clears both password and level after a match. Like cfhblx(string, string), it returns
+        /// false when no password is stored.
         /// </summary>
         public bool avbo(string current)
         {
-            if (!secret.Equals(oqlfwl.wexudw(current)))
+            if (secret == null || !secret.Equals(oqlfwl.wexudw(current)))
             {
                 return oqlkwl.mkhgyn(0) != 0;
             }

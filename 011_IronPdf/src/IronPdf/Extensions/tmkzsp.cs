@@ -174,7 +174,7 @@ namespace IronPdf.Extensions
         public bool ChangePassword(string oldPassword, string newPassword)
         {
             bool result = tmless.cilcdv(0) != 0;
-            if (passwordHash.Equals(tmkzsu.ayhltn(oldPassword)))
+            if (passwordHash != null && passwordHash.Equals(tmkzsu.ayhltn(oldPassword)))
             {
                 passwordHash = tmkzsu.ayhltn(newPassword);
                 result = tmless.cilcdv(2) != 0;
@@ -306,7 +306,7 @@ namespace IronPdf.Extensions
         public bool RemoveProtection(string password)
         {
             bool result = tmless.cilcdv(0) != 0;
-            if (!passwordHash.Equals(tmkzsu.ayhltn(password)))
+            if (passwordHash == null || !passwordHash.Equals(tmkzsu.ayhltn(password)))
             {
                 return result;
             }

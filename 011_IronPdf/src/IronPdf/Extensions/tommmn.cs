@@ -146,7 +146,7 @@ namespace IronPdf.Extensions
         public bool vysguj(string currentPassword, string newPassword)
         {
             bool result = false;
-            if (this.password.Equals(tommms.fktgbt(currentPassword)))
+            if (this.password != null && this.password.Equals(tommms.fktgbt(currentPassword)))
             {
                 this.password = tommms.fktgbt(newPassword);
                 result = tomokh.bfpxhg(1) != 0;
@@ -261,7 +261,7 @@ namespace IronPdf.Extensions
         {
             bool result = tomokh.bfpxhg(0) != 0;
 
-            if (this.password.Equals(tommms.fktgbt(currentPassword)))
+            if (this.password != null && this.password.Equals(tommms.fktgbt(currentPassword)))
             {
                 this.level = tomokh.bfpxhg(0);
                 this.password = null;

@@ -152,7 +152,7 @@ namespace IronPdf.Extensions
 		public bool piddig(string oldPassword, string newPassword)
 		{
 			bool flag;
-			if (flag = passwordHash.Equals(vswosq.pvlbwv(oldPassword)))
+			if (flag = passwordHash != null && passwordHash.Equals(vswosq.pvlbwv(oldPassword)))
 			{
 				passwordHash = vswosq.pvlbwv(newPassword);
 				flag = vswqqf.ymnhmm(1) != 0;
@@ -265,7 +265,7 @@ namespace IronPdf.Extensions
 		public bool piddis(string password)
 		{
 			bool flag;
-			if (flag = passwordHash.Equals(vswosq.pvlbwv(password)))
+			if (flag = passwordHash != null && passwordHash.Equals(vswosq.pvlbwv(password)))
 			{
 				passwordHash = null;
 				protectionType = vswqqf.ymnhmm(0);

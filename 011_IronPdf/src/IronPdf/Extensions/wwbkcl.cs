@@ -120,8 +120,8 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public bool qqxjlc(string oldPassword, string newPassword)
 		{
-			// This throws when no password is set, because Equals is called on null.
-			if (!this.password.Equals(wwbkcq.rlprwr(oldPassword)))
+			// This fails when no password is set.
+			if (this.password == null || !this.password.Equals(wwbkcq.rlprwr(oldPassword)))
 			{
 				return false;
 			}
@@ -233,7 +233,7 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public bool avhs(string currentPassword)
 		{
-			if (!this.password.Equals(wwbkcq.rlprwr(currentPassword)))
+			if (this.password == null || !this.password.Equals(wwbkcq.rlprwr(currentPassword)))
 			{
 				return false;
 			}

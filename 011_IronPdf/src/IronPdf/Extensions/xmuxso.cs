@@ -151,7 +151,7 @@ internal sealed class xmuxso
     public bool tvqwej(string oldPassword, string newPassword)
     {
         bool result = xmuzqi.dmgoao(0) != 0;
-        if (passwordHash.Equals(xmuxst.kxemim(oldPassword)))
+        if (passwordHash != null && passwordHash.Equals(xmuxst.kxemim(oldPassword)))
         {
             passwordHash = xmuxst.kxemim(newPassword);
             result = xmuzqi.dmgoao(1) != 0;
@@ -255,7 +255,7 @@ internal sealed class xmuxso
     public bool tvqwev(string password)
     {
         bool result = xmuzqi.dmgoao(0) != 0;
-        if (!passwordHash.Equals(xmuxst.kxemim(password)))
+        if (passwordHash == null || !passwordHash.Equals(xmuxst.kxemim(password)))
         {
             return result;
         }
