@@ -78,8 +78,8 @@ namespace IronPdf.Extensions
 
         /// <summary>
         /// Returns which quadrant an angle falls in after folding it into one turn. An angle
-        /// exactly on a quadrant boundary counts as the end of the previous quadrant when it is an
-        /// end angle, so a sweep that stops on a boundary does not add an empty segment.
+        /// exactly on a quadrant boundary counts toward the quadrant on the side the sweep covers,
+        /// so a sweep that stops on a boundary does not add an empty segment.
         /// </summary>
         private static int FindQuadrant(double value, bool isStart, bool clockwise) {
             if (value > NumericConstants.GetDouble(100)) {
@@ -92,7 +92,7 @@ namespace IronPdf.Extensions
                 }
                 return (int) Math.Floor(value / NumericConstants.GetDouble(179));
             }
-            if (!isStart) {
+            if (isStart != clockwise) {
                 quadrant = quadrant == 0 ? NumericConstants.GetInt32(18) : quadrant - 1;
             }
             return quadrant;
