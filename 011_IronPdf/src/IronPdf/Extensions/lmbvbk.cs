@@ -98,7 +98,7 @@ namespace IronPdf.Extensions
             }
 
             if ((byteRead[3] & 2) == 2)
-                stream.ReadByte();
+                stream.Read(byteRead, 0, 2);
         }
 
         private string ReadZeroTerminatedString(Stream stream)

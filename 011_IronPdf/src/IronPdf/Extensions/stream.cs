@@ -87,7 +87,7 @@ namespace IronPdf.Extensions {
 			// Read the CRC16 value, if FHCRC is set.
 			if ((header[ywnjqh.llstbb(7)] & ywnjqh.llstbb(6)) == ywnjqh.llstbb(6))
 			{
-				stream.ReadByte();
+				stream.Read(header, ywnjqh.llstbb(0), ywnjqh.llstbb(6));
 			}
 		}
 
