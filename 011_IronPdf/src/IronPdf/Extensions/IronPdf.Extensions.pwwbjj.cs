@@ -152,7 +152,7 @@ namespace IronPdf.Extensions
                 return null;
             }
 
-            return (pwwbfp)targetCertConstraints.Clone();
+            return targetCertConstraints.Clone() as pwwbfp;
         }
 
         public virtual void SetTargetCertConstraints(pwwbfk selector)

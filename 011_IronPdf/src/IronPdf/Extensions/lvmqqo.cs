@@ -145,8 +145,8 @@ internal class lvmqqo
     }
 
     /// <summary>
-    /// Returns a clone, or null when nothing is set; changes to the result never reach the stored
-    /// object.
+    /// Returns a clone, or null when nothing is set or the stored object is not an lvmqmu; changes
+    /// to the result never reach the stored object.
     /// </summary>
     public virtual lvmqmu cmnqnz()
     {
@@ -154,7 +154,7 @@ internal class lvmqqo
         {
             return null;
         }
-        return (lvmqmu)primaryObject.Clone();
+        return primaryObject.Clone() as lvmqmu;
     }
 
     /// <summary>
@@ -264,7 +264,7 @@ internal class lvmqqo
         piyuqr = source.piyuqr;
         cmnqny(source.cmnqnx());
         piyuqp = source.piyuqp;
-        cmnqoa(source.cmnqnz());
+        cmnqoa(source.primaryObject);
         number = source.number;
         seventhFlag = source.seventhFlag;
         piyuqo = source.piyuqo;
