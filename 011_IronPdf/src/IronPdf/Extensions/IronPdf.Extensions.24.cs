@@ -234,9 +234,9 @@ namespace IronPdf.Extensions
             alternateByType[newzel.abnhkg] = newzfp.xjcnke;
             alternateByType[newzel.abnhkh] = newzfp.xjcnkf;
             alternateByType[newzfp.xjcnlq] = newzfp.xjcnkg;
-            alternateByType[newzfp.xjcnlq] = newzfp.xjcnkd;
-            alternateByType[newzfp.xjcnlq] = newzfp.xjcnke;
-            alternateByType[newzfp.xjcnlq] = newzfp.xjcnkf;
+            alternateByType[newzfp.xjcnlr] = newzfp.xjcnkd;
+            alternateByType[newzfp.xjcnls] = newzfp.xjcnke;
+            alternateByType[newzfp.xjcnlt] = newzfp.xjcnkf;
             alternateByType[newzfp.xjcnlu] = newzfp.xjcnkj;
             alternateByType[newzfp.xjcnlv] = newzfp.xjcnkk;
 

@@ -134,9 +134,9 @@ namespace IronPdf.Extensions
             alternateNames[ctcpyi.hnwcue] = ctcpzm.fcwxgv;
             alternateNames[ctcpyi.hnwcuf] = ctcpzm.fcwxgw;
             alternateNames[ctcpzm.fcwxih] = ctcpzm.fcwxgx;
-            alternateNames[ctcpzm.fcwxih] = ctcpzm.fcwxgu;
-            alternateNames[ctcpzm.fcwxih] = ctcpzm.fcwxgv;
-            alternateNames[ctcpzm.fcwxih] = ctcpzm.fcwxgw;
+            alternateNames[ctcpzm.fcwxii] = ctcpzm.fcwxgu;
+            alternateNames[ctcpzm.fcwxij] = ctcpzm.fcwxgv;
+            alternateNames[ctcpzm.fcwxik] = ctcpzm.fcwxgw;
             alternateNames[ctcpzm.fcwxil] = ctcpzm.fcwxha;
             alternateNames[ctcpzm.fcwxim] = ctcpzm.fcwxhb;
             namesByKey[ctcrsw.rxbajm("", 58787)] = ctcpyi.hnwcuc;

@@ -246,9 +246,9 @@ namespace IronPdf.Extensions
             parentElements[lvmslf.halxxp] = lvmsmj.wvgplb;
             parentElements[lvmslf.halxxq] = lvmsmj.wvgplc;
             parentElements[lvmsmj.wvgpmn] = lvmsmj.wvgpld;
-            parentElements[lvmsmj.wvgpmn] = lvmsmj.wvgpla;
-            parentElements[lvmsmj.wvgpmn] = lvmsmj.wvgplb;
-            parentElements[lvmsmj.wvgpmn] = lvmsmj.wvgplc;
+            parentElements[lvmsmj.wvgpmo] = lvmsmj.wvgpla;
+            parentElements[lvmsmj.wvgpmp] = lvmsmj.wvgplb;
+            parentElements[lvmsmj.wvgpmq] = lvmsmj.wvgplc;
             parentElements[lvmsmj.wvgpmr] = lvmsmj.wvgplg;
             parentElements[lvmsmj.wvgpms] = lvmsmj.wvgplh;
 

@@ -211,9 +211,9 @@ namespace IronPdf.Extensions
             relatedTypes[oforxd.bcrbob] = oforyh.drymcr;
             relatedTypes[oforxd.bcrboc] = oforyh.drymcs;
             relatedTypes[oforyh.drymed] = oforyh.drymct;
-            relatedTypes[oforyh.drymed] = oforyh.drymcq;
-            relatedTypes[oforyh.drymed] = oforyh.drymcr;
-            relatedTypes[oforyh.drymed] = oforyh.drymcs;
+            relatedTypes[oforyh.drymee] = oforyh.drymcq;
+            relatedTypes[oforyh.drymef] = oforyh.drymcr;
+            relatedTypes[oforyh.drymeg] = oforyh.drymcs;
             relatedTypes[oforyh.drymeh] = oforyh.drymcw;
             relatedTypes[oforyh.drymei] = oforyh.drymcx;
             relatedTypes[oforyh.drymej] = oforyh.drymcy;
