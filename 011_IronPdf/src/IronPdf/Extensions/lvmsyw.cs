@@ -72,7 +72,7 @@ namespace IronPdf.Extensions
 		/// <summary>
 		/// The child nodes of this node.
 		/// </summary>
-		private ArrayList vffkuc;
+		private ArrayList vffkuc = new ArrayList();
 
         /// <summary>
         ///   The context object used to create child nodes and write output
@@ -176,8 +176,7 @@ namespace IronPdf.Extensions
 		public void uwscmy(bool n)
 		{
 			vffkvx = n;
-			// The child list must be built before this is called; the list is created only by the
-			// builder methods, so on nodes made by the other constructors this call fails.
+			// The child list is created empty with every node and filled by the builder methods.
 			for (int i = lvmxrj.dykfqh(0); i < vffkuc.Count; i += lvmxrj.dykfqh(1))
 				((lvmsyf) vffkuc[i]).uwscmy(n);
 		}
