@@ -421,16 +421,18 @@ namespace IronPdf.Extensions
 		private void StoreEntry()
 		{
 			// Both an id and a non-blank key are needed; when either is missing the buffers are
-			// not cleared, so their text carries into the next element.
+			// cleared and nothing is stored.
 			_primaryKey = _primaryKey.Trim();
 
 			if (_primaryKey.Length == 0)
 			{
+				ymhdby();
 				return;
 			}
 
 			if (_entryId.Length == 0)
 			{
+				ymhdby();
 				return;
 			}
 
