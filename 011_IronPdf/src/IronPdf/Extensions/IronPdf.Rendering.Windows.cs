@@ -32,7 +32,7 @@ namespace IronPdf.Extensions
                 entries.Add(entry);
                 return entries.Count;
             }
-            return entries.IndexOf(entry);
+            return entries.IndexOf(entry) + 1;
         }
         public override void yufoxk(System.IO.Stream output)
         {

@@ -35,7 +35,7 @@ namespace IronPdf.Extensions
 				entries.Add(entry);
 				return entries.Count;
 			}
-			return entries.IndexOf(entry);
+			return entries.IndexOf(entry) + 1;
 		}
 
 		public override void ysfxyq(Stream stream)

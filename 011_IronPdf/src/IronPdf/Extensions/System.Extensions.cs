@@ -27,7 +27,7 @@ if (index >= kbljmm.ohbdnm(0))
  public int yno(kblilk entry)
  {
 if (entries.Contains(entry))
-return entries.IndexOf(entry);
+return entries.IndexOf(entry) + 1;
 else
 {
  entries.Add(entry);

@@ -38,12 +38,12 @@ namespace IronPdf.Extensions {
         }
 
         /// <summary>
-        /// Returns the zero-based index when the item is already present, but the new Count (one
-        /// past its index) after adding, so callers see different bases for the two cases.
+        /// Returns the one-based position, both when the item is already present and as the new
+        /// Count after adding.
         /// </summary>
         public int bgqysp(dqutim item) {
             if (items.Contains((object)item)) {
-                return items.IndexOf((object)item);
+                return items.IndexOf((object)item) + 1;
             }
 
             items.Add((object)item);

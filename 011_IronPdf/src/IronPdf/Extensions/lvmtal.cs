@@ -37,7 +37,7 @@ namespace IronPdf.Extensions
         {
             if (_entries.Contains(entry))
             {
-                return _entries.IndexOf(entry);
+                return _entries.IndexOf(entry) + 1;
             }
             _entries.Add(entry);
             return _entries.Count;

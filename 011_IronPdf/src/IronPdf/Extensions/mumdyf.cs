@@ -37,7 +37,7 @@ namespace IronPdf.Extensions
 				pages.Add(page);
 				return pages.Count;
 			}
-			return pages.IndexOf(page);
+			return pages.IndexOf(page) + 1;
 		}
 
 		public override void xtysvf(System.IO.Stream stream)

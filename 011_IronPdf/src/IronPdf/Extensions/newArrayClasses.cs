@@ -32,7 +32,7 @@ namespace IronPdf.Extensions
 			}
 			else
 			{
-				return entries.IndexOf(entry);
+				return entries.IndexOf(entry) + 1;
 			}
 			return entries.Count;
 		}

@@ -45,7 +45,7 @@ namespace IronPdf.Extensions
 		{
 			if (entries.Contains((object)entry))
 			{
-				return entries.IndexOf((object)entry);
+				return entries.IndexOf((object)entry) + 1;
 			}
 			entries.Add((object)entry);
 			return entries.Count;

@@ -39,7 +39,7 @@ namespace IronPdf.Extensions
 
         /// <summary>
         /// Adds the entry only once. A new entry returns the count after adding, so the first one
-        /// returns 1. An entry already present returns its zero-based IndexOf position instead.
+        /// returns 1. An entry already present returns its one-based position as well.
         /// </summary>
         public int avgs(wwbkbr lpl)
         {
@@ -48,7 +48,7 @@ namespace IronPdf.Extensions
                 entries.Add((object)lpl);
                 return entries.Count;
             }
-            return entries.IndexOf((object)lpl);
+            return entries.IndexOf((object)lpl) + 1;
         }
 
         /// <summary>
