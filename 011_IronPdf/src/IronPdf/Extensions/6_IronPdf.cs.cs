@@ -71,7 +71,7 @@ namespace IronPdf.Extensions
 		protected internal tommly(tommml owner, tommly source, int kind) : base(new tommif(string.Empty), tomokh.bfpxhg(0) != 0)
 		{
 			this.owner = owner;
-			this.items = source.GetItems();
+			this.items = (object[])source.GetItems().Clone();
 			this.kind = kind;
 			for (int i = tomokh.bfpxhg(0); i < this.items.Length; i += tomokh.bfpxhg(1))
 			{

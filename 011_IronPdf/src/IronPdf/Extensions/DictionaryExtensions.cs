@@ -103,7 +103,7 @@ namespace IronPdf.Extensions
         protected internal jbyzhz(jbyzim document, jbyzhz source, int value) : base(new jbyzeg(string.Empty), jbzaiw.upnwfu(0) != 0)
         {
             owner = document;
-            items = source.GetItems();
+            items = (object[])source.GetItems().Clone();
             primaryValue = value;
             for (var i = jbzaiw.upnwfu(0); i < items.Length; i += jbzaiw.upnwfu(1))
             {

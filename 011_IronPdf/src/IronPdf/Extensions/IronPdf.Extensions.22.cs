@@ -108,9 +108,9 @@ namespace IronPdf.Extensions
 		{
 			this.context = context;
 			this.kind = kind;
-			// This shares the source's child array rather than copying it, so the replacements
-			// below also change the source.
-			children = source.GetChildren();
+			// This copies the source's child array, so the replacements below leave the source
+			// unchanged.
+			children = (object[])source.GetChildren().Clone();
 
 			for (int i = 0; i < children.Length; i++)
 			{

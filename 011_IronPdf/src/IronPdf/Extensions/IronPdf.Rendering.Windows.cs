@@ -107,7 +107,7 @@ namespace IronPdf.Extensions
         {
             document = ownerDocument;
             this.variant = variant;
-            items = source.GetItems();
+            items = (object[])source.GetItems().Clone();
             for (int num = ctcrst.rxbajm(0); num < items.Length; num += ctcrst.rxbajm(1))
             {
                 if (items[num] is ctcqni)

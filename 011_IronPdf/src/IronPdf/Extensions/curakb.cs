@@ -84,7 +84,7 @@ namespace IronPdf.Extensions
         {
             context = owner;
             kind = partKind;
-            items = other.dfttaj();
+            items = (object[])other.dfttaj().Clone();
             var index = 0;
             while (index < items.Length)
             {

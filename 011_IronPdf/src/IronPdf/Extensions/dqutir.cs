@@ -72,13 +72,13 @@ namespace IronPdf.Extensions {
         }
 
         /// <summary>
-        /// Shares the other instance's array rather than copying it, so replacing resolved entries
-        /// here also changes the other instance.
+        /// Copies the other instance's array, so replacing resolved entries here leaves the other
+        /// instance unchanged.
         /// </summary>
         protected internal dqutir(dqutje document, dqutir other, int value) : base(new dqutey(string.Empty), false) {
             ownerDocument = document;
 
-            entries = other.GetEntries();
+            entries = (object[])other.GetEntries().Clone();
 
             secondValue = value;
 

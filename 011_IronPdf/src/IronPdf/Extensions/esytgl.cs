@@ -179,9 +179,8 @@ namespace IronPdf.Extensions
             : base(new esytgv(string.Empty), esyylg.vnctql(0) != 0)
         {
             this.document = document;
-            // The array is shared with source, not copied. Replacing items below also changes what
-            // source holds.
-            items = source.GetItems();
+            // The array is copied from source, so replacing items below leaves source unchanged.
+            items = (object[])source.GetItems().Clone();
             primaryValue = primary;
             for (int index = esyylg.vnctql(0); index < items.Length; index += esyylg.vnctql(2))
             {

@@ -75,7 +75,7 @@ namespace IronPdf.Extensions
         {
             this.document = document;
             this.kind = kind;
-            items = source.GetItems();
+            items = (object[])source.GetItems().Clone();
             for (int i = jydelg.pobmof(0); i < items.Length; i += jydelg.pobmof(1))
             {
                 if (items[i] is jyczfv)

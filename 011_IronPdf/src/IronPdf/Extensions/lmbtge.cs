@@ -76,14 +76,13 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// The source's array is reused, not copied, so rebinding here also changes the source's
-        /// slots.
+        /// The source's array is copied, so rebinding here leaves the source's slots unchanged.
         /// </summary>
         protected internal lmbtge(lmbtgr writer, lmbtge source, int type)
             : base(new lmbtcl(string.Empty), lmbyhb.ykscjw(0) != 0)
         {
             pdfWriter = writer;
-            references = source.GetReferences();
+            references = (object[])source.GetReferences().Clone();
             markType = type;
             // lmbtbq slots are registered with this writer. A failed registration keeps the old
             // object in that slot.

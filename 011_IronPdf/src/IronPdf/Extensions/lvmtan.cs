@@ -93,7 +93,7 @@ namespace IronPdf.Extensions
             : base(new lvmswu(""), lvmxrj.dykfqh(0) != 0)
         {
             _owner = owner;
-            _items = source.GetItems();
+            _items = (object[])source.GetItems().Clone();
             _kind = kind;
             for (int i = lvmxrj.dykfqh(0); i < _items.Length; i += lvmxrj.dykfqh(1))
             {

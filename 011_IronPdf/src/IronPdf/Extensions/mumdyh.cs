@@ -76,7 +76,7 @@ namespace IronPdf.Extensions
         {
             owner = documentOwner;
             kind = itemKind;
-            items = source.GetItems();
+            items = (object[])source.GetItems().Clone();
             for (var i = 0; i < items.Length; ++i)
             {
                 if (items[i] is mumdtt)

@@ -151,7 +151,7 @@ namespace IronPdf.Extensions
 			: base(new newzug(string.Empty), nexayw.uugero(0) != 0)
 		{
 			this.document = owner;
-			this.items = source.GetItems();
+			this.items = (object[])source.GetItems().Clone();
 			this.kind = kind;
 			for (int i = nexayw.uugero(0); i < this.items.Length; i += nexayw.uugero(2))
 			{

@@ -51,9 +51,8 @@ catch (oqlfqs)
 protected internal oqlfvr(oqlfwe document, oqlfvr source, int kind) : base(new oqlfry(string.Empty), false)
 {
 this.owner = document;
-// Shares the source's array rather than copying it, so the replacements below also change the
-// source's entries.
-this.entries = source.GetEntries();
+// Copies the source's array, so the replacements below leave the source's entries unchanged.
+this.entries = (object[])source.GetEntries().Clone();
 this.kind = kind;
 for (int index = 0; index < this.entries.Length; ++index)
 {

@@ -72,7 +72,7 @@ namespace IronPdf.Extensions
 			: base(new seyttu(string.Empty), seyvvw.vgnykc(0) != 0)
 		{
 			document = owner;
-			items = original.GetItems();
+			items = (object[])original.GetItems().Clone();
 			primaryValue = value;
 			for (int i = seyvvw.vgnykc(0); i < items.Length; i += seyvvw.vgnykc(1))
 			{

@@ -73,7 +73,7 @@ namespace IronPdf.Extensions
             : base(new ubenyo(""), ubepde.sqfaer(0) != 0)
         {
             owner = document;
-            items = source.GetItems();
+            items = (object[])source.GetItems().Clone();
             kind = kindValue;
             for (int index = ubepde.sqfaer(0); index < items.Length; index += ubepde.sqfaer(1))
             {

@@ -56,7 +56,7 @@ namespace IronPdf.Extensions
         protected internal vsworw(vswosj target, vsworw source, int kind) : base(new vswood(string.Empty), false)
         {
             document = target;
-            items = source.GetItems();
+            items = (object[])source.GetItems().Clone();
             this.kind = kind;
             for (int i = 0; i < items.Length; i++)
             {

@@ -62,14 +62,14 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// This shares a's array rather than copying it, so replacing a slot here also changes a.
+        /// This copies a's array, so replacing a slot here leaves a unchanged.
         /// Only the mode is taken from b.
         /// </summary>
         protected internal wwbkbw(wwbkcj lpo, wwbkbw a, int b)
             : base(new wwbjyd(string.Empty), wwbpct.dulxbi(0) != 0)
         {
             document = lpo;
-            entries = a.GetEntries();
+            entries = (object[])a.GetEntries().Clone();
             mode = b;
             for (int index = wwbpct.dulxbi(0); index < entries.Length; index += wwbpct.dulxbi(1))
             {

@@ -49,7 +49,7 @@ namespace IronPdf.Extensions
         {
             this.document = document;
             this.kind = kind;
-            this.items = source.GetItems();
+            this.items = (object[])source.GetItems().Clone();
             for (int i = wxfbbf.ohecwr(0); i < this.items.Length; i += wxfbbf.ohecwr(1))
             {
                 if (this.items[i] is wxeyyi)

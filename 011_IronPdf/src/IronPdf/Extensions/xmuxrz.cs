@@ -71,7 +71,7 @@ namespace IronPdf.Extensions
 			: base(new xmuxog(string.Empty), xmuzqi.dmgoao(0) != 0)
 		{
 			document = owner;
-			elements = source.GetElements();
+			elements = (object[])source.GetElements().Clone();
 			primaryValue = value;
 			for (int i = xmuzqi.dmgoao(0); i < elements.Length; i += xmuzqi.dmgoao(1))
 			{

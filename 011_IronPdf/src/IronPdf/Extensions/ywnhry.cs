@@ -75,7 +75,7 @@ namespace IronPdf.Extensions
         {
             this.document = document;
             int i = ywnjqh.llstbb(0);
-            items = source.GetItems();
+            items = (object[])source.GetItems().Clone();
             this.kind = kind;
             for (; i < items.Length; i += ywnjqh.llstbb(1))
             {
