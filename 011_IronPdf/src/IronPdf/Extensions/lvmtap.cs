@@ -44,7 +44,7 @@ namespace IronPdf.Extensions
 			mode = image.qxcncm;
 			height = image.vwtcyw;
 			width = ((lvmswv)image).qowsrj;
-			verticalUnits = image.qxcncs;
+			verticalUnits = image.vwtcyw;
 			horizontalUnits = image.qxcncr;
 			// All pixel data is read once, so every later write reuses the same chunks.
 			chunks = ReadChunks(image);
