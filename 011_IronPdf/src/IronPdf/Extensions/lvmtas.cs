@@ -123,8 +123,8 @@ namespace IronPdf.Extensions
             {
                 case 0:
                 case 2:
-                    // Both of these kinds are written as the text from ToString.
-                    bytes = lvmsvp.bkwyji(propertyValue.ToString());
+                    // Both of these kinds are written as text in the invariant culture.
+                    bytes = lvmsvp.bkwyji(System.Convert.ToString(propertyValue, System.Globalization.CultureInfo.InvariantCulture));
                     stream.Write(bytes, 0, bytes.Length);
                     break;
 
