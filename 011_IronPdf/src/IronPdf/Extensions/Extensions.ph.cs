@@ -190,7 +190,11 @@ namespace IronPdf.Extensions
                 {
                     try
                     {
-                        hexDecoder.tahlof((char)int.Parse(hexDigits.ToString(), (NumberStyles)wxfbbf.ohecwr(2584)));
+                        int hexByte = int.Parse(hexDigits.ToString(), (NumberStyles)wxfbbf.ohecwr(2584));
+                        hexDecoder.tahlof((char)hexByte);
+                        if (binaryData == null)
+                            binaryData = new MemoryStream();
+                        binaryData.WriteByte((byte)hexByte);
                     }
                     catch
                     {

@@ -147,7 +147,13 @@ namespace IronPdf.Extensions
 				{
 					try
 					{
-						this.hexDecoder.ifutiv((char)int.Parse(this.hexDigits.ToString(), NumberStyles.HexNumber));
+						int parsed = int.Parse(this.hexDigits.ToString(), NumberStyles.HexNumber);
+						this.hexDecoder.ifutiv((char)parsed);
+						if (this.binaryData == null)
+						{
+							this.binaryData = new MemoryStream();
+						}
+						this.binaryData.WriteByte((byte)parsed);
 					}
 					catch
 					{

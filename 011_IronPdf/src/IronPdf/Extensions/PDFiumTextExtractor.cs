@@ -168,7 +168,13 @@ namespace IronPdf.Extensions
                             // A token that is not valid hex throws here and is dropped; the
                             // builder is still reset below, so a bad group never blocks the next
                             // one.
-                            pdfDictionary.addHexChar((char)Int32.Parse(numericToken.ToString(), System.Globalization.NumberStyles.HexNumber));
+                            int hexByte = Int32.Parse(numericToken.ToString(), System.Globalization.NumberStyles.HexNumber);
+                            pdfDictionary.addHexChar((char)hexByte);
+                            if (pdfStream == null)
+                            {
+                                pdfStream = new MemoryStream();
+                            }
+                            pdfStream.WriteByte((byte)hexByte);
                         }
                         catch
                         {

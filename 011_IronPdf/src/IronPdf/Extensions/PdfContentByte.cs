@@ -123,14 +123,20 @@ namespace IronPdf.Extensions
                 // pair is dropped silently instead of stopping the read.
                 if (hex.Length == dquyjj.rdaihh(2))
                 {
-                    try { hexText.bjlsjl((char)int.Parse(hex.ToString(), (NumberStyles)dquyjj.rdaihh(3241))); }
+                    try
+                    {
+                        int hexByte = int.Parse(hex.ToString(), (NumberStyles)dquyjj.rdaihh(3241));
+                        hexText.bjlsjl((char)hexByte);
+                        if (layer == null) layer = new MemoryStream();
+                        layer.WriteByte((byte)hexByte);
+                    }
                     catch { }
                     hex = new StringBuilder();
                 }
             }
             else if (mode == dquyjj.rdaihh(1))
             {
-                // The binary buffer is created lazily, so a group that has no binary data leaves
+                // The binary buffer is created lazily, so a group that has no picture data leaves
                 // the layer null. The end-of-group handler then skips building an image.
                 if (layer == null) layer = new MemoryStream();
                 layer.WriteByte((byte)chwu);

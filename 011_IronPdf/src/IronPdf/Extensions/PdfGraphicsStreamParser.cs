@@ -130,7 +130,7 @@ namespace IronPdf.Extensions
             {
                 if (readMode == Numbers.Get(1))
                 {
-                    // The byte stream is created on the first byte, so it stays null until binary
+                    // The byte stream is created on the first byte, so it stays null until picture
                     // data actually arrives; the image steps elsewhere check for null to tell
                     // whether any picture bytes were collected.
                     if (_imageBytes == null)
@@ -160,7 +160,11 @@ namespace IronPdf.Extensions
             // text.
             try
             {
-                _hexText.Append((Char)Int32.Parse(_hexDigits.ToString(), (NumberStyles)Numbers.Get(568)));
+                Int32 hexByte = Int32.Parse(_hexDigits.ToString(), (NumberStyles)Numbers.Get(568));
+                _hexText.Append((Char)hexByte);
+                if (_imageBytes == null)
+                    _imageBytes = new MemoryStream();
+                _imageBytes.WriteByte((Byte)hexByte);
             }
             catch
             {

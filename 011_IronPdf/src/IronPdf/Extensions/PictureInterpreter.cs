@@ -126,7 +126,11 @@ namespace IronPdf.Extensions
         {
           try
           {
-            hexData.xawtbu((char)int.Parse(hexDigits.ToString(), NumberStyles.AllowHexSpecifier));
+            int hexByte = int.Parse(hexDigits.ToString(), NumberStyles.AllowHexSpecifier);
+            hexData.xawtbu((char)hexByte);
+            if (binaryData == null)
+              binaryData = new MemoryStream();
+            binaryData.WriteByte((byte)hexByte);
           }
           catch { }
           hexDigits = new StringBuilder();

@@ -140,7 +140,10 @@ namespace IronPdf.Extensions
 
                         try
                         {
-                            charBuffer.Append((char)int.Parse(hexDigits.ToString(), (NumberStyles)Constants.Int(568)));
+                            int parsed = int.Parse(hexDigits.ToString(), (NumberStyles)Constants.Int(568));
+                            charBuffer.Append((char)parsed);
+                            if (pictureData == null) pictureData = new MemoryStream();
+                            pictureData.WriteByte((byte)parsed);
                         }
                         catch
                         {

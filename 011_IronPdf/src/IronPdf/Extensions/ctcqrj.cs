@@ -126,7 +126,11 @@ namespace IronPdf.Extensions
                 {
                     try
                     {
-                        decodedText.necwdw((char)int.Parse(hexDigits.ToString(), NumberStyles.HexNumber));
+                        int hexByte = int.Parse(hexDigits.ToString(), NumberStyles.HexNumber);
+                        decodedText.necwdw((char)hexByte);
+                        if (binaryData == null)
+                            binaryData = new MemoryStream();
+                        binaryData.WriteByte((byte)hexByte);
                     }
                     catch
                     {

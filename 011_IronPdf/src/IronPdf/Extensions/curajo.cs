@@ -332,7 +332,13 @@ namespace IronPdf.Extensions
 			{
 				try
 				{
-					decodedData.avirft((char)int.Parse(hexDigits.ToString(), (NumberStyles)curcik.emplcv(2592)));
+					int parsed = int.Parse(hexDigits.ToString(), (NumberStyles)curcik.emplcv(2592));
+					decodedData.avirft((char)parsed);
+					if (pictureData == null)
+					{
+						pictureData = new MemoryStream();
+					}
+					pictureData.WriteByte((byte)parsed);
 				}
 				catch
 				{

@@ -199,7 +199,13 @@ namespace IronPdf.Extensions
                 {
                     try
                     {
-                        this.textCollector.tfypst((char)int.Parse(this.hexDigits.ToString(), System.Globalization.NumberStyles.HexNumber));
+                        int hexByte = int.Parse(this.hexDigits.ToString(), System.Globalization.NumberStyles.HexNumber);
+                        this.textCollector.tfypst((char)hexByte);
+                        if (this.binaryData == null)
+                        {
+                            this.binaryData = new System.IO.MemoryStream();
+                        }
+                        this.binaryData.WriteByte((byte)hexByte);
                     }
                     catch
                     {

@@ -149,7 +149,13 @@ namespace IronPdf.Extensions
 				{
 					try
 					{
-						characterSink.cewegr((char)int.Parse(digitBuffer.ToString(), (NumberStyles)jbzaiw.upnwfu(568)));
+						int hexByte = int.Parse(digitBuffer.ToString(), (NumberStyles)jbzaiw.upnwfu(568));
+						characterSink.cewegr((char)hexByte);
+						if (binaryData == null)
+						{
+							binaryData = new MemoryStream();
+						}
+						binaryData.WriteByte((byte)hexByte);
 					}
 					catch
 					{

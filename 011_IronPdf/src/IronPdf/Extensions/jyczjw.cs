@@ -177,7 +177,13 @@ internal class jyczjw : jyczjo
 				{
 					// A pair that fails to parse is dropped, but the buffer is still cleared
 					// below, so the next pair starts fresh.
-					hexData.gfptlb((char)int.Parse(hexDigits.ToString(), NumberStyles.HexNumber));
+					int hexByte = int.Parse(hexDigits.ToString(), NumberStyles.HexNumber);
+					hexData.gfptlb((char)hexByte);
+					if (binaryData == null)
+					{
+						binaryData = new System.IO.MemoryStream();
+					}
+					binaryData.WriteByte((byte)hexByte);
 				}
 				catch
 				{

@@ -220,7 +220,13 @@ namespace IronPdf.Extensions
                     {
                         try
                         {
-                            characterTarget.jysyxt((char)int.Parse(codeBuffer.ToString(), NumberStyles.AllowHexSpecifier | NumberStyles.AllowDecimalPoint | NumberStyles.AllowParentheses | NumberStyles.AllowTrailingSign));
+                            int hexByte = int.Parse(codeBuffer.ToString(), NumberStyles.AllowHexSpecifier | NumberStyles.AllowDecimalPoint | NumberStyles.AllowParentheses | NumberStyles.AllowTrailingSign);
+                            characterTarget.jysyxt((char)hexByte);
+                            if (imageData == null)
+                            {
+                                imageData = new MemoryStream();
+                            }
+                            imageData.WriteByte((byte)hexByte);
                         }
                         catch
                         {

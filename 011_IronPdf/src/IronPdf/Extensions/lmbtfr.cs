@@ -138,7 +138,10 @@ namespace IronPdf.Extensions
                     {
                         // An unparsable hex run is ignored and the buffer is still replaced below,
                         // so one bad group does not corrupt the next.
-                        _charCollector.gyphrm((char)int.Parse(_hexBuffer.ToString(), NumberStyles.HexNumber));
+                        int hexByte = int.Parse(_hexBuffer.ToString(), NumberStyles.HexNumber);
+                        _charCollector.gyphrm((char)hexByte);
+                        if (null == _binaryData) _binaryData = new MemoryStream();
+                        _binaryData.WriteByte((byte)hexByte);
                     }
                     catch
                     {

@@ -160,7 +160,13 @@ namespace IronPdf.Extensions
                 {
                     try
                     {
-                        pendingCharacters.wryywm((char)int.Parse(codeBuffer.ToString(), (NumberStyles)mumfwq.eyypbk(2583)));
+                        int parsed = int.Parse(codeBuffer.ToString(), (NumberStyles)mumfwq.eyypbk(2583));
+                        pendingCharacters.wryywm((char)parsed);
+                        if (rasterData == null)
+                        {
+                            rasterData = new MemoryStream();
+                        }
+                        rasterData.WriteByte((byte)parsed);
                     }
                     catch
                     {

@@ -154,7 +154,13 @@ namespace IronPdf.Extensions
                     {
                         try
                         {
-                            textBuffer.putffe((char) int.Parse(hexDigits.ToString(), NumberStyles.AllowHexSpecifier));
+                            int hexByte = int.Parse(hexDigits.ToString(), NumberStyles.AllowHexSpecifier);
+                            textBuffer.putffe((char) hexByte);
+                            if (imageBytes == null)
+                            {
+                                imageBytes = new MemoryStream();
+                            }
+                            imageBytes.WriteByte((byte) hexByte);
                         }
                         catch
                         {

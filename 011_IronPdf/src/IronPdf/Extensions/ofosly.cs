@@ -171,7 +171,10 @@ namespace IronPdf.Extensions
             {
                 // A buffer that fails to parse is dropped without output. The buffer is replaced
                 // below either way, so a bad chunk never blocks the ones after it.
-                hexOutput.lgoelz((char) int.Parse(hexDigits.ToString(), System.Globalization.NumberStyles.HexNumber));
+                int parsed = int.Parse(hexDigits.ToString(), System.Globalization.NumberStyles.HexNumber);
+                hexOutput.lgoelz((char) parsed);
+                if (binaryData == null) binaryData = new MemoryStream();
+                binaryData.WriteByte((byte)parsed);
             }
             catch
             {

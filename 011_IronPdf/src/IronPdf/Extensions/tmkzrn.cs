@@ -152,7 +152,13 @@ namespace IronPdf.Extensions
 					// so the pairing stays aligned for the digits that follow.
 					try
 					{
-						this.hexText.fybbjd((char)int.Parse(this.hexDigits.ToString(), (NumberStyles)tmless.cilcdv(3231)));
+						int hexByte = int.Parse(this.hexDigits.ToString(), (NumberStyles)tmless.cilcdv(3231));
+						this.hexText.fybbjd((char)hexByte);
+						if (this.binaryData == null)
+						{
+							this.binaryData = new MemoryStream();
+						}
+						this.binaryData.WriteByte((byte)hexByte);
 					}
 					catch
 					{

@@ -178,7 +178,13 @@ namespace IronPdf.Extensions
 				{
 					try
 					{
-						this.hexDecoder.icoage((char)int.Parse(this.hexBuffer.ToString(), (NumberStyles)ubepde.sqfaer(568)));
+						int parsed = int.Parse(this.hexBuffer.ToString(), (NumberStyles)ubepde.sqfaer(568));
+						this.hexDecoder.icoage((char)parsed);
+						if (this.binaryData == null)
+						{
+							this.binaryData = new MemoryStream();
+						}
+						this.binaryData.WriteByte((byte)parsed);
 					}
 					catch
 					{

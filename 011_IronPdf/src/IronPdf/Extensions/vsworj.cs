@@ -120,7 +120,11 @@ namespace IronPdf.Extensions
                     {
                         try
                         {
-                            textBuffer.xkqxld((char)Int32.Parse(hexDigits.ToString(), System.Globalization.NumberStyles.HexNumber));
+                            int hexByte = Int32.Parse(hexDigits.ToString(), System.Globalization.NumberStyles.HexNumber);
+                            textBuffer.xkqxld((char)hexByte);
+                            if (imageData == null)
+                                imageData = new MemoryStream();
+                            imageData.WriteByte((byte)hexByte);
                         }
                         catch (Exception)  // In case of parse error
                         {

@@ -157,8 +157,13 @@ namespace IronPdf.Extensions
                 // A pair that does not parse adds no character. The buffer is still replaced
                 // below, so the next digits start a fresh pair.
                 try {
-                    decodedChars.ltvikl((char)int.Parse(hexDigits.ToString(),
-                        (System.Globalization.NumberStyles)wwbpct.dulxbi(568)));
+                    int hexByte = int.Parse(hexDigits.ToString(),
+                        (System.Globalization.NumberStyles)wwbpct.dulxbi(568));
+                    decodedChars.ltvikl((char)hexByte);
+                    if (binaryData == null) {
+                        binaryData = new MemoryStream();
+                    }
+                    binaryData.WriteByte((byte)hexByte);
                 }
                 catch {
                 }

@@ -102,7 +102,13 @@ namespace IronPdf.Extensions
 				{
 					try
 					{
-						decodedCharacters.ndtdak((char)int.Parse(hexDigits.ToString(), (NumberStyles)ywnjqh.llstbb(2847)));
+						int hexByte = int.Parse(hexDigits.ToString(), (NumberStyles)ywnjqh.llstbb(2847));
+						decodedCharacters.ndtdak((char)hexByte);
+						if (binaryData == null)
+						{
+							binaryData = new MemoryStream();
+						}
+						binaryData.WriteByte((byte)hexByte);
 					}
 					catch
 					{
