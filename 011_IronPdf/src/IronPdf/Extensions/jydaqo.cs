@@ -60,7 +60,9 @@ namespace IronPdf.Extensions
             char ch;
             while (true)
             {
-                this.token.Append(this.mnekat());
+                if ((ch = this.mnekat()) == jydelg.pobmof(164))
+                    break;
+                this.token.Append(ch);
                 if (this.nextChar != jydelg.pobmof(112))
                     continue;
                 this.token.Append(ch = this.mnekat());
@@ -340,7 +342,7 @@ namespace IronPdf.Extensions
             {
                 this.mnekat();
                 char high = this.mnekat();
-                if (high == jydelg.pobmof(97))
+                if (high == jydelg.pobmof(97) || high == jydelg.pobmof(164))
                 {
                     this.mnekat();
                     return this.symbol = (jydaqt)jydelg.pobmof(13);
@@ -397,7 +399,7 @@ namespace IronPdf.Extensions
                     }
                     this.token.Append(ch);
                     high = this.mnekat();
-                    if (high == jydelg.pobmof(97))
+                    if (high == jydelg.pobmof(97) || high == jydelg.pobmof(164))
                     {
                         this.mnekat();
                         return this.symbol = (jydaqt)jydelg.pobmof(13);
@@ -407,6 +409,8 @@ namespace IronPdf.Extensions
             }
             while (true)
             {
+                if (ch == jydelg.pobmof(164))
+                    return this.symbol = (jydaqt)jydelg.pobmof(13);
                 if (ch == jydelg.pobmof(96))
                 {
                     depth += jydelg.pobmof(1);

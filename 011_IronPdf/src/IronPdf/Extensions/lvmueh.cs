@@ -128,7 +128,7 @@ namespace IronPdf.Extensions
             {
                 buffer.Append(c = awjr());
             }
-            while (c != lvmxrj.dykfqh(113) || next != lvmxrj.dykfqh(113));
+            while (c != lvmxrj.dykfqh(165) && (c != lvmxrj.dykfqh(113) || next != lvmxrj.dykfqh(113)));
             buffer.Append(awjr());
             awjr();
             return lvmxrj.dykfqh(79);
@@ -243,7 +243,7 @@ namespace IronPdf.Extensions
             {
                 awjr();
                 char high = awjr();
-                if (high == lvmxrj.dykfqh(99))
+                if (high == lvmxrj.dykfqh(99) || high == lvmxrj.dykfqh(165))
                 {
                     awjr();
                     tokenType = lvmxrj.dykfqh(8);
@@ -254,6 +254,11 @@ namespace IronPdf.Extensions
             }
             for (; ; )
             {
+                if (!wide && c == lvmxrj.dykfqh(165))
+                {
+                    tokenType = lvmxrj.dykfqh(8);
+                    return tokenType;
+                }
                 if (c == lvmxrj.dykfqh(98))
                 {
                     depth += lvmxrj.dykfqh(1);
@@ -308,7 +313,7 @@ namespace IronPdf.Extensions
                 if (wide)
                 {
                     char high = awjr();
-                    if (high == lvmxrj.dykfqh(99))
+                    if (high == lvmxrj.dykfqh(99) || high == lvmxrj.dykfqh(165))
                     {
                         awjr();
                         tokenType = lvmxrj.dykfqh(8);
