@@ -267,7 +267,7 @@ namespace IronPdf.Extensions
             byte[] apiDigest = SHA1.ComputeHash(secretPlusTimestamp, 0, apiSecret.Length + timestamp.Length);
 
             // The key is inserted as is, without URL encoding.
-            return string.Format("Code1={0}&Code2={1}&Code3=-1", key, System.Convert.ToBase64String(secretPlusTimestamp), System.Convert.ToBase64String(apiDigest));
+            return string.Format("Code1={0}&Code2={1}&Code3={2}", key, System.Convert.ToBase64String(secretPlusTimestamp), System.Convert.ToBase64String(apiDigest));
         }
 
         /// <summary>

@@ -376,7 +376,7 @@ namespace IronPdf.Extensions
 
                 webRequest.ContentType = "application/json";
 
-                webRequest.Method = "GET";
+                webRequest.Method = "POST";
                 var body = Encoding.UTF8.GetBytes(request.qqkohs);
                 // ContentLength is set before the request stream is opened, because HttpWebRequest
                 // requires the length to be fixed before any body bytes are written.
@@ -428,7 +428,7 @@ namespace IronPdf.Extensions
                     offset: 0,
                     count: 12);
             var authorization = string.Format(
-                format: "HMAC-SHA256,Signature={0},Nonce={1}",
+                format: "HMAC-SHA256,Signature={2},Nonce={1}",
                 arg0: apiKey,
                 arg1: Convert.ToBase64String(payload),
                 arg2: Convert.ToBase64String(signature));
