@@ -114,8 +114,9 @@ namespace IronPdf.Extensions {
                         logFilePath = Path.Combine(path,
                                $"{prefix}{vswqqi.ymnhmw("", 61917)}{ToSafeFileName(startTime)}{vswqqi.ymnhmw("", 63409)}");
                     } else {
-                        if (!File.Exists(path)) {
-                            Directory.CreateDirectory(Path.GetDirectoryName(path));
+                        string directory = Path.GetDirectoryName(path);
+                        if (!File.Exists(path) && !string.IsNullOrEmpty(directory)) {
+                            Directory.CreateDirectory(directory);
                         }
 
                         logFilePath = path;

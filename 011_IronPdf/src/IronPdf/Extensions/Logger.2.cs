@@ -63,7 +63,11 @@ namespace IronPdf.Extensions
                     fileLoggingEnabled = (xmuzqi.dmgoao(1)) != 0;
                     if (File.Exists(path) || Path.GetFileName(path).Contains((char)xmuzqi.dmgoao(60)))
                     {
-                        Directory.CreateDirectory(Path.GetDirectoryName(path));
+                        string directory = Path.GetDirectoryName(path);
+                        if (!string.IsNullOrEmpty(directory))
+                        {
+                            Directory.CreateDirectory(directory);
+                        }
                         logFilePath = path;
                     }
                     else

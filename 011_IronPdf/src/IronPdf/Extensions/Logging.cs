@@ -138,9 +138,10 @@ namespace IronPdf.Extensions
                     else
                     {
                         logfilePath = logPath;
-                        if (!File.Exists(logPath))
+                        string directory = Path.GetDirectoryName(logPath);
+                        if (!File.Exists(logPath) && !string.IsNullOrEmpty(directory))
                         {
-                            Directory.CreateDirectory(Path.GetDirectoryName(logPath));
+                            Directory.CreateDirectory(directory);
                         }
                     }
                     // Written under the lock; BasicLog locks the same object again, which is

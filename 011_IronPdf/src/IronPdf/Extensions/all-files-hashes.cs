@@ -143,8 +143,9 @@ namespace IronPdf.Extensions
                     }
                     else
                     {
-                        if (!File.Exists(path))
-                            Directory.CreateDirectory(Path.GetDirectoryName(path));
+                        string directory = Path.GetDirectoryName(path);
+                        if (!File.Exists(path) && !string.IsNullOrEmpty(directory))
+                            Directory.CreateDirectory(directory);
                         logFilePath = path;
                     }
                     WriteToFile(seyvvz.vgnykm("", 61506));

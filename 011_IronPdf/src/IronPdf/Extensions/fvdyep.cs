@@ -100,8 +100,11 @@ namespace IronPdf.Extensions
                     }
                     else
                     {
-                        if (!File.Exists(path))
-                            Directory.CreateDirectory(Path.GetDirectoryName(path));
+                        string directory = Path.GetDirectoryName(path);
+                        if (!File.Exists(path) && !string.IsNullOrEmpty(directory))
+                        {
+                            Directory.CreateDirectory(directory);
+                        }
                         logFilePath = path;
                     }
                     // Written while the lock is held; this works only because C# locks are
