@@ -42,7 +42,7 @@ namespace IronPdf.Extensions
                         // Step back so that the increment below lands on the entry that slid into
                         // this slot after the removal.
                         routeIndex -= 1;
-                    } else if (string.Equals(item.names[item.names.Length - 1], flag, StringComparison.Ordinal)) {
+                    } else if (this.HasChildNames(item, flag)) {
                         choice = item;
                         break;
                     }
@@ -62,6 +62,17 @@ namespace IronPdf.Extensions
 
                 return choice;
             }
+        }
+
+        private bool HasChildNames(NameSequence item, string flag)
+        {
+            if (item.names.Length != this.names.Length + 1)
+                return false;
+            for (int i = 0; i < this.names.Length; i++) {
+                if (!string.Equals(item.names[i], this.names[i], StringComparison.Ordinal))
+                    return false;
+            }
+            return string.Equals(item.names[this.names.Length], flag, StringComparison.Ordinal);
         }
 
         /// <summary>

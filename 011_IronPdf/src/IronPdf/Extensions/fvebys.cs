@@ -39,7 +39,7 @@ namespace IronPdf.Extensions
                         list.RemoveAt(i);
                         i -= fvedlp.igfdbs(1);
                     }
-                    else if (string.Equals(existing.path[existing.path.Length - fvedlp.igfdbs(1)], name, (StringComparison)fvedlp.igfdbs(13)))
+                    else if (HasChildPath(existing, name))
                     {
                         return existing;
                     }
@@ -62,6 +62,22 @@ namespace IronPdf.Extensions
                 }
             }
             return result;
+        }
+
+        private bool HasChildPath(fvebys existing, string name)
+        {
+            if (existing.path.Length != path.Length + fvedlp.igfdbs(1))
+            {
+                return false;
+            }
+            for (int i = fvedlp.igfdbs(0); i < path.Length; i += fvedlp.igfdbs(1))
+            {
+                if (!string.Equals(existing.path[i], path[i], (StringComparison)fvedlp.igfdbs(13)))
+                {
+                    return false;
+                }
+            }
+            return string.Equals(existing.path[path.Length], name, (StringComparison)fvedlp.igfdbs(13));
         }
 
         /// <summary>
