@@ -106,6 +106,7 @@ namespace IronPdf.Extensions
             }
             catch (IOException)
             {
+                throw;
             }
         }
         public void nqiajh(Stream myf)

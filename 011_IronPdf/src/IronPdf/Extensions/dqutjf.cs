@@ -141,7 +141,7 @@ namespace IronPdf.Extensions
             }
             catch (IOException)
             {
-                return;
+                throw;
             }
         }
 

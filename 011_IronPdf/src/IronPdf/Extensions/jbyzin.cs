@@ -99,7 +99,7 @@ namespace IronPdf.Extensions {
                 closingSection.yuldft(output);
                 trailerSection.yuldft(output);
                 knvjxe(output);
-            } catch (IOException) { }
+            } catch (IOException) { throw; }
         }
 
         public void knvjxe(Stream output) {

@@ -140,6 +140,7 @@ namespace IronPdf.Extensions
 			}
 			catch (IOException)
 			{
+				throw;
 			}
 		}
 

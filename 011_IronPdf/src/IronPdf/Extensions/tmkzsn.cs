@@ -410,7 +410,8 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// The header tables are written in a fixed order. Write failures are swallowed.
+        /// The header tables are written in a fixed order. Write failures are passed on to the
+        /// caller.
         /// </summary>
         public override void yvsver(Stream output)
         {
@@ -433,6 +434,7 @@ namespace IronPdf.Extensions
             }
             catch (IOException)
             {
+                throw;
             }
         }
 

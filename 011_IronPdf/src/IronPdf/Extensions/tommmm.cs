@@ -114,6 +114,7 @@ namespace IronPdf.Extensions
 			}
 			catch (IOException)
 			{
+				throw;
 			}
 		}
 

@@ -155,6 +155,7 @@ namespace IronPdf.Extensions
             }
             catch(IOException x)
             {   
+                throw;
             }
 		}
 
