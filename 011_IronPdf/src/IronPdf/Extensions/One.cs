@@ -205,9 +205,7 @@ namespace IronPdf.Extensions
 				{
 					character = (char)(character | (edtfqt.tmrnoo.rbhrqx & lvmxrj.dykfqh(175)));
 				}
-				int glyph = xsmqss(character);
-				int value = xsmqss(xsmqst(glyph));
-				edtfqu[code] = value;
+				edtfqu[code] = xsmqst(character);
 			}
 		}
 

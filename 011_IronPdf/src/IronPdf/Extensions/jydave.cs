@@ -135,8 +135,7 @@ namespace IronPdf.Extensions
 				{
 					character = (char)(character | mxwsom.mvbjpj.stgyrw & jydelg.pobmof(174));
 				}
-				int glyph = tkkigz(character);
-				mxwson[code] = tkkigz(tkkiha(glyph));
+				mxwson[code] = tkkiha(character);
 			}
 		}
 
