@@ -18,8 +18,6 @@ namespace IronPdf.Extensions
 
 		private XmlDocument containingDocument;
 
-		private fvdura decryptionProvider;
-
 		public override Type[] wgnxhd
 		{
 			get

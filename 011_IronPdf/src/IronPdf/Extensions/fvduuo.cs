@@ -402,7 +402,6 @@ namespace IronPdf.Extensions
         /// <returns>A signed authorization value for use in requests.</returns>
         private string CreateAuthorization()
         {
-            var apiKey = configuration.xhxhtp;
             // A fresh 4-byte nonce per header keeps two headers created within the same second
             // from being identical.
             var nonce = new byte[4];
@@ -428,10 +427,9 @@ namespace IronPdf.Extensions
                     offset: 0,
                     count: 12);
             var authorization = string.Format(
-                format: "HMAC-SHA256,Signature={2},Nonce={1}",
-                arg0: apiKey,
-                arg1: Convert.ToBase64String(payload),
-                arg2: Convert.ToBase64String(signature));
+                format: "HMAC-SHA256,Signature={0},Nonce={1}",
+                arg0: Convert.ToBase64String(signature),
+                arg1: Convert.ToBase64String(payload));
 
             return authorization;
         }
