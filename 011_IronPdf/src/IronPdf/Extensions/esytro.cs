@@ -117,19 +117,16 @@ namespace IronPdf.Extensions
             // afterwards does not affect a dictionary already built.
             result.lkxpil = isChecked ? exportValue : esyylf.vnctqi(534334);
 
-            esytnw markerAppearance = default(esytnw);
-            // With a colour set, the marker copies the on appearance and takes the field's font
-            // and size. Without one, it does the same and takes a default fill.
+            // The marker copies the on appearance and takes the field's font and size. With a
+            // colour set it takes that colour, without one a default fill.
+            esytnw markerAppearance = (esytnw)onAppearance.xiywnx;
+            markerAppearance.sspazm(rvdjew, rdjlud);
             if (rdjlui != null)
             {
-                markerAppearance = (esytnw)onAppearance.xiywnx;
-                markerAppearance.sspazm(rvdjew, rdjlud);
                 markerAppearance.sspbai(rdjlui);
             }
             else
             {
-                markerAppearance = (esytnw)onAppearance.xiywnx;
-                markerAppearance.sspazm(rvdjew, rdjlud);
                 markerAppearance.sspbam(esyylg.vnctqn(1));
             }
             result.lkxpip = markerAppearance;

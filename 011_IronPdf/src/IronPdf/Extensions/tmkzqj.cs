@@ -27,8 +27,8 @@ namespace IronPdf.Extensions {
         private int mergeType;
 
         /// <summary>
-        /// Used for placeholder cells that only carry a deleted flag. It has no content list, so
-        /// writing this cell would fail on content.Count.
+        /// Used for placeholder cells that only carry a deleted flag. Its content list stays
+        /// empty.
         /// </summary>
         protected internal tmkzqj(bool deleted) {
             this.deleted = deleted;
