@@ -15,12 +15,7 @@ internal class AesCbcCipher  {
         // Sized for the bytes still buffered. The result is trimmed below when DoFinal writes
         // fewer.
         byte[] output = new byte[cipher.GetOutputSize(0)];
-        int length;
-        try {
-            length = cipher.DoFinal(output, 0);
-        } catch (Exception) {
-            throw;
-        }
+        int length = cipher.DoFinal(output, 0);
         if (length != output.Length) {
             byte[] trimmed = new byte[length];
             Array.Copy(output, 0, trimmed, 0, length);

@@ -16,15 +16,7 @@ namespace IronPdf.Extensions
 		public byte[] DoFinal()
 		{
 			byte[] output = new byte[cipher.xsbcgm(tomokh.bfpxhg(0))];
-			int length;
-			try
-			{
-				length = cipher.xsbcgt(output, tomokh.bfpxhg(0));
-			}
-			catch
-			{
-				throw;
-			}
+			int length = cipher.xsbcgt(output, tomokh.bfpxhg(0));
 			if (length == output.Length)
 			{
 				return output;

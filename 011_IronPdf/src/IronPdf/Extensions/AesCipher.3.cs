@@ -24,15 +24,7 @@ namespace IronPdf.Extensions
 		public virtual byte[] DoFinal()
 		{
 			byte[] array = new byte[cipher.xxgiwh(0)];
-			int num;
-			try
-			{
-				num = cipher.xxgiwk(array, 0);
-			}
-			catch (Exception)
-			{
-				throw;
-			}
+			int num = cipher.xxgiwk(array, 0);
 			// The size from xxgiwh(0) is an upper bound, so the result is trimmed to the bytes
 			// actually produced.
 			if (num != array.Length)

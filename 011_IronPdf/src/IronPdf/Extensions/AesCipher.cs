@@ -18,12 +18,7 @@ namespace IronPdf.Extensions {
         /// </summary>
         public byte[] Finish() {
             byte[] output = new byte[cipher.yrtduo(fvedlp.igfdbs(0))];
-            int length = fvedlp.igfdbs(0);
-            try {
-                length = cipher.yrtdur(output, fvedlp.igfdbs(0));
-            } catch {
-                throw;
-            }
+            int length = cipher.yrtdur(output, fvedlp.igfdbs(0));
             // The final output can be shorter than the size reserved for it, so it is trimmed to
             // the count actually written.
             if (length == output.Length) {

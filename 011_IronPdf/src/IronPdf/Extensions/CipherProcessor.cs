@@ -21,15 +21,7 @@ namespace IronPdf.Extensions
             // The buffer is sized for the worst case, so the number of bytes actually written can
             // be smaller.
             byte[] output = new byte[cipher.yevupu(pwweyq.fcnweh(0))];
-            int length = pwweyq.fcnweh(0);
-            try
-            {
-                length = cipher.yevupx(output, pwweyq.fcnweh(0));
-            }
-            catch
-            {
-                throw;
-            }
+            int length = cipher.yevupx(output, pwweyq.fcnweh(0));
             if (length == output.Length)
             {
                 return output;

@@ -116,52 +116,38 @@ namespace IronPdf.Extensions
 
         public override void xtysvf(Stream stream)
         {
-            try
-            {
-                WriteDefaults(new mumdzj());
-                preamble.wcnlkk(stream);
-                fontTable.wcnlkk(stream);
-                colorTable.wcnlkk(stream);
-                styleSheet.wcnlkk(stream);
-                listTable.wcnlkk(stream);
-                listOverrides.xtysvf(stream);
-                infoGroup.xtysvf(stream);
-                generatorGroup.wcnlkk(stream);
-                documentSettings.wcnlkk(stream);
-                WriteDefaults(stream);
-            }
-            catch (IOException)
-            {
-                throw;
-            }
+            WriteDefaults(new mumdzj());
+            preamble.wcnlkk(stream);
+            fontTable.wcnlkk(stream);
+            colorTable.wcnlkk(stream);
+            styleSheet.wcnlkk(stream);
+            listTable.wcnlkk(stream);
+            listOverrides.xtysvf(stream);
+            infoGroup.xtysvf(stream);
+            generatorGroup.wcnlkk(stream);
+            documentSettings.wcnlkk(stream);
+            WriteDefaults(stream);
         }
 
         public void WriteDefaults(Stream stream)
         {
-            try
+            mumdyi primary = CreateDefaults(primaryDefaults, 1);
+            mumdyi secondary = CreateDefaults(secondaryDefaults, mumfwq.eyypbk(6));
+            if (primary.cqiddn() || secondary.cqiddn())
             {
-                mumdyi primary = CreateDefaults(primaryDefaults, 1);
-                mumdyi secondary = CreateDefaults(secondaryDefaults, mumfwq.eyypbk(6));
-                if (primary.cqiddn() || secondary.cqiddn())
-                {
-                    stream.Write(firstDefaultsTag, 0, firstDefaultsTag.Length);
-                    primary.cqiddp();
-                    secondary.cqiddp();
-                }
-                if (primary.cqiddm() || secondary.cqiddm())
-                {
-                    stream.Write(secondDefaultsTag, 0, secondDefaultsTag.Length);
-                    primary.cqiddo();
-                    secondary.cqiddo();
-                }
-                secondary.xtysvf(stream);
-                primary.xtysvf(stream);
-                documentSettings.daorpo(stream);
+                stream.Write(firstDefaultsTag, 0, firstDefaultsTag.Length);
+                primary.cqiddp();
+                secondary.cqiddp();
             }
-            catch (IOException)
+            if (primary.cqiddm() || secondary.cqiddm())
             {
-                throw;
+                stream.Write(secondDefaultsTag, 0, secondDefaultsTag.Length);
+                primary.cqiddo();
+                secondary.cqiddo();
             }
+            secondary.xtysvf(stream);
+            primary.xtysvf(stream);
+            documentSettings.daorpo(stream);
         }
     }
 }

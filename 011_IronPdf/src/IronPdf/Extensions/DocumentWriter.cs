@@ -62,26 +62,19 @@ namespace IronPdf.Extensions
         /// </summary>
         public void WriteElement(mumdvz element)
         {
-            try
+            var info = element as mumdyy;
+            if (info != null)
             {
-                var info = element as mumdyy;
-                if (info != null)
-                {
-                    header.AddInfo(info);
-                    return;
-                }
-                var marked = element as mumdyj;
-                if (marked != null)
-                {
-                    marked.ntaquz(true);
-                }
-                element.xtysvf(outputMode.nhrrdq());
-                lastElement = element;
+                header.AddInfo(info);
+                return;
             }
-            catch (IOException)
+            var marked = element as mumdyj;
+            if (marked != null)
             {
-                throw;
+                marked.ntaquz(true);
             }
+            element.xtysvf(outputMode.nhrrdq());
+            lastElement = element;
         }
 
         /// <summary>

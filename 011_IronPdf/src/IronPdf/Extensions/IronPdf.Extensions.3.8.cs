@@ -221,14 +221,7 @@ namespace IronPdf.Extensions
             byte[] arss = new byte[wbjjoz.yefqbz(0)];
             int len;
 
-            try
-            {
-                len = wbjjoz.yefqcc(arss, 0);
-            }
-            catch (System.Exception)
-            {
-                throw;
-            }
+            len = wbjjoz.yefqcc(arss, 0);
             if (len == arss.Length)
             {
                 return arss;

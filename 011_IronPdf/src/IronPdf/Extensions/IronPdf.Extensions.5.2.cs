@@ -224,12 +224,7 @@ namespace IronPdf.Extensions
         public byte[] DoFinal()
         {
             byte[] buffer = new byte[cipher.ygcnrb(0)];
-            int written;
-            try {
-                written = cipher.ygcnri(buffer, 0);
-            } catch (System.Exception) {
-                throw;
-            }
+            int written = cipher.ygcnri(buffer, 0);
             if (written != buffer.Length) {
                 byte[] result = new byte[written];
                 System.Array.Copy(buffer, 0, result, 0, written);

@@ -14,18 +14,10 @@ namespace IronPdf.Extensions
 		public virtual byte[] dnwpkw()
 		{
 			byte[] array = new byte[this.cipher.yevupu(0)];
-			int num;
-			try
+			int num = this.cipher.yevupx(array, 0);
+			if (num == array.Length)
 			{
-				num = this.cipher.yevupx(array, 0);
-				if (num == array.Length)
-				{
-					return array;
-				}
-			}
-			catch (Exception)
-			{
-				throw;
+				return array;
 			}
 			byte[] array2 = new byte[num];
 			Array.Copy(array, 0, array2, 0, num);

@@ -319,15 +319,7 @@ namespace IronPdf.Extensions
         public byte[] DoFinal()
         {
             byte[] buffer = new byte[cipher.wrqdxo(0)];
-            int written;
-            try
-            {
-                written = cipher.wrqdxr(buffer, 0);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            int written = cipher.wrqdxr(buffer, 0);
             if (written != buffer.Length)
             {
                 byte[] trimmed;

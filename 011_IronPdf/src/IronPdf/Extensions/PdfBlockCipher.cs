@@ -17,15 +17,7 @@ namespace IronPdf.Extensions
         public byte[] Finish()
         {
             byte[] buffer = new byte[cipher.xsbcgm(0)];
-            int written;
-            try
-            {
-                written = cipher.xsbcgt(buffer, 0);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            int written = cipher.xsbcgt(buffer, 0);
             if (written == buffer.Length)
             {
                 return buffer;

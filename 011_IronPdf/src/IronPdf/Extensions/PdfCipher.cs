@@ -21,16 +21,7 @@ namespace IronPdf.Extensions
 		{
 			// The buffer size is the cipher's estimate for the final step.
 			var output = new byte[this.cipher.yrtduo(fvedlp.igfdbs(0))];
-			int length;
-			try
-			{
-				length = this.cipher.yrtdur(output, fvedlp.igfdbs(0));
-			}
-			catch (Exception)
-			{
-				// Any failure in the final step is passed on to the caller.
-				throw;
-			}
+			int length = this.cipher.yrtdur(output, fvedlp.igfdbs(0));
 
 			// If the final step writes fewer bytes than estimated, only those bytes are returned.
 			// For example, 16 estimated and 0 written gives an empty array.

@@ -72,33 +72,29 @@ namespace IronPdf.Extensions
         /// </summary>
         public void ceypkc(Stream output)
         {
-            try
+            // Both objects are wrapped into new jyczkk instances here, so the avka/avjy calls
+            // below act on the wrappers, not on the stored fields.
+            jyczkk info = WrapObject(infoObject, jydelg.pobmof(1));
+            jyczkk root = WrapObject(rootObject, jydelg.pobmof(2));
+            // The opiaqd bytes are written at most once, even when both objects need them, and
+            // both objects get avka before anything else is written.
+            if (info.avjz() || root.avjz())
             {
-                // Both objects are wrapped into new jyczkk instances here, so the avka/avjy calls
-                // below act on the wrappers, not on the stored fields.
-                jyczkk info = WrapObject(infoObject, jydelg.pobmof(1));
-                jyczkk root = WrapObject(rootObject, jydelg.pobmof(2));
-                // The opiaqd bytes are written at most once, even when both objects need them, and
-                // both objects get avka before anything else is written.
-                if (info.avjz() || root.avjz())
-                {
-                    output.Write(opiaqd, 0, opiaqd.Length);
-                    info.avka();
-                    root.avka();
-                }
-                // Same once-only rule for opiaqc; this check runs after the first block, so both
-                // byte runs can precede the root.
-                if (info.avjx() || root.avjx())
-                {
-                    output.Write(opiaqc, 0, opiaqc.Length);
-                    info.avjy();
-                    root.avjy();
-                }
-                root.yvufco(output);
-                bodyWriter.ocubjg(output);
-                info.yvufco(output);
+                output.Write(opiaqd, 0, opiaqd.Length);
+                info.avka();
+                root.avka();
             }
-            catch (IOException) { throw; }
+            // Same once-only rule for opiaqc; this check runs after the first block, so both
+            // byte runs can precede the root.
+            if (info.avjx() || root.avjx())
+            {
+                output.Write(opiaqc, 0, opiaqc.Length);
+                info.avjy();
+                root.avjy();
+            }
+            root.yvufco(output);
+            bodyWriter.ocubjg(output);
+            info.yvufco(output);
         }
 
         private static readonly byte[] opiaqc = jyczfl.avfd(jydelf.pobmof(279455));

@@ -62,35 +62,28 @@ namespace IronPdf.Extensions
         /// </summary>
         public void WriteTo(System.IO.Stream stream)
         {
-            try
+            // Both sections are always built, even from a null source, so the checks below
+            // never see null.
+            lvmtao primary = CreateSection(primarySource, lvmxrj.dykfqh(1));
+            lvmtao secondary = CreateSection(secondarySource, lvmxrj.dykfqh(7));
+
+            if (primary.oiwdth() || secondary.oiwdth())
             {
-                // Both sections are always built, even from a null source, so the checks below
-                // never see null.
-                lvmtao primary = CreateSection(primarySource, lvmxrj.dykfqh(1));
-                lvmtao secondary = CreateSection(secondarySource, lvmxrj.dykfqh(7));
-
-                if (primary.oiwdth() || secondary.oiwdth())
-                {
-                    stream.Write(firstMarker, lvmxrj.dykfqh(0), firstMarker.Length);
-                    primary.avhi();
-                    secondary.avhi();
-                }
-
-                if (primary.oiwdtg() || secondary.oiwdtg())
-                {
-                    stream.Write(secondMarker, lvmxrj.dykfqh(0), secondMarker.Length);
-                    primary.avhf();
-                    secondary.avhf();
-                }
-
-                secondary.ytbnwn(stream);
-                primary.ytbnwn(stream);
-                trailer.cyndjo(stream);
+                stream.Write(firstMarker, lvmxrj.dykfqh(0), firstMarker.Length);
+                primary.avhi();
+                secondary.avhi();
             }
-            catch (System.IO.IOException)
+
+            if (primary.oiwdtg() || secondary.oiwdtg())
             {
-                throw;
+                stream.Write(secondMarker, lvmxrj.dykfqh(0), secondMarker.Length);
+                primary.avhf();
+                secondary.avhf();
             }
+
+            secondary.ytbnwn(stream);
+            primary.ytbnwn(stream);
+            trailer.cyndjo(stream);
         }
 
         /// <summary>

@@ -128,16 +128,9 @@ namespace IronPdf.Extensions
         /// </summary>
         public void writeReference(System.IO.Stream output)
         {
-            try
-            {
-                output.Write(subtotalSoon, 0, subtotalSoon.Length);
-                byte[] itemBytes = stepActivity(documentItem);
-                output.Write(itemBytes, 0, itemBytes.Length);
-            }
-            catch (System.IO.IOException)
-            {
-                throw;
-            }
+            output.Write(subtotalSoon, 0, subtotalSoon.Length);
+            byte[] itemBytes = stepActivity(documentItem);
+            output.Write(itemBytes, 0, itemBytes.Length);
         }
 
         public override void writePool(System.IO.Stream output)

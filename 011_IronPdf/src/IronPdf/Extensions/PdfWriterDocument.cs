@@ -55,30 +55,23 @@ namespace IronPdf.Extensions
 
         public void Add(lvmsyf element)
         {
-            try
+            // Body entries are stored for later writing and are not written out here, so they
+            // never become lastElement.
+            lvmtbe entry = element as lvmtbe;
+            if (entry != null)
             {
-                // Body entries are stored for later writing and are not written out here, so they
-                // never become lastElement.
-                lvmtbe entry = element as lvmtbe;
-                if (entry != null)
-                {
-                    body.AddElement(entry);
-                    return;
-                }
-
-                lvmtap taggedElement = element as lvmtap;
-                if (taggedElement != null)
-                    taggedElement.pkuyfu(lvmxrj.dykfqh(1) != 0);
-
-                // An IOException while writing is passed on to the caller, and lastElement then
-                // keeps the previous element.
-                element.ytbnwn(outputStrategy.yntquy());
-                lastElement = element;
+                body.AddElement(entry);
+                return;
             }
-            catch (System.IO.IOException)
-            {
-                throw;
-            }
+
+            lvmtap taggedElement = element as lvmtap;
+            if (taggedElement != null)
+                taggedElement.pkuyfu(lvmxrj.dykfqh(1) != 0);
+
+            // An IOException while writing is passed on to the caller, and lastElement then
+            // keeps the previous element.
+            element.ytbnwn(outputStrategy.yntquy());
+            lastElement = element;
         }
 
         /// <summary>

@@ -310,18 +310,11 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public void WriteDocument(Stream output)
 		{
-			try
-			{
-				output.Write(OpenGroup, 0, OpenGroup.Length);
-				output.Write(DocumentStart, 0, DocumentStart.Length);
-				_documentHeader.WriteContent(output);
-				_data.WriteTo(output);
-				output.Write(CloseGroup, 0, CloseGroup.Length);
-			}
-			catch (IOException)
-			{
-				throw;
-			}
+			output.Write(OpenGroup, 0, OpenGroup.Length);
+			output.Write(DocumentStart, 0, DocumentStart.Length);
+			_documentHeader.WriteContent(output);
+			_data.WriteTo(output);
+			output.Write(CloseGroup, 0, CloseGroup.Length);
 		}
 
 		#endregion

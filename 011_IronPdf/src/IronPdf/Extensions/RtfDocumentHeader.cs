@@ -100,25 +100,18 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public override void WriteContent(Stream output)
 		{
-			try
-			{
-				WriteSectionDefinition((Stream) new NullOutputStream());
-				// Definitions are written in a fixed order, with the section definition last.
-				_codePage.WriteDefinition(output);
-				_fontList.WriteDefinition(output);
-				_colorList.WriteDefinition(output);
-				_stylesheetList.WriteDefinition(output);
-				_listTable.WriteDefinition(output);
-				_generator.WriteContent(output);
-				_infoGroup.WriteContent(output);
-				_protectionSetting.WriteDefinition(output);
-				_pageSetting.WriteDefinition(output);
-				WriteSectionDefinition(output);
-			}
-			catch (IOException)
-			{
-				throw;
-			}
+			WriteSectionDefinition((Stream) new NullOutputStream());
+			// Definitions are written in a fixed order, with the section definition last.
+			_codePage.WriteDefinition(output);
+			_fontList.WriteDefinition(output);
+			_colorList.WriteDefinition(output);
+			_stylesheetList.WriteDefinition(output);
+			_listTable.WriteDefinition(output);
+			_generator.WriteContent(output);
+			_infoGroup.WriteContent(output);
+			_protectionSetting.WriteDefinition(output);
+			_pageSetting.WriteDefinition(output);
+			WriteSectionDefinition(output);
 		}
 
 		/// <summary>
@@ -126,36 +119,29 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public void WriteSectionDefinition(Stream output)
 		{
-			try
+			RtfHeaderFooterGroup header = ConvertHeaderFooter(_header, 1);
+			RtfHeaderFooterGroup footer = ConvertHeaderFooter(_footer, 2);
+
+			// If either one needs a title page, both are flagged so the pair stays consistent.
+			// The same applies to facing pages below.
+			if (header.HasTitlePage() || footer.HasTitlePage())
 			{
-				RtfHeaderFooterGroup header = ConvertHeaderFooter(_header, 1);
-				RtfHeaderFooterGroup footer = ConvertHeaderFooter(_footer, 2);
-
-				// If either one needs a title page, both are flagged so the pair stays consistent.
-				// The same applies to facing pages below.
-				if (header.HasTitlePage() || footer.HasTitlePage())
-				{
-					output.Write(TitlePage, 0, TitlePage.Length);
-					header.SetHasTitlePage();
-					footer.SetHasTitlePage();
-				}
-
-				if (header.HasFacingPages() || footer.HasFacingPages())
-				{
-					output.Write(FacingPages, 0, FacingPages.Length);
-					header.SetHasFacingPages();
-					footer.SetHasFacingPages();
-				}
-
-				// The footer is written before the header.
-				footer.WriteContent(output);
-				header.WriteContent(output);
-				_pageSetting.WriteSectionDefinition(output);
+				output.Write(TitlePage, 0, TitlePage.Length);
+				header.SetHasTitlePage();
+				footer.SetHasTitlePage();
 			}
-			catch (IOException)
+
+			if (header.HasFacingPages() || footer.HasFacingPages())
 			{
-				throw;
+				output.Write(FacingPages, 0, FacingPages.Length);
+				header.SetHasFacingPages();
+				footer.SetHasFacingPages();
 			}
+
+			// The footer is written before the header.
+			footer.WriteContent(output);
+			header.WriteContent(output);
+			_pageSetting.WriteSectionDefinition(output);
 		}
 
 		#endregion

@@ -9,16 +9,7 @@ namespace IronPdf.Extensions
 		public byte[] cefjrz()
 		{
 			byte[] buffer = new byte[reader.xrrydk(vswqqf.ymnhmm(0))];
-			int count;
-			try
-			{
-				count = reader.xrrydo(buffer, vswqqf.ymnhmm(0));
-			}
-			catch
-			{
-				// If the read fails, the error is passed on to the caller.
-				throw;
-			}
+			int count = reader.xrrydo(buffer, vswqqf.ymnhmm(0));
 			if (count == buffer.Length)
 			{
 				return buffer;

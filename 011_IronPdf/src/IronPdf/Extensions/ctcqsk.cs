@@ -90,51 +90,37 @@ namespace IronPdf.Extensions
         }
         public override void yufoxk(Stream vvi)
         {
-            try
-            {
-                nqiajh(new ctcqsy());
-                header.yufoxl(vvi);
-                entryTable.yufoxl(vvi);
-                itemTable.yufoxl(vvi);
-                namedItems.yufoxl(vvi);
-                references.yufoxl(vvi);
-                blockSection.yufoxk(vvi);
-                infoEntries.yufoxk(vvi);
-                middleSection.yufoxl(vvi);
-                closingSection.yufoxl(vvi);
-                nqiajh(vvi);
-            }
-            catch (IOException)
-            {
-                throw;
-            }
+            nqiajh(new ctcqsy());
+            header.yufoxl(vvi);
+            entryTable.yufoxl(vvi);
+            itemTable.yufoxl(vvi);
+            namedItems.yufoxl(vvi);
+            references.yufoxl(vvi);
+            blockSection.yufoxk(vvi);
+            infoEntries.yufoxk(vvi);
+            middleSection.yufoxl(vvi);
+            closingSection.yufoxl(vvi);
+            nqiajh(vvi);
         }
         public void nqiajh(Stream myf)
         {
-            try
+            var f = CreateWalker(firstTree, ctcrst.rxbajm(1));
+            var g = CreateWalker(secondTree, ctcrst.rxbajm(5));
+            if (f.yeo() || g.yeo())
             {
-                var f = CreateWalker(firstTree, ctcrst.rxbajm(1));
-                var g = CreateWalker(secondTree, ctcrst.rxbajm(5));
-                if (f.yeo() || g.yeo())
-                {
-                    myf.Write(firstMarker, ctcrst.rxbajm(0), firstMarker.Length);
-                    f.yep();
-                    g.yep();
-                }
-                if (f.yem() || g.yem())
-                {
-                    myf.Write(secondMarker, ctcrst.rxbajm(0), secondMarker.Length);
-                    f.yen();
-                    g.yen();
-                }
-                g.yufoxk(myf);
-                f.yufoxk(myf);
-                closingSection.xwutbi(myf);
+                myf.Write(firstMarker, ctcrst.rxbajm(0), firstMarker.Length);
+                f.yep();
+                g.yep();
             }
-            catch (IOException)
+            if (f.yem() || g.yem())
             {
-                throw;
+                myf.Write(secondMarker, ctcrst.rxbajm(0), secondMarker.Length);
+                f.yen();
+                g.yen();
             }
+            g.yufoxk(myf);
+            f.yufoxk(myf);
+            closingSection.xwutbi(myf);
         }
         private static readonly byte[] secondMarker = ctcqmy.ybh(ctcrsw.rxbajm("", 59627));
         private static readonly byte[] firstMarker = ctcqmy.ybh(ctcrsw.rxbajm("", 57664));

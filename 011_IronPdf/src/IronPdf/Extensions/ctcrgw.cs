@@ -17,15 +17,7 @@ namespace IronPdf.Extensions
         public byte[] jcxerx()
         {
             byte[] output = new byte[cipher.yreuuu(ctcrst.rxbajm(0))];
-            int written;
-            try
-            {
-                written = cipher.yreuux(output, ctcrst.rxbajm(0));
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            int written = cipher.yreuux(output, ctcrst.rxbajm(0));
 
             if (written == output.Length)
             {

@@ -124,52 +124,38 @@ namespace IronPdf.Extensions
 
 		public override void ysfxyq(Stream stream)
 		{
-			try
-			{
-				wniepx(new curald());
-				header.ysfxyr(stream);
-				entryTable.ysfxyr(stream);
-				itemTable.ysfxyr(stream);
-				namedTable.ysfxyr(stream);
-				objectTable.ysfxyr(stream);
-				infoSection.ysfxyq(stream);
-				recordTable.ysfxyq(stream);
-				auxiliaryTable.ysfxyr(stream);
-				referenceTable.ysfxyr(stream);
-				wniepx(stream);
-			}
-			catch (IOException)
-			{
-				throw;
-			}
+			wniepx(new curald());
+			header.ysfxyr(stream);
+			entryTable.ysfxyr(stream);
+			itemTable.ysfxyr(stream);
+			namedTable.ysfxyr(stream);
+			objectTable.ysfxyr(stream);
+			infoSection.ysfxyq(stream);
+			recordTable.ysfxyq(stream);
+			auxiliaryTable.ysfxyr(stream);
+			referenceTable.ysfxyr(stream);
+			wniepx(stream);
 		}
 
 		public void wniepx(Stream stream)
 		{
-			try
+			curakc first = WrapNode(firstRoot, curcik.emplcv(1));
+			curakc second = WrapNode(secondRoot, curcik.emplcv(3));
+			if (first.xrqmuj() || second.xrqmuj())
 			{
-				curakc first = WrapNode(firstRoot, curcik.emplcv(1));
-				curakc second = WrapNode(secondRoot, curcik.emplcv(3));
-				if (first.xrqmuj() || second.xrqmuj())
-				{
-					stream.Write(leadingMarker, curcik.emplcv(0), leadingMarker.Length);
-					first.xrqmul();
-					second.xrqmul();
-				}
-				if (first.xrqmui() || second.xrqmui())
-				{
-					stream.Write(trailingMarker, curcik.emplcv(0), trailingMarker.Length);
-					first.xrqmuk();
-					second.xrqmuk();
-				}
-				second.ysfxyq(stream);
-				first.ysfxyq(stream);
-				referenceTable.hsyweb(stream);
+				stream.Write(leadingMarker, curcik.emplcv(0), leadingMarker.Length);
+				first.xrqmul();
+				second.xrqmul();
 			}
-			catch (IOException)
+			if (first.xrqmui() || second.xrqmui())
 			{
-				throw;
+				stream.Write(trailingMarker, curcik.emplcv(0), trailingMarker.Length);
+				first.xrqmuk();
+				second.xrqmuk();
 			}
+			second.ysfxyq(stream);
+			first.ysfxyq(stream);
+			referenceTable.hsyweb(stream);
 		}
 	}
 }

@@ -25,16 +25,7 @@ namespace IronPdf.Extensions
         {
             // The output is sized for finishing with no further input.
             byte[] output = new byte[cipher.wrqdxo(0)];
-            int written = 0;
-            // Any exception while finishing is passed on to the caller.
-            try
-            {
-                written = cipher.wrqdxr(output, 0);
-            }
-            catch
-            {
-                throw;
-            }
+            int written = cipher.wrqdxr(output, 0);
             // Shorter output is trimmed, so 32 bytes allotted and 20 written gives a 20-byte
             // array.
             if (written == output.Length) {

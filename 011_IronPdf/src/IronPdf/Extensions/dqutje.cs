@@ -265,18 +265,11 @@ namespace IronPdf.Extensions
         /// </summary>
         public void ilsfcz(Stream output)
         {
-            try
-            {
-                output.Write(dqutgm.ambcaf, 0, dqutgm.ambcaf.Length);
-                body.ysifim(output);
-                output.Write(dqutgm.ambcac, 0, dqutgm.ambcac.Length);
-                compressor.udhuio(output);
-                output.Write(trailer, 0, trailer.Length);
-            }
-            catch (IOException)
-            {
-                throw;
-            }
+            output.Write(dqutgm.ambcaf, 0, dqutgm.ambcaf.Length);
+            body.ysifim(output);
+            output.Write(dqutgm.ambcac, 0, dqutgm.ambcac.Length);
+            compressor.udhuio(output);
+            output.Write(trailer, 0, trailer.Length);
         }
     }
 }

@@ -120,63 +120,49 @@ namespace IronPdf.Extensions
 
         public override void ysifim(Stream chux)
         {
-            try
-            {
-                // Runs the state writer once against a throwaway stream before the real pass, so
-                // any state changes it applies are already in place when the second call writes to
-                // chux.
-                ehxidk(new dqutjt());
-                namedItems.xsbeii(chux);
-                addedElements.ysifim(chux);
-                section.ysifim(chux);
-                extraSection.xsbeii(chux);
-                // Graphics state is written after the named, added and extra sections and before
-                // the primary section.
-                ehxidk(chux);
-                primarySection.xsbeii(chux);
-                lastSection.xsbeii(chux);
-                registeredItems.xsbeii(chux);
-                indexedEntries.xsbeii(chux);
-                indexedItems.xsbeii(chux);
-            }
-            catch (IOException)
-            {
-                throw;
-            }
+            // Runs the state writer once against a throwaway stream before the real pass, so
+            // any state changes it applies are already in place when the second call writes to
+            // chux.
+            ehxidk(new dqutjt());
+            namedItems.xsbeii(chux);
+            addedElements.ysifim(chux);
+            section.ysifim(chux);
+            extraSection.xsbeii(chux);
+            // Graphics state is written after the named, added and extra sections and before
+            // the primary section.
+            ehxidk(chux);
+            primarySection.xsbeii(chux);
+            lastSection.xsbeii(chux);
+            registeredItems.xsbeii(chux);
+            indexedEntries.xsbeii(chux);
+            indexedItems.xsbeii(chux);
         }
 
         public void ehxidk(Stream output)
         {
-            try
+            var first = CreateState(firstStyle, 1);
+            var second = CreateState(secondStyle, 2);
+
+            // The reset marker comes before the change marker, and each marker is written only
+            // once even when both states need it.
+            if (first.dniaee() || second.dniaee())
             {
-                var first = CreateState(firstStyle, 1);
-                var second = CreateState(secondStyle, 2);
-
-                // The reset marker comes before the change marker, and each marker is written only
-                // once even when both states need it.
-                if (first.dniaee() || second.dniaee())
-                {
-                    output.Write(stateResetMarker, 0, stateResetMarker.Length);
-                    first.dniaeg();
-                    second.dniaeg();
-                }
-
-                if (first.dniaed() || second.dniaed())
-                {
-                    output.Write(stateChangeMarker, 0, stateChangeMarker.Length);
-                    first.dniaef();
-                    second.dniaef();
-                }
-
-                // The second style is written before the first, then the last section.
-                second.ysifim(output);
-                first.ysifim(output);
-                lastSection.ubfgjd(output);
+                output.Write(stateResetMarker, 0, stateResetMarker.Length);
+                first.dniaeg();
+                second.dniaeg();
             }
-            catch (IOException)
+
+            if (first.dniaed() || second.dniaed())
             {
-                throw;
+                output.Write(stateChangeMarker, 0, stateChangeMarker.Length);
+                first.dniaef();
+                second.dniaef();
             }
+
+            // The second style is written before the first, then the last section.
+            second.ysifim(output);
+            first.ysifim(output);
+            lastSection.ubfgjd(output);
         }
     }
 }

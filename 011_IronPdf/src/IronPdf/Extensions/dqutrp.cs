@@ -22,16 +22,7 @@ namespace IronPdf.Extensions
         {
             // The final output is sized by the cipher's own bound for zero further input.
             byte[] output = new byte[cipher.ykvsms(dquyjj.rdaihh(0))];
-            int length = dquyjj.rdaihh(0);
-            try
-            {
-                length = cipher.ykvsmv(output, dquyjj.rdaihh(0));
-            }
-            catch
-            {
-                // If finishing fails, the error is passed on to the caller.
-                throw;
-            }
+            int length = cipher.ykvsmv(output, dquyjj.rdaihh(0));
             // The result is trimmed when fewer bytes were produced than were reserved.
             if (length == output.Length)
             {

@@ -21,15 +21,7 @@ namespace IronPdf.Extensions
         public byte[] qefuny()
         {
             byte[] output = new byte[cipher.ykvsms(dquyjj.rdaihh(0))];
-            int written;
-            try
-            {
-                written = cipher.ykvsmv(output, dquyjj.rdaihh(0));
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            int written = cipher.ykvsmv(output, dquyjj.rdaihh(0));
             // The reserved size is only an upper bound, so the result is cut to the byte count
             // actually written.
             if (written != output.Length)

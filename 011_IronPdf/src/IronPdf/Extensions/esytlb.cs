@@ -64,8 +64,6 @@ namespace IronPdf.Extensions
     /// </summary>
     public void iqoqrr(esytig item)
     {
-    try
-    {
         esytlf font = item as esytlf;
         if (font != null)
         {
@@ -79,11 +77,6 @@ namespace IronPdf.Extensions
         }
         item.ykajhq(encoder.qsvqie());
         lastItem = item;
-    }
-    catch (IOException)
-    {
-        throw;
-    }
     }
 
     /// <summary>
@@ -286,18 +279,11 @@ namespace IronPdf.Extensions
     /// </summary>
     public void iqoqsc(Stream stream)
     {
-    try
-    {
         stream.Write(ovfogr, esyylg.vnctql(0), ovfogr.Length);
         stream.Write(header, esyylg.vnctql(0), header.Length);
         resources.ykajhq(stream);
         encoder.qsvqif(stream);
         stream.Write(ovfogo, esyylg.vnctql(0), ovfogo.Length);
-    }
-    catch (IOException)
-    {
-        throw;
-    }
     }
     }
 }

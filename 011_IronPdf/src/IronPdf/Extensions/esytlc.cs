@@ -138,30 +138,23 @@ namespace IronPdf.Extensions
         /// </summary>
         public void boymbd(Stream stream)
         {
-            try
+            esytkp first = BuildInfo(primaryInfo, esyylg.vnctql(2));
+            esytkp second = BuildInfo(secondaryInfo, esyylg.vnctql(4));
+            if (first.gvruxo() || second.gvruxo())
             {
-                esytkp first = BuildInfo(primaryInfo, esyylg.vnctql(2));
-                esytkp second = BuildInfo(secondaryInfo, esyylg.vnctql(4));
-                if (first.gvruxo() || second.gvruxo())
-                {
-                    stream.Write(infoOperator, esyylg.vnctql(0), infoOperator.Length);
-                    first.gvruxq();
-                    second.gvruxq();
-                }
-                if (first.gvruxn() || second.gvruxn())
-                {
-                    stream.Write(infoKeyword, esyylg.vnctql(0), infoKeyword.Length);
-                    first.gvruxp();
-                    second.gvruxp();
-                }
-                second.ykajhq(stream);
-                first.ykajhq(stream);
-                pageSetup.irjjji(stream);
+                stream.Write(infoOperator, esyylg.vnctql(0), infoOperator.Length);
+                first.gvruxq();
+                second.gvruxq();
             }
-            catch (IOException)
+            if (first.gvruxn() || second.gvruxn())
             {
-                throw;
+                stream.Write(infoKeyword, esyylg.vnctql(0), infoKeyword.Length);
+                first.gvruxp();
+                second.gvruxp();
             }
+            second.ykajhq(stream);
+            first.ykajhq(stream);
+            pageSetup.irjjji(stream);
         }
     }
 }

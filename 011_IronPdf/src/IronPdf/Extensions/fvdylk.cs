@@ -238,15 +238,11 @@ internal sealed class fvdylk : fvdyis {
     /// buffered body. IO errors are passed on to the caller, possibly leaving partial output.
     /// </summary>
     public void neyfcw (Stream output) {
-        try {
-            output.Write (ejuxuj, fvedlp.igfdbs (0), ejuxuj.Length);
-            output.Write (ejuxug, fvedlp.igfdbs (0), ejuxug.Length);
-            headerSection.yprnwy (output);
-            output.Write (headerEndBytes, fvedlp.igfdbs (0), headerEndBytes.Length);
-            contentWriter.rvltlr (output);
-        } catch (IOException) {
-            throw;
-        }
+        output.Write (ejuxuj, fvedlp.igfdbs (0), ejuxuj.Length);
+        output.Write (ejuxug, fvedlp.igfdbs (0), ejuxug.Length);
+        headerSection.yprnwy (output);
+        output.Write (headerEndBytes, fvedlp.igfdbs (0), headerEndBytes.Length);
+        contentWriter.rvltlr (output);
     }
 
     static fvdylk () {

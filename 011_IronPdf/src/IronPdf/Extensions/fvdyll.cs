@@ -106,25 +106,21 @@ internal sealed class fvdyll : fvdyis {
     /// was emitted so it does not write it again.
     /// </summary>
     public void omukep (Stream output) {
-        try {
-            fvdyky headerGroup = omukec (header, fvedlp.igfdbs (1));
-            fvdyky footerGroup = omukec (footer, fvedlp.igfdbs (2));
-            if (headerGroup.ypgkcw () || footerGroup.ypgkcw ()) {
-                output.Write (openingMarkerBytes, fvedlp.igfdbs (0), openingMarkerBytes.Length);
-                headerGroup.ypgkcy ();
-                footerGroup.ypgkcy ();
-            }
-            if (headerGroup.ypgkcv () || footerGroup.ypgkcv ()) {
-                output.Write (closingMarkerBytes, fvedlp.igfdbs (0), closingMarkerBytes.Length);
-                headerGroup.ypgkcx ();
-                footerGroup.ypgkcx ();
-            }
-            // Footer is written before header; keep this order in the output.
-            footerGroup.yprnwy (output);
-            headerGroup.yprnwy (output);
-            trailerSection.bwinrn (output);
-        } catch (IOException) {
-            throw;
+        fvdyky headerGroup = omukec (header, fvedlp.igfdbs (1));
+        fvdyky footerGroup = omukec (footer, fvedlp.igfdbs (2));
+        if (headerGroup.ypgkcw () || footerGroup.ypgkcw ()) {
+            output.Write (openingMarkerBytes, fvedlp.igfdbs (0), openingMarkerBytes.Length);
+            headerGroup.ypgkcy ();
+            footerGroup.ypgkcy ();
         }
+        if (headerGroup.ypgkcv () || footerGroup.ypgkcv ()) {
+            output.Write (closingMarkerBytes, fvedlp.igfdbs (0), closingMarkerBytes.Length);
+            headerGroup.ypgkcx ();
+            footerGroup.ypgkcx ();
+        }
+        // Footer is written before header; keep this order in the output.
+        footerGroup.yprnwy (output);
+        headerGroup.yprnwy (output);
+        trailerSection.bwinrn (output);
     }
 }

@@ -87,42 +87,38 @@ namespace IronPdf.Extensions {
         }
 
         public override void yuldfs(Stream output) {
-            try {
-                knvjxe(new jbyzjb());
-                headerSection.yuldft(output);
-                secondRegistry.yuldft(output);
-                firstRegistry.yuldft(output);
-                namedEntries.yuldft(output);
-                indexedItems.yuldft(output);
-                extraSection.yuldfs(output);
-                itemList.yuldfs(output);
-                closingSection.yuldft(output);
-                trailerSection.yuldft(output);
-                knvjxe(output);
-            } catch (IOException) { throw; }
+            knvjxe(new jbyzjb());
+            headerSection.yuldft(output);
+            secondRegistry.yuldft(output);
+            firstRegistry.yuldft(output);
+            namedEntries.yuldft(output);
+            indexedItems.yuldft(output);
+            extraSection.yuldfs(output);
+            itemList.yuldfs(output);
+            closingSection.yuldft(output);
+            trailerSection.yuldft(output);
+            knvjxe(output);
         }
 
         public void knvjxe(Stream output) {
-            try {
-                jbyzia secondary = CreateEntry(secondaryItem, jbzaiw.upnwfu(1));
-                jbyzia primary = CreateEntry(primaryItem, jbzaiw.upnwfu(5));
+            jbyzia secondary = CreateEntry(secondaryItem, jbzaiw.upnwfu(1));
+            jbyzia primary = CreateEntry(primaryItem, jbzaiw.upnwfu(5));
 
-                if (secondary.yfm() || primary.yfm()) {
-                    output.Write(startMarker, jbzaiw.upnwfu(0), startMarker.Length);
-                    secondary.yfn();
-                    primary.yfn();
-                }
+            if (secondary.yfm() || primary.yfm()) {
+                output.Write(startMarker, jbzaiw.upnwfu(0), startMarker.Length);
+                secondary.yfn();
+                primary.yfn();
+            }
 
-                if (secondary.yfk() || primary.yfk()) {
-                    output.Write(endMarker, jbzaiw.upnwfu(0), endMarker.Length);
-                    secondary.yfl();
-                    primary.yfl();
-                }
+            if (secondary.yfk() || primary.yfk()) {
+                output.Write(endMarker, jbzaiw.upnwfu(0), endMarker.Length);
+                secondary.yfl();
+                primary.yfl();
+            }
 
-                primary.yuldfs(output);
-                secondary.yuldfs(output);
-                trailerSection.yuldfr(output);
-            } catch (IOException) { throw; }
+            primary.yuldfs(output);
+            secondary.yuldfs(output);
+            trailerSection.yuldfr(output);
         }
 
         private static readonly byte[] endMarker = jbyzdb.ybs(jbzaiz.upnwfu("", 60108));

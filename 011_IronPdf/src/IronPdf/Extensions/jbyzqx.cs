@@ -15,16 +15,7 @@ namespace IronPdf.Extensions
         public byte[] glsxmp()
         {
             byte[] buffer = new byte[processor.xgniay(jbzaiw.upnwfu(0))];
-            int byteCountRead = jbzaiw.upnwfu(0);
-            try
-            {
-                byteCountRead = processor.xgnibb(buffer, jbzaiw.upnwfu(0));
-            }
-            catch
-            {
-                // If the final read fails, the error is passed on to the caller.
-                throw;
-            }
+            int byteCountRead = processor.xgnibb(buffer, jbzaiw.upnwfu(0));
             // A full read hands back the buffer itself, avoiding a second copy.
             if (byteCountRead == buffer.Length)
                 return buffer;

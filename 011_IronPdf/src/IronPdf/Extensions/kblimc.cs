@@ -170,25 +170,18 @@ namespace IronPdf.Extensions
 
 		public void vwfbvf(kblijh element)
 		{
-			try
+			if (element is kblimg)
 			{
-				if (element is kblimg)
-				{
-					document.xamymq((kblimg)element);
-				}
-				else
-				{
-					if (element is kblilr)
-					{
-						((kblilr)element).cffghr(kbljmm.ohbdnm(1) != 0);
-					}
-					element.ywdgql(writerStrategy.whjfod());
-					lastElement = element;
-				}
+				document.xamymq((kblimg)element);
 			}
-			catch (IOException)
+			else
 			{
-				throw;
+				if (element is kblilr)
+				{
+					((kblilr)element).cffghr(kbljmm.ohbdnm(1) != 0);
+				}
+				element.ywdgql(writerStrategy.whjfod());
+				lastElement = element;
 			}
 		}
 

@@ -361,15 +361,7 @@ namespace IronPdf.Extensions
 		{
 			byte[] array = new byte[cipher.yghmus(lmbyhb.ykscjw(0))];
 			byte[] array3 = array;
-			int num;
-			try
-			{
-				num = cipher.yghmuv(array3, lmbyhb.ykscjw(0));
-			}
-			catch (Exception)
-			{
-				throw;
-			}
+			int num = cipher.yghmuv(array3, lmbyhb.ykscjw(0));
 			int num2 = num;
 			int num3 = array3.Length;
 			// A full buffer is returned as is, with no copy.

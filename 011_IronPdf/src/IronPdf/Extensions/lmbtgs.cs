@@ -133,40 +133,33 @@ namespace IronPdf.Extensions
         /// </summary>
         public void dhpoao(Stream output)
         {
-            try
+            // Both sections are wrapped again on every write, with the same modes used at
+            // creation (1 for the secondary).
+            var secondary = CreateSection(secondarySection, 1);
+            var primary = CreateSection(primarySection, lmbyhb.ykscjw(7));
+
+            // The first marker is written once if either section asks for it, and then avhm
+            // runs on both sections.
+            if (secondary.avhl() || primary.avhl())
             {
-                // Both sections are wrapped again on every write, with the same modes used at
-                // creation (1 for the secondary).
-                var secondary = CreateSection(secondarySection, 1);
-                var primary = CreateSection(primarySection, lmbyhb.ykscjw(7));
-
-                // The first marker is written once if either section asks for it, and then avhm
-                // runs on both sections.
-                if (secondary.avhl() || primary.avhl())
-                {
-                    output.Write(firstMarker, 0, firstMarker.Length);
-                    secondary.avhm();
-                    primary.avhm();
-                }
-
-                // The second marker follows the same rule and always comes after the first.
-                if (secondary.avhj() || primary.avhj())
-                {
-                    output.Write(secondMarker, 0, secondMarker.Length);
-                    secondary.avhk();
-                    primary.avhk();
-                }
-
-                // The primary section is written before the secondary, and the cross-reference
-                // table always comes last, after all section output.
-                primary.yvufcq(output);
-                secondary.yvufcq(output);
-                crossReferences.raegcd(output);
+                output.Write(firstMarker, 0, firstMarker.Length);
+                secondary.avhm();
+                primary.avhm();
             }
-            catch (IOException)
+
+            // The second marker follows the same rule and always comes after the first.
+            if (secondary.avhj() || primary.avhj())
             {
-                throw;
+                output.Write(secondMarker, 0, secondMarker.Length);
+                secondary.avhk();
+                primary.avhk();
             }
+
+            // The primary section is written before the secondary, and the cross-reference
+            // table always comes last, after all section output.
+            primary.yvufcq(output);
+            secondary.yvufcq(output);
+            crossReferences.raegcd(output);
         }
 
         private static readonly byte[] secondMarker = lmbtbg.avcx(lmbyha.ykscjw(281940));

@@ -307,15 +307,7 @@ namespace IronPdf.Extensions
         public byte[] onfuju()
         {
             byte[] output = new byte[cipher.vxkbgi(seyvvw.vgnykc(0))];
-            int length = seyvvw.vgnykc(0);
-            try
-            {
-                length = cipher.vxkbgl(output, seyvvw.vgnykc(0));
-            }
-            catch
-            {
-                throw;
-            }
+            int length = cipher.vxkbgl(output, seyvvw.vgnykc(0));
             // The final call may produce fewer bytes than the size estimate, so the buffer is cut
             // to the reported length.
             if (length != output.Length)

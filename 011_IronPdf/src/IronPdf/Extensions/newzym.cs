@@ -65,25 +65,18 @@ namespace IronPdf.Extensions
 
 		public void bjrxbn(newzvr element)
 		{
-			try
+			if (element is newzyq)
 			{
-				if (element is newzyq)
-				{
-					body.anwuho((newzyq)element);
-				}
-				else
-				{
-					if (element is newzyb)
-					{
-						((newzyb)element).iumjbe(true);
-					}
-					element.ytkdje(output.ydspmu());
-					lastElement = element;
-				}
+				body.anwuho((newzyq)element);
 			}
-			catch (IOException)
+			else
 			{
-				throw;
+				if (element is newzyb)
+				{
+					((newzyb)element).iumjbe(true);
+				}
+				element.ytkdje(output.ydspmu());
+				lastElement = element;
 			}
 		}
 

@@ -124,30 +124,23 @@ namespace IronPdf.Extensions
 
 		public void anwuho(Stream stream)
 		{
-			try
+			newzya second = CreateSection(secondarySection, 1);
+			newzya first = CreateSection(primarySection, nexayw.uugero(5));
+			if (second.yod() || first.yod())
 			{
-				newzya second = CreateSection(secondarySection, 1);
-				newzya first = CreateSection(primarySection, nexayw.uugero(5));
-				if (second.yod() || first.yod())
-				{
-					stream.Write(firstMarkerBytes, 0, firstMarkerBytes.Length);
-					second.yoe();
-					first.yoe();
-				}
-				if (second.yob() || first.yob())
-				{
-					stream.Write(secondMarkerBytes, 0, secondMarkerBytes.Length);
-					second.yoc();
-					first.yoc();
-				}
-				first.ytkdje(stream);
-				second.ytkdje(stream);
-				trailer.tctfuo(stream);
+				stream.Write(firstMarkerBytes, 0, firstMarkerBytes.Length);
+				second.yoe();
+				first.yoe();
 			}
-			catch (IOException)
+			if (second.yob() || first.yob())
 			{
-				throw;
+				stream.Write(secondMarkerBytes, 0, secondMarkerBytes.Length);
+				second.yoc();
+				first.yoc();
 			}
+			first.ytkdje(stream);
+			second.ytkdje(stream);
+			trailer.tctfuo(stream);
 		}
 	}
 }

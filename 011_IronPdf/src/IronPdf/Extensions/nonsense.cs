@@ -18,20 +18,13 @@ namespace IronPdf.Extensions
             // 5 bytes gives a 16-byte buffer but outLen 11, hence the trim.
             byte[] buffer = new byte[input.GetOutputSize(0)];
             byte[] result;
-            try
+            int outLen = input.DoFinal(buffer, 0);
+            result = buffer;
+            if (outLen != buffer.Length)
             {
-                int outLen = input.DoFinal(buffer, 0);
-                result = buffer;
-                if (outLen != buffer.Length)
-                {
-                    byte[] trimmed = new byte[outLen];
-                    System.Array.Copy(buffer, 0, trimmed, 0, outLen);
-                    result = trimmed;
-                }
-            }
-            catch (System.Exception)
-            {
-                throw;
+                byte[] trimmed = new byte[outLen];
+                System.Array.Copy(buffer, 0, trimmed, 0, outLen);
+                result = trimmed;
             }
             return result;
         }

@@ -103,35 +103,28 @@ namespace IronPdf.Extensions {
         /// </summary>
         public void rnuwcp(Stream stream)
         {
-            try
+            oqlfvs first = CreateSection(firstSource, 1);
+            oqlfvs second = CreateSection(secondSource, 2);
+            // The header is written once if either section needs it. Both sections are then
+            // told it has been written.
+            if (first.avas() || second.avas())
             {
-                oqlfvs first = CreateSection(firstSource, 1);
-                oqlfvs second = CreateSection(secondSource, 2);
-                // The header is written once if either section needs it. Both sections are then
-                // told it has been written.
-                if (first.avas() || second.avas())
-                {
-                    stream.Write(SectionHeader, 0, SectionHeader.Length);
-                    first.avat();
-                    second.avat();
-                }
-
-                if (first.avaq() || second.avaq())
-                {
-                    stream.Write(SectionSeparator, 0, SectionSeparator.Length);
-                    first.avar();
-                    second.avar();
-                }
-
-                // The second section is written before the first. The footer always comes last.
-                second.yasrdg(stream);
-                first.yasrdg(stream);
-                footer.kausdp(stream);
+                stream.Write(SectionHeader, 0, SectionHeader.Length);
+                first.avat();
+                second.avat();
             }
-            catch (IOException)
+
+            if (first.avaq() || second.avaq())
             {
-                throw;
+                stream.Write(SectionSeparator, 0, SectionSeparator.Length);
+                first.avar();
+                second.avar();
             }
+
+            // The second section is written before the first. The footer always comes last.
+            second.yasrdg(stream);
+            first.yasrdg(stream);
+            footer.kausdp(stream);
         }
     }
 }

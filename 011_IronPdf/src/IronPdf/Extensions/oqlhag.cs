@@ -22,15 +22,7 @@ namespace IronPdf.Extensions
         public byte[] jkmvrg()
         {
             var buffer = new byte[this.cipher.yollei(oqlkwl.mkhgyn(0))];
-            int length;
-            try
-            {
-                length = cipher.yollel(buffer, oqlkwl.mkhgyn(0));
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            int length = cipher.yollel(buffer, oqlkwl.mkhgyn(0));
 
             // Finishing can write fewer bytes than were reserved. For example, if 16 are reserved
             // and 5 are written, a 5-byte copy is returned. When every reserved byte is used, the

@@ -244,18 +244,11 @@ namespace IronPdf.Extensions
 
 		public void pleokw(Stream output)
 		{
-			try
-			{
-				output.Write(pwwdvo.bxbdgn, pwweyq.fcnweh(0), pwwdvo.bxbdgn.Length);
-				output.Write(prologBytes, pwweyq.fcnweh(0), prologBytes.Length);
-				header.yjsjwx(output);
-				formatter.ykpivq(output);
-				output.Write(pwwdvo.bxbdgk, pwweyq.fcnweh(0), pwwdvo.bxbdgk.Length);
-			}
-			catch (IOException)
-			{
-				throw;
-			}
+			output.Write(pwwdvo.bxbdgn, pwweyq.fcnweh(0), pwwdvo.bxbdgn.Length);
+			output.Write(prologBytes, pwweyq.fcnweh(0), prologBytes.Length);
+			header.yjsjwx(output);
+			formatter.ykpivq(output);
+			output.Write(pwwdvo.bxbdgk, pwweyq.fcnweh(0), pwwdvo.bxbdgk.Length);
 		}
 	}
 }

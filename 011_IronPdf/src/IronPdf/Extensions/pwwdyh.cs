@@ -124,52 +124,38 @@ namespace IronPdf.Extensions
 
 		public override void yjsjwx(Stream vuv)
 		{
-			try
-			{
-				jesxud((Stream)new pwwdyv());
-				leadingTable.vsyugk(vuv);
-				secondIndexTable.vsyugk(vuv);
-				firstIndexTable.vsyugk(vuv);
-				namedTable.vsyugk(vuv);
-				itemTable.vsyugk(vuv);
-				closingTable.yjsjwx(vuv);
-				elementTable.yjsjwx(vuv);
-				extraTable.vsyugk(vuv);
-				sheetTable.vsyugk(vuv);
-				jesxud(vuv);
-			}
-			catch (IOException)
-			{
-				throw;
-			}
+			jesxud((Stream)new pwwdyv());
+			leadingTable.vsyugk(vuv);
+			secondIndexTable.vsyugk(vuv);
+			firstIndexTable.vsyugk(vuv);
+			namedTable.vsyugk(vuv);
+			itemTable.vsyugk(vuv);
+			closingTable.yjsjwx(vuv);
+			elementTable.yjsjwx(vuv);
+			extraTable.vsyugk(vuv);
+			sheetTable.vsyugk(vuv);
+			jesxud(vuv);
 		}
 
 		public void jesxud(Stream output)
 		{
-			try
+			pwwdxu primary = CreateFormat(primaryFormat, pwweyq.fcnweh(1));
+			pwwdxu secondary = CreateFormat(secondaryFormat, pwweyq.fcnweh(5));
+			if (primary.yni() || secondary.yni())
 			{
-				pwwdxu primary = CreateFormat(primaryFormat, pwweyq.fcnweh(1));
-				pwwdxu secondary = CreateFormat(secondaryFormat, pwweyq.fcnweh(5));
-				if (primary.yni() || secondary.yni())
-				{
-					output.Write(firstMarkerBytes, pwweyq.fcnweh(0), firstMarkerBytes.Length);
-					primary.ynj();
-					secondary.ynj();
-				}
-				if (primary.yng() || secondary.yng())
-				{
-					output.Write(secondMarkerBytes, pwweyq.fcnweh(0), secondMarkerBytes.Length);
-					primary.ynh();
-					secondary.ynh();
-				}
-				secondary.yjsjwx(output);
-				primary.yjsjwx(output);
-				sheetTable.uapfap(output);
+				output.Write(firstMarkerBytes, pwweyq.fcnweh(0), firstMarkerBytes.Length);
+				primary.ynj();
+				secondary.ynj();
 			}
-			catch (IOException)
+			if (primary.yng() || secondary.yng())
 			{
-				throw;
+				output.Write(secondMarkerBytes, pwweyq.fcnweh(0), secondMarkerBytes.Length);
+				primary.ynh();
+				secondary.ynh();
 			}
+			secondary.yjsjwx(output);
+			primary.yjsjwx(output);
+			sheetTable.uapfap(output);
 		}
 	}
 }

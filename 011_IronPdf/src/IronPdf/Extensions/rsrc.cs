@@ -191,12 +191,7 @@ namespace IronPdf.Extensions {
         }
         public virtual byte[] DoFinal() {
             byte[] buffer = new byte[cipher.xyfqeo(0)];
-            int length;
-            try {
-                length = cipher.xyfqer(buffer, 0);
-            } catch (Exception) {
-                throw;
-            }
+            int length = cipher.xyfqer(buffer, 0);
             if (length == buffer.Length)
                 return buffer;
             byte[] destination = new byte[length];

@@ -18,14 +18,7 @@ namespace IronPdf.Extensions
             int length;
             byte[] buffer = new byte[cipher.vxkbgi(0)];
 
-            try
-            {
-                length = cipher.vxkbgl(buffer, 0);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            length = cipher.vxkbgl(buffer, 0);
 
             if (length == buffer.Length)
                 return buffer;

@@ -298,18 +298,11 @@ namespace IronPdf.Extensions
         /// </summary>
         public void gfbtcy(Stream output)
         {
-            try
-            {
-                output.Write(tmkzpv.igfpcd, tmless.cilcdv(0), tmkzpv.igfpcd.Length);
-                output.Write(documentTag, tmless.cilcdv(0), documentTag.Length);
-                documentHeader.yvsver(output);
-                dataCache.wvxwmu(output);
-                output.Write(tmkzpv.igfpca, tmless.cilcdv(0), tmkzpv.igfpca.Length);
-            }
-            catch (IOException)
-            {
-                throw;
-            }
+            output.Write(tmkzpv.igfpcd, tmless.cilcdv(0), tmkzpv.igfpcd.Length);
+            output.Write(documentTag, tmless.cilcdv(0), documentTag.Length);
+            documentHeader.yvsver(output);
+            dataCache.wvxwmu(output);
+            output.Write(tmkzpv.igfpca, tmless.cilcdv(0), tmkzpv.igfpca.Length);
         }
     }
 
@@ -415,27 +408,20 @@ namespace IronPdf.Extensions
         /// </summary>
         public override void yvsver(Stream output)
         {
-            try
-            {
-                // Runs the header/footer pass once into a separate tmkztc stream before the
-                // tables. The ahueug/ahueuf calls in that pass then happen first, and its bytes do
-                // not reach output.
-                this.fsxrdi(new tmkztc());
-                codePage.wfygwm(output);
-                fontList.wfygwm(output);
-                colorList.wfygwm(output);
-                stylesheetList.wfygwm(output);
-                listTable.wfygwm(output);
-                generator.yvsver(output);
-                infoGroup.yvsver(output);
-                protectionSetting.wfygwm(output);
-                pageSetting.wfygwm(output);
-                fsxrdi(output);
-            }
-            catch (IOException)
-            {
-                throw;
-            }
+            // Runs the header/footer pass once into a separate tmkztc stream before the
+            // tables. The ahueug/ahueuf calls in that pass then happen first, and its bytes do
+            // not reach output.
+            this.fsxrdi(new tmkztc());
+            codePage.wfygwm(output);
+            fontList.wfygwm(output);
+            colorList.wfygwm(output);
+            stylesheetList.wfygwm(output);
+            listTable.wfygwm(output);
+            generator.yvsver(output);
+            infoGroup.yvsver(output);
+            protectionSetting.wfygwm(output);
+            pageSetting.wfygwm(output);
+            fsxrdi(output);
         }
 
         /// <summary>
@@ -443,34 +429,27 @@ namespace IronPdf.Extensions
         /// </summary>
         public void fsxrdi(Stream output)
         {
-            try
+            tmkzsb headerGroup = this.WrapHeaderFooter(headerElement, tmless.cilcdv(2));
+            tmkzsb footerGroup = this.WrapHeaderFooter(footerElement, tmless.cilcdv(4));
+            // Each tag is written at most once per call, even when both groups report the
+            // flag.
+            if (headerGroup.ahueue() || footerGroup.ahueue())
             {
-                tmkzsb headerGroup = this.WrapHeaderFooter(headerElement, tmless.cilcdv(2));
-                tmkzsb footerGroup = this.WrapHeaderFooter(footerElement, tmless.cilcdv(4));
-                // Each tag is written at most once per call, even when both groups report the
-                // flag.
-                if (headerGroup.ahueue() || footerGroup.ahueue())
-                {
-                    output.Write(firstOptionTag, tmless.cilcdv(0), firstOptionTag.Length);
-                    headerGroup.ahueug();
-                    footerGroup.ahueug();
-                }
-                if (headerGroup.ahueud() || footerGroup.ahueud())
-                {
-                    output.Write(secondOptionTag, tmless.cilcdv(0), secondOptionTag.Length);
-                    headerGroup.ahueuf();
-                    footerGroup.ahueuf();
-                }
-                // The footer is written before the header, and the page-setting section comes
-                // after both.
-                footerGroup.yvsver(output);
-                headerGroup.yvsver(output);
-                pageSetting.ovfohc(output);
+                output.Write(firstOptionTag, tmless.cilcdv(0), firstOptionTag.Length);
+                headerGroup.ahueug();
+                footerGroup.ahueug();
             }
-            catch (IOException)
+            if (headerGroup.ahueud() || footerGroup.ahueud())
             {
-                throw;
+                output.Write(secondOptionTag, tmless.cilcdv(0), secondOptionTag.Length);
+                headerGroup.ahueuf();
+                footerGroup.ahueuf();
             }
+            // The footer is written before the header, and the page-setting section comes
+            // after both.
+            footerGroup.yvsver(output);
+            headerGroup.yvsver(output);
+            pageSetting.ovfohc(output);
         }
 
         private static readonly byte[] secondOptionTag = tmkznc.xjvbhw(tmlesr.cilcds(500064));

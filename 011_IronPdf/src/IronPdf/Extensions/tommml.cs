@@ -229,18 +229,11 @@ namespace IronPdf.Extensions
 
 		public void ieopgl(Stream output)
 		{
-			try
-			{
-				output.Write(tommjt.biebki, 0, tommjt.biebki.Length);
-				output.Write(tommml.documentTag, 0, tommml.documentTag.Length);
-				this.header.ypohiu(output);
-				this.dataCache.ytxtrq(output);
-				output.Write(tommjt.biebkf, 0, tommjt.biebkf.Length);
-			}
-			catch (IOException)
-			{
-				throw;
-			}
+			output.Write(tommjt.biebki, 0, tommjt.biebki.Length);
+			output.Write(tommml.documentTag, 0, tommml.documentTag.Length);
+			this.header.ypohiu(output);
+			this.dataCache.ytxtrq(output);
+			output.Write(tommjt.biebkf, 0, tommjt.biebkf.Length);
 		}
 
 		private static readonly byte[] escapePrefix = tommha.vgrlxm(tomokk.bfpxhq("", 61254));

@@ -98,52 +98,38 @@ namespace IronPdf.Extensions
 
 		public override void ypohiu(Stream output)
 		{
-			try
-			{
-				this.dtdyrx(new tommna());
-				this.infoSection.ypohiu(output);
-				this.secondList.ypohiv(output);
-				this.infoEntries.ypohiu(output);
-				this.firstList.ypohiv(output);
-				this.pageSetting.ypohiv(output);
-				this.codeSection.ypohiv(output);
-				this.styleSheet.ypohiv(output);
-				this.listTable.ypohiv(output);
-				this.trailerSection.ypohiv(output);
-				this.dtdyrx(output);
-			}
-			catch (IOException)
-			{
-				throw;
-			}
+			this.dtdyrx(new tommna());
+			this.infoSection.ypohiu(output);
+			this.secondList.ypohiv(output);
+			this.infoEntries.ypohiu(output);
+			this.firstList.ypohiv(output);
+			this.pageSetting.ypohiv(output);
+			this.codeSection.ypohiv(output);
+			this.styleSheet.ypohiv(output);
+			this.listTable.ypohiv(output);
+			this.trailerSection.ypohiv(output);
+			this.dtdyrx(output);
 		}
 
 		public void dtdyrx(Stream output)
 		{
-			try
+			tommlz first = this.ToStyle(this.paragraphStyle, 1);
+			tommlz second = this.ToStyle(this.sectionStyle, 6);
+			if (first.gbmtsd() || second.gbmtsd())
 			{
-				tommlz first = this.ToStyle(this.paragraphStyle, 1);
-				tommlz second = this.ToStyle(this.sectionStyle, 6);
-				if (first.gbmtsd() || second.gbmtsd())
-				{
-					output.Write(tommmm.resetMarker, 0, tommmm.resetMarker.Length);
-					first.gbmtsf();
-					second.gbmtsf();
-				}
-				if (first.gbmtsc() || second.gbmtsc())
-				{
-					output.Write(tommmm.openMarker, 0, tommmm.openMarker.Length);
-					first.gbmtse();
-					second.gbmtse();
-				}
-				second.ypohiu(output);
-				this.pageSetting.uixopn(output);
-				first.ypohiu(output);
+				output.Write(tommmm.resetMarker, 0, tommmm.resetMarker.Length);
+				first.gbmtsf();
+				second.gbmtsf();
 			}
-			catch (IOException)
+			if (first.gbmtsc() || second.gbmtsc())
 			{
-				throw;
+				output.Write(tommmm.openMarker, 0, tommmm.openMarker.Length);
+				first.gbmtse();
+				second.gbmtse();
 			}
+			second.ypohiu(output);
+			this.pageSetting.uixopn(output);
+			first.ypohiu(output);
 		}
 
 		private static readonly byte[] openMarker = tommha.vgrlxm(tomokk.bfpxhq("", 62386));

@@ -82,24 +82,17 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public void Add(wwbjzo element)
 		{
-            try
+            if (element as wwbkcn != null)
             {
-                if (element as wwbkcn != null)
-                {
-                    catalog.rknksu((wwbkcn) element);
-                    return;
-                }
-                if (element as wwbkby != null)
-                {
-                    ((wwbkby) element).iugqbv(true);
-                }
-                element.ytfqff(sectionWriter.ohapbz());
-                lastElement = element;
+                catalog.rknksu((wwbkcn) element);
+                return;
             }
-            catch(System.IO.IOException x)
+            if (element as wwbkby != null)
             {
-                throw;
+                ((wwbkby) element).iugqbv(true);
             }
+            element.ytfqff(sectionWriter.ohapbz());
+            lastElement = element;
         }
 
 		/// <summary>
@@ -288,18 +281,11 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public void uffmkl(Stream output)
 		{
-            try
-            {
-                output.Write(wwbjzr.tswxfp, wwbpct.dulxbi(0), wwbjzr.tswxfp.Length);
-                output.Write(tswxqo, wwbpct.dulxbi(0), tswxqo.Length);
-                catalog.ytfqff(output);
-                sectionWriter.ohapca(output);
-                output.Write(wwbjzr.tswxfm, wwbpct.dulxbi(0), wwbjzr.tswxfm.Length);
-            }
-            catch(System.IO.IOException x)
-            {
-                throw;
-            }
+            output.Write(wwbjzr.tswxfp, wwbpct.dulxbi(0), wwbjzr.tswxfp.Length);
+            output.Write(tswxqo, wwbpct.dulxbi(0), tswxqo.Length);
+            catalog.ytfqff(output);
+            sectionWriter.ohapca(output);
+            output.Write(wwbjzr.tswxfm, wwbpct.dulxbi(0), wwbjzr.tswxfm.Length);
 		}
 	}
 }

@@ -139,24 +139,17 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public override void ytfqff(Stream output)
 		{
-            try
-            {
-                rknksu((Stream)new wwbkcy());
-                infoSection.ytfqfg(output);
-                imageTable.ytfqfg(output);
-                fontTable.ytfqfg(output);
-                namedItems.ytfqfg(output);
-                resources.ytfqfg(output);
-                closingSection.ytfqff(output);
-                annotations.ytfqff(output);
-                outlines.ytfqfg(output);
-                pages.ytfqfg(output);
-                rknksu(output);
-            }
-            catch(IOException x)
-            {   
-                throw;
-            }
+            rknksu((Stream)new wwbkcy());
+            infoSection.ytfqfg(output);
+            imageTable.ytfqfg(output);
+            fontTable.ytfqfg(output);
+            namedItems.ytfqfg(output);
+            resources.ytfqfg(output);
+            closingSection.ytfqff(output);
+            annotations.ytfqff(output);
+            outlines.ytfqfg(output);
+            pages.ytfqfg(output);
+            rknksu(output);
 		}
 
 		/// <summary>
@@ -166,31 +159,24 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public void rknksu(Stream output)
 		{
-            try
+            wwbkbx first = CreateState(primaryState, wwbpct.dulxbi(1));
+            wwbkbx second = CreateState(secondaryState, wwbpct.dulxbi(2));
+            if (first.avgw() || second.avgw())
             {
-                wwbkbx first = CreateState(primaryState, wwbpct.dulxbi(1));
-                wwbkbx second = CreateState(secondaryState, wwbpct.dulxbi(2));
-                if (first.avgw() || second.avgw())
-                {
-                    output.Write(firstChangeMarker, wwbpct.dulxbi(0), firstChangeMarker.Length);
-                    first.avgx();
-                    second.avgx();
-                }
-                if (first.avgu() || second.avgu())
-                {
-                    output.Write(secondChangeMarker, wwbpct.dulxbi(0), secondChangeMarker.Length);
-                    first.avgv();
-                    second.avgv();
-                }
-                // The second state is written before the first, followed by the page data.
-                second.ytfqff(output);
-                first.ytfqff(output);
-                pages.lwkjio(output);
+                output.Write(firstChangeMarker, wwbpct.dulxbi(0), firstChangeMarker.Length);
+                first.avgx();
+                second.avgx();
             }
-            catch (IOException x)
+            if (first.avgu() || second.avgu())
             {
-                throw;
+                output.Write(secondChangeMarker, wwbpct.dulxbi(0), secondChangeMarker.Length);
+                first.avgv();
+                second.avgv();
             }
+            // The second state is written before the first, followed by the page data.
+            second.ytfqff(output);
+            first.ytfqff(output);
+            pages.lwkjio(output);
 		}
 
 		private static readonly byte[] secondChangeMarker = wwbjwy.avcj(wwbpcs.dulxbi(315325));

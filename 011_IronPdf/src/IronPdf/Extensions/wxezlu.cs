@@ -15,16 +15,7 @@ namespace IronPdf.Extensions {
         {
             byte[] buffer = new byte[cipher.ygcnrb(wxfbbf.ohecwr(0))];
             
-            int counts = wxfbbf.ohecwr(0);
-            
-            try
-            {
-                counts = cipher.ygcnri(buffer, wxfbbf.ohecwr(0));
-            }
-            catch
-            {
-                throw;
-            }
+            int counts = cipher.ygcnri(buffer, wxfbbf.ohecwr(0));
             
             if (counts == buffer.Length)
             {

@@ -16,15 +16,7 @@ namespace IronPdf.Extensions
 		public byte[] frokdq()
 		{
 			byte[] array = new byte[cipher.yioykr(0)];
-			int length;
-			try
-			{
-				length = cipher.yioyku(array, 0);
-			}
-			catch (Exception)
-			{
-				throw;
-			}
+			int length = cipher.yioyku(array, 0);
 			if (length != array.Length)
 			{
 				byte[] result = new byte[length];

@@ -243,30 +243,16 @@ namespace Iron.Pdf.Extensions
         /// </summary>
         public void InsertChartParagraphAfter(OpenXmlElement element, string chartXml)
         {
-            try
-            {
-                var paragraph = new Paragraph();
-                paragraph = BuildChartParagraph(element, chartXml);
-                // Places the paragraph straight after the element as its sibling under the same
-                // parent.
-                element.Parent.InsertAfter(paragraph, element);
-            }
-            catch
-            {
-                throw;
-            }
+            var paragraph = new Paragraph();
+            paragraph = BuildChartParagraph(element, chartXml);
+            // Places the paragraph straight after the element as its sibling under the same
+            // parent.
+            element.Parent.InsertAfter(paragraph, element);
         }
 
         public void InsertChartParagraphBefore(OpenXmlElement element, string chartXml)
         {
-            try
-            {
-                element.Parent.InsertBefore(BuildChartParagraph(element, chartXml), element);
-            }
-            catch
-            {
-                throw;
-            }
+            element.Parent.InsertBefore(BuildChartParagraph(element, chartXml), element);
         }
     }
 }

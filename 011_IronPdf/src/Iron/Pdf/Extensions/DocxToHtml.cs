@@ -199,116 +199,109 @@ namespace Iron.Pdf.Extensions
         private string ConvertToHtml(FileInfo fileInfo)
         {
             string result;
-            try
+            byte[] array = System.IO.File.ReadAllBytes(fileInfo.FullName);
+            using (MemoryStream memoryStream = new MemoryStream())
             {
-                byte[] array = System.IO.File.ReadAllBytes(fileInfo.FullName);
-                using (MemoryStream memoryStream = new MemoryStream())
+                memoryStream.Write(array, 0, array.Length);
+                using (WordprocessingDocument wDoc = WordprocessingDocument.Open(memoryStream, true))
                 {
-                    memoryStream.Write(array, 0, array.Length);
-                    using (WordprocessingDocument wDoc = WordprocessingDocument.Open(memoryStream, true))
+                    var imageCounter = 0;
+                    string title = fileInfo.FullName;
+                    CoreFilePropertiesPart coreFilePropertiesPart = wDoc.CoreFilePropertiesPart;
+
+                    MainDocumentPart mainDocumentPart = wDoc.MainDocumentPart;
+                    Body body = mainDocumentPart.Document.Body;
+
+                    string docText = GetTextElementAsString(mainDocumentPart);
+                    HTMLHelper _hTMLHelper = new HTMLHelper();
+                    string text = "";
+                    string text2 = "";
+                    bool flag = true;
+
+                    foreach (LastRenderedPageBreak item in mainDocumentPart.Document.Descendants<LastRenderedPageBreak>())
                     {
-                        var imageCounter = 0;
-                        string title = fileInfo.FullName;
-                        CoreFilePropertiesPart coreFilePropertiesPart = wDoc.CoreFilePropertiesPart;
-
-                        MainDocumentPart mainDocumentPart = wDoc.MainDocumentPart;
-                        Body body = mainDocumentPart.Document.Body;
-
-                        string docText = GetTextElementAsString(mainDocumentPart);
-                        HTMLHelper _hTMLHelper = new HTMLHelper();
-                        string text = "";
-                        string text2 = "";
-                        bool flag = true;
-
-                        foreach (LastRenderedPageBreak item in mainDocumentPart.Document.Descendants<LastRenderedPageBreak>())
+                        foreach (HeaderPart headerPart in mainDocumentPart.HeaderParts)
                         {
-                            foreach (HeaderPart headerPart in mainDocumentPart.HeaderParts)
+                            SectionProperties sectionProperties = headerPart.Header.Descendants<SectionProperties>().FirstOrDefault();
+                            long num3;
+                            if (sectionProperties != null)
                             {
-                                SectionProperties sectionProperties = headerPart.Header.Descendants<SectionProperties>().FirstOrDefault();
-                                long num3;
-                                if (sectionProperties != null)
+                                PageSize firstChild = sectionProperties.GetFirstChild<PageSize>();
+                                if (firstChild != null)
                                 {
-                                    PageSize firstChild = sectionProperties.GetFirstChild<PageSize>();
-                                    if (firstChild != null)
-                                    {
-                                        num3 = (uint)firstChild.Height;
-                                    }
+                                    num3 = (uint)firstChild.Height;
                                 }
-                                text2 = GetTextElementAsString(headerPart);
-                                if (flag)
+                            }
+                            text2 = GetTextElementAsString(headerPart);
+                            if (flag)
+                            {
+                                _hTMLHelper.UpdateSectionPropHeader(mainDocumentPart.Document.Descendants<Paragraph>().FirstOrDefault(), text2);
+                            }
+                            _hTMLHelper.UpdateRUnitPageHeader(item, text2);
+                        }
+                        foreach (FooterPart footerPart in mainDocumentPart.FooterParts)
+                        {
+                            text = GetTextElementAsString(footerPart);
+                            _hTMLHelper.UpdateSectionPropHeader(item, text);
+                        }
+                        Paragraph after = new Paragraph(new OpenXmlElement[]
+                        {
+                            new Run(new OpenXmlElement[]
+                            {
+                                new Break
                                 {
-                                    _hTMLHelper.UpdateSectionPropHeader(mainDocumentPart.Document.Descendants<Paragraph>().FirstOrDefault(), text2);
+                                    Type = BreakValues.Page
                                 }
-                                _hTMLHelper.UpdateRUnitPageHeader(item, text2);
-                            }
-                            foreach (FooterPart footerPart in mainDocumentPart.FooterParts)
-                            {
-                                text = GetTextElementAsString(footerPart);
-                                _hTMLHelper.UpdateSectionPropHeader(item, text);
-                            }
-                            Paragraph after = new Paragraph(new OpenXmlElement[]
-                            {
-                                new Run(new OpenXmlElement[]
-                                {
-                                    new Break
-                                    {
-                                        Type = BreakValues.Page
-                                    }
-                                })
-                            });
-                            item.Ancestors<Paragraph>().First().InsertAfterSelf(after);
-                            flag = false;
-                        }
-                        foreach (HeaderPart headerPart2 in mainDocumentPart.HeaderParts)
-                        {
-                            headerPart2.Header.RemoveAllChildren();
-                        }
-                        mainDocumentPart.Document.Save();
-
-                        string docTitle = string.Empty;
-                        if (coreFilePropertiesPart != null)
-                        {
-                            title = (string)coreFilePropertiesPart.GetXDocument().Descendants(OpenXmlPowerTools.DC.title).FirstOrDefault() ?? title;
-                        }
-                        WmlToHtmlConverterSettings settings = new WmlToHtmlConverterSettings();
-                        settings.AdditionalCss = "body { margin: 1cm auto; max-width: 20cm; padding: 0; }";
-                        settings.PageTitle = title;
-                        settings.FabricateCssClasses = true;
-                        settings.CssClassPrefix = "pt-";
-                        settings.RestrictToSupportedLanguages = false;
-                        settings.RestrictToSupportedNumberingFormats = false;
-                        settings.ImageHandler = (imageInfo) =>
-                        {
-                            ++imageCounter;
-                            using (var ms = new MemoryStream())
-                            {
-                                imageInfo.Bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                                byte[] byteArray = ms.ToArray();
-                                string imageSource = "data:image/png;base64," + System.Convert.ToBase64String(byteArray);
-
-                                XElement img = new XElement(Xhtml.img,
-                                    new XAttribute(NoNamespace.src, imageSource),
-                                    imageInfo.ImgStyleAttribute,
-                                    imageInfo.AltText != null ?
-                                        new XAttribute(NoNamespace.alt, imageInfo.AltText) : null
-                                );
-                                return img;
-                            }
-                        };
-
-                        XElement htmlElement = WmlToHtmlConverter.ConvertToHtml(wDoc, settings);
-
-                        XDocument htmlDocument = new XDocument(new XDocumentType("html", null, null, null), htmlElement);
-
-                        var html = htmlDocument.ToString(SaveOptions.DisableFormatting).Replace("<head>", "<head>" + docTitle);
-
-                        result = html;
+                            })
+                        });
+                        item.Ancestors<Paragraph>().First().InsertAfterSelf(after);
+                        flag = false;
                     }
+                    foreach (HeaderPart headerPart2 in mainDocumentPart.HeaderParts)
+                    {
+                        headerPart2.Header.RemoveAllChildren();
+                    }
+                    mainDocumentPart.Document.Save();
+
+                    string docTitle = string.Empty;
+                    if (coreFilePropertiesPart != null)
+                    {
+                        title = (string)coreFilePropertiesPart.GetXDocument().Descendants(OpenXmlPowerTools.DC.title).FirstOrDefault() ?? title;
+                    }
+                    WmlToHtmlConverterSettings settings = new WmlToHtmlConverterSettings();
+                    settings.AdditionalCss = "body { margin: 1cm auto; max-width: 20cm; padding: 0; }";
+                    settings.PageTitle = title;
+                    settings.FabricateCssClasses = true;
+                    settings.CssClassPrefix = "pt-";
+                    settings.RestrictToSupportedLanguages = false;
+                    settings.RestrictToSupportedNumberingFormats = false;
+                    settings.ImageHandler = (imageInfo) =>
+                    {
+                        ++imageCounter;
+                        using (var ms = new MemoryStream())
+                        {
+                            imageInfo.Bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                            byte[] byteArray = ms.ToArray();
+                            string imageSource = "data:image/png;base64," + System.Convert.ToBase64String(byteArray);
+
+                            XElement img = new XElement(Xhtml.img,
+                                new XAttribute(NoNamespace.src, imageSource),
+                                imageInfo.ImgStyleAttribute,
+                                imageInfo.AltText != null ?
+                                    new XAttribute(NoNamespace.alt, imageInfo.AltText) : null
+                            );
+                            return img;
+                        }
+                    };
+
+                    XElement htmlElement = WmlToHtmlConverter.ConvertToHtml(wDoc, settings);
+
+                    XDocument htmlDocument = new XDocument(new XDocumentType("html", null, null, null), htmlElement);
+
+                    var html = htmlDocument.ToString(SaveOptions.DisableFormatting).Replace("<head>", "<head>" + docTitle);
+
+                    result = html;
                 }
-            }
-            catch (Exception)
-            {
-                throw;
             }
             return result;
         }
@@ -450,101 +443,94 @@ namespace Iron.Pdf.Extensions
         /// </summary>
         private string Convert<T>(T model, FileInfo fileInfo)
         {
-            try
+            byte[] array = File.ReadAllBytes(fileInfo.FullName);
+            using(MemoryStream memoryStream = new MemoryStream())
             {
-                byte[] array = File.ReadAllBytes(fileInfo.FullName);
-                using(MemoryStream memoryStream = new MemoryStream())
+                memoryStream.Write(array, 0, array.Length);
+                using (WordprocessingDocument wDoc = WordprocessingDocument.Open(memoryStream, true))
                 {
-                    memoryStream.Write(array, 0, array.Length);
-                    using (WordprocessingDocument wDoc = WordprocessingDocument.Open(memoryStream, true))
+                    int imageCounter = 0;
+                    string title = fileInfo.FullName;
+                    CoreFilePropertiesPart coreFilePropertiesPart = wDoc.CoreFilePropertiesPart;
+
+                    MainDocumentPart mainDocumentPart = wDoc.MainDocumentPart;
+                    Body body = mainDocumentPart.Document.Body;
+
+                    Type type = typeof(T);
+                    PropertyInfo[] properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                    var replacedTexts = new HashSet<Text>();
+                    foreach (var prop in properties)
                     {
-                        int imageCounter = 0;
-                        string title = fileInfo.FullName;
-                        CoreFilePropertiesPart coreFilePropertiesPart = wDoc.CoreFilePropertiesPart;
-
-                        MainDocumentPart mainDocumentPart = wDoc.MainDocumentPart;
-                        Body body = mainDocumentPart.Document.Body;
-
-                        Type type = typeof(T);
-                        PropertyInfo[] properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
-                        var replacedTexts = new HashSet<Text>();
-                        foreach (var prop in properties)
+                        var texts = mainDocumentPart.Document.Body.Descendants<Text>();
+                        foreach (Text item in texts)
                         {
-                            var texts = mainDocumentPart.Document.Body.Descendants<Text>();
-                            foreach (Text item in texts)
+                            if (item.Text.Contains(prop.Name) && replacedTexts.Add(item))
                             {
-                                if (item.Text.Contains(prop.Name) && replacedTexts.Add(item))
-                                {
-                                    // A null property value is written as empty text.
-                                    string strReplace = prop.GetValue(model)?.ToString() ?? string.Empty;
-                                    item.Text = strReplace;
-                                }
+                                // A null property value is written as empty text.
+                                string strReplace = prop.GetValue(model)?.ToString() ?? string.Empty;
+                                item.Text = strReplace;
                             }
                         }
-                        mainDocumentPart.Document.Save();
-
-                        // The loop keeps only the last header part's markup.
-                        string headerText = "";
-                        foreach (var header in mainDocumentPart.HeaderParts)
-                        {
-                            headerText = GetTextElementAsString(header);
-                        }
-
-                        var htmlHelper = new HTMLHelper();
-                        string docTitle = string.Empty;
-                        if (!string.IsNullOrEmpty(headerText))
-                        {
-                            docTitle = htmlHelper.ParseHeader(headerText);
-                        }
-
-                        if (coreFilePropertiesPart != null)
-                            title = (string)coreFilePropertiesPart.GetXDocument().Descendants(OpenXmlPowerTools.DC.title).FirstOrDefault() ?? title;
-
-
-                        WmlToHtmlConverterSettings settings = new WmlToHtmlConverterSettings()
-                        {
-                            AdditionalCss = "body { margin: 1cm auto; max-width: 20cm; padding: 0; } img{ max-width: 100%; }",
-                            PageTitle = title,
-                            FabricateCssClasses = true,
-                            CssClassPrefix = "pt-",
-                            RestrictToSupportedLanguages = false,
-                            RestrictToSupportedNumberingFormats = false,
-                            ImageHandler = (imageInfo) =>
-                            {
-                                ++imageCounter;
-                                using (var ms = new MemoryStream())
-                                {
-                                    imageInfo.Bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                                    byte[] byteArray = ms.ToArray();
-                                    string imageSource = "data:image/png;base64," + System.Convert.ToBase64String(byteArray);
-
-                                    XElement img = new XElement(Xhtml.img,
-                                        new XAttribute(NoNamespace.src, imageSource),
-                                        imageInfo.ImgStyleAttribute,
-                                        imageInfo.AltText != null ?
-                                            new XAttribute(NoNamespace.alt, imageInfo.AltText) : null
-                                    );
-                                    return img;
-                                }
-                            }
-                        };
-
-                        var htmlElement = WmlToHtmlConverter.ConvertToHtml(wDoc, settings);
-
-                        XDocument htmlDocument = new XDocument(new XDocumentType("html", null, null, null), htmlElement);
-
-                        // Inserts the parsed header text right after every "<head>" occurrence in
-                        // the unformatted output.
-                        return htmlDocument.ToString(SaveOptions.DisableFormatting).Replace("<head>", "<head>" + docTitle);
-
                     }
-                }
+                    mainDocumentPart.Document.Save();
 
+                    // The loop keeps only the last header part's markup.
+                    string headerText = "";
+                    foreach (var header in mainDocumentPart.HeaderParts)
+                    {
+                        headerText = GetTextElementAsString(header);
+                    }
+
+                    var htmlHelper = new HTMLHelper();
+                    string docTitle = string.Empty;
+                    if (!string.IsNullOrEmpty(headerText))
+                    {
+                        docTitle = htmlHelper.ParseHeader(headerText);
+                    }
+
+                    if (coreFilePropertiesPart != null)
+                        title = (string)coreFilePropertiesPart.GetXDocument().Descendants(OpenXmlPowerTools.DC.title).FirstOrDefault() ?? title;
+
+
+                    WmlToHtmlConverterSettings settings = new WmlToHtmlConverterSettings()
+                    {
+                        AdditionalCss = "body { margin: 1cm auto; max-width: 20cm; padding: 0; } img{ max-width: 100%; }",
+                        PageTitle = title,
+                        FabricateCssClasses = true,
+                        CssClassPrefix = "pt-",
+                        RestrictToSupportedLanguages = false,
+                        RestrictToSupportedNumberingFormats = false,
+                        ImageHandler = (imageInfo) =>
+                        {
+                            ++imageCounter;
+                            using (var ms = new MemoryStream())
+                            {
+                                imageInfo.Bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                                byte[] byteArray = ms.ToArray();
+                                string imageSource = "data:image/png;base64," + System.Convert.ToBase64String(byteArray);
+
+                                XElement img = new XElement(Xhtml.img,
+                                    new XAttribute(NoNamespace.src, imageSource),
+                                    imageInfo.ImgStyleAttribute,
+                                    imageInfo.AltText != null ?
+                                        new XAttribute(NoNamespace.alt, imageInfo.AltText) : null
+                                );
+                                return img;
+                            }
+                        }
+                    };
+
+                    var htmlElement = WmlToHtmlConverter.ConvertToHtml(wDoc, settings);
+
+                    XDocument htmlDocument = new XDocument(new XDocumentType("html", null, null, null), htmlElement);
+
+                    // Inserts the parsed header text right after every "<head>" occurrence in
+                    // the unformatted output.
+                    return htmlDocument.ToString(SaveOptions.DisableFormatting).Replace("<head>", "<head>" + docTitle);
+
+                }
             }
-            catch (Exception)
-            {
-                throw;
-            }
+
         }
 
         public string ExcelToHtmlTable(string fileName)

@@ -156,150 +156,143 @@ namespace Iron.Pdf.Extensions
         private string ConvertDocxToHtml(FileInfo fileInfo)
         {
             string html = string.Empty;
-            try
+            byte[] byteArray = File.ReadAllBytes(fileInfo.FullName);
+            using (MemoryStream memoryStream = new MemoryStream())
             {
-                byte[] byteArray = File.ReadAllBytes(fileInfo.FullName);
-                using (MemoryStream memoryStream = new MemoryStream())
+                memoryStream.Write(byteArray, 0, byteArray.Length);
+
+                using (WordprocessingDocument doc = WordprocessingDocument.Open(memoryStream, true))
                 {
-                    memoryStream.Write(byteArray, 0, byteArray.Length);
+                    int imageCounter = 0;
+                    string pageTitle = fileInfo.FullName;
+                    CoreFilePropertiesPart part = doc.CoreFilePropertiesPart;
+                    MainDocumentPart mainPart = doc.MainDocumentPart;
 
-                    using (WordprocessingDocument doc = WordprocessingDocument.Open(memoryStream, true))
+                    var body = mainPart.Document.Body;
+
+                    string strbody = ProcessTemplate(mainPart);
+
+                    HeaderFooterPage headerFooterPage = new HeaderFooterPage();
+                    string strFooter = "";
+                    string strHeader = "";
+                    bool first = true;
+
+                    #region Adding page break and headerFooter  
+                    // Each last-rendered page break marks where Word ended a page. An explicit
+                    // page break is inserted after it, so the HTML keeps
+                    // the same page boundaries.
+                    foreach (LastRenderedPageBreak pChild in mainPart.Document.Descendants<LastRenderedPageBreak>())
                     {
-                        int imageCounter = 0;
-                        string pageTitle = fileInfo.FullName;
-                        CoreFilePropertiesPart part = doc.CoreFilePropertiesPart;
-                        MainDocumentPart mainPart = doc.MainDocumentPart;
-
-                        var body = mainPart.Document.Body;
-
-                        string strbody = ProcessTemplate(mainPart);
-
-                        HeaderFooterPage headerFooterPage = new HeaderFooterPage();
-                        string strFooter = "";
-                        string strHeader = "";
-                        bool first = true;
-
-                        #region Adding page break and headerFooter  
-                        // Each last-rendered page break marks where Word ended a page. An explicit
-                        // page break is inserted after it, so the HTML keeps
-                        // the same page boundaries.
-                        foreach (LastRenderedPageBreak pChild in mainPart.Document.Descendants<LastRenderedPageBreak>())
-                        {
-                            foreach (HeaderPart headerPart in mainPart.HeaderParts)
-                            {
-                                SectionProperties properties = headerPart.Header.Descendants<SectionProperties>().FirstOrDefault();
-                                if (properties != null)
-                                {
-                                    PageSize pageSize = properties.GetFirstChild<PageSize>();
-                                    if (pageSize != null)
-                                    {
-                                        long pageHeight = (uint)pageSize.Height;
-                                    }
-                                }
-                                strHeader = ProcessTemplate(headerPart);
-                                // On the first page only, the header content is also attached
-                                // before the first paragraph of the document, so the opening page
-                                // gets a header too.
-                                if (first)
-                                {
-                                    headerFooterPage.AddContent(mainPart.Document.Descendants<Paragraph>().FirstOrDefault(), strHeader);
-                                }
-                                headerFooterPage.AddHeader(pChild, strHeader);
-                            }
-                            foreach (FooterPart footerPart in mainPart.FooterParts)
-                            {
-                                strFooter = ProcessTemplate(footerPart);
-                                // Footer content from every footer part is added at each page
-                                // break. It closes the page before the inserted break.
-                                headerFooterPage.AddContent(pChild, strFooter);
-                            }
-
-                            // a page break
-                            DocumentFormat.OpenXml.OpenXmlElement[] openXmlElement = new DocumentFormat.OpenXml.OpenXmlElement[]
-                            {new Run(new DocumentFormat.OpenXml.OpenXmlElement[]
-                                    {new Break() { Type = (EnumValue<BreakValues>)BreakValues.Page } })};
-
-                            Paragraph p = new Paragraph(openXmlElement);
-                            if (pChild.Parent is Run)
-                                pChild.Parent.InsertAfter(new Break() { Type = (EnumValue<BreakValues>)BreakValues.Page }, pChild);
-                            else
-                                pChild.Parent.InsertAfter(p, pChild);
-                            first = false;
-                        }
-
-                        #endregion
-
-                        #region remove reference of page break in beginning
-                        // The header parts are emptied after their content has been copied into
-                        // the body. Otherwise the converter could emit the header content a second
-                        // time.
                         foreach (HeaderPart headerPart in mainPart.HeaderParts)
-                            headerPart.Header.RemoveAllChildren();
-                        #endregion
-
-                        // Save the document.
-                        mainPart.Document.Save();
-
-                        // convert the updated document to HTML
-                        string title = string.Empty;
-                        if (part != null)
                         {
-                            // The Dublin Core title from the core properties takes priority. The
-                            // file path is used only when that title is absent.
-                            pageTitle = (string)part.GetXDocument().Descendants(DC.title).FirstOrDefault() ?? fileInfo.FullName;
+                            SectionProperties properties = headerPart.Header.Descendants<SectionProperties>().FirstOrDefault();
+                            if (properties != null)
+                            {
+                                PageSize pageSize = properties.GetFirstChild<PageSize>();
+                                if (pageSize != null)
+                                {
+                                    long pageHeight = (uint)pageSize.Height;
+                                }
+                            }
+                            strHeader = ProcessTemplate(headerPart);
+                            // On the first page only, the header content is also attached
+                            // before the first paragraph of the document, so the opening page
+                            // gets a header too.
+                            if (first)
+                            {
+                                headerFooterPage.AddContent(mainPart.Document.Descendants<Paragraph>().FirstOrDefault(), strHeader);
+                            }
+                            headerFooterPage.AddHeader(pChild, strHeader);
+                        }
+                        foreach (FooterPart footerPart in mainPart.FooterParts)
+                        {
+                            strFooter = ProcessTemplate(footerPart);
+                            // Footer content from every footer part is added at each page
+                            // break. It closes the page before the inserted break.
+                            headerFooterPage.AddContent(pChild, strFooter);
                         }
 
-                        // All three converters share these settings. Images become inline PNG data
-                        // URIs, so the HTML has no external file references.
-                        WmlToHtmlConverterSettings settings = new WmlToHtmlConverterSettings
-                        {
-                            AdditionalCss = "body { margin: 1cm auto; max-width: 20cm; padding: 0; } ",
-                            PageTitle = pageTitle,
-                            FabricateCssClasses = true,
-                            CssClassPrefix = "pt-",
-                            RestrictToSupportedLanguages = false,
-                            RestrictToSupportedNumberingFormats = false,
-                            ImageHandler = (imageInfo) =>
-                            {
-                                ++imageCounter;
-                                byte[] imageBytes;
-                                using (var ms = new System.IO.MemoryStream())
-                                {
-                                    // Every image is re-encoded as PNG whatever its source format,
-                                    // which matches the fixed "image/png" media type below.
-                                    imageInfo
-                                        .Bitmap
-                                        .Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                                    imageBytes = ms.ToArray();
-                                }
-                                var b64 = System.Convert.ToBase64String(imageBytes);
-                                var imageSource = "data:image/png;base64," + b64;
-                                XElement img = new XElement(Xhtml.img,
-                                                            new XAttribute(NoNamespace.src, imageSource),
-                                                            imageInfo.ImgStyleAttribute,
-                                                            imageInfo.AltText != null
-                                                                ? new XAttribute(NoNamespace.alt, imageInfo.AltText)
-                                                                : null);
-                                return img;
-                            }
-                        };
-                        XElement htmlX = WmlToHtmlConverter.ConvertToHtml(doc, settings);
+                        // a page break
+                        DocumentFormat.OpenXml.OpenXmlElement[] openXmlElement = new DocumentFormat.OpenXml.OpenXmlElement[]
+                        {new Run(new DocumentFormat.OpenXml.OpenXmlElement[]
+                                {new Break() { Type = (EnumValue<BreakValues>)BreakValues.Page } })};
 
-                        // Produce HTML document with <!DOCTYPE html > declaration to tell the browser
-                        // we are using HTML5.
-                        var newHtml01 = new XDocument(
-                                            new XDocumentType("html", null, null, null),
-                                            htmlX);
-
-                        string newHtml = newHtml01.ToString(SaveOptions.DisableFormatting).Replace("<head>", "<head>" + title);
-
-                        return newHtml;
+                        Paragraph p = new Paragraph(openXmlElement);
+                        if (pChild.Parent is Run)
+                            pChild.Parent.InsertAfter(new Break() { Type = (EnumValue<BreakValues>)BreakValues.Page }, pChild);
+                        else
+                            pChild.Parent.InsertAfter(p, pChild);
+                        first = false;
                     }
+
+                    #endregion
+
+                    #region remove reference of page break in beginning
+                    // The header parts are emptied after their content has been copied into
+                    // the body. Otherwise the converter could emit the header content a second
+                    // time.
+                    foreach (HeaderPart headerPart in mainPart.HeaderParts)
+                        headerPart.Header.RemoveAllChildren();
+                    #endregion
+
+                    // Save the document.
+                    mainPart.Document.Save();
+
+                    // convert the updated document to HTML
+                    string title = string.Empty;
+                    if (part != null)
+                    {
+                        // The Dublin Core title from the core properties takes priority. The
+                        // file path is used only when that title is absent.
+                        pageTitle = (string)part.GetXDocument().Descendants(DC.title).FirstOrDefault() ?? fileInfo.FullName;
+                    }
+
+                    // All three converters share these settings. Images become inline PNG data
+                    // URIs, so the HTML has no external file references.
+                    WmlToHtmlConverterSettings settings = new WmlToHtmlConverterSettings
+                    {
+                        AdditionalCss = "body { margin: 1cm auto; max-width: 20cm; padding: 0; } ",
+                        PageTitle = pageTitle,
+                        FabricateCssClasses = true,
+                        CssClassPrefix = "pt-",
+                        RestrictToSupportedLanguages = false,
+                        RestrictToSupportedNumberingFormats = false,
+                        ImageHandler = (imageInfo) =>
+                        {
+                            ++imageCounter;
+                            byte[] imageBytes;
+                            using (var ms = new System.IO.MemoryStream())
+                            {
+                                // Every image is re-encoded as PNG whatever its source format,
+                                // which matches the fixed "image/png" media type below.
+                                imageInfo
+                                    .Bitmap
+                                    .Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                                imageBytes = ms.ToArray();
+                            }
+                            var b64 = System.Convert.ToBase64String(imageBytes);
+                            var imageSource = "data:image/png;base64," + b64;
+                            XElement img = new XElement(Xhtml.img,
+                                                        new XAttribute(NoNamespace.src, imageSource),
+                                                        imageInfo.ImgStyleAttribute,
+                                                        imageInfo.AltText != null
+                                                            ? new XAttribute(NoNamespace.alt, imageInfo.AltText)
+                                                            : null);
+                            return img;
+                        }
+                    };
+                    XElement htmlX = WmlToHtmlConverter.ConvertToHtml(doc, settings);
+
+                    // Produce HTML document with <!DOCTYPE html > declaration to tell the browser
+                    // we are using HTML5.
+                    var newHtml01 = new XDocument(
+                                        new XDocumentType("html", null, null, null),
+                                        htmlX);
+
+                    string newHtml = newHtml01.ToString(SaveOptions.DisableFormatting).Replace("<head>", "<head>" + title);
+
+                    return newHtml;
                 }
-            }
-            catch (Exception)
-            {
-                throw;
             }
         }
 
@@ -434,118 +427,111 @@ namespace Iron.Pdf.Extensions
         /// </summary>
         private string Print<TRecipientsDataModel>(TRecipientsDataModel item, FileInfo fileInfo)
         {
-            try
+            byte[] byteArray = File.ReadAllBytes(fileInfo.FullName);
+            using (MemoryStream memoryStream = new MemoryStream())
             {
-                byte[] byteArray = File.ReadAllBytes(fileInfo.FullName);
-                using (MemoryStream memoryStream = new MemoryStream())
+                memoryStream.Write(byteArray, 0, byteArray.Length);
+                using (WordprocessingDocument doc = WordprocessingDocument.Open(memoryStream, true))
                 {
-                    memoryStream.Write(byteArray, 0, byteArray.Length);
-                    using (WordprocessingDocument doc = WordprocessingDocument.Open(memoryStream, true))
+                    int imageCounter = 0;
+                    string pageTitle = fileInfo.FullName;
+                    CoreFilePropertiesPart part = doc.CoreFilePropertiesPart;
+                    MainDocumentPart mainPart = doc.MainDocumentPart;
+
+                    var body = mainPart.Document.Body;
+
+                    Type type = typeof(TRecipientsDataModel);
+                    var properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                    var replacedTexts = new System.Collections.Generic.HashSet<Text>();
+
+                    // This works by substring match. Any text run that contains a property
+                    // name has its whole text replaced by the value, not just the matching
+                    // name. For a property "Name" and a run "Name:", the run becomes only the
+                    // value.
+                    foreach (var property in properties)
                     {
-                        int imageCounter = 0;
-                        string pageTitle = fileInfo.FullName;
-                        CoreFilePropertiesPart part = doc.CoreFilePropertiesPart;
-                        MainDocumentPart mainPart = doc.MainDocumentPart;
-
-                        var body = mainPart.Document.Body;
-
-                        Type type = typeof(TRecipientsDataModel);
-                        var properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
-                        var replacedTexts = new System.Collections.Generic.HashSet<Text>();
-
-                        // This works by substring match. Any text run that contains a property
-                        // name has its whole text replaced by the value, not just the matching
-                        // name. For a property "Name" and a run "Name:", the run becomes only the
-                        // value.
-                        foreach (var property in properties)
+                        foreach (var text in body.Descendants<Text>())
                         {
-                            foreach (var text in body.Descendants<Text>())
+                            if (text.Text.Contains(property.Name) && replacedTexts.Add(text))
                             {
-                                if (text.Text.Contains(property.Name) && replacedTexts.Add(text))
-                                {
-                                    // A null property value is written as empty text.
-                                    string textvalue = property.GetValue(item)?.ToString() ?? string.Empty;
-                                    text.Text = textvalue;
-                                }
+                                // A null property value is written as empty text.
+                                string textvalue = property.GetValue(item)?.ToString() ?? string.Empty;
+                                text.Text = textvalue;
                             }
                         }
-
-                        // Save the document.
-                        mainPart.Document.Save();
-
-                        string footer = "";
-                        // Only the last header part's content is kept, because each iteration
-                        // overwrites it.
-                        foreach (HeaderPart headerPart in mainPart.HeaderParts)
-                        {
-                            footer = ProcessTemplate(headerPart);
-                        }
-
-
-                        HeaderFooterPage headerFooterPage = new HeaderFooterPage();
-
-                        string newfooter = string.Empty;
-
-                        // ParseHtml runs only when there is header content. Otherwise nothing is
-                        // appended after the closing html tag.
-                        if (string.IsNullOrEmpty(footer) == false)
-                            newfooter = headerFooterPage.ParseHtml(footer);
-
-
-                        if (part != null)
-                        {
-                            pageTitle = (string)part.GetXDocument().Descendants(DC.title).FirstOrDefault() ??
-                                                fileInfo.FullName;
-                        }
-                        // convert the updated document to HTML
-                        WmlToHtmlConverterSettings settings = new WmlToHtmlConverterSettings
-                        {
-                            AdditionalCss = "body { margin: 1cm auto; max-width: 20cm; padding: 0; } ",
-                            PageTitle = pageTitle,
-                            FabricateCssClasses = true,
-                            CssClassPrefix = "pt-",
-                            RestrictToSupportedLanguages = false,
-                            RestrictToSupportedNumberingFormats = false,
-                            ImageHandler = (imageInfo) =>
-                            {
-                                ++imageCounter;
-                                byte[] imageBytes;
-                                using (var ms = new System.IO.MemoryStream())
-                                {
-                                    imageInfo
-                                        .Bitmap
-                                        .Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                                    imageBytes = ms.ToArray();
-                                }
-                                var b64 = System.Convert.ToBase64String(imageBytes);
-                                var imageSource = "data:image/png;base64," + b64;
-                                XElement img = new XElement(Xhtml.img,
-                                                            new XAttribute(NoNamespace.src, imageSource),
-                                                            imageInfo.ImgStyleAttribute,
-                                                            imageInfo.AltText != null
-                                                                ? new XAttribute(NoNamespace.alt, imageInfo.AltText)
-                                                                : null);
-                                return img;
-                            }
-                        };
-                        XElement htmlX = WmlToHtmlConverter.ConvertToHtml(doc, settings);
-
-                        // Produce HTML document with <!DOCTYPE html > declaration to tell the browser
-                        // we are using HTML5.
-                        var newHtml01 = new XDocument(
-                                            new XDocumentType("html", null, null, null),
-                                            htmlX);
-                        // Content placed after the closing html tag lies outside the XML root. The
-                        // result is therefore no longer a single well-formed XML document.
-                        string newHtml = newHtml01.ToString(SaveOptions.DisableFormatting).Replace("</html>", "</html>" + newfooter);
-
-                        return newHtml;
                     }
+
+                    // Save the document.
+                    mainPart.Document.Save();
+
+                    string footer = "";
+                    // Only the last header part's content is kept, because each iteration
+                    // overwrites it.
+                    foreach (HeaderPart headerPart in mainPart.HeaderParts)
+                    {
+                        footer = ProcessTemplate(headerPart);
+                    }
+
+
+                    HeaderFooterPage headerFooterPage = new HeaderFooterPage();
+
+                    string newfooter = string.Empty;
+
+                    // ParseHtml runs only when there is header content. Otherwise nothing is
+                    // appended after the closing html tag.
+                    if (string.IsNullOrEmpty(footer) == false)
+                        newfooter = headerFooterPage.ParseHtml(footer);
+
+
+                    if (part != null)
+                    {
+                        pageTitle = (string)part.GetXDocument().Descendants(DC.title).FirstOrDefault() ??
+                                            fileInfo.FullName;
+                    }
+                    // convert the updated document to HTML
+                    WmlToHtmlConverterSettings settings = new WmlToHtmlConverterSettings
+                    {
+                        AdditionalCss = "body { margin: 1cm auto; max-width: 20cm; padding: 0; } ",
+                        PageTitle = pageTitle,
+                        FabricateCssClasses = true,
+                        CssClassPrefix = "pt-",
+                        RestrictToSupportedLanguages = false,
+                        RestrictToSupportedNumberingFormats = false,
+                        ImageHandler = (imageInfo) =>
+                        {
+                            ++imageCounter;
+                            byte[] imageBytes;
+                            using (var ms = new System.IO.MemoryStream())
+                            {
+                                imageInfo
+                                    .Bitmap
+                                    .Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                                imageBytes = ms.ToArray();
+                            }
+                            var b64 = System.Convert.ToBase64String(imageBytes);
+                            var imageSource = "data:image/png;base64," + b64;
+                            XElement img = new XElement(Xhtml.img,
+                                                        new XAttribute(NoNamespace.src, imageSource),
+                                                        imageInfo.ImgStyleAttribute,
+                                                        imageInfo.AltText != null
+                                                            ? new XAttribute(NoNamespace.alt, imageInfo.AltText)
+                                                            : null);
+                            return img;
+                        }
+                    };
+                    XElement htmlX = WmlToHtmlConverter.ConvertToHtml(doc, settings);
+
+                    // Produce HTML document with <!DOCTYPE html > declaration to tell the browser
+                    // we are using HTML5.
+                    var newHtml01 = new XDocument(
+                                        new XDocumentType("html", null, null, null),
+                                        htmlX);
+                    // Content placed after the closing html tag lies outside the XML root. The
+                    // result is therefore no longer a single well-formed XML document.
+                    string newHtml = newHtml01.ToString(SaveOptions.DisableFormatting).Replace("</html>", "</html>" + newfooter);
+
+                    return newHtml;
                 }
-            }
-            catch (Exception)
-            {
-                throw;
             }
         }
 

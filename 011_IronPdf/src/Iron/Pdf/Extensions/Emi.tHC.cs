@@ -226,15 +226,8 @@ internal class WordXmlStyleConverter
       DocumentFormat.OpenXml.OpenXmlElement element,
       string xml)
     {
-        try
-        {
-            DocumentFormat.OpenXml.Wordprocessing.Paragraph paragraph = BuildParagraph(element, xml);
-            element.Parent.InsertAfter(paragraph, element);
-        }
-        catch
-        {
-            throw;
-        }
+        DocumentFormat.OpenXml.Wordprocessing.Paragraph paragraph = BuildParagraph(element, xml);
+        element.Parent.InsertAfter(paragraph, element);
     }
 
     /// <summary>
@@ -244,13 +237,6 @@ internal class WordXmlStyleConverter
       DocumentFormat.OpenXml.OpenXmlElement element,
       string xml)
     {
-        try
-        {
-            element.Parent.InsertBefore(BuildParagraph(element, xml), element);
-        }
-        catch
-        {
-            throw;
-        }
+        element.Parent.InsertBefore(BuildParagraph(element, xml), element);
     }
 }

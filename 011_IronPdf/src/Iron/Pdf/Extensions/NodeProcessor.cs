@@ -202,22 +202,14 @@ namespace Iron.Pdf.Extensions
 
         public void InsertParagraphAfter(OpenXmlElement element, string docXml)
         {
-            try
-            {
-                Paragraph newParagraph = new Paragraph();
-                newParagraph = CreateParagraph(element, docXml);
-                element.Parent.InsertAfter(newParagraph, element);
-            }
-            catch { throw; }
+            Paragraph newParagraph = new Paragraph();
+            newParagraph = CreateParagraph(element, docXml);
+            element.Parent.InsertAfter(newParagraph, element);
         }
 
         public void InsertParagraphBefore(OpenXmlElement element, string docXml)
         {
-            try
-            {
-                element.Parent.InsertBefore(CreateParagraph(element, docXml), element);
-            }
-            catch { throw; }
+            element.Parent.InsertBefore(CreateParagraph(element, docXml), element);
         }
 
     }

@@ -164,136 +164,129 @@ internal class OpenXmlHelper
 
     private string OpenDocument(FileInfo file)
     {
-        try
+        var byteArray = File.ReadAllBytes(file.FullName);
+        using (var memoryStream = new MemoryStream())
         {
-            var byteArray = File.ReadAllBytes(file.FullName);
-            using (var memoryStream = new MemoryStream())
+            memoryStream.Write(byteArray, 0, byteArray.Length);
+            using (var doc = WordprocessingDocument.Open(memoryStream, true))
             {
-                memoryStream.Write(byteArray, 0, byteArray.Length);
-                using (var doc = WordprocessingDocument.Open(memoryStream, true))
+                var filename = file.FullName;
+                var coreProperties = doc.CoreFilePropertiesPart;
+                var mainPart = doc.MainDocumentPart;
+                var body = mainPart.Document.Body;
+                var text = GetParts(mainPart);
+                var convertSection = new ConvertSection();
+                var headerHtml = string.Empty;
+                var footerHtml = string.Empty;
+                var mainHtml = string.Empty;
+                var docHasDivBreak = false;
+                // ToList takes a snapshot of the markers first. The loop inserts new
+                // paragraphs into the same tree, and enumerating Descendants lazily while
+                // doing that would be unreliable.
+                mainPart.Document.Descendants<LastRenderedPageBreak>().ToList().ForEach(pageBreak =>
                 {
-                    var filename = file.FullName;
-                    var coreProperties = doc.CoreFilePropertiesPart;
-                    var mainPart = doc.MainDocumentPart;
-                    var body = mainPart.Document.Body;
-                    var text = GetParts(mainPart);
-                    var convertSection = new ConvertSection();
-                    var headerHtml = string.Empty;
-                    var footerHtml = string.Empty;
-                    var mainHtml = string.Empty;
-                    var docHasDivBreak = false;
-                    // ToList takes a snapshot of the markers first. The loop inserts new
-                    // paragraphs into the same tree, and enumerating Descendants lazily while
-                    // doing that would be unreliable.
-                    mainPart.Document.Descendants<LastRenderedPageBreak>().ToList().ForEach(pageBreak =>
+                    foreach (var headerPart in mainPart.HeaderParts)
                     {
-                        foreach (var headerPart in mainPart.HeaderParts)
+                        var sectionProps =
+                            headerPart.Header.Descendants<SectionProperties>().FirstOrDefault();
+                        if (sectionProps != null && sectionProps.GetFirstChild<PageSize>() != null)
                         {
-                            var sectionProps =
-                                headerPart.Header.Descendants<SectionProperties>().FirstOrDefault();
-                            if (sectionProps != null && sectionProps.GetFirstChild<PageSize>() != null)
-                            {
-                                var height = sectionProps.GetFirstChild<PageSize>().Height;
-                            }
-
-                            headerHtml = GetParts(headerPart);
-
-                            // From the second marker on, the header markup is also attached in
-                            // front of the first paragraph of the document.
-                            if (docHasDivBreak)
-                                convertSection.ConvertPageHeaderAndFooter(
-                                    mainPart.Document.Descendants<Paragraph>().FirstOrDefault(),
-                                    headerHtml);
-
-                            convertSection.PutHeaderHtml(pageBreak, headerHtml);
+                            var height = sectionProps.GetFirstChild<PageSize>().Height;
                         }
 
-                        foreach (var footerPart in mainPart.FooterParts)
-                        {
-                            footerHtml = GetParts(footerPart);
+                        headerHtml = GetParts(headerPart);
 
-                            convertSection.ConvertPageHeaderAndFooter(pageBreak, footerHtml);
-                        }
+                        // From the second marker on, the header markup is also attached in
+                        // front of the first paragraph of the document.
+                        if (docHasDivBreak)
+                            convertSection.ConvertPageHeaderAndFooter(
+                                mainPart.Document.Descendants<Paragraph>().FirstOrDefault(),
+                                headerHtml);
 
-                        var divBreak = new Paragraph(new Run(new Break { Type = BreakValues.Page }));
-
-                        // A paragraph holding a hard page break goes right after the paragraph
-                        // of each rendered-break marker. This is how the converted output keeps the
-                        // original page boundaries.
-                        pageBreak.Ancestors<Paragraph>().First().InsertAfterSelf(divBreak);
-                        // This flag is set only after the first marker has been handled, so the
-                        // branch above never runs for the first page.
-                        docHasDivBreak = true;
-                    });
-
-
-                    // Headers are emptied only after every marker has copied their markup into the
-                    // body.
-                    foreach (var headerPart in mainPart.HeaderParts) headerPart.Header.RemoveAllChildren();
-
-
-                    // Saving writes the edited DOM back into the part. The converter reads the
-                    // part XML, and without this save it would not see the inserted breaks.
-                    mainPart.Document.Save();
-                    mainHtml = string.Empty;
-
-                    if (coreProperties != null)
-                    {
-                        // The Dublin Core title becomes the page title. When the title is missing,
-                        // the full file path is used instead.
-                        var title = coreProperties.GetXDocument().Descendants(DC.title).FirstOrDefault()?.Value;
-                        if (title == null)
-                            title = file.FullName;
-                        filename = title;
+                        convertSection.PutHeaderHtml(pageBreak, headerHtml);
                     }
 
-                    // Only this path fixes a CSS @page size. The class prefix differs between
-                    // methods, so output from different methods can be told apart.
-                    var htmlCStringConverterSettings = new WmlToHtmlConverterSettings
+                    foreach (var footerPart in mainPart.FooterParts)
                     {
-                        AdditionalCss = "@font-face {\r\n    font-family: ms-song;\r\n    src: url(https://lib.baomitu.com/webfont/ms-song/1.0.2/MS-song.woff) format('woff'),\r\n        url(https://lib.baomitu.com/webfont/ms-song/1.0.2/MS-song.ttf) format('truetype'),\r\n        url(https://lib.baomitu.com/webfont/ms-song/1.0.2/MS-song.eot) format('embedded-opentype');\r\n    font-weight: normal;\r\n    font-style: normal;\r\n    font-display: swap;\r\n}\r\n\r\n  @page {\r\n                      size: 290mm 347mm;\r\n                    }\r\n",
-                        PageTitle = filename,
-                        FabricateCssClasses = true,
-                        CssClassPrefix = "doc-",
-                        RestrictToSupportedLanguages = false,
-                        RestrictToSupportedNumberingFormats = false,
-                        ImageHandler = imageInfo =>
-                        {
-                            byte[] imageBytes;
-                            using (var imageStream = new MemoryStream())
-                            {
-                                // Every image is re-encoded as PNG whatever its source format,
-                                // then embedded inline as base64. The HTML therefore needs no
-                                // external image files.
-                                imageInfo.Bitmap.Save(imageStream, ImageFormat.Png);
-                                imageBytes = imageStream.ToArray();
-                            }
+                        footerHtml = GetParts(footerPart);
 
-                            var base64String = Convert.ToBase64String(imageBytes);
-                            var imageSource = "data:image/jpg;base64," + base64String;
-                            // XElement skips null content, so the alt attribute is left out when
-                            // the image has no alt text.
-                            return new XElement(Xhtml.img,
-                                new XAttribute(NoNamespace.src, imageSource),
-                                imageInfo.ImgStyleAttribute,
-                                imageInfo.AltText != null ? new XAttribute(NoNamespace.alt, imageInfo.AltText) : null);
-                        }
-                    };
+                        convertSection.ConvertPageHeaderAndFooter(pageBreak, footerHtml);
+                    }
 
-                    var htmlElement =
-                        WmlToHtmlConverter.ConvertToHtml(doc, htmlCStringConverterSettings);
+                    var divBreak = new Paragraph(new Run(new Break { Type = BreakValues.Page }));
 
-                    var html = new XDocument(new XDocumentType("html", null, null, null), htmlElement);
+                    // A paragraph holding a hard page break goes right after the paragraph
+                    // of each rendered-break marker. This is how the converted output keeps the
+                    // original page boundaries.
+                    pageBreak.Ancestors<Paragraph>().First().InsertAfterSelf(divBreak);
+                    // This flag is set only after the first marker has been handled, so the
+                    // branch above never runs for the first page.
+                    docHasDivBreak = true;
+                });
 
-                    var htmlString = html.ToString(SaveOptions.DisableFormatting).Replace("</head>", "</head>" + mainHtml);
 
-                    return htmlString;
+                // Headers are emptied only after every marker has copied their markup into the
+                // body.
+                foreach (var headerPart in mainPart.HeaderParts) headerPart.Header.RemoveAllChildren();
+
+
+                // Saving writes the edited DOM back into the part. The converter reads the
+                // part XML, and without this save it would not see the inserted breaks.
+                mainPart.Document.Save();
+                mainHtml = string.Empty;
+
+                if (coreProperties != null)
+                {
+                    // The Dublin Core title becomes the page title. When the title is missing,
+                    // the full file path is used instead.
+                    var title = coreProperties.GetXDocument().Descendants(DC.title).FirstOrDefault()?.Value;
+                    if (title == null)
+                        title = file.FullName;
+                    filename = title;
                 }
+
+                // Only this path fixes a CSS @page size. The class prefix differs between
+                // methods, so output from different methods can be told apart.
+                var htmlCStringConverterSettings = new WmlToHtmlConverterSettings
+                {
+                    AdditionalCss = "@font-face {\r\n    font-family: ms-song;\r\n    src: url(https://lib.baomitu.com/webfont/ms-song/1.0.2/MS-song.woff) format('woff'),\r\n        url(https://lib.baomitu.com/webfont/ms-song/1.0.2/MS-song.ttf) format('truetype'),\r\n        url(https://lib.baomitu.com/webfont/ms-song/1.0.2/MS-song.eot) format('embedded-opentype');\r\n    font-weight: normal;\r\n    font-style: normal;\r\n    font-display: swap;\r\n}\r\n\r\n  @page {\r\n                      size: 290mm 347mm;\r\n                    }\r\n",
+                    PageTitle = filename,
+                    FabricateCssClasses = true,
+                    CssClassPrefix = "doc-",
+                    RestrictToSupportedLanguages = false,
+                    RestrictToSupportedNumberingFormats = false,
+                    ImageHandler = imageInfo =>
+                    {
+                        byte[] imageBytes;
+                        using (var imageStream = new MemoryStream())
+                        {
+                            // Every image is re-encoded as PNG whatever its source format,
+                            // then embedded inline as base64. The HTML therefore needs no
+                            // external image files.
+                            imageInfo.Bitmap.Save(imageStream, ImageFormat.Png);
+                            imageBytes = imageStream.ToArray();
+                        }
+
+                        var base64String = Convert.ToBase64String(imageBytes);
+                        var imageSource = "data:image/jpg;base64," + base64String;
+                        // XElement skips null content, so the alt attribute is left out when
+                        // the image has no alt text.
+                        return new XElement(Xhtml.img,
+                            new XAttribute(NoNamespace.src, imageSource),
+                            imageInfo.ImgStyleAttribute,
+                            imageInfo.AltText != null ? new XAttribute(NoNamespace.alt, imageInfo.AltText) : null);
+                    }
+                };
+
+                var htmlElement =
+                    WmlToHtmlConverter.ConvertToHtml(doc, htmlCStringConverterSettings);
+
+                var html = new XDocument(new XDocumentType("html", null, null, null), htmlElement);
+
+                var htmlString = html.ToString(SaveOptions.DisableFormatting).Replace("</head>", "</head>" + mainHtml);
+
+                return htmlString;
             }
-        }
-        catch (Exception)
-        {
-            throw;
         }
     }
 
@@ -417,96 +410,89 @@ internal class OpenXmlHelper
     private string InjectDataFrom_OpenXml_with_Title_into_html<Type_With_OpenXml_Tags>(Type_With_OpenXml_Tags jsonString,
         FileInfo file)
     {
-        try
+        var byteArray = File.ReadAllBytes(file.FullName);
+        using (var memoryStream = new MemoryStream())
         {
-            var byteArray = File.ReadAllBytes(file.FullName);
-            using (var memoryStream = new MemoryStream())
+            memoryStream.Write(byteArray, 0, byteArray.Length);
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(memoryStream, true))
             {
-                memoryStream.Write(byteArray, 0, byteArray.Length);
-                using (WordprocessingDocument doc = WordprocessingDocument.Open(memoryStream, true))
-                {
-                    var filename = file.FullName;
-                    var coreProperties = doc.CoreFilePropertiesPart;
-                    var mainPart = doc.MainDocumentPart;
-                    var body = mainPart.Document.Body;
-                    var type = typeof(Type_With_OpenXml_Tags);
-                    var properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
-                    var replacedTexts = new System.Collections.Generic.HashSet<Text>();
-                    // Longer property names are tried first, and a run is replaced at most once.
-                    foreach (var properti in properties)
-                    foreach (var text in body.Descendants<Text>())
-                        if (text.Text.Contains(properti.Name) && replacedTexts.Add(text))
-                        {
-                            // A null property value leaves the run empty.
-                            var newText = properti.GetValue(jsonString)
-                                ?.ToString() ?? string.Empty;
-                            text.Text = newText;
-                        }
-
-                    // The replacements must be saved before conversion, or the HTML would show the
-                    // original text.
-                    mainPart.Document.Save();
-
-                    var mainHtml = string.Empty;
-                    // Each header overwrites the previous one, so only the last header part is
-                    // used.
-                    foreach (var header in mainPart.HeaderParts) mainHtml = GetParts(header);
-                    var convertSection1 = new ConvertSection();
-                    var customEnding = string.Empty;
-                    // Regex conversion is done only when a header exists. Otherwise nothing is
-                    // inserted after the head element.
-                    if (string.IsNullOrEmpty(mainHtml) == false)
-                        customEnding = convertSection1.ConvertPageHeaderAndFooter_RegEx(mainHtml);
-
-                    if (coreProperties != null)
+                var filename = file.FullName;
+                var coreProperties = doc.CoreFilePropertiesPart;
+                var mainPart = doc.MainDocumentPart;
+                var body = mainPart.Document.Body;
+                var type = typeof(Type_With_OpenXml_Tags);
+                var properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                var replacedTexts = new System.Collections.Generic.HashSet<Text>();
+                // Longer property names are tried first, and a run is replaced at most once.
+                foreach (var properti in properties)
+                foreach (var text in body.Descendants<Text>())
+                    if (text.Text.Contains(properti.Name) && replacedTexts.Add(text))
                     {
-                        var title = coreProperties.GetXDocument().Descendants(DC.title).FirstOrDefault()?.Value;
-                        if (title == null)
-                            title = file.FullName;
-                        filename = title;
+                        // A null property value leaves the run empty.
+                        var newText = properti.GetValue(jsonString)
+                            ?.ToString() ?? string.Empty;
+                        text.Text = newText;
                     }
 
-                    var htmlCStringConverterSettings = new WmlToHtmlConverterSettings
-                    {
-                        AdditionalCss = "@font-face {\r\n    font-family: ms-song;\r\n    src: url(https://lib.baomitu.com/webfont/ms-song/1.0.2/MS-song.woff) format('woff'),\r\n        url(https://lib.baomitu.com/webfont/ms-song/1.0.2/MS-song.ttf) format('truetype'),\r\n        url(https://lib.baomitu.com/webfont/ms-song/1.0.2/MS-song.eot) format('embedded-opentype');\r\n    font-weight: normal;\r\n    font-style: normal;\r\n    font-display: swap;\r\n}\r\n",
-                        PageTitle = filename,
-                        FabricateCssClasses = true,
-                        CssClassPrefix = "forw-",
-                        RestrictToSupportedLanguages = false,
-                        RestrictToSupportedNumberingFormats = false,
-                        ImageHandler = imageInfo =>
-                        {
-                            byte[] imageBytes;
-                            using (var imageStream = new MemoryStream())
-                            {
-                                imageInfo.Bitmap.Save(imageStream, ImageFormat.Png);
-                                imageBytes = imageStream.ToArray();
-                            }
+                // The replacements must be saved before conversion, or the HTML would show the
+                // original text.
+                mainPart.Document.Save();
 
-                            var base64String = Convert.ToBase64String(imageBytes);
-                            var imageSource = "data:image/png;base64," + base64String;
-                            return new XElement(Xhtml.img, new XAttribute(NoNamespace.src, imageSource),
-                                imageInfo.ImgStyleAttribute,
-                                imageInfo.AltText != null ? new XAttribute(NoNamespace.alt, imageInfo.AltText) : null);
-                        }
-                    };
+                var mainHtml = string.Empty;
+                // Each header overwrites the previous one, so only the last header part is
+                // used.
+                foreach (var header in mainPart.HeaderParts) mainHtml = GetParts(header);
+                var convertSection1 = new ConvertSection();
+                var customEnding = string.Empty;
+                // Regex conversion is done only when a header exists. Otherwise nothing is
+                // inserted after the head element.
+                if (string.IsNullOrEmpty(mainHtml) == false)
+                    customEnding = convertSection1.ConvertPageHeaderAndFooter_RegEx(mainHtml);
 
-
-                    var htmlElement = OpenXmlPowerTools.WmlToHtmlConverter.ConvertToHtml(doc, htmlCStringConverterSettings);
-
-                    var html = new XDocument(new XDocumentType("html", null, null, null), htmlElement);
-                    // The converted header markup is placed right after the closing head tag,
-                    // ahead of the body content.
-                    var htmlString = html.ToString(SaveOptions.DisableFormatting).Replace("</head>", "</head>" + customEnding);
-
-
-                    return htmlString;
+                if (coreProperties != null)
+                {
+                    var title = coreProperties.GetXDocument().Descendants(DC.title).FirstOrDefault()?.Value;
+                    if (title == null)
+                        title = file.FullName;
+                    filename = title;
                 }
+
+                var htmlCStringConverterSettings = new WmlToHtmlConverterSettings
+                {
+                    AdditionalCss = "@font-face {\r\n    font-family: ms-song;\r\n    src: url(https://lib.baomitu.com/webfont/ms-song/1.0.2/MS-song.woff) format('woff'),\r\n        url(https://lib.baomitu.com/webfont/ms-song/1.0.2/MS-song.ttf) format('truetype'),\r\n        url(https://lib.baomitu.com/webfont/ms-song/1.0.2/MS-song.eot) format('embedded-opentype');\r\n    font-weight: normal;\r\n    font-style: normal;\r\n    font-display: swap;\r\n}\r\n",
+                    PageTitle = filename,
+                    FabricateCssClasses = true,
+                    CssClassPrefix = "forw-",
+                    RestrictToSupportedLanguages = false,
+                    RestrictToSupportedNumberingFormats = false,
+                    ImageHandler = imageInfo =>
+                    {
+                        byte[] imageBytes;
+                        using (var imageStream = new MemoryStream())
+                        {
+                            imageInfo.Bitmap.Save(imageStream, ImageFormat.Png);
+                            imageBytes = imageStream.ToArray();
+                        }
+
+                        var base64String = Convert.ToBase64String(imageBytes);
+                        var imageSource = "data:image/png;base64," + base64String;
+                        return new XElement(Xhtml.img, new XAttribute(NoNamespace.src, imageSource),
+                            imageInfo.ImgStyleAttribute,
+                            imageInfo.AltText != null ? new XAttribute(NoNamespace.alt, imageInfo.AltText) : null);
+                    }
+                };
+
+
+                var htmlElement = OpenXmlPowerTools.WmlToHtmlConverter.ConvertToHtml(doc, htmlCStringConverterSettings);
+
+                var html = new XDocument(new XDocumentType("html", null, null, null), htmlElement);
+                // The converted header markup is placed right after the closing head tag,
+                // ahead of the body content.
+                var htmlString = html.ToString(SaveOptions.DisableFormatting).Replace("</head>", "</head>" + customEnding);
+
+
+                return htmlString;
             }
-        }
-        catch (Exception)
-        {
-            throw;
         }
     }
 

@@ -213,16 +213,9 @@ namespace Iron.Pdf.Extensions
 		/// <param name="xHtml"> datahtml to register source images</param>
 		public void InsertHtmlAfter(OpenXmlElement placeholder, string xHtml)
 		{
-			try
-			{
-				var convertedHtml = new Paragraph();
-				convertedHtml = this.ConvertHtmlToParagraph(placeholder, xHtml);
-				placeholder.Parent.InsertAfter(convertedHtml, placeholder);
-			}
-			catch
-			{
-				throw;
-			}
+			var convertedHtml = new Paragraph();
+			convertedHtml = this.ConvertHtmlToParagraph(placeholder, xHtml);
+			placeholder.Parent.InsertAfter(convertedHtml, placeholder);
 		}
 
 		/// <summary>
@@ -232,16 +225,9 @@ namespace Iron.Pdf.Extensions
 		/// <param name="xHtml"> datahtml to register source images</param>
 		public void InsertHtmlBefore(OpenXmlElement placeholder, string xHtml)
 		{
-			try
-			{
-				var convertedHtml = new Paragraph();
-				convertedHtml = this.ConvertHtmlToParagraph(placeholder, xHtml);
-				placeholder.Parent.InsertBefore(convertedHtml, placeholder);
-			}
-			catch
-			{
-				throw;
-			}
+			var convertedHtml = new Paragraph();
+			convertedHtml = this.ConvertHtmlToParagraph(placeholder, xHtml);
+			placeholder.Parent.InsertBefore(convertedHtml, placeholder);
 		}
 	}
 }

@@ -219,16 +219,9 @@ namespace Iron.Pdf.Extensions
         /// </summary>
         public void InsertParagraphAfter(OpenXmlElement anchor, string markup)
         {
-            try
-            {
-                w.Paragraph paragraph = new w.Paragraph();
-                paragraph = CreateParagraph(anchor, markup);
-                anchor.Parent.InsertAfter(paragraph, anchor);
-            }
-            catch
-            {
-                throw;
-            }
+            w.Paragraph paragraph = new w.Paragraph();
+            paragraph = CreateParagraph(anchor, markup);
+            anchor.Parent.InsertAfter(paragraph, anchor);
         }
         /// <summary>
         /// Same contract as InsertParagraphAfter: any failure leaves the document unchanged and is
@@ -236,14 +229,7 @@ namespace Iron.Pdf.Extensions
         /// </summary>
         public void InsertParagraphBefore(OpenXmlElement anchor, string markup)
         {
-            try
-            {
-                anchor.Parent.InsertBefore(CreateParagraph(anchor, markup), anchor);
-            }
-            catch
-            {
-                throw;
-            }
+            anchor.Parent.InsertBefore(CreateParagraph(anchor, markup), anchor);
         }
     }
 }

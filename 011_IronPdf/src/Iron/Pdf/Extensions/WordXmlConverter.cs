@@ -216,28 +216,14 @@ internal class WordXmlConverter
 	/// </summary>
 	public void InsertParagraphAfter(OpenXmlElement element, string xml)
 	{
-		try
-		{
-			DocumentFormat.OpenXml.Wordprocessing.Paragraph paragraph = new DocumentFormat.OpenXml.Wordprocessing.Paragraph();
-			paragraph = CreateParagraph(element, xml);
-			element.Parent.InsertAfter(paragraph, element);
-		}
-		catch
-		{
-			throw;
-		}
+		DocumentFormat.OpenXml.Wordprocessing.Paragraph paragraph = new DocumentFormat.OpenXml.Wordprocessing.Paragraph();
+		paragraph = CreateParagraph(element, xml);
+		element.Parent.InsertAfter(paragraph, element);
 	}
 
 	public void InsertParagraphBefore(OpenXmlElement element, string xml)
 	{
-		try
-		{
-			DocumentFormat.OpenXml.Wordprocessing.Paragraph newChild = CreateParagraph(element, xml);
-			element.Parent.InsertBefore(newChild, element);
-		}
-		catch
-		{
-			throw;
-		}
+		DocumentFormat.OpenXml.Wordprocessing.Paragraph newChild = CreateParagraph(element, xml);
+		element.Parent.InsertBefore(newChild, element);
 	}
 }

@@ -237,24 +237,16 @@ namespace Iron.Pdf.Extensions
 
         public void InsertParagraphAfter(OpenXmlElement element, string html)
         {
-            try
-            {
-                var pa1 = new Paragraph();
-                pa1 = this.HtmlToParagraph(element, html);
+            var pa1 = new Paragraph();
+            pa1 = this.HtmlToParagraph(element, html);
 
-                element.Parent.InsertAfter(pa1, element);
-            }
-            catch { throw; }
+            element.Parent.InsertAfter(pa1, element);
 
         }
 
         public void InsertParagraphBefore(OpenXmlElement element, string html)
         {
-            try
-            {
-                element.Parent.InsertBefore(this.HtmlToParagraph(element, html), element);
-            }
-            catch { throw; }
+            element.Parent.InsertBefore(this.HtmlToParagraph(element, html), element);
 
         }
 

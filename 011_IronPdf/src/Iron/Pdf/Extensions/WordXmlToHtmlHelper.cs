@@ -220,34 +220,20 @@ namespace Iron.Pdf.Extensions
             
         public void InsertTableCellAfter(OpenXmlElement element, string xml)
         {
-            try
-            {
-                TableCell cell = new();
-                cell = CreateTableCell(element, xml);
-                // The cell becomes the next sibling of element, so element must already have a
-                // parent.
-                element.Parent.InsertAfter(cell, element);
-            }
-            catch
-            {
-                throw;
-            }
+            TableCell cell = new();
+            cell = CreateTableCell(element, xml);
+            // The cell becomes the next sibling of element, so element must already have a
+            // parent.
+            element.Parent.InsertAfter(cell, element);
         }
 
 
         public void InsertTableCellBefore(OpenXmlElement element, string xml)
         {
-            try
-            {
                
-                // The cell becomes the previous sibling of element, which must have a parent.
-                element.Parent.InsertBefore(CreateTableCell(element, xml),element);
+            // The cell becomes the previous sibling of element, which must have a parent.
+            element.Parent.InsertBefore(CreateTableCell(element, xml),element);
 
-            }
-            catch
-            {
-                throw;
-            }
         }
     }
 }

@@ -188,150 +188,143 @@ namespace Iron.Pdf.Extensions
         /// </summary>
         private string ConvertFileToHtml(FileInfo documentFile)
         {
-            try
+            // Read all bytes to memory first to avoid 'sharing voilation'
+            var arrayDoc = File.ReadAllBytes(documentFile.FullName);
+            using (var memoryStream = new MemoryStream())
             {
-                // Read all bytes to memory first to avoid 'sharing voilation'
-                var arrayDoc = File.ReadAllBytes(documentFile.FullName);
-                using (var memoryStream = new MemoryStream())
+                memoryStream.Write(arrayDoc, feqyhz.elnidg(1), arrayDoc.Length);
+                using (var wDoc = WordprocessingDocument.Open(memoryStream, feqyhz.elnidg(0) != 0))
                 {
-                    memoryStream.Write(arrayDoc, feqyhz.elnidg(1), arrayDoc.Length);
-                    using (var wDoc = WordprocessingDocument.Open(memoryStream, feqyhz.elnidg(0) != 0))
+                    var branchCount = feqyhz.elnidg(1);
+                    var parsedDocName = documentFile.FullName;
+                    var corePart = wDoc.CoreFilePropertiesPart;
+                    var documentPart = wDoc.MainDocumentPart;
+                    var body = documentPart.Document.Body;
+                    var mainDocHeader = ReadPartContent(documentPart);
+                    var s = new feqxxd();
+                    var text = "";
+                    var order = "";
+                    var isFirstLRPB = feqyhz.elnidg(0) != 0;
+                    // Each header and footer is copied into the body at every rendered page
+                    // break, and a new paragraph holding a hard page break is inserted after
+                    // its paragraph. This is how headers and footers repeat in the HTML, which has no
+                    // page concept.
+                    foreach (var pageBreak in documentPart.Document.Descendants<LastRenderedPageBreak>())
                     {
-                        var branchCount = feqyhz.elnidg(1);
-                        var parsedDocName = documentFile.FullName;
-                        var corePart = wDoc.CoreFilePropertiesPart;
-                        var documentPart = wDoc.MainDocumentPart;
-                        var body = documentPart.Document.Body;
-                        var mainDocHeader = ReadPartContent(documentPart);
-                        var s = new feqxxd();
-                        var text = "";
-                        var order = "";
-                        var isFirstLRPB = feqyhz.elnidg(0) != 0;
-                        // Each header and footer is copied into the body at every rendered page
-                        // break, and a new paragraph holding a hard page break is inserted after
-                        // its paragraph. This is how headers and footers repeat in the HTML, which has no
-                        // page concept.
-                        foreach (var pageBreak in documentPart.Document.Descendants<LastRenderedPageBreak>())
-                        {
-                            foreach (var headerPart in documentPart.HeaderParts)
-                            {
-                                var sectionProperties = headerPart.Header.Descendants<SectionProperties>().FirstOrDefault();
-                                if (sectionProperties != null)
-                                {
-                                    var pageSize = sectionProperties.GetFirstChild<PageSize>();
-                                    if (pageSize != null)
-                                    {
-                                        uint height = pageSize.Height;
-                                    }
-                                }
-
-                                order = ReadPartContent(headerPart);
-
-                                // The header also goes before the document's first paragraph only
-                                // while the flag holds its starting value. The flag is overwritten
-                                // after the first break.
-                                if (isFirstLRPB)
-                                {
-                                    s.blssqn(documentPart.Document.Descendants<Paragraph>().FirstOrDefault(), order);
-                                }
-                                s.blssqm(pageBreak, order);
-                            }
-
-                            foreach (var footerPart in documentPart.FooterParts)
-                            {
-                                text = ReadPartContent(footerPart);
-                                s.blssqn(pageBreak, text);
-                            }
-
-                            var newRun = new Run(
-                                   new Break()
-                                   {
-                                       Type = BreakValues.Page
-                                   }
-                                   );
-                            var paragraph = new Paragraph(newRun);
-                            pageBreak.Ancestors<Paragraph>().First().InsertAfterSelf(paragraph);
-
-                            isFirstLRPB = feqyhz.elnidg(1) != 0;
-                        }
-
-                        // The header content already sits in the body at each break, so clearing
-                        // the header parts leaves that copy as the only one. Footer parts are left
-                        // as they are.
                         foreach (var headerPart in documentPart.HeaderParts)
                         {
-                            headerPart.Header.RemoveAllChildren();
-                        }
-                        // Writes the edited DOM back into the main part so the converter, which
-                        // reads the package, sees the inserted content.
-                        documentPart.Document.Save();
-
-                        WmlToHtmlConverterSettings converterSettings;
-                        XElement htmlElement;
-                        string text2;
-
-                        var text3 = string.Empty;
-                        if (corePart != null)
-                        {
-                            // Falls back to the file path when the core properties hold no title.
-                            parsedDocName = (string)corePart.GetXDocument()
-                                                    .Descendants(DC.title)
-                                                    .FirstOrDefault() ?? documentFile.FullName;
-                        }
-                        converterSettings = new WmlToHtmlConverterSettings
-                        {
-                            AdditionalCss =
-                                "* { margin: 0; padding: 0; } " + "body { margin: 0.1; padding: 0; } " +
-                                "table { margin: 0px; padding: 0; } " + "p { margin-top: 0; margin-bottom: 0; } " +
-                                "span { margin-bottom: 0; } " + " li { margin-top: 0; margin-bottom: 0; }",
-                            PageTitle = parsedDocName,
-                            FabricateCssClasses = feqyhz.elnidg(0) != 0,
-                            CssClassPrefix = "pt-",
-                            RestrictToSupportedLanguages = feqyhz.elnidg(1) != 0,
-                            RestrictToSupportedNumberingFormats = feqyhz.elnidg(1) != 0,
-                            ImageHandler = imageInfo =>
+                            var sectionProperties = headerPart.Header.Descendants<SectionProperties>().FirstOrDefault();
+                            if (sectionProperties != null)
                             {
-                                ++branchCount;
-                                byte[] imageBytes;
-                                using (var memoryStream1 = new MemoryStream())
+                                var pageSize = sectionProperties.GetFirstChild<PageSize>();
+                                if (pageSize != null)
                                 {
-                                    // Every image is re-encoded as PNG whatever its source format,
-                                    // then embedded as a data URI so the HTML needs no side files.
-                                    // Base64 grows the size by about 4/3: a 30,000-byte PNG
-                                    // becomes 40,000 characters.
-                                    imageInfo.Bitmap.Save(memoryStream1, ImageFormat.Png);
-                                    imageBytes = memoryStream1.ToArray();
+                                    uint height = pageSize.Height;
                                 }
-
-                                var str =
-                                 Convert.ToBase64String(imageBytes);
-                                var imageSource = "data:image/png;base64," + str;
-                                var xname = Xhtml.img;
-                                // When there is no alt text the array holds null, which XElement
-                                // skips, so no empty alt attribute is written.
-                                object[] objArray =
-                            {
-                                new XAttribute(NoNamespace.src, imageSource),
-                                imageInfo.ImgStyleAttribute,
-                                (imageInfo.AltText != null
-                                     ? new XAttribute(NoNamespace.alt, imageInfo.AltText)
-                                     : null)
-                            };
-                                return new XElement(xname, objArray);
                             }
-                        };
-                        htmlElement = WmlToHtmlConverter.ConvertToHtml(wDoc, converterSettings);
-                        var document = new XDocument(new XDocumentType("html", null, null, null), htmlElement);
-                        // Inserts text3 right after the head start tag. Here text3 is always
-                        // empty, so the output is unchanged.
-                        text2 = document.ToString(SaveOptions.DisableFormatting).Replace("<head>", "<head>" + text3);
-                        return text2;
+
+                            order = ReadPartContent(headerPart);
+
+                            // The header also goes before the document's first paragraph only
+                            // while the flag holds its starting value. The flag is overwritten
+                            // after the first break.
+                            if (isFirstLRPB)
+                            {
+                                s.blssqn(documentPart.Document.Descendants<Paragraph>().FirstOrDefault(), order);
+                            }
+                            s.blssqm(pageBreak, order);
+                        }
+
+                        foreach (var footerPart in documentPart.FooterParts)
+                        {
+                            text = ReadPartContent(footerPart);
+                            s.blssqn(pageBreak, text);
+                        }
+
+                        var newRun = new Run(
+                               new Break()
+                               {
+                                   Type = BreakValues.Page
+                               }
+                               );
+                        var paragraph = new Paragraph(newRun);
+                        pageBreak.Ancestors<Paragraph>().First().InsertAfterSelf(paragraph);
+
+                        isFirstLRPB = feqyhz.elnidg(1) != 0;
                     }
+
+                    // The header content already sits in the body at each break, so clearing
+                    // the header parts leaves that copy as the only one. Footer parts are left
+                    // as they are.
+                    foreach (var headerPart in documentPart.HeaderParts)
+                    {
+                        headerPart.Header.RemoveAllChildren();
+                    }
+                    // Writes the edited DOM back into the main part so the converter, which
+                    // reads the package, sees the inserted content.
+                    documentPart.Document.Save();
+
+                    WmlToHtmlConverterSettings converterSettings;
+                    XElement htmlElement;
+                    string text2;
+
+                    var text3 = string.Empty;
+                    if (corePart != null)
+                    {
+                        // Falls back to the file path when the core properties hold no title.
+                        parsedDocName = (string)corePart.GetXDocument()
+                                                .Descendants(DC.title)
+                                                .FirstOrDefault() ?? documentFile.FullName;
+                    }
+                    converterSettings = new WmlToHtmlConverterSettings
+                    {
+                        AdditionalCss =
+                            "* { margin: 0; padding: 0; } " + "body { margin: 0.1; padding: 0; } " +
+                            "table { margin: 0px; padding: 0; } " + "p { margin-top: 0; margin-bottom: 0; } " +
+                            "span { margin-bottom: 0; } " + " li { margin-top: 0; margin-bottom: 0; }",
+                        PageTitle = parsedDocName,
+                        FabricateCssClasses = feqyhz.elnidg(0) != 0,
+                        CssClassPrefix = "pt-",
+                        RestrictToSupportedLanguages = feqyhz.elnidg(1) != 0,
+                        RestrictToSupportedNumberingFormats = feqyhz.elnidg(1) != 0,
+                        ImageHandler = imageInfo =>
+                        {
+                            ++branchCount;
+                            byte[] imageBytes;
+                            using (var memoryStream1 = new MemoryStream())
+                            {
+                                // Every image is re-encoded as PNG whatever its source format,
+                                // then embedded as a data URI so the HTML needs no side files.
+                                // Base64 grows the size by about 4/3: a 30,000-byte PNG
+                                // becomes 40,000 characters.
+                                imageInfo.Bitmap.Save(memoryStream1, ImageFormat.Png);
+                                imageBytes = memoryStream1.ToArray();
+                            }
+
+                            var str =
+                             Convert.ToBase64String(imageBytes);
+                            var imageSource = "data:image/png;base64," + str;
+                            var xname = Xhtml.img;
+                            // When there is no alt text the array holds null, which XElement
+                            // skips, so no empty alt attribute is written.
+                            object[] objArray =
+                        {
+                            new XAttribute(NoNamespace.src, imageSource),
+                            imageInfo.ImgStyleAttribute,
+                            (imageInfo.AltText != null
+                                 ? new XAttribute(NoNamespace.alt, imageInfo.AltText)
+                                 : null)
+                        };
+                            return new XElement(xname, objArray);
+                        }
+                    };
+                    htmlElement = WmlToHtmlConverter.ConvertToHtml(wDoc, converterSettings);
+                    var document = new XDocument(new XDocumentType("html", null, null, null), htmlElement);
+                    // Inserts text3 right after the head start tag. Here text3 is always
+                    // empty, so the output is unchanged.
+                    text2 = document.ToString(SaveOptions.DisableFormatting).Replace("<head>", "<head>" + text3);
+                    return text2;
                 }
-            }
-            catch (Exception)
-            {
-                throw;
             }
         }
 
@@ -465,113 +458,106 @@ namespace Iron.Pdf.Extensions
         // that contains a property name of the model with that property's value
         private string ConvertTemplateToHtml<TModel>(TModel model, FileInfo documentFile)
         {
-            try
+            // Read all bytes to memory first to avoid 'sharing voilation'
+            var arrayDoc = File.ReadAllBytes(documentFile.FullName);
+            using (var memoryStream = new MemoryStream())
             {
-                // Read all bytes to memory first to avoid 'sharing voilation'
-                var arrayDoc = File.ReadAllBytes(documentFile.FullName);
-                using (var memoryStream = new MemoryStream())
+                memoryStream.Write(arrayDoc, feqyhz.elnidg(1), arrayDoc.Length);
+
+                // Map data into Document
+                using (var wDoc = WordprocessingDocument.Open(memoryStream, feqyhz.elnidg(0) != 0))
                 {
-                    memoryStream.Write(arrayDoc, feqyhz.elnidg(1), arrayDoc.Length);
+                    var branchCount = feqyhz.elnidg(1);
+                    var parsedDocName = documentFile.FullName;
 
-                    // Map data into Document
-                    using (var wDoc = WordprocessingDocument.Open(memoryStream, feqyhz.elnidg(0) != 0))
+                    var corePart = wDoc.CoreFilePropertiesPart;
+                    var documentPart = wDoc.MainDocumentPart;
+                    var body = documentPart.Document.Body;
+
+                    Type type = typeof(TModel);
+                    PropertyInfo[] properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                    var replacedTexts = new HashSet<Text>();
+                    // Longer property names are tried first, and a Text that has been
+                    // replaced is not overwritten by a later property.
+                    foreach (var property in properties)
                     {
-                        var branchCount = feqyhz.elnidg(1);
-                        var parsedDocName = documentFile.FullName;
-
-                        var corePart = wDoc.CoreFilePropertiesPart;
-                        var documentPart = wDoc.MainDocumentPart;
-                        var body = documentPart.Document.Body;
-
-                        Type type = typeof(TModel);
-                        PropertyInfo[] properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
-                        var replacedTexts = new HashSet<Text>();
-                        // Longer property names are tried first, and a Text that has been
-                        // replaced is not overwritten by a later property.
-                        foreach (var property in properties)
+                        foreach (var itext in documentPart.Document.Body.Descendants<Text>())
                         {
-                            foreach (var itext in documentPart.Document.Body.Descendants<Text>())
-                            {
 
-                                // Each Text element is replaced whole, not just the matched name:
-                                // with a property Name = "Ann", the text "Dear Name," becomes
-                                // "Ann". Matching is case-sensitive, a name that is part of a
-                                // longer word also matches (Id inside Identity), and a name split
-                                // across several Text elements is never found.
-                                if (itext.Text.Contains(property.Name) && replacedTexts.Add(itext))
-                                {
-                                    // A property whose value is null leaves the run empty.
-                                    string replace = property.GetValue(model)?.ToString() ?? string.Empty;
-                                    itext.Text = replace;
-                                }
+                            // Each Text element is replaced whole, not just the matched name:
+                            // with a property Name = "Ann", the text "Dear Name," becomes
+                            // "Ann". Matching is case-sensitive, a name that is part of a
+                            // longer word also matches (Id inside Identity), and a name split
+                            // across several Text elements is never found.
+                            if (itext.Text.Contains(property.Name) && replacedTexts.Add(itext))
+                            {
+                                // A property whose value is null leaves the run empty.
+                                string replace = property.GetValue(model)?.ToString() ?? string.Empty;
+                                itext.Text = replace;
                             }
                         }
-                        documentPart.Document.Save();
-                        string text = "";
-                        // Only the XML of the last header part survives this loop. It is the only
-                        // header markup passed on as head content.
-                        foreach (var headerPart in documentPart.HeaderParts)
-                        {
-                            text = ReadPartContent(headerPart);
-                        }
-                        var fix = new feqxxd();
-                        var text3 = string.Empty;
-                        if (string.IsNullOrEmpty(text) == false)
-                            text3 = fix.blssqj(text);
-
-                        if (corePart != null)
-                            parsedDocName =
-                                (string)corePart.GetXDocument().Descendants(DC.title).FirstOrDefault() ?? documentFile.FullName;
-
-                        var converterSettings = new WmlToHtmlConverterSettings
-                        {
-                            AdditionalCss =
-                                "* { margin: 0; padding: 0; } " + "body { margin: 0.1; padding: 0; } " +
-                                "table { margin: 0px; padding: 0; } " + "p { margin-top: 0; margin-bottom: 0; } " +
-                                "span { margin-bottom: 0; } " + " li { margin-top: 0; margin-bottom: 0; }",
-                            PageTitle = parsedDocName,
-                            FabricateCssClasses = feqyhz.elnidg(0) != 0,
-                            CssClassPrefix = "pt-",
-                            RestrictToSupportedLanguages = feqyhz.elnidg(1) != 0,
-                            RestrictToSupportedNumberingFormats = feqyhz.elnidg(1) != 0,
-                            ImageHandler = imageInfo =>
-                            {
-                                ++branchCount;
-                                byte[] imageBytes;
-                                using (var memoryStream1 = new MemoryStream())
-                                {
-                                    imageInfo.Bitmap.Save(memoryStream1, ImageFormat.Png);
-                                    imageBytes = memoryStream1.ToArray();
-                                }
-
-                                var str =
-                                     Convert.ToBase64String(imageBytes);
-                                var imageSource = "data:image/png;base64," + str;
-                                var xname = Xhtml.img;
-                                object[] objArray =
-                                {
-                                    new XAttribute(NoNamespace.src, imageSource),
-                                    imageInfo.ImgStyleAttribute,
-                                    (imageInfo.AltText != null
-                                         ? new XAttribute(NoNamespace.alt, imageInfo.AltText)
-                                         : null)
-                                };
-                                return new XElement(xname, objArray);
-                            }
-                        };
-                        var htmlElement = WmlToHtmlConverter.ConvertToHtml(wDoc, converterSettings);
-                        var document = new XDocument(new XDocumentType("html", null, null, null), htmlElement);
-                        // Puts the markup built from the header XML at the start of the head
-                        // element.
-                        var text2 = document.ToString(SaveOptions.DisableFormatting)
-                                            .Replace("<head>", "<head>" + text3);
-                        return text2;
                     }
+                    documentPart.Document.Save();
+                    string text = "";
+                    // Only the XML of the last header part survives this loop. It is the only
+                    // header markup passed on as head content.
+                    foreach (var headerPart in documentPart.HeaderParts)
+                    {
+                        text = ReadPartContent(headerPart);
+                    }
+                    var fix = new feqxxd();
+                    var text3 = string.Empty;
+                    if (string.IsNullOrEmpty(text) == false)
+                        text3 = fix.blssqj(text);
+
+                    if (corePart != null)
+                        parsedDocName =
+                            (string)corePart.GetXDocument().Descendants(DC.title).FirstOrDefault() ?? documentFile.FullName;
+
+                    var converterSettings = new WmlToHtmlConverterSettings
+                    {
+                        AdditionalCss =
+                            "* { margin: 0; padding: 0; } " + "body { margin: 0.1; padding: 0; } " +
+                            "table { margin: 0px; padding: 0; } " + "p { margin-top: 0; margin-bottom: 0; } " +
+                            "span { margin-bottom: 0; } " + " li { margin-top: 0; margin-bottom: 0; }",
+                        PageTitle = parsedDocName,
+                        FabricateCssClasses = feqyhz.elnidg(0) != 0,
+                        CssClassPrefix = "pt-",
+                        RestrictToSupportedLanguages = feqyhz.elnidg(1) != 0,
+                        RestrictToSupportedNumberingFormats = feqyhz.elnidg(1) != 0,
+                        ImageHandler = imageInfo =>
+                        {
+                            ++branchCount;
+                            byte[] imageBytes;
+                            using (var memoryStream1 = new MemoryStream())
+                            {
+                                imageInfo.Bitmap.Save(memoryStream1, ImageFormat.Png);
+                                imageBytes = memoryStream1.ToArray();
+                            }
+
+                            var str =
+                                 Convert.ToBase64String(imageBytes);
+                            var imageSource = "data:image/png;base64," + str;
+                            var xname = Xhtml.img;
+                            object[] objArray =
+                            {
+                                new XAttribute(NoNamespace.src, imageSource),
+                                imageInfo.ImgStyleAttribute,
+                                (imageInfo.AltText != null
+                                     ? new XAttribute(NoNamespace.alt, imageInfo.AltText)
+                                     : null)
+                            };
+                            return new XElement(xname, objArray);
+                        }
+                    };
+                    var htmlElement = WmlToHtmlConverter.ConvertToHtml(wDoc, converterSettings);
+                    var document = new XDocument(new XDocumentType("html", null, null, null), htmlElement);
+                    // Puts the markup built from the header XML at the start of the head
+                    // element.
+                    var text2 = document.ToString(SaveOptions.DisableFormatting)
+                                        .Replace("<head>", "<head>" + text3);
+                    return text2;
                 }
-            }
-            catch (Exception)
-            {
-                throw;
             }
         }
 

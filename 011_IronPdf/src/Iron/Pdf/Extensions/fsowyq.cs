@@ -270,32 +270,18 @@ namespace Iron.Pdf.Extensions
 
         public void wsocgp(OpenXmlElement element, string xml)
         {
-            try
-            {
-                Paragraph paragraph = new Paragraph();
-                paragraph = wsocgo(element, xml);
+            Paragraph paragraph = new Paragraph();
+            paragraph = wsocgo(element, xml);
 
-                // Any failure, including a null parent or bad XML, is passed on to the caller, and
-                // nothing is inserted.
-                element.Parent.InsertAfter(paragraph, element);
-            }
-            catch
-            {
-                throw;
-            }
+            // Any failure, including a null parent or bad XML, is passed on to the caller, and
+            // nothing is inserted.
+            element.Parent.InsertAfter(paragraph, element);
         }
         public void wsocgq(OpenXmlElement element, string xml)
         {
-            try
-            {
-                // The paragraph goes directly before the element, and as above all errors are
-                // passed on.
-                element.Parent.InsertBefore(wsocgo(element, xml), element);
-            }
-            catch
-            {
-                throw;
-            }
+            // The paragraph goes directly before the element, and as above all errors are
+            // passed on.
+            element.Parent.InsertBefore(wsocgo(element, xml), element);
         }
     }
 }

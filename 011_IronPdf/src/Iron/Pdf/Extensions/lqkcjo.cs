@@ -155,19 +155,12 @@ namespace Iron.Pdf.Extensions
 
         private string ConvertFileToHtml(FileInfo file)
         {
-            try
+            byte[] bytes = File.ReadAllBytes(file.FullName);
+            using (MemoryStream mstream = new MemoryStream())
             {
-                byte[] bytes = File.ReadAllBytes(file.FullName);
-                using (MemoryStream mstream = new MemoryStream())
-                {
-                    mstream.Write(bytes, 0, bytes.Length);
-                    // Exceptions are passed on to the caller.
-                    return lacgax(mstream, file.FullName);
-                }
-            }
-            catch (Exception)
-            {
-                throw;
+                mstream.Write(bytes, 0, bytes.Length);
+                // Exceptions are passed on to the caller.
+                return lacgax(mstream, file.FullName);
             }
         }
 
@@ -178,94 +171,87 @@ namespace Iron.Pdf.Extensions
         private string ConvertTemplateToHtml<TRecipientsDataModel>(TRecipientsDataModel model, FileInfo file)
         {
             string result;
-            try
+            byte[] bytes = File.ReadAllBytes(file.FullName);
+            using (MemoryStream mstream = new MemoryStream())
             {
-                byte[] bytes = File.ReadAllBytes(file.FullName);
-                using (MemoryStream mstream = new MemoryStream())
+                mstream.Write(bytes, 0, bytes.Length);
+                using (WordprocessingDocument wordDoc = WordprocessingDocument.Open(mstream, true))
                 {
-                    mstream.Write(bytes, 0, bytes.Length);
-                    using (WordprocessingDocument wordDoc = WordprocessingDocument.Open(mstream, true))
+                    int imageCounter = 0;
+                    string pageTitle = file.FullName;
+                    CoreFilePropertiesPart? cp = wordDoc.CoreFilePropertiesPart;
+                    var mainPart = wordDoc.MainDocumentPart;
+                    Body body = mainPart!.Document.Body!;
+                    Type type = typeof(TRecipientsDataModel);
+                    var properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
+                    var replacedTexts = new System.Collections.Generic.HashSet<Text>();
+                    // Any Text element containing a property name anywhere has its whole text
+                    // replaced by the value. Longer names are tried first and each Text is
+                    // replaced at most once.
+                    foreach (PropertyInfo pinfo in properties)
                     {
-                        int imageCounter = 0;
-                        string pageTitle = file.FullName;
-                        CoreFilePropertiesPart? cp = wordDoc.CoreFilePropertiesPart;
-                        var mainPart = wordDoc.MainDocumentPart;
-                        Body body = mainPart!.Document.Body!;
-                        Type type = typeof(TRecipientsDataModel);
-                        var properties = type.GetProperties().OrderByDescending(p => p.Name.Length).ToArray();
-                        var replacedTexts = new System.Collections.Generic.HashSet<Text>();
-                        // Any Text element containing a property name anywhere has its whole text
-                        // replaced by the value. Longer names are tried first and each Text is
-                        // replaced at most once.
-                        foreach (PropertyInfo pinfo in properties)
+                        foreach (var text in body.Descendants<Text>())
                         {
-                            foreach (var text in body.Descendants<Text>())
+                            var textToBeReplaced = text.Text.Contains(pinfo.Name) && replacedTexts.Add(text);
+                            if (textToBeReplaced)
                             {
-                                var textToBeReplaced = text.Text.Contains(pinfo.Name) && replacedTexts.Add(text);
-                                if (textToBeReplaced)
-                                {
-                                    // A null property value is written as an empty string.
-                                    string value = pinfo.GetValue(model)?.ToString() ?? string.Empty;
-                                    text.Text = value;
-                                }
+                                // A null property value is written as an empty string.
+                                string value = pinfo.GetValue(model)?.ToString() ?? string.Empty;
+                                text.Text = value;
                             }
                         }
-                        mainPart.Document.Save();
-
-                        string headerXml = "";
-                        // Only the last header part's content is kept.
-                        foreach (var part in mainPart.HeaderParts)
-                        {
-                            headerXml = ReadPartContent(part);
-                        }
-
-                        lqkcjn mathConverter = new lqkcjn();
-                        string omathBuilder = string.Empty;
-                        if (!string.IsNullOrEmpty(headerXml))
-                        {
-                            omathBuilder = mathConverter.ConvertToHtml(headerXml);
-                        }
-
-                        if (cp != null)
-                        {
-                            // When the core properties have no title, the file path is used as the
-                            // page title.
-                            string? title = (string?)cp.GetXDocument().Descendants(DC.title).FirstOrDefault();
-                            title = title ?? file.FullName;
-                            pageTitle = title;
-                        }
-
-                        WmlToHtmlConverterSettings settings = new WmlToHtmlConverterSettings()
-                        {
-                            AdditionalCss = lqkcuv.hvjunt(11006),
-                            PageTitle = pageTitle,
-                            FabricateCssClasses = true,
-                            CssClassPrefix = lqkcuv.hvjunt(10918),
-                            RestrictToSupportedLanguages = false,
-                            RestrictToSupportedNumberingFormats = false,
-                            ImageHandler = imageInfo =>
-                            {
-                                // Each image is replaced by an empty img element. The counter only
-                                // tallies the images.
-                                ++imageCounter;
-
-                                return new XElement(Xhtml.img);
-                            }
-                        };
-                        XElement htmlElement = WmlToHtmlConverter.ConvertToHtml(wordDoc, settings);
-                        var html = new XDocument(new XDocumentType(lqkcuv.hvjunt(10914), null, null, null), htmlElement);
-                        // Replace inserts the math HTML after every occurrence of the marker, not
-                        // only the first.
-                        var htmlString = html.ToString(SaveOptions.DisableFormatting)
-                            .Replace(lqkcuv.hvjunt(10822), lqkcuv.hvjunt(10822) + omathBuilder);
-
-                        result = htmlString;
                     }
+                    mainPart.Document.Save();
+
+                    string headerXml = "";
+                    // Only the last header part's content is kept.
+                    foreach (var part in mainPart.HeaderParts)
+                    {
+                        headerXml = ReadPartContent(part);
+                    }
+
+                    lqkcjn mathConverter = new lqkcjn();
+                    string omathBuilder = string.Empty;
+                    if (!string.IsNullOrEmpty(headerXml))
+                    {
+                        omathBuilder = mathConverter.ConvertToHtml(headerXml);
+                    }
+
+                    if (cp != null)
+                    {
+                        // When the core properties have no title, the file path is used as the
+                        // page title.
+                        string? title = (string?)cp.GetXDocument().Descendants(DC.title).FirstOrDefault();
+                        title = title ?? file.FullName;
+                        pageTitle = title;
+                    }
+
+                    WmlToHtmlConverterSettings settings = new WmlToHtmlConverterSettings()
+                    {
+                        AdditionalCss = lqkcuv.hvjunt(11006),
+                        PageTitle = pageTitle,
+                        FabricateCssClasses = true,
+                        CssClassPrefix = lqkcuv.hvjunt(10918),
+                        RestrictToSupportedLanguages = false,
+                        RestrictToSupportedNumberingFormats = false,
+                        ImageHandler = imageInfo =>
+                        {
+                            // Each image is replaced by an empty img element. The counter only
+                            // tallies the images.
+                            ++imageCounter;
+
+                            return new XElement(Xhtml.img);
+                        }
+                    };
+                    XElement htmlElement = WmlToHtmlConverter.ConvertToHtml(wordDoc, settings);
+                    var html = new XDocument(new XDocumentType(lqkcuv.hvjunt(10914), null, null, null), htmlElement);
+                    // Replace inserts the math HTML after every occurrence of the marker, not
+                    // only the first.
+                    var htmlString = html.ToString(SaveOptions.DisableFormatting)
+                        .Replace(lqkcuv.hvjunt(10822), lqkcuv.hvjunt(10822) + omathBuilder);
+
+                    result = htmlString;
                 }
-            }
-            catch (Exception)
-            {
-                throw;
             }
             return result;
         }

@@ -159,112 +159,105 @@ namespace Obmeren.Pdf.Extensions
         //ReadFromOpenPart Type file system document
         private string ReadFromFileInfo(FileInfo docxFile)
         {
-            try
+            byte[] bytes = File.ReadAllBytes(docxFile.FullName);
+            using (var readStream = new MemoryStream())
             {
-                byte[] bytes = File.ReadAllBytes(docxFile.FullName);
-                using (var readStream = new MemoryStream())
+                readStream.Write(bytes, 0, bytes.Length);
+
+                using (WordprocessingDocument wordDoc = WordprocessingDocument.Open(readStream, true))
                 {
-                    readStream.Write(bytes, 0, bytes.Length);
+                    ImageCounter imageCounter = new ImageCounter();
+                    imageCounter.imageCounter = 0;
+                    string FileName = docxFile.FullName; //Lacking Core Property title so Using raw file path as Default.
 
-                    using (WordprocessingDocument wordDoc = WordprocessingDocument.Open(readStream, true))
+                    var DocumentPart = wordDoc.MainDocumentPart;
+                    var writer = new HeaderFooterWriter();
+                    var footer = "";
+                    var header = "";
+                    var firstSection = true;
+
+                    // For every section, header text is placed before the section properties
+                    // and footer text after them, followed by a page break.
+                    foreach (var sectionProps in DocumentPart.Document.Descendants<SectionProperties>())
                     {
-                        ImageCounter imageCounter = new ImageCounter();
-                        imageCounter.imageCounter = 0;
-                        string FileName = docxFile.FullName; //Lacking Core Property title so Using raw file path as Default.
-
-                        var DocumentPart = wordDoc.MainDocumentPart;
-                        var writer = new HeaderFooterWriter();
-                        var footer = "";
-                        var header = "";
-                        var firstSection = true;
-
-                        // For every section, header text is placed before the section properties
-                        // and footer text after them, followed by a page break.
-                        foreach (var sectionProps in DocumentPart.Document.Descendants<SectionProperties>())
-                        {
-                            foreach (var headerPart in DocumentPart.HeaderParts)
-                            {
-                                header = ReadFromOpenPart(headerPart);
-                                // On the first section the header is also placed after the first
-                                // paragraph of the document, so the header appears at the top.
-                                if (firstSection)
-                                {
-                                    writer.InsertAfter(DocumentPart.Document.Descendants<Paragraph>().FirstOrDefault(), header);
-                                }
-                                writer.InsertBefore(sectionProps, header);
-                            }
-
-                            foreach (var footerPart in DocumentPart.FooterParts)
-                            {
-                                footer = ReadFromOpenPart(footerPart);
-                                writer.InsertAfter(sectionProps, footer);
-                            }
-
-                            var pageBreak = new Paragraph(new Run(new Break { Type = BreakValues.Page }));
-                            // The page break goes directly after the section properties, which
-                            // makes each section start a new page in the output.
-                            sectionProps.Parent.InsertAfter(pageBreak, sectionProps);
-                            firstSection = false;
-                        }
-
-                        // Header parts are emptied once their text has been merged into the body,
-                        // so the renderer does not output the header a second time.
                         foreach (var headerPart in DocumentPart.HeaderParts)
                         {
-                            headerPart.Header.RemoveAllChildren();
-                        }
-
-                        // Saving pushes the edited tree into the package before the HTML renderer
-                        // reads it.
-                        DocumentPart.Document.Save();
-                        var body = string.Empty;
-
-                        //Get properties
-                        OpenXmlPart xmlProp = wordDoc.CoreFilePropertiesPart;
-                        if (xmlProp != null)
-                        {
-                            using (var sr = new StreamReader(wordDoc.CoreFilePropertiesPart.GetStream()))
+                            header = ReadFromOpenPart(headerPart);
+                            // On the first section the header is also placed after the first
+                            // paragraph of the document, so the header appears at the top.
+                            if (firstSection)
                             {
-                                var dataProp = sr.ReadToEnd();
-                                var XmlProp = XDocument.Parse(dataProp);
-                                // Takes the first dc:title in the core properties. A missing title
-                                // keeps the file path as the page title.
-                                var titles = XElement.Parse(XmlProp.ToString()).Descendants(Metadatas.dctitle).FirstOrDefault();
-                                var titleVal = (string)titles;
-                                if (titleVal == null) titleVal = FileName;
-
-                                FileName = titleVal;
+                                writer.InsertAfter(DocumentPart.Document.Descendants<Paragraph>().FirstOrDefault(), header);
                             }
+                            writer.InsertBefore(sectionProps, header);
                         }
 
-                        HtmlHeaders metaTable = new HtmlHeaders
+                        foreach (var footerPart in DocumentPart.FooterParts)
                         {
-                            Name = Metadatas.defaultTitle,
-                            Title = FileName,
-                            PageSize = true,
-                            Prefix = "",
-                            fixDocType = false,
-                            Strict = false,
-                            GenerateMetaTable = new Func<ImageInfo, XElement>(imageCounter.HeaderTable)
-                        };
+                            footer = ReadFromOpenPart(footerPart);
+                            writer.InsertAfter(sectionProps, footer);
+                        }
 
-                        XDocumentType htmlHeadersTable = new XDocumentType("html", null, null, null);
-                        var htmlHeaders = (XElement)ToHtmlHeaders.RenderPart(wordDoc, metaTable);
-                        XDocument htmldocHeaders = new XDocument(
-                            htmlHeadersTable, htmlHeaders);
-
-                        // The body text is spliced in right after the opening body tag of the
-                        // rendered HTML.
-                        var html = htmldocHeaders.ToString(SaveOptions.DisableFormatting).
-                            Replace("<body>", "<body>" + body);
-
-                        return html;
+                        var pageBreak = new Paragraph(new Run(new Break { Type = BreakValues.Page }));
+                        // The page break goes directly after the section properties, which
+                        // makes each section start a new page in the output.
+                        sectionProps.Parent.InsertAfter(pageBreak, sectionProps);
+                        firstSection = false;
                     }
+
+                    // Header parts are emptied once their text has been merged into the body,
+                    // so the renderer does not output the header a second time.
+                    foreach (var headerPart in DocumentPart.HeaderParts)
+                    {
+                        headerPart.Header.RemoveAllChildren();
+                    }
+
+                    // Saving pushes the edited tree into the package before the HTML renderer
+                    // reads it.
+                    DocumentPart.Document.Save();
+                    var body = string.Empty;
+
+                    //Get properties
+                    OpenXmlPart xmlProp = wordDoc.CoreFilePropertiesPart;
+                    if (xmlProp != null)
+                    {
+                        using (var sr = new StreamReader(wordDoc.CoreFilePropertiesPart.GetStream()))
+                        {
+                            var dataProp = sr.ReadToEnd();
+                            var XmlProp = XDocument.Parse(dataProp);
+                            // Takes the first dc:title in the core properties. A missing title
+                            // keeps the file path as the page title.
+                            var titles = XElement.Parse(XmlProp.ToString()).Descendants(Metadatas.dctitle).FirstOrDefault();
+                            var titleVal = (string)titles;
+                            if (titleVal == null) titleVal = FileName;
+
+                            FileName = titleVal;
+                        }
+                    }
+
+                    HtmlHeaders metaTable = new HtmlHeaders
+                    {
+                        Name = Metadatas.defaultTitle,
+                        Title = FileName,
+                        PageSize = true,
+                        Prefix = "",
+                        fixDocType = false,
+                        Strict = false,
+                        GenerateMetaTable = new Func<ImageInfo, XElement>(imageCounter.HeaderTable)
+                    };
+
+                    XDocumentType htmlHeadersTable = new XDocumentType("html", null, null, null);
+                    var htmlHeaders = (XElement)ToHtmlHeaders.RenderPart(wordDoc, metaTable);
+                    XDocument htmldocHeaders = new XDocument(
+                        htmlHeadersTable, htmlHeaders);
+
+                    // The body text is spliced in right after the opening body tag of the
+                    // rendered HTML.
+                    var html = htmldocHeaders.ToString(SaveOptions.DisableFormatting).
+                        Replace("<body>", "<body>" + body);
+
+                    return html;
                 }
-            }
-            catch (Exception)
-            {
-                throw;
             }
 
         }
@@ -367,99 +360,93 @@ namespace Obmeren.Pdf.Extensions
         /// </summary>
         private string ReadDocxHtml<TRecipientsDataModel>(TRecipientsDataModel docxFile, FileInfo DynamicFile)
         {
-            try
+            byte[] bytes = File.ReadAllBytes(DynamicFile.FullName);
+            using (var readStream = new MemoryStream())
             {
-                byte[] bytes = File.ReadAllBytes(DynamicFile.FullName);
-                using (var readStream = new MemoryStream())
+                readStream.Write(bytes, 0, bytes.Length);
+
+                using (WordprocessingDocument wordDoc = WordprocessingDocument.Open(readStream, true))
                 {
-                    readStream.Write(bytes, 0, bytes.Length);
+                    ImageCounter imageCounter = new ImageCounter();
+                    imageCounter.imageCounter = 0;
+                    string FileName = DynamicFile.FullName; //Lacking Core Property title so Using raw file path as Default.
 
-                    using (WordprocessingDocument wordDoc = WordprocessingDocument.Open(readStream, true))
+                    var DocumentPart = wordDoc.MainDocumentPart;
+                    var docBody = DocumentPart.Document.Body;
+
+                    //Model class parse and change 
+                    var replacedTexts = new System.Collections.Generic.HashSet<Text>();
+                    foreach (PropertyInfo prop in typeof(TRecipientsDataModel).GetProperties().OrderByDescending(p => p.Name.Length).ToArray())
                     {
-                        ImageCounter imageCounter = new ImageCounter();
-                        imageCounter.imageCounter = 0;
-                        string FileName = DynamicFile.FullName; //Lacking Core Property title so Using raw file path as Default.
 
-                        var DocumentPart = wordDoc.MainDocumentPart;
-                        var docBody = DocumentPart.Document.Body;
-
-                        //Model class parse and change 
-                        var replacedTexts = new System.Collections.Generic.HashSet<Text>();
-                        foreach (PropertyInfo prop in typeof(TRecipientsDataModel).GetProperties().OrderByDescending(p => p.Name.Length).ToArray())
+                        // Matching is a plain substring test. Longer names are tried first
+                        // and each run is replaced at most once.
+                        foreach (var item in docBody.Descendants<Text>())
                         {
-
-                            // Matching is a plain substring test. Longer names are tried first
-                            // and each run is replaced at most once.
-                            foreach (var item in docBody.Descendants<Text>())
+                            if (item.Text.Contains(prop.Name) && replacedTexts.Add(item))
                             {
-                                if (item.Text.Contains(prop.Name) && replacedTexts.Add(item))
-                                {
-                                    // A null property value leaves the run empty.
-                                    var x = prop.GetValue(docxFile)?.ToString() ?? string.Empty;
-                                    item.Text = x;
-                                }
+                                // A null property value leaves the run empty.
+                                var x = prop.GetValue(docxFile)?.ToString() ?? string.Empty;
+                                item.Text = x;
                             }
                         }
-
-                        DocumentPart.Document.Save();
-
-                        var header = "";
-                        // Only the last header part's text is kept. It is converted to HTML and
-                        // then placed at the start of the body.
-                        foreach (var headerPart in DocumentPart.HeaderParts)
-                        {
-                            header = ReadFromOpenPart(headerPart);
-                        }
-
-                        var writer = new HeaderFooterWriter();
-                        var body = string.Empty;
-                        if (!string.IsNullOrEmpty(header))
-                        {
-                            body = writer.ToHtml(header);
-                        }
-
-                        //Get properties
-                        OpenXmlPart xmlProp = wordDoc.CoreFilePropertiesPart;
-
-                        if (xmlProp != null)
-                        {
-                            using (var sr = new StreamReader(wordDoc.CoreFilePropertiesPart.GetStream()))
-                            {
-                                var dataProp = sr.ReadToEnd();
-                                var XmlProp = XDocument.Parse(dataProp);
-                                var titles = XElement.Parse(XmlProp.ToString()).Descendants(Metadatas.dctitle).FirstOrDefault();
-                                var titleVal = (string)titles;
-                                if (titleVal == null) titleVal = FileName;
-
-                                FileName = titleVal;
-                            }
-                        }
-
-                        HtmlHeaders metaTable = new HtmlHeaders
-                        {
-                            Name = Metadatas.defaultTitle,
-                            Title = FileName,
-                            PageSize = true,
-                            Prefix = "",
-                            fixDocType = false,
-                            Strict = false,
-                            GenerateMetaTable = new Func<ImageInfo, XElement>(imageCounter.HeaderTable)
-                        };
-
-                        XDocumentType htmlHeadersTable = new XDocumentType("html", null, null, null);
-                        var htmlHeaders = (XElement)ToHtmlHeaders.RenderPart(wordDoc, metaTable);
-                        XDocument htmldocHeaders = new XDocument(
-                            htmlHeadersTable, htmlHeaders);
-
-                        var html = htmldocHeaders.ToString(SaveOptions.DisableFormatting).
-                            Replace("<body>", "<body>" + body);
-
-                        return html;
                     }
+
+                    DocumentPart.Document.Save();
+
+                    var header = "";
+                    // Only the last header part's text is kept. It is converted to HTML and
+                    // then placed at the start of the body.
+                    foreach (var headerPart in DocumentPart.HeaderParts)
+                    {
+                        header = ReadFromOpenPart(headerPart);
+                    }
+
+                    var writer = new HeaderFooterWriter();
+                    var body = string.Empty;
+                    if (!string.IsNullOrEmpty(header))
+                    {
+                        body = writer.ToHtml(header);
+                    }
+
+                    //Get properties
+                    OpenXmlPart xmlProp = wordDoc.CoreFilePropertiesPart;
+
+                    if (xmlProp != null)
+                    {
+                        using (var sr = new StreamReader(wordDoc.CoreFilePropertiesPart.GetStream()))
+                        {
+                            var dataProp = sr.ReadToEnd();
+                            var XmlProp = XDocument.Parse(dataProp);
+                            var titles = XElement.Parse(XmlProp.ToString()).Descendants(Metadatas.dctitle).FirstOrDefault();
+                            var titleVal = (string)titles;
+                            if (titleVal == null) titleVal = FileName;
+
+                            FileName = titleVal;
+                        }
+                    }
+
+                    HtmlHeaders metaTable = new HtmlHeaders
+                    {
+                        Name = Metadatas.defaultTitle,
+                        Title = FileName,
+                        PageSize = true,
+                        Prefix = "",
+                        fixDocType = false,
+                        Strict = false,
+                        GenerateMetaTable = new Func<ImageInfo, XElement>(imageCounter.HeaderTable)
+                    };
+
+                    XDocumentType htmlHeadersTable = new XDocumentType("html", null, null, null);
+                    var htmlHeaders = (XElement)ToHtmlHeaders.RenderPart(wordDoc, metaTable);
+                    XDocument htmldocHeaders = new XDocument(
+                        htmlHeadersTable, htmlHeaders);
+
+                    var html = htmldocHeaders.ToString(SaveOptions.DisableFormatting).
+                        Replace("<body>", "<body>" + body);
+
+                    return html;
                 }
-            }
-            catch (Exception) {
-                throw;
             }
             
         }
