@@ -41,7 +41,7 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public byte[] Finish()
 		{
-			if (aes)
+			if (aes && initialized)
 			{
 				return cipher.gfletl();
 			}

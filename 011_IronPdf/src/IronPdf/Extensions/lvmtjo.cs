@@ -33,7 +33,7 @@ namespace IronPdf.Extensions
 
 		public byte[] gyelvh()
 		{
-			if (dire)
+			if (dire && ever)
 			{
 				return local.oqhlhr();
 			}
