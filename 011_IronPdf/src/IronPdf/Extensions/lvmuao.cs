@@ -108,14 +108,13 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Encodes with code page 1252, not the 1255 used for decoding, so non-ASCII text may not
-        /// round-trip. Null gives an empty array.
+        /// Encodes with code page 1255, the same one used for decoding. Null gives an empty array.
         /// </summary>
         public static byte[] qbslfn(string str)
         {
             if (str != null)
             {
-                return Encoding.GetEncoding(1252).GetBytes(str);
+                return Encoding.GetEncoding(1255).GetBytes(str);
             }
             return new byte[0];
         }
