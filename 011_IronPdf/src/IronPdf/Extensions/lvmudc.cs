@@ -290,10 +290,9 @@ namespace IronPdf.Extensions
                                             break;
 
                                         case 176:
-                                            // Same offset is the first test. Only that test
-                                            // combined with the same-array test below skips the
-                                            // copy.
-                                            if (inputOffset == outputOffset)
+                                            // Only the same offset in the same array skips
+                                            // the copy.
+                                            if (inputOffset == outputOffset && inputBuffer == outputBuffer)
                                                 return inputCount;
                                             copyState = 6;
                                             entry = 8;
@@ -861,7 +860,7 @@ namespace IronPdf.Extensions
                             // Setting overflow here skips the single-block length write and
                             // processing. The branch after the loop does both over two blocks
                             // instead.
-                            if (count > lvmxrj.dykfqh(110))
+                            if (count >= lvmxrj.dykfqh(110))
                             {
                                 overflow = true;
                                 break;
