@@ -87,6 +87,7 @@ namespace IronPdf.Extensions
                     // yet built, so it is rebuilt from the previous string.
                     entry = stringTable[oldCode];
                     AddStringToTable(entry, entry[lvmxrj.dykfqh(0)]);
+                    entry = stringTable[code];
                     output.Write(entry, lvmxrj.dykfqh(0), entry.Length);
                     oldCode = code;
                 }
