@@ -63,7 +63,7 @@ namespace IronPdf.Extensions
             get
             {
                 {
-                    return tihwae(owner.pnoghm.dqpcxg(lvmxrj.dykfqh(0)));
+                    return tihwae(owner.pnoghm.dqpcxg(lvmxrj.dykfqh(1)));
                 }
 
             }
@@ -188,11 +188,11 @@ namespace IronPdf.Extensions
         {
             if (component == null)
                 throw new ArgumentNullException(lvmxri.dykfqh(433247));
-            if (component.rhbvmk == null)
+            if (component.rhbvml == null)
             {
                 component.rhbvml = owner;
             }
-            else if ((object)component.rhbvmk != (object)owner)
+            else if ((object)component.rhbvml != (object)owner)
             {
                 throw new InvalidOperationException(lvmxri.dykfqh(433243));
             }
@@ -207,11 +207,11 @@ namespace IronPdf.Extensions
         {
             if (component == null)
                 throw new ArgumentNullException(lvmxri.dykfqh(433202));
-            if (component.rhbvmk == null)
+            if (component.rhbvml == null)
             {
                 throw new InvalidOperationException(lvmxri.dykfqh(433166));
             }
-            else if ((object)component.rhbvmk != (object)owner)
+            else if ((object)component.rhbvml != (object)owner)
             {
                 throw new InvalidOperationException(lvmxri.dykfqh(433380));
             }
