@@ -177,9 +177,9 @@ namespace IronPdf.Extensions
             hash.yvvbiz(ltfogy);
             hash.yvvbiz(ltfogz);
             hash.yvvbiz(ltfoha);
-            hash.yvvbiz(ltfohb);
-            hash.yvvbiz(ltfohc);
-            hash.yvvbiz(ltfohd);
+            AddElements(ref hash, ltfohb);
+            AddElements(ref hash, ltfohc);
+            AddElements(ref hash, ltfohd);
 
             return hash.yvvbjc();
         }
@@ -198,6 +198,17 @@ namespace IronPdf.Extensions
             }
 
             return System.Linq.Enumerable.SequenceEqual(first, second);
+        }
+
+        private static void AddElements(ref dquvng hash, dquwbj[] items)
+        {
+            if (items != null)
+            {
+                foreach (dquwbj item in items)
+                {
+                    hash.yvvbiz(item);
+                }
+            }
         }
 
         private bool HasAllComponents()

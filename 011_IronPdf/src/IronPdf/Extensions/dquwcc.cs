@@ -148,12 +148,12 @@ namespace IronPdf.Extensions
             var hash = new dquvng();
             hash.yvvbiz(vqqatk);
             hash.yvvbiz(vqqatm);
-            hash.yvvbiz(vqqatn);
+            AddElements(ref hash, vqqatn);
             hash.yvvbiz(vqqatj);
             hash.yvvbiz(vqqati);
-            hash.yvvbiz(vqqatp);
+            AddElements(ref hash, vqqatp);
             hash.yvvbiz(vqqatl);
-            hash.yvvbiz(vqqato);
+            AddElements(ref hash, vqqato);
             hash.yvvbiz(ecofss);
 
             return hash.yvvbjc();
@@ -174,6 +174,17 @@ namespace IronPdf.Extensions
                 return dquyjj.rdaihh(0) != 0;
 
             return first.SequenceEqual(second);
+        }
+
+        private static void AddElements(ref dquvng hash, dquwbj[] items)
+        {
+            if (items != null)
+            {
+                foreach (dquwbj item in items)
+                {
+                    hash.yvvbiz(item);
+                }
+            }
         }
 
         private bool IsFullBinding()

@@ -231,9 +231,9 @@ namespace IronPdf.Extensions
 			hash.Add<lvmwvs?>(Matrix);
 			hash.Add<lvmwvw?>(Background);
 			hash.Add<lvmvoy>(Resources);
-			hash.Add<lvmvnj[]>(Targets);
-			hash.Add<lvmvnj[]>(Parameters);
-			hash.Add<lvmvnj[]>(Sources);
+			AddElements(ref hash, Targets);
+			AddElements(ref hash, Parameters);
+			AddElements(ref hash, Sources);
 			return hash.awts();
 		}
 		#endregion
@@ -254,6 +254,17 @@ namespace IronPdf.Extensions
 				return false;
 			}
 			return first.SequenceEqual(second);
+		}
+
+		private static void AddElements(ref lvmvaq hash, lvmvnj[] items)
+		{
+			if (items != null)
+			{
+				foreach (lvmvnj item in items)
+				{
+					hash.Add<lvmvnj>(item);
+				}
+			}
 		}
 
 		/// <summary>

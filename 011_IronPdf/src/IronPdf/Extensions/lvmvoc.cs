@@ -228,10 +228,24 @@ namespace IronPdf.Extensions
             hashCode.Add(Matrix);
             hashCode.Add(Vector);
             hashCode.Add(EdgesSequence);
-            hashCode.Add(EdgesEnd);
-            hashCode.Add(EdgesStart);
-            hashCode.Add(EdgesMatches);
+            hashCode.Add(SequenceHash(EdgesEnd));
+            hashCode.Add(SequenceHash(EdgesStart));
+            hashCode.Add(SequenceHash(EdgesMatches));
             return hashCode.awts();
+        }
+
+        private static int SequenceHash(lvmvnj[] a)
+        {
+            if (a == null)
+            {
+                return 0;
+            }
+            int h = 17;
+            foreach (var e in a)
+            {
+                h = unchecked(h * 31 + (e == null ? 0 : e.GetHashCode()));
+            }
+            return h;
         }
 
         /// <summary>
