@@ -138,12 +138,12 @@ namespace IronPdf.Extensions
         void lvmwfj.slveuz(lvmwfg newSettings, bool synchronized)
         {
             Settings = newSettings;
+            syncLock = new ReaderWriterLock();
             isSynchronized = synchronized;
             if (isSynchronized)
             {
-                syncLock = new ReaderWriterLock();
                 // The root always has an empty path and no parent; the entry type depends on
-                // whether locking is on.
+                // the synchronized flag.
                 Root = lvmwbj.Create(this, null, string.Empty, null);
             }
             else
