@@ -281,10 +281,10 @@ namespace IronPdf.Extensions
             skip = skip * nexayw.uugero(1) / nexayw.uugero(5);
             do
             {
-                // The pair count comes from the width shifted down. This do-while loop body runs
-                // before the count is checked, so it assumes at least one pair per row.
+                // The pair count comes from the width shifted down. The count is checked before
+                // each pass, so a row with no whole pair writes no pairs.
                 column = width >> nexayw.uugero(2);
-                do
+                while (column > nexayw.uugero(0))
                 {
                     int firstChroma = data[offset + nexayw.uugero(5)];
                     int secondChroma = data[offset + nexayw.uugero(20)];
@@ -292,8 +292,8 @@ namespace IronPdf.Extensions
                     image.bhdgvd(out pixels[pixelIndex + nexayw.uugero(2)], (int)data[offset + nexayw.uugero(2)], firstChroma, secondChroma);
                     pixelIndex += nexayw.uugero(5);
                     offset += nexayw.uugero(1);
+                    column -= nexayw.uugero(2);
                 }
-                while ((column = column - nexayw.uugero(2)) != 0);
                 // The low bit of the width marks a trailing odd pixel, which takes a whole group
                 // but writes one pixel only.
                 if ((width & nexayw.uugero(2)) != 0)
