@@ -261,6 +261,7 @@ namespace IronPdf.Extensions
                 ofoshk run = new ofoshk();
                 run.yoclrb(this.textBuffer.ToString());
                 this.pendingRuns.Add((object) run);
+                this.wbxupz();
             }
             // Any collected runs are handed on at this point, which leaves pendingRuns null for
             // the next collection.
