@@ -113,7 +113,10 @@ namespace IronPdf.Extensions
                 }
             }
 
-            handler.yxvvgc(settings);
+            if (handler != null)
+            {
+                handler.yxvvgc(settings);
+            }
             return handler;
         }
 

@@ -99,7 +99,10 @@ namespace IronPdf.Extensions
 					extension = (kbliku)ExtensionRegistry.extensionsByKey["document"];
 				}
 			}
-			extension.mxukuv(ExtensionRegistry.context);
+			if (extension != null)
+			{
+				extension.mxukuv(ExtensionRegistry.context);
+			}
 			return extension;
 		}
 

@@ -99,7 +99,10 @@ namespace IronPdf.Extensions
                     handler = (vsworb)handlersByKey[vswqqi.ymnhmw("", 58861)];
                 }
             }
-            handler.mjkqgw(context);
+            if (handler != null)
+            {
+                handler.mjkqgw(context);
+            }
             return handler;
         }
         public static vsworh vvtwnr()

@@ -104,7 +104,10 @@ namespace IronPdf.Extensions
             {
                 provider = (ProviderBase)providersByKey[StringPool.Get("", 62682)];
             }
-            provider.SetContext(context);
+            if (provider != null)
+            {
+                provider.SetContext(context);
+            }
             return provider;
         }
 

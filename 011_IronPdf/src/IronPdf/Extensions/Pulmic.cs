@@ -108,7 +108,7 @@ namespace IronPdf.Extensions {
 			else if (UseTextFallback)
 			{
 				// The fallback entries must already be registered. Otherwise the cast yields null
-				// and the SetContext call below throws.
+				// and null is returned.
 				handler = (InteractiveHandler)HandlersByKey["Interactive.TextUtils"];
 			}
 			else
@@ -117,7 +117,10 @@ namespace IronPdf.Extensions {
 			}
 			// The handler gets the current shared context on every lookup, so a context set after
 			// registration still reaches it.
-			handler.SetContext(context);
+			if (handler != null)
+			{
+				handler.SetContext(context);
+			}
 			return handler;
 		}
 

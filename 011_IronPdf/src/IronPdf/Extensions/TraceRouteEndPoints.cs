@@ -137,7 +137,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Unknown routes fall back to a default key. TraceRouteClearSettings is set false in the
         /// static constructor and never changed, so the second key is always used. That route must
-        /// already be registered by TraceRouting, or the lookup is null and the call below throws.
+        /// already be registered by TraceRouting, or the lookup is null and null is returned.
         /// </summary>
         public static TraceRouteEndPoint LogResponseTrace(string Route)
         {
@@ -158,7 +158,10 @@ namespace IronPdf.Extensions
 
             // The provider is re-applied on each lookup so handlers follow SetTraceRouteProvider
             // changes.
-            EndPointInstance.ProvideRouteAccess(TraceRouteProvider);
+            if (EndPointInstance != null)
+            {
+                EndPointInstance.ProvideRouteAccess(TraceRouteProvider);
+            }
 
             return EndPointInstance;
         }

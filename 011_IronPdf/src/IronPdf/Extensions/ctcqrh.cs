@@ -78,7 +78,9 @@ namespace IronPdf.Extensions {
 				handler = (ctcqrb) handlersByKey[ctcrsw.rxbajm("", 59903)];
 			}
 
-			handler.xvvfvo(currentSettings);
+			if (handler != null) {
+				handler.xvvfvo(currentSettings);
+			}
 
 			return handler;
 		}

@@ -135,7 +135,7 @@ namespace IronPdf.Extensions
                 htmlDocument = (curajg)handlersByKey[key];
             }
 
-            htmlDocument!.ylqcoa(spacePolicy);
+            htmlDocument?.ylqcoa(spacePolicy);
 
             return htmlDocument;
         }

@@ -64,7 +64,8 @@ namespace IronPdf.Extensions
                 handler = (dttkji)handlers["Qi.IronPdf.dttkjo.999, IronPdf, Version = 2020.5.0.0, Culture = neutral, PublicKeyToken = 284846ecdaec4fdd"];
             else
                 handler = (dttkji)handlers["Qi.IronPdf.dttkjq.999, IronPdf, Version = 2020.5.0.0, Culture = neutral, PublicKeyToken = 284846ecdaec4fdd"];
-            handler.xsdyui(currentContext);
+            if (handler != null)
+                handler.xsdyui(currentContext);
             return handler;
         }
         public static bool njftim(string key, object[] args)

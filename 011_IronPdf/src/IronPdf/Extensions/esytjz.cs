@@ -87,13 +87,15 @@ namespace IronPdf.Extensions {
             }
             else {
                 // An unknown key falls back to one of two preset keys; this indexer returns null
-                // when that key is missing, and the call below would then throw.
+                // when that key is missing, and null is then returned.
                 mytype = useFirstFallback ? (esytjt) handlersByKey[esyylf.vnctqi(485390)] : (esytjt) handlersByKey[esyylf.vnctqi(485387)];
             }
 
             // Context is pushed on every lookup, so a handler always sees the context current at
             // the time of the call.
-            mytype.vnokrs(context);
+            if (mytype != null) {
+                mytype.vnokrs(context);
+            }
             return mytype;
         }
 

@@ -108,14 +108,17 @@ namespace IronPdf.Extensions
             else if (useFirstFallback)
             {
                 // Unknown names fall back to a fixed entry, so that entry must be registered
-                // before any lookup, or the cast reaches a null logger.
+                // before any lookup, or the lookup returns null.
                 logger = (fvdykc)loggersByName[fvedlo.igfdbp(488495)];
             }
             else
             {
                 logger = (fvdykc)loggersByName[fvedlo.igfdbp(488498)];
             }
-            logger.lnedug(settings);
+            if (logger != null)
+            {
+                logger.lnedug(settings);
+            }
             return logger;
         }
 

@@ -92,7 +92,9 @@ namespace IronPdf.Extensions {
             }
             // The current context is pushed again on every lookup, so cached connectors pick up
             // any later call to avjd.
-            connector.wsaeoa(context);
+            if (connector != null) {
+                connector.wsaeoa(context);
+            }
             return connector;
         }
         public static ggafbr aubbyr() {

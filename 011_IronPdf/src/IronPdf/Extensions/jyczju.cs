@@ -76,7 +76,7 @@ namespace IronPdf.Extensions {
 		}
 		/// <summary>
 		/// Unknown keys fall back to the "document" or "null" entry; if that entry is absent the
-		/// cast yields null and the context call throws.
+		/// cast yields null and null is returned.
 		/// </summary>
 		public static jyczjo benivi(String key) {
 			jyczjo handler;
@@ -87,7 +87,9 @@ namespace IronPdf.Extensions {
 			} else {
 				handler = (jyczjo) handlersByKey["null"];
 			}
-			handler.ybdjex(context);
+			if (handler != null) {
+				handler.ybdjex(context);
+			}
 			return handler;
 		}
 		public static jyczju benivi() {

@@ -97,7 +97,10 @@ namespace IronPdf.Extensions
                     handler = (mumdxm)handlersByName[mumfwt.eyypbu("", 60658)];
                 }
             }
-            handler.xryfat(context);
+            if (handler != null)
+            {
+                handler.xryfat(context);
+            }
             return handler;
         }
         public static mumdxs ijfbca()

@@ -76,7 +76,9 @@ namespace  IronPdf.Extensions {
             if (handlersByName.ContainsKey (name)){elr= ((newzxe) handlersByName[name]);}
             else { if (useAlternateDefault) { elr = ((newzxe) handlersByName[ "" ]); }
             else { elr = ((newzxe) handlersByName[""]); } } 
-            elr.xhkqoy(environment); 
+            if (elr != null) {
+                elr.xhkqoy(environment);
+            }
             return elr; 
         }
 

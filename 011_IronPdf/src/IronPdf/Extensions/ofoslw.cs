@@ -27,7 +27,7 @@ namespace IronPdf.Extensions
                 return true;
             }
             // The type name is the namespace prefix joined to args[0]; args[0] must be a string.
-            string text = "IronPdf" + (string)args[0];
+            string text = "IronPdf." + (string)args[0];
             if (text.IndexOf("UNREADABLE", StringComparison.Ordinal) >= 0)
             {
                 // A name whose resolved type string contains the marker maps to the built-in
@@ -125,7 +125,10 @@ namespace IronPdf.Extensions
                 }
                 // The context is reapplied on every lookup, so handlers see the latest value set
                 // through avhd.
-                handler.wbxupy(context);
+                if (handler != null)
+                {
+                    handler.wbxupy(context);
+                }
                 return handler;
             }
         }

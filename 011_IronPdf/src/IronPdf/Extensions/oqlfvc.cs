@@ -111,8 +111,8 @@ namespace IronPdf.Extensions
             string key)
         {
             oqlfuw handler;
-            // Unknown keys fall back to a default loader; this throws if that default has not been
-            // registered yet.
+            // Unknown keys fall back to a default loader; this gives null if that default has not
+            // been registered yet.
             if (handlersByKey.ContainsKey(key))
                 handler = (oqlfuw)handlersByKey[key];
             else
@@ -120,7 +120,8 @@ namespace IronPdf.Extensions
                     handler = (oqlfuw)handlersByKey["elmt.active"];
                 else
                     handler = (oqlfuw)handlersByKey["elmt.server"];
-            handler.yyvfyt(currentContext);
+            if (handler != null)
+                handler.yyvfyt(currentContext);
             return handler;
         }
 

@@ -124,7 +124,10 @@ namespace IronPdf.Extensions
 				controller = (pwwdwy)controllersByKey[pwweyr.bddbwd("\ue548\ue948\ue00c\uf7e1\ucc49\udc9b\udad7\ue3cb\ud37d\ud7f2\ub685\ub688\ubc8a\bf2db\ube28\ubc10\ud4ef\ub4e2\ub4e2\ub683\ub683\ub6b2\ub5c0", 62517)];
 			}
 
-			controller.xqngdk(rootPath);
+			if (controller != null)
+			{
+				controller.xqngdk(rootPath);
+			}
 			return controller;
 		}
 

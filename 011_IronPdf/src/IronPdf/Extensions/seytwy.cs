@@ -108,7 +108,10 @@ namespace IronPdf.Extensions
                 extension = (seytws)extensionsByName[seyvvz.vgnykm("", 58823)];
             }
 
-            extension.wdupwu(context);
+            if (extension != null)
+            {
+                extension.wdupwu(context);
+            }
             return extension;
         }
 

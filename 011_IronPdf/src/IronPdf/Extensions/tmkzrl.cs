@@ -128,7 +128,10 @@ namespace IronPdf.Extensions
 			{
 				strategy = (tmkzrf)strategiesByKey[tmlesr.cilcds(485568)];
 			}
-			strategy.xmigvk(context);
+			if (strategy != null)
+			{
+				strategy.xmigvk(context);
+			}
 			return strategy;
 		}
 

@@ -104,7 +104,10 @@ namespace IronPdf.Extensions
 			{
 				handler = (tommld)tommlj.handlersByName[tomokk.bfpxhq("", 59400)];
 			}
-			handler.uturgf(tommlj.context);
+			if (handler != null)
+			{
+				handler.uturgf(tommlj.context);
+			}
 			return handler;
 		}
 

@@ -104,7 +104,10 @@ namespace IronPdf.Extensions
             {
                 handler = (ubeobm)handlersByName[ubepdf.movqyv("", 57462)];
             }
-            handler.yopgbw(callback);
+            if (handler != null)
+            {
+                handler.yopgbw(callback);
+            }
             return handler;
         }
 

@@ -100,7 +100,10 @@ namespace IronPdf.Extensions
 			{
 				handler = (wxezcb)handlersByKey[wxfbbi.ohecxb("", 63622)];
 			}
-			handler.ykkeyy(context);
+			if (handler != null)
+			{
+				handler.ykkeyy(context);
+			}
 			return handler;
 		}
 

@@ -101,7 +101,10 @@ namespace IronPdf.Extensions
             {
                 handler = (ywnhrd)handlersByKey[ywnjqk.llstbl("", 60444)];
             }
-            handler.ugogly(options);
+            if (handler != null)
+            {
+                handler.ugogly(options);
+            }
             return handler;
         }
 
