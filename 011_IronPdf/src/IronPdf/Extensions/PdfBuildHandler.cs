@@ -287,6 +287,7 @@ namespace IronPdf.Extensions
             valueL = -1;
             valueM = ctcrst.rxbajm(0);
             valueN = ctcrst.rxbajm(0);
+            valueO = ctcrst.rxbajm(0);
         }
 
         public void SetName(string value)

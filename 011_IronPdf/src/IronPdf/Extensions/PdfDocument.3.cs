@@ -227,6 +227,7 @@ namespace IronPdf.Extensions
             this.value7 = ubepde.sqfaer(0);
             this.value3 = ubepde.sqfaer(0);
             this.value1 = ubepde.sqfaer(0);
+            this.value14 = ubepde.sqfaer(0);
         }
         public void igqkrn(string value)
         {

@@ -289,6 +289,7 @@ namespace IronPdf.Extensions
             valueG = ywnjqh.llstbb(0);
             valueK = ywnjqh.llstbb(0);
             valueF = ywnjqh.llstbb(0);
+            valueO = ywnjqh.llstbb(0);
         }
 
         public void SetSource(string value)

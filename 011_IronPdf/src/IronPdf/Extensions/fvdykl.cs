@@ -302,8 +302,7 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// Clears the text and every numeric setting except value14, which keeps its value across
-		/// resets.
+		/// Clears the text and every numeric setting.
 		/// </summary>
 		public override void xcffmy()
 		{
@@ -324,6 +323,7 @@ namespace IronPdf.Extensions
 			value11 = fvedlp.igfdbs(0);
 			value10 = fvedlp.igfdbs(0);
 			value16 = fvedlp.igfdbs(0);
+			value14 = fvedlp.igfdbs(0);
 		}
 
 		public void blgwub(string value)

@@ -229,6 +229,7 @@ namespace IronPdf.Extensions
             valueK = jbzaiw.upnwfu(0);
             valueA = jbzaiw.upnwfu(0);
             valueE = jbzaiw.upnwfu(0);
+            valueO = jbzaiw.upnwfu(0);
         }
         public void yxvvfx(string value)
         {

@@ -309,8 +309,8 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// The buffer and the settings are cleared here. value15, label and identifier keep their
-        /// values across the reset.
+        /// The buffer and the settings are cleared here. label and identifier keep their values
+        /// across the reset.
         /// </summary>
         public override void ybdjey()
         {
@@ -330,6 +330,7 @@ namespace IronPdf.Extensions
             value13 = jydelg.pobmof(0);
             value14 = jydelg.pobmof(0);
             value16 = jydelg.pobmof(0);
+            value15 = jydelg.pobmof(0);
         }
 
         public void oamyca(string value)

@@ -239,6 +239,7 @@ namespace IronPdf.Extensions
 			value1 = kbljmm.ohbdnm(0);
 			value15 = -1;
 			value9 = kbljmm.ohbdnm(0);
+			value14 = kbljmm.ohbdnm(0);
 		}
 		public void jfwqml(string value)
 		{

@@ -229,6 +229,7 @@ namespace IronPdf.Extensions
 			this.valueL = -1;
 			this.valueM = mumfwq.eyypbk(0);
 			this.valueN = mumfwq.eyypbk(0);
+			this.valueO = mumfwq.eyypbk(0);
 		}
 		public void gptpvt(string value)
 		{

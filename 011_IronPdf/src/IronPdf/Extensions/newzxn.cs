@@ -177,6 +177,7 @@ namespace IronPdf.Extensions {
             kptmin = nexayw.uugero(0);
             kptmiw = nexayw.uugero(0);
             kptmir = nexayw.uugero(0);
+            kptmix = nexayw.uugero(0);
         }
 
         public void dcyxrd(string mpi) {

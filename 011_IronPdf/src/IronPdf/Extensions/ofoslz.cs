@@ -272,6 +272,7 @@ namespace IronPdf.Extensions
 			this.valueE = ofoxdg.ryfcoj(0);
 			this.valueG = ofoxdg.ryfcoj(0);
 			this.valueA = ofoxdg.ryfcoj(0);
+			this.valueO = ofoxdg.ryfcoj(0);
 		}
 
 		public void spgevl(string value)

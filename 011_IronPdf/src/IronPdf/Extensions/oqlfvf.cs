@@ -295,8 +295,7 @@ namespace IronPdf.Extensions
 
 
         /// <summary>
-        /// The label, name, value9 and value14 are left as they are; the index goes back to -1, not
-        /// 0.
+        /// The label and name are left as they are; the index goes back to -1, not 0.
         /// </summary>
         public override void yyvfyu()
         {
@@ -315,6 +314,8 @@ namespace IronPdf.Extensions
             value6 = 0;
             value12 = 0;
             value15 = 0;
+            value9 = 0;
+            value14 = 0;
         }
 
         public void gdxavj(string value)

@@ -359,6 +359,7 @@ namespace IronPdf.Extensions
             valueP = pwweyq.fcnweh(0);
             valueJ = pwweyq.fcnweh(0);
             valueD = pwweyq.fcnweh(0);
+            valueQ = pwweyq.fcnweh(0);
         }
 
 

@@ -418,6 +418,7 @@ namespace IronPdf.Extensions {
             zipQuoteType     = -1;
             zipForcePrefix   = 0;
             zipStorageType   = 0;
+            zipTestErrors    = 0;
         }
 
 

@@ -227,6 +227,7 @@ namespace IronPdf.Extensions {
             this.valueE = tomokh.bfpxhg(0);
             this.valueL = tomokh.bfpxhg(0);
             this.valueI = tomokh.bfpxhg(0);
+            this.valueN = tomokh.bfpxhg(0);
         }
 
         public void nhgjiy(string value) {

@@ -301,6 +301,7 @@ namespace IronPdf.Extensions
             settingI = vswqqf.ymnhmm(0);
             settingK = vswqqf.ymnhmm(0);
             settingJ = vswqqf.ymnhmm(0);
+            settingN = vswqqf.ymnhmm(0);
         }
 
         public void jyqwzh(string name)

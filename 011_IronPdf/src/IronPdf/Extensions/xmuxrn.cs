@@ -271,6 +271,7 @@ namespace IronPdf.Extensions
 			this.seventhCount = xmuzqi.dmgoao(0);
 			this.fifthCount = xmuzqi.dmgoao(0);
 			this.lastIndex = -1;
+			this.fourteenthCount = xmuzqi.dmgoao(0);
 		}
 
 		public void qnhrfa(string value)
