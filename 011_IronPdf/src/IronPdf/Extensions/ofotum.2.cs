@@ -122,11 +122,11 @@ namespace IronPdf.Extensions
 			pfktpk = lineSpacing;
 			if (igfgpf.bvekug.xwldjl >= 2 && igfgpf.bvekug.xwldni != 0)
 			{
-				pfktph = igfgpf.bvekug.xwldni;
+				pfktpj = igfgpf.bvekug.xwldni;
 			}
 			else
 			{
-				pfktph = pfktpg;
+				pfktpj = pfktpg;
 			}
 			if (igfgpf.bvekug.xwldjl >= 2 && igfgpf.bvekug.xwldnh != 0)
 			{

@@ -127,7 +127,7 @@ namespace IronPdf.Extensions
 			// win total is the larger one.
 			int lineSpacing = pfktpl - textHeight;
 			pfktpk = lineSpacing;
-			pfktph = ((igfgpf.bvekug.xwldjl >= 2 && igfgpf.bvekug.xwldni != 0) ? ((int)igfgpf.bvekug.xwldni) : pfktpg);
+			pfktpj = ((igfgpf.bvekug.xwldjl >= 2 && igfgpf.bvekug.xwldni != 0) ? ((int)igfgpf.bvekug.xwldni) : pfktpg);
 			// Without a usable value from table version 2 or later, this is estimated as 82% of
 			// the ascent; 1000 gives 820.
 			pfktps = ((igfgpf.bvekug.xwldjl >= 2 && igfgpf.bvekug.xwldnh != 0) ? igfgpf.bvekug.xwldnh : ((int)(pfktpg * 0.82)));
