@@ -123,8 +123,8 @@ internal sealed class ofovrn : ofovrg
  }
 
  /// <summary>
- /// Walks up from a node whose kyhsxx is true to its parent, stopping early when the parent's
- /// kyhsxt is set.
+ /// Walks up from a node whose kyhsxx is true to its parent, stopping below the root, whose
+ /// kyhsxt path is empty.
  /// </summary>
  public ofovrf jgqkcz(string path)
  {
@@ -132,7 +132,7 @@ internal sealed class ofovrn : ofovrg
  while (node.kyhsxx)
  {
  ofovju parent = node.kyhsxr;
- if (parent.kyhsxt)
+ if (string.IsNullOrEmpty(parent.kyhsxt))
  {
  break;
  }
