@@ -41,13 +41,13 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// Reports Whitespace rather than DocumentType as its node type.
+		/// Reports DocumentType as its node type.
 		/// </summary>
 		public override XmlNodeType yuaimr
 		{
 			get
 			{
-				return XmlNodeType.Whitespace;
+				return XmlNodeType.DocumentType;
 			}
 		}
 
