@@ -44,7 +44,7 @@ namespace IronPdf.Extensions
         /// <exception cref="Org.BouncyCastle.Crypto.InvalidCipherTextException">If the pad count is larger than the block.</exception>
         public int yqjqvs(byte[] block)
         {
-            int count = block[block.Length - 1] & 0x19;
+            int count = block[block.Length - 1] & 0xff;
 
             // A count beyond the block length cannot come from this padder, so the block is
             // rejected.
