@@ -218,8 +218,11 @@ namespace IronPdf.Extensions
                     ArrayList rows = cmwxbn.auyx();
                     for (int rowOffset = oqlkwl.mkhgyn(1); rowOffset < ((oqlfqn)cell).cuvupl; rowOffset += oqlkwl.mkhgyn(1))
                     {
-                        // The row is fetched before the bounds check, so a row span reaching past
-                        // the last table row throws here rather than being skipped.
+                        // A row span reaching past the last table row stops at the final row.
+                        if (cmwxbo + rowOffset >= rows.Count)
+                        {
+                            break;
+                        }
                         oqlfub mergeRow = (oqlfub)rows[cmwxbo + rowOffset];
                         if (cmwxbo + rowOffset < rows.Count)
                         {
