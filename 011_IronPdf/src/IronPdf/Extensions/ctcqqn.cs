@@ -8,6 +8,7 @@ namespace IronPdf.Extensions
     {
         private readonly Hashtable entries;
         private bool defaultsAdded;
+        private int nextNumber;
         public ctcqqn(ctcqsj document)
             : base(document)
         {
@@ -54,7 +55,7 @@ namespace IronPdf.Extensions
         public void ggffnc(ctcqqm source)
         {
             ctcqqm entry = new ctcqqm(mwyyup, source);
-            entry.whnjjs(entries.Count);
+            entry.whnjjs(nextNumber++);
             entry.ydc();
             entries[entry.yde()] = entry;
         }

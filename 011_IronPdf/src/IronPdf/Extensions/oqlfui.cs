@@ -14,6 +14,8 @@ namespace IronPdf.Extensions
 
         private bool initialized;
 
+        private int lastNumber;
+
         /// <summary>Initializes a new instance of the oqlfui class.</summary>
         /// <param name="pdfObject">Pdf object</param>
         public oqlfui(oqlfwe pdfObject)
@@ -73,9 +75,9 @@ namespace IronPdf.Extensions
             oqlfuh document = new oqlfuh(cmwwwq, parent);
             // An entry with the same key replaces the older one, leaving the count unchanged.
             entries[document.auzh()] = document;
-            // The count is read after the store, so a new key gets a number from 1 upward, and a
-            // replaced key gets the current count.
-            document.bdjeqw(entries.Count);
+            // Each added element gets the next number from 1 upward, so a replaced key never
+            // shares a number with another entry.
+            document.bdjeqw(++lastNumber);
             document.auzf();
         }
 

@@ -4,6 +4,7 @@ namespace IronPdf.Extensions {
 	internal sealed class ywnhqp : ywnhpt, ywnhpr, ywnhpq, ywnhnt {
 		private bool defaultsAdded;
 		private readonly System.Collections.Hashtable entries;
+		private int nextNumber;
 		public ywnhqp(ywnhsl document) : base(document) {
 			entries = new System.Collections.Hashtable();
 		}
@@ -33,7 +34,7 @@ namespace IronPdf.Extensions {
 		}
 		public void lqyhhy(ywnhqo template) {
 			ywnhqo entry = new ywnhqo(ldinxb, template);
-			entry.oajmns(entries.Count);
+			entry.oajmns(nextNumber++);
 			entry.oajmoe();
 			entries[entry.oajmod()] = entry;
 		}
