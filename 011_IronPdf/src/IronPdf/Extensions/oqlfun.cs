@@ -606,14 +606,14 @@ namespace IronPdf.Extensions
 				if (depth != 0) {
 					if (pwncpf() == oqlkwl.mkhgyn(0xd)) {
 						StringBuilder code = new StringBuilder();
-						code.Append(value);
+						code.Append((char)value);
 						if ((value = input.ReadByte()) == -1)
 							return;
 						bytesRead += oqlkwl.mkhgyn(0x1);
-						code.Append(value);
+						code.Append((char)value);
 						try {
-							// The two bytes are added to the builder as their decimal values, so
-							// for example 4 and 2 give the text "42". That text is then parsed
+							// The two bytes are added to the builder as characters, so for
+							// example the digit bytes '4' and '2' give the text "42". That text is then parsed
 							// using the number style the code specifies, and any parse failure
 							// ends the run.
 							value = int.Parse(code.ToString(),(NumberStyles)oqlkwl.mkhgyn(0x238));
