@@ -213,6 +213,7 @@ internal sealed class oqlgba
 		int number = oqlkwl.mkhgyn(1);
 		// Pages before the first range entry use these defaults: empty prefix, numbering from 1.
 		char style = (char)oqlkwl.mkhgyn(117);
+		bool hasStyle = true;
 		Hashtable table = oqlgau.qaxemv(labels);
 		for (; pageIndex < pageCount; pageIndex += oqlkwl.mkhgyn(1))
 		{
@@ -235,14 +236,19 @@ internal sealed class oqlgba
 				{
 					prefix = string.Empty;
 				}
-				// When an entry has no style, the style of the previous range carries on, while
-				// the number and prefix reset.
-				if (entry.ptsxbz(oqlgaq.ttmcwv))
+				// When an entry has no style, its pages show only the prefix, while the number and
+				// prefix reset.
+				hasStyle = entry.ptsxbz(oqlgaq.ttmcwv);
+				if (hasStyle)
 				{
 					style = ((oqlgaq)entry.avfr(oqlgaq.ttmcwv)).ToString()[oqlkwl.mkhgyn(1)];
 				}
 			}
-			if (style <= oqlkwl.mkhgyn(130))
+			if (!hasStyle)
+			{
+				result[pageIndex] = prefix;
+			}
+			else if (style <= oqlkwl.mkhgyn(130))
 			{
 				if (style == oqlkwl.mkhgyn(114))
 				{
