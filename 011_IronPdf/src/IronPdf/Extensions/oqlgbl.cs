@@ -394,13 +394,13 @@ namespace IronPdf.Extensions
 
 				page.ptsxbz(oqlgaq.ttmdai, oqlgaq.ttmcby);
 				PushPageAttributes(page);
-				for (var k = oqlkwl.mkhgyn(0); k < kids.ksyvgn; k += oqlkwl.mkhgyn(1))
+				for (var k = oqlkwl.mkhgyn(0); k < kids.ksyvgn.Count; k += oqlkwl.mkhgyn(1))
 				{
 					var kid = kids[k];
 					// The first kid that is not a reference truncates the list from that point on.
 					if (!kid.hqfiip())
 					{
-						while (k < kids.ksyvgn)
+						while (k < kids.ksyvgn.Count)
 						{
 							kids.ganbqe(k);
 						}
