@@ -45,7 +45,7 @@ namespace IronPdf.Extensions
         {
             get
             {
-                if (!this.sourceInfo.nphysi) return null;
+                if (this.sourceInfo.nphysi == null) return null;
                 return this.sourceInfo.nphysi;
             }
         }
