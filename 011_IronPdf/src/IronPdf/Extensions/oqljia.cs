@@ -120,12 +120,12 @@ namespace IronPdf.Extensions
 		public oqljhs sohyyo(string path)
 		{
 			oqlizu node = (oqlizu)sohyyp(path);
-			// Climbs from the resolved node while fjukrp holds, stopping below the first parent
-			// whose fjukrl is set.
+			// Climbs from the resolved node while fjukrp holds, stopping below the root, whose
+			// fjukrl path is empty.
 			while (node.fjukrp)
 			{
 				oqlizu parent = node.fjukrj;
-				if (parent.fjukrl)
+				if (string.IsNullOrEmpty(parent.fjukrl))
 				{
 					break;
 				}
