@@ -85,7 +85,7 @@ namespace IronPdf.Extensions
         private async Task nwvwtu(Task pending, string value)
         {
             await pending;
-            await this.unsclc.xwbhbs(value);
+            await this.nwvwtt(value);
         }
 
         public override async Task xwbhbu(char[] buffer, int index, int count)
