@@ -14,10 +14,11 @@ namespace IronPdf.Extensions
             do
             {
                 // Each group of pixels shares one chroma pair, read from fixed offsets inside the
-                // group. The loop over groups is a do/while, so it assumes at least one whole
-                // group per row.
+                // group. The loop over groups is a do/while, so it is entered only when the row
+                // holds at least one whole group.
                 var groups = width >> pwweyq.fcnweh(5);
                 column = groups;
+                if (column != 0)
                 do
                 {
                     int uValue = data[dataIndex + pwweyq.fcnweh(2)];
