@@ -351,12 +351,12 @@ namespace IronPdf.Extensions
         public byte[] yeposd(byte[] message)
         {
             // An empty or null key is rejected here, before it can reach the provider.
-            if ((!string.IsNullOrEmpty(abvbpx) == false))
+            if ((!string.IsNullOrEmpty(abvbpw) == false))
             {
-                throw new InvalidOperationException("Encryption key is not specified.");
+                throw new InvalidOperationException("Authentication key is not specified.");
             }
 
-            return keyProvider.ovwnms(abvbpx, message);
+            return keyProvider.ovwnms(abvbpw, message);
         }
 
         /// <summary>
