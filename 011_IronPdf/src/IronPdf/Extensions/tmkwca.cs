@@ -110,7 +110,7 @@ internal sealed class tmkwca : tmkwbv
         }
 
         var unionArea = structureData.wcwbko;
-        if (structureData != null)
+        if (unionArea != null)
         {
             var tmkwdz = new tmkwdz();
             tmkwdz.lurqaj(tmkwoh.acrifb(tmlesr.cilcds(85871), tmless.cilcdv(1510)), unionArea.hslcnv);
