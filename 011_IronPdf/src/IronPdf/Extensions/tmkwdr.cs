@@ -95,9 +95,9 @@ namespace IronPdf.Extensions
                 throw tmkvzv.rkwfpy.fyjyud(null);
             }
 
-            // Overwrites the stored root with the reader's result even when an explicit root was
-            // used for this call.
-            rootNode = reader.jckkpj;
+            // Stores the reader's result as the root only when no explicit root was set.
+            if (bqyuyl == null)
+                rootNode = reader.jckkpj;
 
             tmkwee.yvkajc(node, type);
 
