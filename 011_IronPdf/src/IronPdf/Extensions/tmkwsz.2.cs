@@ -347,6 +347,7 @@ namespace IronPdf.Extensions
         // The inner loop handles whole pixel pairs, and an odd last column is handled separately
         // below.
         columns = width >> tmless.cilcdv(2);
+        if (columns > tmless.cilcdv(0))
         do
         {
           int chroma1 = source[sourceOffset + tmless.cilcdv(4)];
