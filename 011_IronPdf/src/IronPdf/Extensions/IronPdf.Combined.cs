@@ -24,6 +24,7 @@ namespace IronPdf.Extensions
         
         public override long Seek(long offset, SeekOrigin origin) 
         { 
+            this.pushedBackByte = -1;
             return this.baseStream.Seek(offset, origin); 
         }
         
@@ -86,6 +87,7 @@ namespace IronPdf.Extensions
             } set 
             { 
                 this.baseStream.Position = value; 
+                this.pushedBackByte = -1;
             } 
         }
     }

@@ -49,6 +49,7 @@ namespace IronPdf.Extensions
 
         public override long Seek(long offset, SeekOrigin origin)
         {
+            this.pushedBack = -1;
             return this.inner.Seek(offset, origin);
         }
 
@@ -119,6 +120,7 @@ namespace IronPdf.Extensions
             set
             {
                 this.inner.Position = value;
+                this.pushedBack = -1;
             }
         }
     }

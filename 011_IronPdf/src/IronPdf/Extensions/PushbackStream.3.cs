@@ -43,6 +43,7 @@ namespace IronPdf.Extensions
 
 		public override long Seek(long offset, SeekOrigin origin)
 		{
+			pushedByte = -1;
 			return inner.Seek(offset, origin);
 		}
 
@@ -87,6 +88,7 @@ namespace IronPdf.Extensions
 			set
 			{
 				inner.Position = value;
+				pushedByte = -1;
 			}
 		}
 	}

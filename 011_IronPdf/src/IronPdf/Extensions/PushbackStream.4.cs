@@ -37,6 +37,7 @@ namespace IronPdf.Extensions {
         }
 
         public override long Seek(long offset,SeekOrigin origin){
+            pushedByte=-1;
             return inner.Seek(offset,origin);
         }
 
@@ -89,6 +90,7 @@ namespace IronPdf.Extensions {
             }
             set {
                 inner.Position=value;
+                pushedByte=-1;
             }
         }
     }

@@ -26,6 +26,7 @@ namespace IronPdf.Extensions
 			set
 			{
 				innerStream.Position = value;
+				pushedByte = -1;
 			}
 		}
 
@@ -63,6 +64,7 @@ namespace IronPdf.Extensions
 
 		public override long Seek(long offset, SeekOrigin origin)
 		{
+			pushedByte = -1;
 			return innerStream.Seek(offset, origin);
 		}
 

@@ -35,7 +35,7 @@ namespace IronPdf.Extensions
         public override long Position
         {
             get { return inner.Position; }
-            set { inner.Position = value; }
+            set { inner.Position = value; pushedBack = -1; }
         }
 
         public override void Flush()
@@ -59,6 +59,7 @@ namespace IronPdf.Extensions
 
         public override long Seek(long offset, SeekOrigin origin)
         {
+            pushedBack = -1;
             return inner.Seek(offset, origin);
         }
 

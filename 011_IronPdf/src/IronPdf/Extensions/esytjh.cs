@@ -51,11 +51,12 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Seek, SetLength and Position do not discard a pending byte, so it is still returned by
-        /// the next read.
+        /// Seek and setting Position discard a pending byte, so the next read comes from the new
+        /// position.
         /// </summary>
         public override long Seek(long offset, SeekOrigin origin)
         {
+            pushedBack = -1;
             return inner.Seek(offset, origin);
         }
 
@@ -104,6 +105,7 @@ namespace IronPdf.Extensions
             set
             {
                 inner.Position = value;
+                pushedBack = -1;
             }
         }
     }

@@ -39,6 +39,7 @@ namespace IronPdf.Extensions
 		}
 		public override Int64 		 Seek( Int64 offset, SeekOrigin origin )
 		{
+			pushedBack = -1;
 			return inner.Seek( offset,origin );
 		}
 		public override void 		 SetLength( Int64 value )
@@ -92,7 +93,7 @@ namespace IronPdf.Extensions
         public override long         Position 
         {
             get { return inner.Position; }
-            set { inner.Position = value; }
+            set { inner.Position = value; pushedBack = -1; }
         }
     }
 }
