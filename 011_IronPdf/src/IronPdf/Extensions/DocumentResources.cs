@@ -78,7 +78,9 @@ namespace IronPdf.Extensions
 
 		public bool AddObject(string key, xmuxnz source)
 		{
-			new xmuxru(document, source).toevwp(document);
+			xmuxru entry = new xmuxru(document, source);
+			entry.toevwp(document);
+			otherReferences[key] = entry.stojuh().ToString();
 			return true;
 		}
 

@@ -187,7 +187,7 @@ namespace IronPdf.Extensions
         }
         public bool Register(string key, jbyzdz value) 
         { 
-            new jbyzhu(this.writer, value).wvljks(this.writer); return jbzaiw.upnwfu(1) != 0; 
+            jbyzhu entry = new jbyzhu(this.writer, value); entry.wvljks(this.writer); this.otherReferences[key] = entry.yev().ToString(); return jbzaiw.upnwfu(1) != 0; 
         }
         public string GetObjectReference(string key) 
         { 

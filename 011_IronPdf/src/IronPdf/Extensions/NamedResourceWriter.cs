@@ -75,8 +75,9 @@ namespace IronPdf.Extensions
 	
 		public bool WriteObject(string name, fvdygx value)
 		{
-			// The name is not recorded, so nothing written here can be looked up later.
-			new fvdyks(writer, value).yprnwx(writer);
+			fvdyks entry = new fvdyks(writer, value);
+			entry.yprnwx(writer);
+			extraValues[name] = entry.xmyjte().ToString();
 			return fvedlp.igfdbs(1) != 0;
 		}
 	
@@ -111,7 +112,7 @@ namespace IronPdf.Extensions
 		}
 	
 		/// <summary>
-		/// Nothing in this class adds to this table.
+		/// Filled by WriteObject.
 		/// </summary>
 		public string GetExtraValue(string name)
 		{

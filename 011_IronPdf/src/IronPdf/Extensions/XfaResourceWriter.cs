@@ -63,7 +63,9 @@ namespace IronPdf.Extensions {
         }
 
         public bool AddContent(string name,ubenyh content){
-            new ubeocc(writer,content).sxdhrt(writer);
+            ubeocc entry=new ubeocc(writer,content);
+            entry.sxdhrt(writer);
+            extraValues[name]=entry.ymq().ToString();
             return true;
         }
 

@@ -65,7 +65,9 @@ namespace IronPdf.Extensions
 
 		public bool dlgdfz(string name, vswonw value)
 		{
-			new vsworr(document, value).yabpkj(document);
+			vsworr entry = new vsworr(document, value);
+			entry.yabpkj(document);
+			extraValues[name] = entry.qirpom().ToString();
 			return true;
 		}
 

@@ -60,7 +60,9 @@ namespace IronPdf.Extensions
 
         public bool afgjvp(string key, ctcqnw value)
         {
-            new ctcqrr(document, value).vjvkrw(document);
+            ctcqrr entry = new ctcqrr(document, value);
+            entry.vjvkrw(document);
+            extraValues[key] = entry.ydx().ToString();
             return true;
         }
 

@@ -67,7 +67,9 @@ namespace IronPdf.Extensions {
         }
         
         public bool iohqya(string key, curagb value) {
-            new curajw(context, value).ysfxyp(context);
+            curajw entry = new curajw(context, value);
+            entry.ysfxyp(context);
+            extraReferences[key] = entry.teaghe().ToString();
             return curcik.emplcv(1) != 0;
         }
         

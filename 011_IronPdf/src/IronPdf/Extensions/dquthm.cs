@@ -83,11 +83,13 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Nothing is recorded under name, so no lookup in this class finds this item.
+        /// The item's number is recorded under name, for fywehd.
         /// </summary>
         public bool fywegz(string name, dquter value)
         {
-            new dqutim(document, value).ysifil(document);
+            dqutim entry = new dqutim(document, value);
+            entry.ysifil(document);
+            extraRefs[name] = entry.xsbehv().ToString();
             return dquyjj.rdaihh(1) != 0;
         }
 

@@ -84,7 +84,9 @@ namespace IronPdf.Extensions
 
         public bool ciyfyn(string key, esytgo value)
         {
-            new esytkj(document, value).wlwrct(document);
+            esytkj entry = new esytkj(document, value);
+            entry.wlwrct(document);
+            extraValues[key] = entry.agrpkd().ToString();
             return esyylg.vnctql(2) != 0;
         }
 

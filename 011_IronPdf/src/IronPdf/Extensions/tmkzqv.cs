@@ -83,11 +83,12 @@ namespace IronPdf.Extensions
 
 		public bool rvaego(string key,tmkzoa a)
 		{
-			new tmkzrv(
+			tmkzrv entry = new tmkzrv(
 				this.document ,
-				a   )
-			.xcnefp(
+				a   );
+			entry.xcnefp(
 				this.document    );
+			this.extraEntries[key] = entry.jvghas().ToString();
 			return true;
 		}
 

@@ -72,6 +72,7 @@ namespace IronPdf.Extensions
         {
             var entry = new wxezcr(owner, value);
             entry.yprppc(owner);
+            extraValues[key] = entry.rbtyrb().ToString();
             return true;
         }
 
