@@ -190,6 +190,7 @@ namespace IronPdf.Extensions
           dqutdq entry = new dqutdq();
           entry.mthfms(this.buffer.ToString());
           this.pending.yvvooa((object) entry);
+          this.vwaftd();
         }
         if (this.pending != null)
           this.FlushPending();

@@ -96,6 +96,7 @@ namespace IronPdf.Extensions
                     dttkhi block = new dttkhi();
                     block.ftjtok(textBuffer.ToString());
                     pendingBlock.xotvfr(block);
+                    xsdyup();
                 }
                 if (pendingBlock != null)
                 {

@@ -173,6 +173,7 @@ namespace IronPdf.Extensions
         ggaexf chunk = new ggaexf();
         chunk.xkkyjj(this.textBuffer.ToString());
         this.pendingChunks.Add((object) chunk);
+        this.wsaeob();
       }
       if (this.pendingChunks != null)
         this.FlushChunks();

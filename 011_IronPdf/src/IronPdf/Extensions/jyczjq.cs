@@ -210,6 +210,7 @@ namespace IronPdf.Extensions {
                 var item = new jyczfi();
                 item.ekeaeg(textBuffer.ToString());
                 currentGroup.Add((object) item);
+                ybdjey();
             }
 
             if (currentGroup != null) {

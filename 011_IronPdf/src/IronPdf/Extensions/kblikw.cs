@@ -185,6 +185,7 @@ namespace IronPdf.Extensions
                 kbligo item = new kbligo();
                 item.hbjrrv(this.textBuffer.ToString());
                 this.pendingItems.xqaxmd(item);
+                this.mxukuw();
             }
             if (this.pendingItems != null)
             {

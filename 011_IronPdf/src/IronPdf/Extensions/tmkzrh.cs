@@ -172,6 +172,7 @@ namespace IronPdf.Extensions
 					tmkzmz block = new tmkzmz();
 					block.lgyrlj(textBuffer.ToString());
 					pendingBlock.ynbnnh(block);
+					xmigvl();
 				}
 				if (pendingBlock != null)
 				{
