@@ -123,6 +123,7 @@ namespace IronPdf.Extensions
 			indent = source.indent;
 			index = source.index;
 			secondaryValue = source.secondaryValue;
+			optionalValue = source.optionalValue;
 			typeCode = source.typeCode;
 			owner = source.owner;
 			row = source.row;
@@ -506,14 +507,14 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// Maps a type code to its output code. Codes up to the bound are checked against two
-		/// consecutive runs: five starting at the first offset and eight starting at the second.
-		/// Above the bound, only three single codes are mapped. It returns false, with code 0, for
-		/// anything else.
+		/// Maps a type code to its output code. Codes up to the bound, other than two of the single
+		/// codes, are checked against two consecutive runs: five starting at the first offset and
+		/// eight starting at the second. Otherwise, only three single codes are mapped. It returns
+		/// false, with code 0, for anything else.
 		/// </summary>
 		private static bool TryGetTypeCode(int type, out int code)
 		{
-			if (type <= tmless.cilcdv(4326))
+			if (type <= tmless.cilcdv(4326) && type != tmless.cilcdv(1182) && type != tmless.cilcdv(4223))
 			{
 				switch (type - tmless.cilcdv(2))
 				{
