@@ -25,7 +25,7 @@ namespace IronPdf.Extensions {
 
         protected string vfeedh(ArrayList akzu) {
             StringBuilder stringBuilder = new StringBuilder();
-            for (int i = 0; i < akzu.Count; i += 2) {
+            for (int i = 0; i < akzu.Count; i++) {
                 object item = akzu[i];
                 if (item is string) {
                     stringBuilder.Append((string)item);
@@ -66,13 +66,13 @@ namespace IronPdf.Extensions {
             StringBuilder stringBuilder = null;
             char[] array = null;
             ArrayList arrayList = new ArrayList();
-            for (int i = 0; i < akzx.Count; i += 2) {
+            for (int i = 0; i < akzx.Count; i++) {
                 object item = akzx[i];
                 if (item is string) {
                     string text = (string)item;
                     stringBuilder = new StringBuilder();
                     int j;
-                    for (j = 0; j < text.Length; j += 2) {
+                    for (j = 0; j < text.Length; j++) {
                         char c = text[j];
                         if (c != apbmrr) {
                             stringBuilder.Append(c);
