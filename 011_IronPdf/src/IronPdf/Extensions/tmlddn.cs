@@ -36,7 +36,14 @@ namespace IronPdf.Extensions
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = checkFileExistence ? 1 : 0;
+                hash = hash * 31 + length.GetHashCode();
+                hash = hash * 31 + creationTimeUtc.GetHashCode();
+                hash = hash * 31 + lastWriteTimeUtc.GetHashCode();
+                return hash;
+            }
         }
     }
 }
