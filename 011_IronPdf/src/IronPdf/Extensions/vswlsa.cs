@@ -81,8 +81,8 @@ namespace IronPdf.Extensions
     }
 
     public void dwyiot(int luma, int cb, int cr, out int red, out int green, out int blue) {
-      // Only an upper limit is applied to luma. Cb and cr are clamped at both ends.
-      luma = LimitUpper(luma, vswqqf.ymnhmm(28));
+      // Luma, cb and cr are clamped at both ends.
+      luma = Clamp(luma, vswqqf.ymnhmm(0), vswqqf.ymnhmm(28));
       cb = Clamp(cb, vswqqf.ymnhmm(0), vswqqf.ymnhmm(28));
       cr = Clamp(cr, vswqqf.ymnhmm(0), vswqqf.ymnhmm(28));
       // The sum is used as an index into rangeLimit rather than being clamped arithmetically.
