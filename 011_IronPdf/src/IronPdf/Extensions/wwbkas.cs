@@ -756,7 +756,7 @@ namespace IronPdf.Extensions
                 }
                 else if (c == wwbpct.dulxbi(139))
                 {
-                    if (ReadControlWord(stream) != 0)
+                    if (ReadControlWord(stream) == 0)
                     {
                         continue;
                     }
