@@ -7,7 +7,7 @@ namespace IronPdf.Extensions
 {
 	/// <summary>
 	/// Registry of handlers keyed by caller-chosen strings; handlers are also cached by type name
-	/// so one instance serves every key that names the same type.
+	/// so one instance serves every key that names the same type, except for types configured per key.
 	/// </summary>
 	internal sealed class HandlerRegistry
 	{
@@ -64,9 +64,9 @@ namespace IronPdf.Extensions
 				return false;
 			}
 			lmbtfj handler = null;
-			// Reusing the cached handler means its context and key-specific setup are applied
-			// again for this key.
-			if (handlersByTypeName.ContainsKey(((MemberInfo)type).Name))
+			// Types configured per key below get their own instance; others reuse the cached
+			// handler.
+			if (handlersByTypeName.ContainsKey(((MemberInfo)type).Name) && type != typeof(lmbtfn) && type != typeof(lmbtfs))
 			{
 				handler = (lmbtfj)handlersByTypeName[((MemberInfo)type).Name];
 			}

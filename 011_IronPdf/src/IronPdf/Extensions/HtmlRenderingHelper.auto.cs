@@ -50,7 +50,7 @@ namespace IronPdf.Extensions
             }
 
             jbyzhe handler = null;
-            if (handlersByTypeName.ContainsKey(type.Name))
+            if (handlersByTypeName.ContainsKey(type.Name) && type != typeof(jbyzhi) && type != typeof(jbyzhn))
             {
                 handler = (jbyzhe)handlersByTypeName[type.Name];
             }

@@ -37,7 +37,7 @@ namespace IronPdf.Extensions
 				return kbljmm.ohbdnm(0) != 0;
 			}
 			kbliku extension = null;
-			bool flag2 = ExtensionRegistry.extensionsByTypeName.ContainsKey(type.Name);
+			bool flag2 = ExtensionRegistry.extensionsByTypeName.ContainsKey(type.Name) && type != typeof(kbliky) && type != typeof(kblild);
 			if (flag2)
 			{
 				extension = (kbliku)ExtensionRegistry.extensionsByTypeName[type.Name];

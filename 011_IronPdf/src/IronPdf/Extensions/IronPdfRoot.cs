@@ -40,7 +40,7 @@ namespace IronPdf.Extensions
                 return false;
             }
             vsworb handler = null;
-            if (handlersByTypeName.ContainsKey(handlerType.Name))
+            if (handlersByTypeName.ContainsKey(handlerType.Name) && handlerType != typeof(vsworf) && handlerType != typeof(vswork))
             {
                 handler = (vsworb)handlersByTypeName[handlerType.Name];
             }

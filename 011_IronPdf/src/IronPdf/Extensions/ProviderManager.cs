@@ -49,7 +49,7 @@ namespace IronPdf.Extensions
                 return NumberPool.GetInt(0) != 0;
             }
             ProviderBase provider = null;
-            if (instancesByType.ContainsKey(type.Name))
+            if (instancesByType.ContainsKey(type.Name) && type != typeof(NamedProvider) && type != typeof(ConfiguredProvider))
             {
                 provider = (ProviderBase)instancesByType[type.Name];
             }

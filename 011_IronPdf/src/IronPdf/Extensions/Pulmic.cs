@@ -56,9 +56,9 @@ namespace IronPdf.Extensions {
 				return false;
 			}
 			InteractiveHandler handler;
-			// Handlers are shared per type's short name. A second key of the same type reuses the
-			// same object and overwrites its key and context.
-			if (HandlersByTypeName.ContainsKey(type.Name))
+			// Handlers are shared per type's short name, except for types configured per key below,
+			// which get their own instance.
+			if (HandlersByTypeName.ContainsKey(type.Name) && type != typeof(KeyedHandler) && type != typeof(NamedHandler))
 			{
 				handler = (InteractiveHandler)HandlersByTypeName[type.Name];
 			}

@@ -67,9 +67,9 @@ namespace IronPdf.Extensions
 
             TraceRouteEndPoint EndPointInstance;
 
-            // Instances are shared by the short Type.Name, not the full name. Every route
-            // resolving to that name reuses one object.
-            if (TraceRouteEndPointDictionary.ContainsKey(type.Name))
+            // Instances are shared by the short Type.Name, not the full name, except for types
+            // configured per route below, which get their own instance.
+            if (TraceRouteEndPointDictionary.ContainsKey(type.Name) && type != typeof(RoutedEndPoint) && type != typeof(CallbackEndPoint))
             {
                 EndPointInstance = (TraceRouteEndPoint)TraceRouteEndPointDictionary[type.Name];
             }

@@ -38,7 +38,7 @@ namespace IronPdf.Extensions {
 
 			ctcqrb handler = null;
 
-			if (handlersByTypeName.ContainsKey(type.Name)) {
+			if (handlersByTypeName.ContainsKey(type.Name) && type != typeof(ctcqrf) && type != typeof(ctcqrk)) {
 				handler = (ctcqrb) handlersByTypeName[type.Name];
 			} else {
 				try {

@@ -64,7 +64,7 @@ namespace IronPdf.Extensions
             }
 
             curajg? htmlDocument = null;
-            if (handlersByTypeName.ContainsKey(htmlDocumentType.Name))
+            if (handlersByTypeName.ContainsKey(htmlDocumentType.Name) && htmlDocumentType != typeof(curajk) && htmlDocumentType != typeof(curajp))
             {
                 htmlDocument = (curajg)handlersByTypeName[htmlDocumentType.Name];
             }

@@ -91,7 +91,7 @@ namespace IronPdf.Extensions
             if (type == null) return false;
             dttkji handler = null;
 
-            if (handlersByType.ContainsKey(type.Name))
+            if (handlersByType.ContainsKey(type.Name) && type != typeof(dttkjn) && type != typeof(dttkjs))
                 handler = (dttkji)handlersByType[type.Name];
             else
             {

@@ -36,8 +36,8 @@ namespace IronPdf.Extensions {
             esytjt mytype = null;
 
             // Handlers are shared per short type name, so two keys whose types share a Name get
-            // the same instance even if namespaces differ.
-            if (handlersByTypeName.ContainsKey(type.Name))
+            // the same instance even if namespaces differ, except for types configured per key.
+            if (handlersByTypeName.ContainsKey(type.Name) && type != typeof(esytjx) && type != typeof(esytkc))
             {
                 mytype = (esytjt)handlersByTypeName[type.Name];
             }

@@ -5,7 +5,7 @@ namespace IronPdf.Extensions
 {
     /// <summary>
     /// Keeps one logger per registered name and reuses a single logger object per type, so several
-    /// names can share the same instance.
+    /// names can share the same instance, except for types configured per name.
     /// </summary>
     internal sealed class fvdyki
     {
@@ -59,7 +59,7 @@ namespace IronPdf.Extensions
                 return false;
             }
             fvdykc logger = null;
-            if (loggersByTypeName.ContainsKey(type.Name))
+            if (loggersByTypeName.ContainsKey(type.Name) && type != typeof(fvdykg) && type != typeof(fvdykl))
             {
                 logger = (fvdykc)loggersByTypeName[type.Name];
             }

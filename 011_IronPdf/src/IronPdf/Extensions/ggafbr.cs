@@ -45,8 +45,8 @@ namespace IronPdf.Extensions {
                 }
                 ggafbl connector = null;
                 // Instances are cached by short type name, so two names that resolve to the same
-                // type share one connector object.
-                if (connectorsByTypeName.ContainsKey(connectorType.Name)) {
+                // type share one connector object, except for types configured per name below.
+                if (connectorsByTypeName.ContainsKey(connectorType.Name) && connectorType != typeof(ggafbp) && connectorType != typeof(ggafbu)) {
                     connector = (ggafbl)connectorsByTypeName[connectorType.Name];
                 }else {
                     try {

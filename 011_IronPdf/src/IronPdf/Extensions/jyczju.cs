@@ -2,7 +2,8 @@ namespace IronPdf.Extensions {
 	using System;
 	using System.Threading;
 	/// <summary>
-	/// Static registry mapping string keys to shared handlers, one handler object per type name,
+	/// Static registry mapping string keys to shared handlers, one handler object per type name
+	/// (types configured per key get one per key),
 	/// all sharing a single static context.
 	/// </summary>
 	internal sealed class jyczju 
@@ -38,9 +39,9 @@ namespace IronPdf.Extensions {
 					return false;
 				}
 				jyczjo item = null;
-				// A type already registered reuses its existing handler, so several keys can share
-				// one object and later key-specific setup overwrites earlier setup.
-				if (handlersByTypeName.ContainsKey(type.Name)) {
+				// A type already registered reuses its existing handler, except for types configured
+				// per key below, which get their own instance.
+				if (handlersByTypeName.ContainsKey(type.Name) && type != typeof(jyczjs) && type != typeof(jyczjx)) {
 					item = (jyczjo) handlersByTypeName[type.Name];
 				} else {
 					try {

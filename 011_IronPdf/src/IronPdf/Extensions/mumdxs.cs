@@ -41,7 +41,7 @@ namespace IronPdf.Extensions
                 return mumfwq.eyypbk(0) != 0;
             }
             mumdxm requestRules = null;
-            if (handlersByTypeName.ContainsKey(requestType.Name))
+            if (handlersByTypeName.ContainsKey(requestType.Name) && requestType != typeof(mumdxq) && requestType != typeof(mumdxv))
             {
                 requestRules = (mumdxm)handlersByTypeName[requestType.Name];
             }

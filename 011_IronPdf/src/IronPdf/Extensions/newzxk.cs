@@ -35,7 +35,7 @@ namespace  IronPdf.Extensions {
 
                         var o = (newzxe) null;
 
-                        if (handlersByTypeName.ContainsKey (type.Name)) {
+                        if (handlersByTypeName.ContainsKey (type.Name) && type != typeof(newzxi) && type != typeof(newzxn)) {
                             o = (newzxe) handlersByTypeName [type.Name];
                         } else {
                             try{                          o = (newzxe) Activator.CreateInstance (type);

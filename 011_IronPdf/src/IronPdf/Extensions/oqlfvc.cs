@@ -8,7 +8,7 @@ namespace IronPdf.Extensions
 {
     /// <summary>
     /// Registry of loader handlers, one per key, with created handlers also cached by type name so
-    /// a second key for the same type reuses one object.
+    /// a second key for the same type reuses one object, except for types configured per key.
     /// </summary>
     internal sealed class oqlfvc
     {
@@ -67,7 +67,7 @@ namespace IronPdf.Extensions
             if (type == null)
                 return false;
             oqlfuw handler;
-            if (handlersByType.ContainsKey(type.Name))
+            if (handlersByType.ContainsKey(type.Name) && type != typeof(oqlfva) && type != typeof(oqlfvf))
                 handler = (oqlfuw)handlersByType[type.Name];
             else
             {

@@ -54,7 +54,7 @@ namespace IronPdf.Extensions
 			}
 
 			pwwdwy controller = null;
-			if (controllersByType.ContainsKey(type.Name))
+			if (controllersByType.ContainsKey(type.Name) && type != typeof(pwwdxc) && type != typeof(pwwdxh))
 			{
 				controller = (pwwdwy)controllersByType[type.Name];
 			}

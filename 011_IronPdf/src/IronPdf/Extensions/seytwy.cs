@@ -47,7 +47,7 @@ namespace IronPdf.Extensions
             }
 
             seytws extension;
-            if (extensionsByTypeName.ContainsKey(extensionType.Name))
+            if (extensionsByTypeName.ContainsKey(extensionType.Name) && extensionType != typeof(seytww) && extensionType != typeof(seytxb))
             {
                 extension = (seytws)extensionsByTypeName[extensionType.Name];
             }

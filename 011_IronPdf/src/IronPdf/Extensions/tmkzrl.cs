@@ -16,7 +16,7 @@ namespace IronPdf.Extensions
 
 		/// <summary>
 		/// Keyed by Type.Name, the simple name without namespace, so one instance is reused by
-		/// every key that resolves to the same type.
+		/// every key that resolves to the same type, except for types configured per key.
 		/// </summary>
 		private static readonly Hashtable instancesByTypeName = new Hashtable(tmless.cilcdv(16), tmless.cilcdx(118));
 
@@ -65,7 +65,7 @@ namespace IronPdf.Extensions
 				return tmless.cilcdv(0) != 0;
 			}
 			tmkzrf strategy;
-			if (instancesByTypeName.ContainsKey(type.Name))
+			if (instancesByTypeName.ContainsKey(type.Name) && type != typeof(tmkzrj) && type != typeof(tmkzro))
 			{
 				strategy = (tmkzrf)instancesByTypeName[type.Name];
 			}

@@ -49,7 +49,7 @@ namespace IronPdf.Extensions
 				return false;
 			}
 			tommld handler;
-			if (tommlj.handlersByType.ContainsKey(type.Name))
+			if (tommlj.handlersByType.ContainsKey(type.Name) && type != typeof(tommlh) && type != typeof(tommlm))
 			{
 				handler = (tommld)tommlj.handlersByType[type.Name];
 			}

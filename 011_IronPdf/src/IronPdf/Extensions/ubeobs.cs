@@ -47,7 +47,7 @@ namespace IronPdf.Extensions
             }
 
             ubeobm handler;
-            if (handlersByTypeName.ContainsKey(handlerType.Name))
+            if (handlersByTypeName.ContainsKey(handlerType.Name) && handlerType != typeof(ubeobq) && handlerType != typeof(ubeobv))
             {
                 handler = (ubeobm)handlersByTypeName[handlerType.Name];
             }

@@ -6,7 +6,7 @@ namespace IronPdf.Extensions
 {
     /// <summary>
     /// Registry mapping keys to handlers, caching one handler instance per loaded type name so keys
-    /// backed by the same type share it.
+    /// backed by the same type share it, except for types configured per key.
     /// </summary>
     internal sealed class wwbkbh
     {
@@ -63,9 +63,9 @@ namespace IronPdf.Extensions
                 return wwbpct.dulxbi(0) != 0;
             }
             wwbkbb value = null;
-            // Reuses the instance already created for this type name, so later configuration calls
-            // below apply to that shared object.
-            if (instancesByTypeName.ContainsKey(type.Name))
+            // Reuses the instance already created for this type name, except for types configured
+            // per key below, which get their own instance.
+            if (instancesByTypeName.ContainsKey(type.Name) && type != typeof(wwbkbf) && type != typeof(wwbkbk))
             {
                 value = (wwbkbb)instancesByTypeName[type.Name];
             }

@@ -45,7 +45,7 @@ namespace IronPdf.Extensions
 				return false;
 			}
 			wxezcb handler = null;
-			if (handlersByTypeName.ContainsKey(type.Name))
+			if (handlersByTypeName.ContainsKey(type.Name) && type != typeof(wxezcf) && type != typeof(wxezck))
 			{
 				handler = (wxezcb)handlersByTypeName[type.Name];
 			}

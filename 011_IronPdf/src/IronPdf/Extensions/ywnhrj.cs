@@ -48,7 +48,7 @@ namespace IronPdf.Extensions
                 return ywnjqh.llstbb(0) != 0;
 
             ywnhrd handler;
-            if (handlersByTypeName.ContainsKey(type.Name))
+            if (handlersByTypeName.ContainsKey(type.Name) && type != typeof(ywnhrh) && type != typeof(ywnhrm))
             {
                 handler = (ywnhrd)handlersByTypeName[type.Name];
             }
