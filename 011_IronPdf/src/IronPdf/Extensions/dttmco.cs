@@ -52,6 +52,7 @@ namespace IronPdf.Extensions
                             break;
                         var entry = jgyyrk[previousCode];
                         output.Write(entry, dttmln.egwpxv(0), entry.Length);
+                        output.WriteByte(entry[dttmln.egwpxv(0)]);
                         feblif(entry, entry[dttmln.egwpxv(0)]);
                         previousCode = code;
                     }

@@ -95,6 +95,7 @@ namespace IronPdf.Extensions
                     var entry = giqcnt[oldCode];
                     afsrkt(entry, entry[0]);
                     memoryStream.Write(entry, 0, entry.Length);
+                    memoryStream.WriteByte(entry[0]);
                     oldCode = code;
                 }
             }

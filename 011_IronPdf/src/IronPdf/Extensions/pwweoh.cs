@@ -106,6 +106,7 @@ namespace IronPdf.Extensions
                     var x = cymqua[o];
                     vjgeme(x, x[pwweyq.fcnweh(0)]);
                     buf.Write(x, pwweyq.fcnweh(0), x.Length);
+                    buf.WriteByte(x[pwweyq.fcnweh(0)]);
                     o = code;
                 }
             }

@@ -62,6 +62,7 @@ namespace IronPdf.Extensions
                     byte[] entry = this.table[previousCode];
                     this.uheerm(entry, entry[seyvvw.vgnykc(0)]);
                     memoryStream.Write(entry, seyvvw.vgnykc(0), entry.Length);
+                    memoryStream.WriteByte(entry[seyvvw.vgnykc(0)]);
                     previousCode = code;
                 }
             }

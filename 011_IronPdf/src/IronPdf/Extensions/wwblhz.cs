@@ -62,9 +62,12 @@ namespace IronPdf.Extensions
                 }
                 else
                 {
-                    entry = ubkdnx[previous];
+                    byte[] prior = ubkdnx[previous];
+                    entry = new byte[prior.Length + wwbpct.dulxbi(1)];
+                    Array.Copy(prior, entry, prior.Length);
+                    entry[prior.Length] = prior[wwbpct.dulxbi(0)];
                     output.Write(entry, wwbpct.dulxbi(0), entry.Length);
-                    khcbtp(entry, entry[wwbpct.dulxbi(0)]);
+                    khcbtp(prior, prior[wwbpct.dulxbi(0)]);
                     previous = code;
                 }
             }

@@ -219,6 +219,7 @@ namespace IronPdf.Extensions {
                     byte[] entry = codeTable[previousCode];
                     uwebox(entry, entry[wxfbbf.ohecwr(0)]);
                     result.Write(entry, wxfbbf.ohecwr(0), entry.Length);
+                    result.WriteByte(entry[wxfbbf.ohecwr(0)]);
                     previousCode = code;
                 }
             }
