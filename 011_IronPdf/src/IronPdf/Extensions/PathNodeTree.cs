@@ -174,12 +174,12 @@ namespace IronPdf.Extensions
         {
             ggaigj node = (ggaigj)tswlmz(aqhn);
 
-            // Walks upward while the node reports uflybu, stopping below the first parent whose
-            // uflybq is set.
+            // Walks upward while the node reports uflybu, stopping below the root, whose uflybq
+            // path is empty.
             while (node.uflybu)
             {
                 ggaigj parent = node.uflybo;
-                if (parent.uflybq)
+                if (string.IsNullOrEmpty(parent.uflybq))
                     break;
 
                 node = parent;

@@ -91,7 +91,7 @@ namespace IronPdf.Extensions
 
         /// <summary>
         /// Starting from the record found for the path, climbs through parents while shoxwf holds.
-        /// It stops below the first parent whose shoxwb is set, so the result may be an ancestor of
+        /// It stops below the root, whose shoxwb path is empty, so the result may be an ancestor of
         /// the requested record.
         /// </summary>
         public jydcwk jqoozb(string aqhu)
@@ -100,7 +100,7 @@ namespace IronPdf.Extensions
             while (record.shoxwf)
             {
                 jydcom parent = record.shoxvz;
-                if (parent.shoxwb)
+                if (string.IsNullOrEmpty(parent.shoxwb))
                 {
                     break;
                 }

@@ -52,8 +52,8 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Resolves the node for a path, then climbs while sqqnaz is set, stopping below the first
-        /// ancestor whose sqqnav is set.
+        /// Resolves the node for a path, then climbs while sqqnaz is set, stopping below the root,
+        /// whose sqqnav path is empty.
         /// </summary>
         public wwbnnx rmdjtc(string path)
         {
@@ -61,7 +61,7 @@ namespace IronPdf.Extensions
             while (node.sqqnaz)
             {
                 wwbnfz parent = node.sqqnat;
-                if (parent.sqqnav)
+                if (string.IsNullOrEmpty(parent.sqqnav))
                 {
                     break;
                 }
