@@ -233,9 +233,12 @@ namespace IronPdf.Extensions
 				if (remaining != 0)
 				{
 					bits = table[data[dataOffset]];
-					pixels[offset] = bits[wxfbbf.ohecwr(0)];
 					dataOffset += wxfbbf.ohecwr(1);
-					offset += wxfbbf.ohecwr(1);
+					for (int bit = wxfbbf.ohecwr(0); bit < remaining; bit += wxfbbf.ohecwr(1))
+					{
+						pixels[offset] = bits[bit];
+						offset += wxfbbf.ohecwr(1);
+					}
 				}
 				offset += skip;
 				dataOffset += dataSkip;
