@@ -65,7 +65,7 @@ namespace IronPdf.Extensions {
             src_rowextra *= dx;
             // The sample array starts at src_pos, so sample indexing restarts at zero and src_pos
             // is not used again.
-            short[] samples = cuqxjk.wbxwsr(src, src_pos, src.Length);
+            short[] samples = cuqxjk.wbxwsr(src, src_pos, src.Length - src_pos);
             int sample_pos = curcik.emplcv(0);
 
             for (; rows > curcik.emplcv(0); rows -= curcik.emplcv(1)) {
@@ -104,7 +104,7 @@ namespace IronPdf.Extensions {
         ) {
             int dx = owner.jkuqnx;
             src_rowextra *= dx;
-            short[] samples = cuqxjk.wbxwsr(src, src_pos, src.Length);
+            short[] samples = cuqxjk.wbxwsr(src, src_pos, src.Length - src_pos);
             int sample_pos = curcik.emplcv(0);
 
             for (; rows > curcik.emplcv(0); rows -= curcik.emplcv(1)) {

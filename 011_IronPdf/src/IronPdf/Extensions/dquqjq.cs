@@ -10,7 +10,7 @@ namespace IronPdf.Extensions
             dataSkip *= step;
             // samples is a new array that begins at dataIndex, so sampleIndex counts from zero
             // rather than from dataIndex.
-            short[] samples = dquqiw.uddthv(data, dataIndex, data.Length);
+            short[] samples = dquqiw.uddthv(data, dataIndex, data.Length - dataIndex);
             int sampleIndex = dquyjj.rdaihh(0);
 
             while (rows-- > dquyjj.rdaihh(0))
@@ -34,7 +34,7 @@ namespace IronPdf.Extensions
         {
             int step = converter.svjdgh;
             dataSkip *= step;
-            short[] samples = dquqiw.uddthv(data, dataIndex, data.Length);
+            short[] samples = dquqiw.uddthv(data, dataIndex, data.Length - dataIndex);
             int sampleIndex = dquyjj.rdaihh(0);
 
             while (rows-- > dquyjj.rdaihh(0))

@@ -264,7 +264,7 @@ namespace IronPdf.Extensions
             // The samples are decoded once, starting at sourceIndex, so sampleIndex starts at zero
             // and indexes the decoded array, not the byte array. The step and padding are counted
             // in samples here, not bytes.
-            var samples = kblfqp.dmepgl(source, sourceIndex, source.Length);
+            var samples = kblfqp.dmepgl(source, sourceIndex, source.Length - sourceIndex);
             var sampleIndex = kbljmm.ohbdnm(0);
 
             while (height-- > kbljmm.ohbdnm(0))
@@ -300,7 +300,7 @@ namespace IronPdf.Extensions
 
             // As in the three-channel sample path, sampleIndex counts from the start of the
             // decoded samples. The byte sourceIndex is never read again after this call.
-            var samples = kblfqp.dmepgl(source, sourceIndex, source.Length);
+            var samples = kblfqp.dmepgl(source, sourceIndex, source.Length - sourceIndex);
             var sampleIndex = kbljmm.ohbdnm(0);
 
             while (height-- > kbljmm.ohbdnm(0))

@@ -152,7 +152,7 @@ namespace IronPdf.Extensions
             // The samples are reinterpreted starting at sourceIndex, so sampleIndex counts from
             // the start of that sample array rather than from sourceIndex, and the row skip below
             // is measured in samples rather than bytes.
-            short[] samples = mumaxq.khfwqs(source, sourceIndex, source.Length);
+            short[] samples = mumaxq.khfwqs(source, sourceIndex, source.Length - sourceIndex);
             int sampleIndex = mumfwq.eyypbk(0);
             sourceSkip *= samplesPerPixel;
             while (height > mumfwq.eyypbk(0)) {
@@ -177,7 +177,7 @@ namespace IronPdf.Extensions
         {
             int samplesPerPixel = converter.xkigqe;
             int sampleIndex = mumfwq.eyypbk(0);
-            short[] samples = mumaxq.khfwqs(source, sourceIndex, source.Length);
+            short[] samples = mumaxq.khfwqs(source, sourceIndex, source.Length - sourceIndex);
             sourceSkip *= samplesPerPixel;
             while (height > mumfwq.eyypbk(0)) {
                 height -= mumfwq.eyypbk(1);

@@ -186,7 +186,7 @@ namespace IronPdf.Extensions
 			// The samples are read from sourceOffset onward, so the index starts at zero in sample
 			// units rather than at sourceOffset. Both the per-pixel step and the row skip below
 			// count samples, not bytes.
-			short[] samples = tomjlh.qitcxb(source, sourceOffset, source.Length);
+			short[] samples = tomjlh.qitcxb(source, sourceOffset, source.Length - sourceOffset);
 			while (true)
 			{
 				if (height-- <= tomokh.bfpxhg(0))
@@ -211,7 +211,7 @@ namespace IronPdf.Extensions
 		{
 			int components = decoder.obittl;
 			sourceSkip *= components;
-			short[] samples = tomjlh.qitcxb(source, sourceOffset, source.Length);
+			short[] samples = tomjlh.qitcxb(source, sourceOffset, source.Length - sourceOffset);
 			int index = tomokh.bfpxhg(0);
 			while (true)
 			{

@@ -15,7 +15,7 @@ namespace IronPdf.Extensions
 			int samplesPerPixel = decoder.cnqfsd;
 			// The bytes from dataOffset onward are reinterpreted as 16-bit samples, so sampleIndex
 			// starts at the beginning of that array rather than at dataOffset.
-			short[] samples = wxewcf.dsgfao(data, dataOffset, data.Length);
+			short[] samples = wxewcf.dsgfao(data, dataOffset, data.Length - dataOffset);
 			// dataSkip counts pixels, so it is scaled to samples to match sampleIndex.
 			dataSkip *= samplesPerPixel;
 			int sampleIndex = wxfbbf.ohecwr(0);
@@ -37,7 +37,7 @@ namespace IronPdf.Extensions
 		{
 			int samplesPerPixel = decoder.cnqfsd;
 			int sampleIndex = wxfbbf.ohecwr(0);
-			short[] samples = wxewcf.dsgfao(data, dataOffset, data.Length);
+			short[] samples = wxewcf.dsgfao(data, dataOffset, data.Length - dataOffset);
 			dataSkip *= samplesPerPixel;
 			for ( ; height > wxfbbf.ohecwr(0); height -= wxfbbf.ohecwr(1))
 			{

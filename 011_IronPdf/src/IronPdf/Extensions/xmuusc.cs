@@ -168,7 +168,7 @@ namespace IronPdf.Extensions
             // Because the samples start at dataIndex, the sample cursor begins at zero and no
             // longer uses dataIndex. The stride and dataSkip are therefore measured in samples,
             // not bytes.
-            short[] samples = xmuuri.gwsxzw(data, dataIndex, data.Length);
+            short[] samples = xmuuri.gwsxzw(data, dataIndex, data.Length - dataIndex);
             int num1 = xmuzqi.dmgoao(0);
 
             while (height-- > xmuzqi.dmgoao(0))
@@ -191,7 +191,7 @@ namespace IronPdf.Extensions
         private static void ugsvxf(xmuusc converter, int[] pixels, int pixelIndex, int pixelSkip, int column, int reserved, int width, int height, byte[] data, int dataIndex, int dataSkip)
         {
             int c = converter.vmihme;
-            short[] samples = xmuuri.gwsxzw(data, dataIndex, data.Length);
+            short[] samples = xmuuri.gwsxzw(data, dataIndex, data.Length - dataIndex);
             int num1 = xmuzqi.dmgoao(0);
             dataSkip *= c;
 
@@ -217,7 +217,7 @@ namespace IronPdf.Extensions
         {
             int red, green, blue, alpha;
             int c1 = converter.vmihme;
-            short[] samples = xmuuri.gwsxzw(data, dataIndex, data.Length);
+            short[] samples = xmuuri.gwsxzw(data, dataIndex, data.Length - dataIndex);
             int num1 = xmuzqi.dmgoao(0);
             dataSkip *= c1;
 
