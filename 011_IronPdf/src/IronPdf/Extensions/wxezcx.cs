@@ -9,7 +9,7 @@ namespace IronPdf.Extensions
     /// </summary>
     internal sealed class wxezcx : wxeyyg, wxezao, wxeyyr
     {
-        private const int SecondaryKind = 2;
+        private const int SecondaryKind = 4;
 
         private const int SpecialKind = 0;
 
@@ -60,12 +60,12 @@ namespace IronPdf.Extensions
 
             if (source.GetPrimaryVariant() != null)
             {
-                primaryVariant = new wxezcw(owner, source.GetPrimaryVariant(), 6);
+                primaryVariant = new wxezcw(owner, source.GetPrimaryVariant(), 2);
             }
 
             if (source.GetSecondaryVariant() != null)
             {
-                secondaryVariant = new wxezcw(owner, source.GetSecondaryVariant(), 2);
+                secondaryVariant = new wxezcw(owner, source.GetSecondaryVariant(), 4);
             }
 
             // Pushes this collection's index to every copied piece, since the copies must not keep
@@ -154,9 +154,9 @@ namespace IronPdf.Extensions
             if (mode == 1)
             {
                 mode = 6;
-                primaryVariant = new wxezcw(owner, commonItem, 6);
+                primaryVariant = new wxezcw(owner, commonItem, 2);
                 primaryVariant.yprpoz(index);
-                secondaryVariant = new wxezcw(owner, commonItem, 2);
+                secondaryVariant = new wxezcw(owner, commonItem, 4);
                 secondaryVariant.yprpoz(index);
                 commonItem = null;
                 return;
@@ -172,13 +172,13 @@ namespace IronPdf.Extensions
             // already set are never overwritten.
             if (primaryVariant == null && commonItem != null)
             {
-                primaryVariant = new wxezcw(owner, commonItem, 6);
+                primaryVariant = new wxezcw(owner, commonItem, 2);
                 primaryVariant.yprpoz(index);
             }
 
             if (secondaryVariant == null && commonItem != null)
             {
-                secondaryVariant = new wxezcw(owner, commonItem, 2);
+                secondaryVariant = new wxezcw(owner, commonItem, 4);
                 secondaryVariant.yprpoz(index);
             }
 
