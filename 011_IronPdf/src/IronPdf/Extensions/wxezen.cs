@@ -82,7 +82,7 @@ namespace IronPdf.Extensions
             int patternHeight = height - baseHeight;
 
             int row;
-            // Upper rows draw only the unmarked modules, so this is where the bars differ in
+            // Upper rows draw only the marked modules, so this is where the bars differ in
             // height.
             for (row = wxfbbf.ohecwr(0); row < patternHeight; row += wxfbbf.ohecwr(1))
             {
@@ -92,7 +92,7 @@ namespace IronPdf.Extensions
                     var marked = modules[k] == marker;
                     for (int m = wxfbbf.ohecwr(0); m < pitch; m += wxfbbf.ohecwr(1))
                     {
-                        bitmap.SetPixel(x, row, !marked && m < barWidth ? foreground : background);
+                        bitmap.SetPixel(x, row, marked && m < barWidth ? foreground : background);
                         x += wxfbbf.ohecwr(1);
                     }
                 }
