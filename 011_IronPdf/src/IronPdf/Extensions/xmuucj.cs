@@ -13,6 +13,7 @@ namespace IronPdf.Extensions {
 		private const byte PRIVATEKEYBLOB = 0x07;
 		private const byte CUR_BLOB_VERSION = 0x02;
 		private const uint CALG_RSA_KEYX = 0x0000a400;
+		private const uint CALG_RSA_SIGN = 0x00002400;
 		private const uint BLOBHEADER_RSA2_MAGIC = 0x32415352;
 
 		/// <summary>
@@ -41,7 +42,7 @@ namespace IronPdf.Extensions {
 				// A non-null password means the file is treated as PFX; otherwise it must be a raw
 				// private key blob.
 				if (password != null) {
-					var cert = new X509Certificate2();
+					using (var cert = new X509Certificate2()) {
 					// PersistKeySet keeps the imported key in the key store so the private key can
 					// still be exported after import.
 					cert.Import(path, password, X509KeyStorageFlags.PersistKeySet);
@@ -51,7 +52,13 @@ namespace IronPdf.Extensions {
 					if (rsa == null) {
 						throw new ArgumentException("Certificate does not have an RSA private key", "cert");
 					}
-					return new xmuucj(rsa.ExportCspBlob(true));
+					try {
+						return new xmuucj(rsa.ExportCspBlob(true));
+					} finally {
+						rsa.PersistKeyInCsp = false;
+						rsa.Dispose();
+					}
+					}
 				}
 				return new xmuucj(path);
 			}
@@ -62,13 +69,19 @@ namespace IronPdf.Extensions {
 			// Null or empty data returns null rather than throwing.
 			while (data != null && data.Length != 0) {
 				if (password != null) {
-					var cert = new X509Certificate2();
+					using (var cert = new X509Certificate2()) {
 					cert.Import(data, password, X509KeyStorageFlags.PersistKeySet);
 					RSACryptoServiceProvider rsa = cert.PrivateKey as RSACryptoServiceProvider;
 					if (rsa == null) {
 						throw new ArgumentException("Certificate does not have an RSA private key", "cert");
 					}
-					return new xmuucj(rsa.ExportCspBlob(true));
+					try {
+						return new xmuucj(rsa.ExportCspBlob(true));
+					} finally {
+						rsa.PersistKeyInCsp = false;
+						rsa.Dispose();
+					}
+					}
 				}
 				return new xmuucj(data);
 			}
@@ -138,7 +151,7 @@ namespace IronPdf.Extensions {
 				ushort reservedShort = reader.ReadUInt16();
 				uint algid = reader.ReadUInt32();
 
-				if (algid != CALG_RSA_KEYX) {
+				if (algid != CALG_RSA_KEYX && algid != CALG_RSA_SIGN) {
 					throw new InvalidOperationException("Unexpected algid");
 				}
 
