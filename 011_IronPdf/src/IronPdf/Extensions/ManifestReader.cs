@@ -2,8 +2,8 @@ namespace IronPdf.Extensions
 {
    /// <summary>
    /// Parses a manifest XML string into entries, an optional body and an optional payload. Each
-   /// Load replaces the entries; body and payload keep earlier values when the new document has no
-   /// body element.
+   /// Load replaces the entries; body and payload are cleared when the new document has no body
+   /// element.
    /// </summary>
    internal sealed class ManifestReader : IManifestReader
    {
@@ -96,11 +96,13 @@ namespace IronPdf.Extensions
          {
             entries.Add(ReadEntry(element, source));
          }
-         // A document without a root element or without a body element stops here, leaving body
-         // and payload as they were.
+         // A document without a root element or without a body element stops here, clearing body
+         // and payload.
          System.Xml.Linq.XElement bodyElement = FindBodyElement(doc.Root);
          if (bodyElement == null)
          {
+            body = null;
+            payload = null;
             return;
          }
          // A body in the standard namespace is parsed from the whole document, not just the body
@@ -357,8 +359,9 @@ namespace IronPdf.Extensions
             LoadBody(created, reader);
          }
          // The body is stored before the data is decoded, so invalid base64 leaves the new body
-         // set alongside the previous payload.
+         // set with no payload.
          body = created;
+         payload = null;
          System.Xml.Linq.XElement dataElement = bodyElement.Element(StringDecoder.Decode(EncodedStrings.Get(99104), StringKeys.Get(1971)));
          if (dataElement != null)
          {

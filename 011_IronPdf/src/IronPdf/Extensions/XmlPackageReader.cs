@@ -57,8 +57,8 @@ namespace IronPdf.Extensions
         private void ReadDocument(System.Xml.Linq.XDocument document, string xml)
         {
             // Items is cleared first, so loading again replaces the previous items instead of
-            // appending; content and rawData are not reset here and keep earlier values when the
-            // new document has no content or data element.
+            // appending; content and rawData are cleared when the new document has no content
+            // element, and rawData when it has no data element.
             var itemList = items; itemList.Clear();
 
             // Descendants matches item elements at any depth, not only direct children of the
@@ -69,7 +69,7 @@ namespace IronPdf.Extensions
                 items.Add(item);
             }
 
-            var contentElement = GetContentElement(document.Root); if (contentElement == null) { return; }
+            var contentElement = GetContentElement(document.Root); if (contentElement == null) { content = null; rawData = null; return; }
 
             // A content element in the dqupqk.oshxlo namespace is handed whole to the legacy path,
             // which reparses the entire document text rather than just that element.
@@ -325,6 +325,7 @@ namespace IronPdf.Extensions
             // content is assigned only after reading succeeds, so a failed read never leaves a
             // half-read object exposed.
             content = createdContent;
+            rawData = null;
 
             var dataElement = contentElement.Element(dquqez.aijqhi(127646, 1986));
 

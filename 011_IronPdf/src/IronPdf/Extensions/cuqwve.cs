@@ -143,6 +143,8 @@ namespace IronPdf.Extensions
             XElement submitData = pxmbsb(document.Root);
             if (submitData == null)
             {
+                this.embeddedDocument = null;
+                this.seedData = null;
                 return;
             }
 
@@ -422,6 +424,7 @@ namespace IronPdf.Extensions
             }
 
             this.embeddedDocument = part;
+            this.seedData = null;
 
             XElement seedElement = submitData.Element(cuqxfn.chvyre(curcin.empldf("SVfrZnAiXM9sFAQSiCTBuw==", 57628), curcik.emplcv(1147)));
 

@@ -86,10 +86,11 @@ namespace IronPdf.Extensions {
             }
 
             // Entries are collected before the content element is looked at. A document with no
-            // content element still yields its entries and leaves content and raw data as they
-            // were.
+            // content element still yields its entries and clears content and raw data.
             System.Xml.Linq.XElement contentElement = mnlqse(source.Root);
             if (contentElement == null) {
+                this.content = null;
+                this.rawData = null;
                 return;
             }
 
@@ -323,6 +324,7 @@ namespace IronPdf.Extensions {
             }
 
             this.content = resolved;
+            this.rawData = null;
 
             System.Xml.Linq.XElement dataElement = contentElement.Element(fvdvhf.lgbvvv(fvedlo.igfdbp(106228), fvedlp.igfdbs(2168)));
             if (dataElement != null) {

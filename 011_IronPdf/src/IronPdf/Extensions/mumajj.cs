@@ -77,6 +77,8 @@ namespace IronPdf.Extensions {
             }
             System.Xml.Linq.XElement signatureElement = uovkfw(source.Root);
             if (signatureElement == null) {
+                signer = null;
+                signatureValue = null;
                 return;
             }
             if (signatureElement.Name.NamespaceName == mumaeo.yrwssd) {
@@ -272,6 +274,7 @@ namespace IronPdf.Extensions {
                 }
             }
             signer = resolved;
+            signatureValue = null;
             System.Xml.Linq.XElement valueElement = signatureElement.Element(nameof(mumaep.coziocic));
             if (valueElement != null) {
                 signatureValue = System.Convert.FromBase64String(valueElement.Value);

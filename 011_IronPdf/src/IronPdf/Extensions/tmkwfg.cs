@@ -101,6 +101,8 @@ namespace IronPdf.Extensions
 
             if (element2 == null)
             {
+                this.package = null;
+                this.packageHash = null;
                 return;
             }
 
@@ -444,6 +446,7 @@ namespace IronPdf.Extensions
             // The package is assigned only after loading succeeds, so a throwing loader leaves the
             // previous package in place.
             this.package = createdPackage;
+            this.packageHash = null;
 
             XElement
             packageSha1 = element.Element("PackageSha1");
@@ -451,7 +454,7 @@ namespace IronPdf.Extensions
             if (packageSha1 != null)
             {
                 // The value must be Base64. Invalid text throws FormatException, which is wrapped
-                // by ouygne. When PackageSha1 is absent, packageHash keeps its previous value.
+                // by ouygne. When PackageSha1 is absent, packageHash stays null.
                 this.packageHash = System.Convert.FromBase64String(packageSha1.Value);
             }
         }

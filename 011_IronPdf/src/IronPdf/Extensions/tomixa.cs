@@ -74,6 +74,8 @@ namespace IronPdf.Extensions
             XElement payloadElement = ifqnnn(document.Root);
             if (payloadElement == null)
             {
+                _payload = null;
+                _payloadData = null;
                 return;
             }
             if (payloadElement.Name.NamespaceName == tomisf.stsnfb)
@@ -299,6 +301,7 @@ namespace IronPdf.Extensions
                     ReadPayloadXml(payload, reader);
                 }
                 _payload = payload;
+                _payloadData = null;
                 var dataElement = payloadElement.Element(tomjhj.qbxjsf(tomokk.bfpxhq(@"\'z}", 60788), tomokh.bfpxhg(1131)));
                 if (dataElement != null)
                 {

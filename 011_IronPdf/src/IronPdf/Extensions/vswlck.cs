@@ -82,6 +82,8 @@ namespace IronPdf.Extensions
             var xelement = mnhieb(xmlDocument.Root);
             if (xelement == null)
             {
+                asset = null;
+                assetData = null;
                 return;
             }
 
@@ -329,6 +331,7 @@ namespace IronPdf.Extensions
             }
 
             asset = createdAsset;
+            assetData = null;
 
             var dataElement = element.Element(vswlnh.clrklj(vswqqi.ymnhmw("", 61028), vswqqf.ymnhmm(969)));
             if (dataElement != null)

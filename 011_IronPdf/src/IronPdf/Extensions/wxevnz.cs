@@ -76,6 +76,8 @@ namespace IronPdf.Extensions {
 
             var packageElement = vgnphd(document.Root);
             if (packageElement == null) {
+                _content = null;
+                _data = null;
                 return;
             }
 
@@ -319,6 +321,7 @@ namespace IronPdf.Extensions {
             }
 
             _content = objD;
+            _data = null;
 
             var dataElement = package.Element(wxevyi.bawrqv(wxfbbi.ohecxb("", 60321), wxfbbf.ohecwr(1139)));
             if (dataElement != null) {

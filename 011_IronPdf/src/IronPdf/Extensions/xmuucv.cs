@@ -52,7 +52,7 @@ namespace IronPdf.Extensions {
                 entries.Add(entry);
             }
             var root = ailozc(source.Root);
-            if (root == null) { return; }
+            if (root == null) { rootObject = null; rootData = null; return; }
             // A root in this namespace holds a whole serialized object and is handed to the
             // serializer as a complete document; the typed-root path is skipped for it.
             if (root.Name.NamespaceName == xmutya.thkrdd) {
@@ -238,6 +238,7 @@ namespace IronPdf.Extensions {
             } finally { reader.Dispose(); }
             // The root object is assigned only after reading succeeds.
             rootObject = resolved;
+            rootData = null;
             if (dataElement != null) {
                 // The payload is Base64 text; invalid Base64 throws FormatException, which rdvuum
                 // wraps. By then the root object is already set even though the load reports

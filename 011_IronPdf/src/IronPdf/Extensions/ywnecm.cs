@@ -96,6 +96,8 @@ namespace IronPdf.Extensions
 			XElement definitionElement = vhfrub(document.Root);
 			if (definitionElement == null)
 			{
+				_definition = null;
+				_content = null;
 				return;
 			}
 			if (definitionElement.Name.NamespaceName == ywndyg.lpfiej)
@@ -328,6 +330,7 @@ namespace IronPdf.Extensions
 				InitializeDefinition(definition, reader);
 			}
 			_definition = definition;
+			_content = null;
 			XElement contentElement = element.Element(ywnenj.jkpsbk(ywnjqk.llstbl("", 60945), ywnjqh.llstbb(968)));
 			if (contentElement != null)
 			{
