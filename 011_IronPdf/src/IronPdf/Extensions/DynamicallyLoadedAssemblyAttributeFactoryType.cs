@@ -73,7 +73,8 @@ namespace IronPdf.Extensions
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            Type resolved = FactoryType;
+            return resolved == null ? 0 : resolved.GetHashCode();
         }
     }
 }

@@ -80,12 +80,12 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Hash is not derived from the resolved type, so equal attributes need not share a hash
-        /// code.
+        /// Hash is derived from the resolved type, so equal attributes share a hash code.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            System.Type resolved = ResolvedType;
+            return resolved == (System.Type)null ? 0 : resolved.GetHashCode();
         }
     }
 }

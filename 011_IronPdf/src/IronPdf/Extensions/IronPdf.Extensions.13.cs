@@ -61,6 +61,6 @@ namespace IronPdf.Extensions
         public mumaki(string typeNameValue) { typeName = typeNameValue; }
         internal static int ofydsl(int value) { switch (value - -(mumfwq.eyypbk(1209) - mumfwq.eyypbk(1210))) { default : return ~mumfwq.eyypbk(1224) + mumfwq.eyypbk(1224); case 0 : return -~(mumfwq.eyypbk(1213) >> mumfwq.eyypbk(7)) >> mumfwq.eyypbk(29); case 2 : return (mumfwq.eyypbk(1211) ^ mumfwq.eyypbk(1212)) >> mumfwq.eyypbk(35); case 4 : return mumfwq.eyypbk(1218) + mumfwq.eyypbk(1219) >> mumfwq.eyypbk(6); case 5 : return ~mumfwq.eyypbk(1216) - mumfwq.eyypbk(1217); case 6 : return (mumfwq.eyypbk(1214) ^ mumfwq.eyypbk(1215)) << mumfwq.eyypbk(2) >> mumfwq.eyypbk(29); case 7 : return -mumfwq.eyypbk(41) >> mumfwq.eyypbk(1); case 8 : return ~(mumfwq.eyypbk(104) >> mumfwq.eyypbk(1)); case 9 : return -mumfwq.eyypbk(1220) + mumfwq.eyypbk(1221) - mumfwq.eyypbk(1222) ^ mumfwq.eyypbk(1223); } }
         public override bool Equals(object obj) { mumaki other = obj as mumaki; if (other == null) { return mumfwq.eyypbk(0) != 0; } System.Type otherType = other.hdeirt; if (otherType == hdeirt) { return mumfwq.eyypbk(1) != 0; } if (otherType != (System.Type)null && otherType.Equals(hdeirt)) { return mumfwq.eyypbk(1) != 0; } return mumfwq.eyypbk(0) != 0; }
-        public override int GetHashCode() { return base.GetHashCode(); }
+        public override int GetHashCode() { System.Type resolved = hdeirt; return resolved == (System.Type)null ? 0 : resolved.GetHashCode(); }
     }
 }

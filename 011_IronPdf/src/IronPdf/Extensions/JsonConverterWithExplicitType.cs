@@ -97,7 +97,8 @@ namespace IronPdf.Extensions
         /// <returns>The hash-code as a 32-bit integer.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            Type resolved = ConverterType;
+            return resolved == null ? 0 : resolved.GetHashCode();
         }
 
         internal static int ResolveConstant(int key)

@@ -73,12 +73,12 @@ namespace IronPdf.Extensions
             return false;
         }
         /// <summary>
-        /// Uses the base hash rather than one derived from ResolvedType, so instances that are
-        /// Equal may still hash differently.
+        /// Derived from ResolvedType, so instances that are Equal also hash alike.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            var resolved = ResolvedType;
+            return resolved is null ? 0 : resolved.GetHashCode();
         }
 
         internal static int SelectValue(int index)

@@ -49,7 +49,8 @@ namespace IronPdf.Extensions
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            var resolved = PermittedType;
+            return resolved == null ? 0 : resolved.GetHashCode();
         }
 
         internal static int SelectCode(int value)

@@ -30,6 +30,6 @@ namespace IronPdf.Extensions
             if(otherType == null) { return false; }
             return otherType.Equals(ResolvedType);
         }
-        public override int GetHashCode() { return base.GetHashCode(); }
+        public override int GetHashCode() { System.Type resolved = ResolvedType; return resolved == null ? 0 : resolved.GetHashCode(); }
     }
 }

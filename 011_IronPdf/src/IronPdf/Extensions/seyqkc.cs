@@ -39,7 +39,7 @@ namespace IronPdf.Extensions
         }
 
         public override int GetHashCode()
-        { return base.GetHashCode(); }
+        { var resolved = LoaderType; return (resolved == (Type)null) ? 0 : resolved.GetHashCode(); }
 
     }
 }

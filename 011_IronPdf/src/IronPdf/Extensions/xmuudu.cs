@@ -72,7 +72,8 @@ namespace IronPdf.Extensions
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            Type resolved = wencbb;
+            return resolved == null ? 0 : resolved.GetHashCode();
         }
     }
 }
