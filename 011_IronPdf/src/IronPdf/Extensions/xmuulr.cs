@@ -58,7 +58,7 @@ namespace IronPdf.Extensions
 		{
 			byte[] array = null;
 			// Elements are encoded into a separate buffer first, so output gets the complete body
-			// in a single yrotdq call with code 103.
+			// in a single yrotdq call with the constructed sequence tag.
 			using (MemoryStream memoryStream = new MemoryStream())
 			{
 				xmuuku writer = new xmuuku(memoryStream);
@@ -71,7 +71,7 @@ namespace IronPdf.Extensions
 				xmuufq.yoavjl(writer);
 				array = memoryStream.ToArray();
 			}
-			output.yrotdq(103, array);
+			output.yrotdq(48, array);
 		}
 
 		/// <summary>
