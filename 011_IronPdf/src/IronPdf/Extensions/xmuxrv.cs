@@ -146,7 +146,7 @@ namespace IronPdf.Extensions
                     hasPopup = xmuzqi.dmgoao(1) != 0;
                 }
                 ((xmuxpr)child).yladgd(stream);
-                if (!(child is xmuxru))
+                if (!(child is xmuxru) || color == null)
                 {
                     continue;
                 }
