@@ -96,10 +96,11 @@ namespace IronPdf.Extensions
                 var factoryTypeAttribute = (DynamicallyLoadedAssemblyAttributeFactoryType)ReflectionHelper.GetCustomAttribute(type, typeof(DynamicallyLoadedAssemblyAttributeFactoryType), false);
                 if (factoryTypeAttribute != null)
                 {
-                    factory = EvaluateFactory(type);
+                    Type factoryType = factoryTypeAttribute.FactoryType;
+                    factory = EvaluateFactory(factoryType);
                     if (factory == null)
                     {
-                        factory = (DynamicallyLoadedAssemblyAttributeFactory)ReflectionHelper.CreateInstance(type);
+                        factory = (DynamicallyLoadedAssemblyAttributeFactory)ReflectionHelper.CreateInstance(factoryType);
                     }
                 }
                 CacheFactory(type, factory);

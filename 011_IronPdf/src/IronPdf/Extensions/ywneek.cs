@@ -16,7 +16,8 @@ namespace IronPdf.Extensions
 
         private static ywneel GetCachedHandler(Type targetType)
         {
-            return (handlersByTargetType != null) ? ((ywneel)handlersByTargetType[targetType]) : null;
+            object cached;
+            return (handlersByTargetType != null && handlersByTargetType.TryGetValue(targetType, out cached)) ? ((ywneel)cached) : null;
         }
 
         /// <summary>
@@ -29,7 +30,8 @@ namespace IronPdf.Extensions
 
         private static ywneel GetHandlerByType(Type handlerType)
         {
-            return (handlersByHandlerType != null) ? handlersByHandlerType[handlerType] : null;
+            ywneel cached;
+            return (handlersByHandlerType != null && handlersByHandlerType.TryGetValue(handlerType, out cached)) ? cached : null;
         }
 
         private static void CacheHandler(Type targetType, ywneel handler)
@@ -65,11 +67,11 @@ namespace IronPdf.Extensions
                 ywneem attribute = (ywneem)ywnebz.ulbmut(targetType, typeof(ywneem), false);
                 if (attribute != null)
                 {
-                    _ = attribute.kaclyk;
-                    handler = GetHandlerByType(targetType);
+                    Type handlerType = attribute.kaclyk;
+                    handler = GetHandlerByType(handlerType);
                     if (handler == null)
                     {
-                        handler = (ywneel)ywnebz.ulbmur(targetType);
+                        handler = (ywneel)ywnebz.ulbmur(handlerType);
                     }
                 }
 
