@@ -570,7 +570,7 @@ namespace IronPdf.Extensions
                                 phase = 26;
                                 break;
                             case 146:
-                                words[curcik.emplcv(0)] = System.BitConverter.ToInt32(bytes, curcik.emplcv(14));
+                                words[curcik.emplcv(1)] = System.BitConverter.ToInt32(bytes, curcik.emplcv(14));
                                 phase = curcik.emplcv(90);
                                 break;
                             case 147:

@@ -669,7 +669,7 @@ namespace IronPdf.Extensions
                                 step = 1;
                                 break;
                             case 142:
-                                words[ywnjqh.llstbb(0)] =
+                                words[ywnjqh.llstbb(1)] =
                                     BitConverter.ToInt32(buffer, ywnjqh.llstbb(2));
                                 state = 2;
                                 break;
