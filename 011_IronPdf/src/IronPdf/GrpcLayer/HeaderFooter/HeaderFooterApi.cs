@@ -123,7 +123,6 @@ namespace IronPdf.GrpcLayer.HeaderFooter
 			};
 			htmlHeaderFooter.RequestStream.WriteAsync(requestStream).Wait();
 
-			htmlHeaderFooter.RequestStream.WriteAsync(requestStream).Wait();
 			// The fragment is split into pieces of at most 65536 characters, and each piece
 			// becomes one HtmlChunk message.
 			var htmlChunks = header.HtmlFragment.Chunk(65536);
