@@ -135,7 +135,7 @@ namespace IronPdf.MetaData
                     adjustment = TimeSpan.Zero;
                     break;
             }
-            DateTime adjusted = time + adjustment;
+            DateTime adjusted = time - adjustment;
             return adjusted;
         }
     }
