@@ -128,7 +128,7 @@ namespace IronPdf.Rendering.Abstractions
             var uri = Helpers.UriFromUrlOrPath(UrlOrPath);
             if (uri.IsFile)
             {
-                return RenderHtmlFileAsPdf(uri.AbsolutePath);
+                return RenderHtmlFileAsPdf(uri.LocalPath);
             }
             else
             {
