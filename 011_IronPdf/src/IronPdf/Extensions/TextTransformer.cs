@@ -7,7 +7,7 @@ namespace IronPdf.Extensions
     {
 
         // ReSharper disable once InconsistentNaming
-        private const string VariableSetRegexStr = "(.*){([^{}]+(?=}))";
+        private const string VariableSetRegexStr = "([^{}\n]*){([^{}]+(?=}))";
 
         public static string ConvertMapToCssString(string header, string footer)
         {

@@ -9,7 +9,7 @@ namespace IronPdf.TableOfContents;
 /// </summary>
 internal static class TableOfContentsCssMerger
 {
-    private const string pattern = "(.*){([^{}]+(?=}))";
+    private const string pattern = "([^{}\n]*){([^{}]+(?=}))";
 
     public static string MergeCss(string tableOfContentsCss, string customCss)
     {

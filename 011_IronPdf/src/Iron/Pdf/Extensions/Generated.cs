@@ -606,12 +606,12 @@ namespace Iron.Pdf.Extensions
     internal static class KeyValueTextMerger
     {
         /// <summary>
-        /// Group 1 takes everything before the last opening brace on a line, since ".*" is greedy
-        /// and does not cross newlines. Group 2 takes the text inside braces up to a closing brace,
-        /// which the lookahead requires but leaves out of the match. For "Title {Report}" the key
-        /// is "Title" and the value is "Report".
+        /// Group 1 takes the text before an opening brace, back to the previous brace or the start
+        /// of the line, so several entries on one line stay apart. Group 2 takes the text inside
+        /// braces up to a closing brace, which the lookahead requires but leaves out of the match.
+        /// For "Title {Report}" the key is "Title" and the value is "Report".
         /// </summary>
-        private const string KeyValuePattern = "(.*){([^{}]+(?=}))";
+        private const string KeyValuePattern = "([^{}\n]*){([^{}]+(?=}))";
         public static string Merge(string TextA, string TextB)
         {
             // OrderedDictionary keeps keys in the order they were first added, which fixes the

@@ -8,10 +8,11 @@ namespace Iron.Pdf.Extensions
     internal static class easila
     {
         /// <summary>
-        /// Group 1 is the text on the line before "{", which is the selector. Group 2 is everything
-        /// up to the next "}", which is the declarations. Nested braces do not match.
+        /// Group 1 is the text on the line before "{", back to the previous brace, which is the
+        /// selector. Group 2 is everything up to the next "}", which is the declarations. Nested
+        /// braces do not match.
         /// </summary>
-        private const string CssBlockPattern = @"(.*){([^{}]+(?=}))";
+        private const string CssBlockPattern = @"([^{}\n]*){([^{}]+(?=}))";
 
         /// <summary>
         /// Rules are keyed by the trimmed selector. An editable rule replaces a default rule with
