@@ -15,13 +15,11 @@ namespace Iron.Pdf.Extensions
         /// </summary>
         public sealed class Decoder
         {
-            private const int StoredBlock = 2;
+            private const int StoredBlock = 0;
 
-            private const int DynamicBlock = 5;
+            private const int DynamicBlock = 2;
 
-            private const int FixedBlock = 6;
-
-            private const int StoredLengthKey = 16695;
+            private const int FixedBlock = 1;
 
             private Inflater.BitReader reader;
 
@@ -90,13 +88,14 @@ namespace Iron.Pdf.Extensions
                 if (isFinalBlock == true) return false;
                 blockStartBits = reader.Position;
                 isFinalBlock = reader.ReadBits(1) > 0;
-                blockType = reader.ReadBits(3);
+                blockType = reader.ReadBits(2);
                 if (blockType == StoredBlock)
                 {
                     reader.AlignToByte();
-                    // The stored length is read as 16 bits and XORed with StoredLengthKey; no
-                    // complement check follows.
-                    storedRemaining = reader.ReadBits(16) ^ StoredLengthKey;
+                    // The stored length is read as 16 bits; its one's complement follows and is
+                    // skipped without a check.
+                    storedRemaining = reader.ReadBits(16);
+                    reader.ReadBits(16);
                     tables = null;
                     // blockEnd is set for stored blocks so the symbol-decoding branch in ReadBlock
                     // is never entered for them.

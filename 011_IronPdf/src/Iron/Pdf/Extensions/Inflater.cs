@@ -38,13 +38,11 @@ internal sealed class Inflater
 	/// </summary>
 	public sealed class InflaterReader
 	{
-		private const int StoredBlock = 3;
+		private const int StoredBlock = 0;
 
-		private const int FixedBlock = 13;
+		private const int FixedBlock = 1;
 
-		private const int DynamicBlock = 14;
-
-		private const int StoredLengthMask = 0x60FB;
+		private const int DynamicBlock = 2;
 
 		private const int EndOfBlockSymbol = 256;
 
@@ -171,16 +169,17 @@ internal sealed class Inflater
 			}
 			headerStartBits = input.TotalBits;
 			lastBlock = input.ReadBits(1) > 0;
-			// Block types are 4 bits here; any value other than the three known types leaves
+			// Block types are 2 bits; any value other than the three known types leaves
 			// blockType set with no tables, and InflateBlock then returns 0, which ends the block.
-			blockType = input.ReadBits(4);
+			blockType = input.ReadBits(2);
 			if (blockType == StoredBlock)
 			{
 				// Stored data starts on a byte boundary, so the rest of the current byte is
 				// dropped before the length is read.
 				input.AlignToByte();
-				// The 16-bit stored length is XORed with this mask rather than used as read.
-				storedRemaining = input.ReadBits(16) ^ StoredLengthMask;
+				// The 16-bit stored length is followed by its one's complement, which is skipped.
+				storedRemaining = input.ReadBits(16);
+				input.ReadBits(16);
 				trees = null;
 				// Setting endOfBlock keeps stored blocks out of the Huffman branch of
 				// InflateBlock; storedRemaining alone drives them.

@@ -29,12 +29,11 @@ namespace Obmeren.Pdf.Extensions
 		/// </summary>
 		public sealed class InflaterFile
 		{
-			private const int StoredBlockType = 3;
-			private const int FixedBlockType = 9;
+			private const int StoredBlockType = 0;
+			private const int FixedBlockType = 1;
 			private const int DynamicBlockType = 2;
 			private const int EndOfBlockSymbol = 256;
 			private const int MaxLengthSymbol = 285;
-			private const int StoredLengthMask = 44605;
 
 			private Inflater.BitReader input;
 			private fsoxnt tables;
@@ -108,11 +107,12 @@ namespace Obmeren.Pdf.Extensions
 				}
 				blockStartPosition = input.Position;
 				isLastBlock = input.ReadBits(1) > 0;
-				blockType = input.ReadBits(4);
+				blockType = input.ReadBits(2);
 				if (blockType == StoredBlockType)
 				{
 					input.AlignToByte();
-					storedRemaining = input.ReadBits(16) ^ StoredLengthMask;
+					storedRemaining = input.ReadBits(16);
+					input.ReadBits(16);
 					tables = null;
 					blockFinished = true;
 				}
