@@ -233,13 +233,13 @@ internal static partial class RenderingOptionsExtension
         }
 
         // Without a closing tag the rule goes ahead of <style>; with no style element it is
-        // appended to the end.
+        // appended to the end inside a new style element.
         int openStyle = html.IndexOf("<style>", StringComparison.OrdinalIgnoreCase);
         if (openStyle >= 0)
         {
             return html.Substring(0, openStyle) + rule + html.Substring(openStyle);
         }
 
-        return html + rule;
+        return html + "<style>" + rule + "</style>";
     }
 }
