@@ -117,13 +117,25 @@ namespace IronPdf.Extensions
             };
 
             // Disposing the writer flushes it into the builder before it is read.
-            using (StringWriter stringWriter = new StringWriter(result))
+            using (StringWriter stringWriter = new EncodingStringWriter(result, options.TextEncoding))
             using (XmlWriter writer = XmlWriter.Create(stringWriter, settings))
             {
                 WriteTableToXml(writer, table, options);
             }
 
             return result.ToString();
+        }
+
+        private sealed class EncodingStringWriter : StringWriter
+        {
+            private readonly Encoding _encoding;
+
+            public EncodingStringWriter(StringBuilder sb, Encoding encoding) : base(sb)
+            {
+                _encoding = encoding;
+            }
+
+            public override Encoding Encoding => _encoding ?? base.Encoding;
         }
 
         private static void WriteTableToXml(XmlWriter writer, TableObject table, XmlExportOptions options)

@@ -42,9 +42,8 @@ namespace IronPdf.Extensions
                 throw new ArgumentException("File path cannot be null or empty", nameof(filePath));
 
             var xmlContent = GenerateXmlContent(table, options);
-            // The string is produced through a StringWriter, whose reported encoding is UTF-16, so
-            // a declaration written when XmlIncludeSchema is set can name UTF-16 while the bytes
-            // are written in TextEncoding.
+            // The string is produced through a writer that reports TextEncoding, so a declaration
+            // written when XmlIncludeSchema is set names the encoding the bytes are written in.
             File.WriteAllText(filePath, xmlContent, options.TextEncoding);
         }
 
@@ -118,13 +117,25 @@ namespace IronPdf.Extensions
 
             // Disposing the writer flushes it into xmlBuilder, so ToString must be called only
             // after this block ends.
-            using (var stringWriter = new StringWriter(xmlBuilder))
+            using (var stringWriter = new EncodingStringWriter(xmlBuilder, options.TextEncoding))
             using (var writer = XmlWriter.Create(stringWriter, settings))
             {
                 WriteTableElement(writer, table, options);
             }
             
             return xmlBuilder.ToString();
+        }
+
+        private sealed class EncodingStringWriter : StringWriter
+        {
+            private readonly Encoding _encoding;
+
+            public EncodingStringWriter(StringBuilder sb, Encoding encoding) : base(sb)
+            {
+                _encoding = encoding;
+            }
+
+            public override Encoding Encoding => _encoding ?? base.Encoding;
         }
 
         private static void WriteTableElement(XmlWriter writer, TableObject table, XmlExportOptions options)

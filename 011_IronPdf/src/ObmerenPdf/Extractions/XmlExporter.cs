@@ -110,15 +110,27 @@ namespace ObmerenPdf.Extractions
                 OmitXmlDeclaration = !options.XmlIncludeSchema
             };
 
-            // Output for one table goes to a string, and a StringWriter reports UTF-16, so any
-            // declaration states UTF-16 whatever TextEncoding is later used to save it.
-            using (var stringWriter = new System.IO.StringWriter(sb))
+            // Output for one table goes to a string whose writer reports TextEncoding, so any
+            // declaration states the encoding that is later used to save it.
+            using (var stringWriter = new EncodingStringWriter(sb, options.TextEncoding))
             using (var writer = XmlWriter.Create(stringWriter, settings))
             {
                 WriteTableToXml(writer, table, options);
             }
 
             return sb.ToString();
+        }
+
+        private sealed class EncodingStringWriter : System.IO.StringWriter
+        {
+            private readonly Encoding _encoding;
+
+            public EncodingStringWriter(StringBuilder sb, Encoding encoding) : base(sb)
+            {
+                _encoding = encoding;
+            }
+
+            public override Encoding Encoding => _encoding ?? base.Encoding;
         }
 
         private static void WriteTableToXml(XmlWriter writer, TableObject table, XmlExportOptions options)
