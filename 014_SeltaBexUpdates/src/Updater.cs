@@ -229,8 +229,9 @@ namespace SeltaBex.Updates
                 };
                 installProcess.Start();
 
+                var outputRead = installProcess.StandardOutput.ReadToEndAsync();
                 var error = installProcess.StandardError.ReadToEnd();
-                Logger.Log(installProcess.StandardOutput.ReadToEnd(), GetType(), LoggingLevel.Call);
+                Logger.Log(outputRead.Result, GetType(), LoggingLevel.Call);
                 Logger.Log(error, GetType(), LoggingLevel.Call);
 
                 installProcess.WaitForExit();
@@ -302,8 +303,8 @@ namespace SeltaBex.Updates
 
                 var baseKey = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Default);
                 var addInKey =
-                    baseKey.CreateSubKey(
-                        @"SOFTWARE\Microsoft\Office\PowerPoint\Addins\SeltaBexAddIn");
+                    baseKey.OpenSubKey(
+                        _addInKeyPath);
 
                 if (addInKey != null)
                 {
@@ -798,6 +799,17 @@ namespace SeltaBex.Updates
         private void webC_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
             _webC.Dispose();
+            if (e.Error != null)
+            {
+                Logger.Log(e.Error, GetType());
+                FireUpdateFailed(e.Error);
+                return;
+            }
+            if (e.Cancelled)
+            {
+                Logger.Log("Download cancelled.", GetType(), LoggingLevel.Call);
+                return;
+            }
             DownloadDone?.Invoke();
 
         }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Threading;
 using SeltaBex.Updates;
 using Xunit;
 
@@ -58,6 +59,23 @@ namespace Tests.SeltaBexUpdatesTests
         {
             Assert.Equal(Patches, NewUpdater(_server.Url + "installers/SeltaBexAddIn.vsto", "6.3.0.0").GetRemoteUpdatePatchList());
             Assert.Equal("", NewUpdater(_server.Url + "elsewhere/SeltaBexAddIn.vsto", "6.3.0.0").GetRemoteUpdatePatchList());
+        }
+
+        [Fact]
+        public void FailedPatchDownloadIsReportedAsFailed_NotAsDone()
+        {
+            var updater = NewUpdater(_server.Url + "installers/SeltaBexAddIn.vsto", "6.3.0.0");
+            var ended = new ManualResetEventSlim();
+            bool done = false, failed = false;
+            updater.DownloadDone += () => { done = true; ended.Set(); };
+            updater.UpdateFailed += ex => { failed = true; ended.Set(); };
+
+            Assert.True(updater.DownloadPackage(_server.Url + "installers/UpdatePatches/6.3.0.1UpdatePatch.exe",
+                Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), true));
+
+            Assert.True(ended.Wait(10000));
+            Assert.True(failed);
+            Assert.False(done);
         }
     }
 }

@@ -289,6 +289,7 @@ namespace SeltaBex.Update
 
         private void FailMessage()
         {
+            CloseUpdateProgress();
             _dialog.OkayDialog(Translations.GetText("UpdateErrorMessage"), Translations.GetText("Warning"));
         }
 
