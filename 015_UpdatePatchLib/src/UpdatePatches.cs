@@ -173,8 +173,8 @@ namespace UpdatePatchLib
             //not installed
             if (strGameVersion == "0.0.0.0") return false;
             
-            // Throws if DisplayVersion is missing or not a valid version string.
-            var gameVersion = new System.Version(strGameVersion);
+            // A missing or invalid DisplayVersion gives false.
+            if (!System.Version.TryParse(strGameVersion, out var gameVersion)) return false;
             var patchVersion = new System.Version(patch.MaxVers);
             
             if (patchVersion >= gameVersion)
