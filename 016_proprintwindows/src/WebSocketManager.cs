@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net.WebSockets;
 using System.Text;
 using System.Threading;
@@ -35,11 +36,11 @@ namespace proprint_windows
                 connectionMessageForm.SendStatus(true);
 
                 // The listener runs on the thread pool and is never awaited. Its exceptions are
-                // logged inside it, and this method learns that it ended only through the socket
-                // state.
+                // logged inside it, and this method learns that it ended through the socket
+                // state or the task's completion.
                 var listenTask = Task.Run(() => ListenForMessages());
 
-                while (clientWebSocket.State == WebSocketState.Open)
+                while (clientWebSocket.State == WebSocketState.Open && !listenTask.IsCompleted)
                 {
                     await Task.Delay(1000);
                 }
@@ -72,7 +73,13 @@ namespace proprint_windows
 
                 while (clientWebSocket.State == WebSocketState.Open)
                 {
-                    var result = await clientWebSocket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
+                    var messageBytes = new MemoryStream();
+                    WebSocketReceiveResult result;
+                    do
+                    {
+                        result = await clientWebSocket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
+                        messageBytes.Write(buffer, 0, result.Count);
+                    } while (!result.EndOfMessage && result.MessageType != WebSocketMessageType.Close);
 
                     if (result.MessageType == WebSocketMessageType.Close)
                     {
@@ -80,8 +87,8 @@ namespace proprint_windows
                         break;
                     }
 
-                    // Only the bytes from this one receive are decoded, at most 2048 per call.
-                    var message = Encoding.UTF8.GetString(buffer, 0, result.Count);
+                    // All frames of the message are gathered before decoding.
+                    var message = Encoding.UTF8.GetString(messageBytes.ToArray());
 
                     // Awaited, so the next receive waits until this job has been downloaded and
                     // queued.
@@ -102,6 +109,10 @@ namespace proprint_windows
         {
             var provetPayLoadMessageObject = JsonSerializer.Deserialize<ProvetCloudPayloadMessage>(message);
             string downloadedContent = await DownloadContentFromUrl(provetPayLoadMessageObject.payload_url);
+            if (downloadedContent == null)
+            {
+                return;
+            }
 
             var provetMessageObject = JsonSerializer.Deserialize<ProvetCloudMessage>(downloadedContent);
             string type = provetMessageObject.type;
@@ -124,8 +135,9 @@ namespace proprint_windows
                 }
                 else
                 {
-                    // The caller gets this text instead of an exception on a non-success status.
-                    return $"Failed to download content. Status code: {response.StatusCode}";
+                    // The caller gets null instead of an exception on a non-success status.
+                    MessageLog.WriteLog($"Failed to download content. Status code: {response.StatusCode}");
+                    return null;
                 }
             }
         }

@@ -49,6 +49,18 @@ namespace Tests.ProPrint
         }
 
         [Fact]
+        public async Task JobThatCannotBeReadEndsTheConnection_AndShowsDisconnected()
+        {
+            var form = new RecordingForm();
+            Task run = new WebSocketManager(form).ConnectAndListenAsync(Socket, "dev-token");
+            Assert.True(Next(form.Statuses));
+
+            await Post("/jobs", "not a print job");
+            Assert.Same(run, await Task.WhenAny(run, Task.Delay(10000)));
+            Assert.False(Next(form.Statuses));
+        }
+
+        [Fact]
         public async Task WrongTokenIsRefused()
         {
             var form = new RecordingForm();
