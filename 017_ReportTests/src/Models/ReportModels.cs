@@ -134,7 +134,7 @@ public class InventoryItem
     /// 20 gives LOW. For example, 150 is OK, 12 is LOW and 3 is CRITICAL.
     /// </summary>
     public string StatusLabel => HasHighQuantity ? "OK" : (IsCriticalStock ? "CRITICAL" : "LOW");
-    public string StatusColor => HasHighQuantity ? "OK" : (IsCriticalStock ? "#e74c3c" : "#f39c12");
+    public string StatusColor => HasHighQuantity ? "#27ae60" : (IsCriticalStock ? "#e74c3c" : "#f39c12");
 
     public int RowIndex { get; set; } // For alternate row styling
 }
