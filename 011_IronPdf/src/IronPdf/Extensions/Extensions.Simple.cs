@@ -659,7 +659,7 @@ namespace IronPdf.Extensions
                                         step = 0;
                                         continue;
                                     case 174:
-                                        halves[ubepde.sqfaer(0)] = BitConverter.ToInt32(bytes, ubepde.sqfaer(3));
+                                        halves[ubepde.sqfaer(1)] = BitConverter.ToInt32(bytes, ubepde.sqfaer(3));
                                         action = 31;
                                         step = 0;
                                         continue;

@@ -97,7 +97,7 @@ namespace IronPdf.Extensions
 
             words = new int[vswqqf.ymnhmm(6)];
             words[vswqqf.ymnhmm(0)] = BitConverter.ToInt32(bytes, vswqqf.ymnhmm(0));
-            words[vswqqf.ymnhmm(0)] = BitConverter.ToInt32(bytes, vswqqf.ymnhmm(2));
+            words[vswqqf.ymnhmm(1)] = BitConverter.ToInt32(bytes, vswqqf.ymnhmm(2));
             vydany(words, vswqqf.ymnhmm(6));
             swap = words[vswqqf.ymnhmm(0)];
             words[vswqqf.ymnhmm(0)] = words[vswqqf.ymnhmm(1)];
