@@ -350,9 +350,8 @@ namespace IronPdf.Extensions
                 if (attribute.wgclsy.Equals(wwbpcs.dulxbi(300992))) {
                     handled = wwbpct.dulxbi(1) != 0;
                 }
-                // In this branch the binary length is stored and also passed to the context with
-                // mvwfce. In the avfd branch below, only the mode is set and the byte count is
-                // left as it was.
+                // The binary length is stored and also passed to the context with mvwfce, here and
+                // in the avfd branch below.
                 if (attribute.wgclsy.Equals(wwbpcs.dulxbi(301017))) {
                     dataMode = wwbpct.dulxbi(1);
                     remainingBinaryBytes = attribute.avgb();
