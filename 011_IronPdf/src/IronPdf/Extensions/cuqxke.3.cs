@@ -692,8 +692,8 @@ namespace IronPdf.Extensions
             bool again;
             do
             {
-                // This is the number of whole blocks in the row. The do-while below converts one
-                // block before testing, so width must contain at least one block.
+                // This is the number of whole blocks in the row. When it is zero, the block body
+                // below is skipped.
                 remaining = width >> curcik.emplcv(3);
                 bool repeat;
                 do
@@ -703,7 +703,7 @@ namespace IronPdf.Extensions
                     int step = curcik.emplcv(80);
                     int state = 5;
                     repeat = false;
-                    bool running = true;
+                    bool running = remaining != 0;
                     while (running)
                     {
                         state ^= curcik.emplcv(2457);

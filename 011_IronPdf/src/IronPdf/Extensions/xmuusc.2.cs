@@ -792,8 +792,8 @@ namespace IronPdf.Extensions
             int tailWidth = default(int);
             do
             {
-                // Runs per row come from a right shift of the width. Like the other do-while
-                // loops, it runs once even if that count is zero.
+                // Runs per row come from a right shift of the width. When that count is zero, the
+                // run body is skipped.
                 x = width >> xmuzqi.dmgoao(3);
                 bool moreBlocks;
                 do
@@ -801,7 +801,7 @@ namespace IronPdf.Extensions
                     int cb = buffer[offset + xmuzqi.dmgoao(14)];
                     int state = xmuuit.haljcl(89);
                     int dispatch = 11;
-                    bool blockDone = false;
+                    bool blockDone = x == 0;
                     moreBlocks = false;
                     while (!blockDone)
                     {
