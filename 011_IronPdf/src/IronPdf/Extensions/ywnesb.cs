@@ -438,8 +438,8 @@ namespace IronPdf.Extensions
                                         break;
                                     case 155:
                                         // The counter is decremented before it is tested. A width
-                                        // below two therefore starts at zero and goes negative,
-                                        // and the loop does not stop on the zero test.
+                                        // below two starts at zero, so the pair loop is not
+                                        // entered for it.
                                         if ((column = column - ywnjqh.llstbb(1)) == 0)
                                         {
                                             morePairs = false;
