@@ -161,7 +161,7 @@ namespace ObmerenPdf.Extractions
                             // For a vertical span the covered slot stays blank while lineIndex is
                             // within the origin's line count; otherwise the else branch below pads
                             // a single column.
-                            if (originCell != null && originCell.RowSpan > 1 && lineIndex < originCell.Text.Split('\n').Length)
+                            if (originCell != null && originCell.RowSpan > 1 && lineIndex < (originCell.Text ?? "").Split('\n').Length)
                             {
                                 // This is a vertical span - calculate the combined width of the origin cell
                                 int combinedWidth = 0;
