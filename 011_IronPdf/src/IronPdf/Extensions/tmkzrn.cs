@@ -533,6 +533,8 @@ namespace IronPdf.Extensions
 				if (chyj.uhhbhf.Equals(tmlesr.cilcds(485708)))
 				{
 					this.readState = tmless.cilcdv(2);
+					this.binaryRemaining = chyj.ydyofy();
+					this.rlybjg.uannpw(this.binaryRemaining);
 					handled = tmless.cilcdv(2) != 0;
 				}
 				if (chyj.uhhbhf.Equals(tmlesr.cilcds(485704)))
