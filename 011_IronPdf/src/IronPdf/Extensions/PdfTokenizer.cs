@@ -171,16 +171,9 @@ internal sealed partial class PdfTokenizer
             return current;
         }
 
-        // At the end of data, current becomes the end marker. If the last lookahead character can
-        // belong to a keyword, it is added to the buffer so a keyword at the very end keeps its
-        // final character.
-        current = (char) esyylg.vnctql(1182);
-
-        if (IsKeywordChar(next))
-        {
-            buffer.Append(next);
-        }
-
+        // At the end of data, the pending last byte becomes current and next becomes the end
+        // marker; one call later both are the end marker.
+        current = next;
         next = (char) esyylg.vnctql(1182);
         return current;
     }
@@ -266,11 +259,14 @@ internal sealed partial class PdfTokenizer
                 continue;
             }
 
-            // Each pair is taken from current and next. If there is an odd trailing digit, it is
-            // padded with a zero and the closing character is left for the next pass.
-            bool odd = next == esyylg.vnctql(109);
+            // Each pair is taken from current and the next non-blank character. If there is an odd
+            // trailing digit, it is padded with a zero and the character after it is left for the
+            // next pass.
             hex[esyylg.vnctql(0)] = char.ToUpper(current);
-            hex[esyylg.vnctql(2)] = odd ? '0' : char.ToUpper(next);
+            ReadChar();
+            SkipWhitespace();
+            bool odd = !System.Uri.IsHexDigit(current);
+            hex[esyylg.vnctql(2)] = odd ? '0' : char.ToUpper(current);
 
             if (!odd)
             {
@@ -278,7 +274,6 @@ internal sealed partial class PdfTokenizer
             }
 
             int value = int.Parse(new string(hex), (System.Globalization.NumberStyles) esyylg.vnctql(1185));
-            ReadChar();
             buffer.Append(System.Convert.ToChar(value));
         }
 

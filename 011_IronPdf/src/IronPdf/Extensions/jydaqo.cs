@@ -175,12 +175,9 @@ namespace IronPdf.Extensions
             }
             else
             {
-                // At end of data, both slots hold the end marker. A pending nextChar that is a
-                // keyword character is appended first, so a keyword that ends the data keeps its
-                // last character.
-                this.currentChar = (char)jydelg.pobmof(164);
-                if (jydaqo.mnekat(this.nextChar))
-                    this.token.Append(this.nextChar);
+                // At end of data, the pending last byte becomes currentChar and nextChar the end
+                // marker; one call later both slots hold the end marker.
+                this.currentChar = this.nextChar;
                 this.nextChar = (char)jydelg.pobmof(164);
             }
             return this.currentChar;
@@ -247,7 +244,8 @@ namespace IronPdf.Extensions
 
         /// <summary>
         /// Reads a hex string. Whitespace between digits is skipped, and each letter or digit is
-        /// read together with the character after it as one two-digit byte.
+        /// read together with the next non-blank hex digit, or a '0' when there is none, as one
+        /// two-digit byte.
         /// </summary>
         public jydaqt awmg()
         {
@@ -270,13 +268,15 @@ namespace IronPdf.Extensions
                     continue;
                 }
                 hexDigits[jydelg.pobmof(0)] = char.ToUpper(this.currentChar);
-                hexDigits[jydelg.pobmof(1)] = this.nextChar == jydelg.pobmof(112) ? '0' : char.ToUpper(this.nextChar);
+                this.mnekat();
+                this.mnekau();
+                bool odd = !System.Uri.IsHexDigit(this.currentChar);
+                hexDigits[jydelg.pobmof(1)] = odd ? '0' : char.ToUpper(this.currentChar);
                 // Parses the two digits as a hex value. Characters that are not hex digits make
                 // int.Parse throw.
                 int value = int.Parse(new string(hexDigits), (NumberStyles)jydelg.pobmof(171));
                 this.token.Append(Convert.ToChar(value));
-                this.mnekat();
-                if (this.currentChar != jydelg.pobmof(112))
+                if (!odd)
                     this.mnekat();
             }
             string str = this.token.ToString();

@@ -495,19 +495,14 @@ namespace IronPdf.Extensions
 
 		/// <summary>
 		/// Advances one byte: lookahead moves into current and the next byte fills lookahead. At
-		/// the end of data both become the end marker. A pending lookahead that lcvkyx accepts is
-		/// appended first, because that last byte never becomes current and lcvkzi would otherwise
-		/// lose it.
+		/// the end of data the pending last byte becomes current and lookahead becomes the end
+		/// marker; one advance later both are the end marker.
 		/// </summary>
 		internal char lcvkyz()
 		{
 			if (lhwnpp <= position)
 			{
-				current = (char)tmless.cilcdv(1181);
-				if (lcvkyx(lookahead))
-				{
-					buffer.Append(lookahead);
-				}
+				current = lookahead;
 				lookahead = (char)tmless.cilcdv(1181);
 				return current;
 			}
@@ -917,7 +912,7 @@ namespace IronPdf.Extensions
 				// before the text is checked.
 				case 2:
 					lcvkza();
-					if (current == tmless.cilcdv(109))
+					if (current == tmless.cilcdv(109) || current == tmless.cilcdv(1181))
 					{
 						lcvkyz();
 						text = buffer.ToString();
@@ -927,9 +922,23 @@ namespace IronPdf.Extensions
 					}
 					if (!char.IsLetterOrDigit(current))
 					{
+						lcvkyz();
 						continue;
 					}
 					digits[tmless.cilcdv(0)] = char.ToUpper(current);
+					if (!System.Uri.IsHexDigit(lookahead))
+					{
+						lcvkyz();
+						lcvkza();
+						bool paired = System.Uri.IsHexDigit(current);
+						digits[tmless.cilcdv(2)] = paired ? char.ToUpper(current) : '0';
+						if (paired)
+						{
+							lcvkyz();
+						}
+						buffer.Append(System.Convert.ToChar(int.Parse(new string(digits), (System.Globalization.NumberStyles)tmless.cilcdv(1184))));
+						continue;
+					}
 					inner = tmldjr.ogkjrc(133);
 					dispatch = 11;
 					step = 4;
