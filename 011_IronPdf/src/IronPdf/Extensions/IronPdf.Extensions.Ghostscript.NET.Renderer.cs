@@ -111,7 +111,8 @@ namespace IronPdf.Extensions
             if (attributes.ContainsKey(StringTable.Get("", 60890)))
                 flags |= 4;
 
-            run.Font = FontFactory.Create(font.Name, NumberTable.GetSingle(46), flags, new RgbColor(0, 0, 0));
+            if (font != null)
+                run.Font = FontFactory.Create(font.Name, NumberTable.GetSingle(46), flags, new RgbColor(0, 0, 0));
 
             if (pendingGroup == null)
                 pendingGroup = new TextRunGroup();

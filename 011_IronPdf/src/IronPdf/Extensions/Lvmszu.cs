@@ -82,8 +82,11 @@ namespace IronPdf.Extensions
 			{
 				style |= lvmxrj.dykfqh(8);
 			}
-			lvmsvs styledFont = lvmsvt.tavupy(font.ivmdaq, lvmxrj.aybv(45), style, new lvmsvi(lvmxrj.dykfqh(0), lvmxrj.dykfqh(0), lvmxrj.dykfqh(0)));
-			item.tpgrae = styledFont;
+			if (font != null)
+			{
+				lvmsvs styledFont = lvmsvt.tavupy(font.ivmdaq, lvmxrj.aybv(45), style, new lvmsvi(lvmxrj.dykfqh(0), lvmxrj.dykfqh(0), lvmxrj.dykfqh(0)));
+				item.tpgrae = styledFont;
+			}
 			if (pendingItems == null)
 			{
 				pendingItems = new lvmswt();

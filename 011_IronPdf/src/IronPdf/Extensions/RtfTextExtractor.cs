@@ -123,7 +123,10 @@ namespace IronPdf.Extensions
 					style |= 4;
 				}
 
-				run.Font = RtfFontFactory.Create(font.Name, ConstantTable.GetSingle(45), style, new RtfColor(0, 0, 0));
+				if (font != null)
+				{
+					run.Font = RtfFontFactory.Create(font.Name, ConstantTable.GetSingle(45), style, new RtfColor(0, 0, 0));
+				}
 
 				if (m_paragraph == null)
 				{

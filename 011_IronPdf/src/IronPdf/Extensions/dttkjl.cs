@@ -304,8 +304,11 @@ namespace IronPdf.Extensions
                 {
                     style |= dttmln.egwpxv(1);
                 }
-                dttkkf font = dttkmb.prcdib(baseFont.pmrote, dttmln.agap(41), style, new dttkbp(dttmln.egwpxv(0), dttmln.egwpxv(0), dttmln.egwpxv(0)));
-                block.wunndo = font;
+                if (baseFont != null)
+                {
+                    dttkkf font = dttkmb.prcdib(baseFont.pmrote, dttmln.agap(41), style, new dttkbp(dttmln.egwpxv(0), dttmln.egwpxv(0), dttmln.egwpxv(0)));
+                    block.wunndo = font;
+                }
                 if (pendingBlock == null)
                 {
                     pendingBlock = new dttkmp();

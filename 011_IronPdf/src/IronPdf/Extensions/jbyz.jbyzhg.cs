@@ -136,8 +136,11 @@ internal sealed class jbyzhg : jbyzhe, jbyzgx, jbyzfq
 			{
 				style |= jbzaiw.upnwfu(2);
 			}
-			jbyzdf blockFont = jbyzdf.poclid(font.nuitbe, jbzaiw.yys(45), style, new jbyzcu(jbzaiw.upnwfu(0), jbzaiw.upnwfu(0), jbzaiw.upnwfu(0)));
-			block.qjxclp = blockFont;
+			if (font != null)
+			{
+				jbyzdf blockFont = jbyzdf.poclid(font.nuitbe, jbzaiw.yys(45), style, new jbyzcu(jbzaiw.upnwfu(0), jbzaiw.upnwfu(0), jbzaiw.upnwfu(0)));
+				block.qjxclp = blockFont;
+			}
 			if (pendingBlocks == null)
 			{
 				pendingBlocks = new jbyzef();

@@ -120,7 +120,10 @@ namespace IronPdf.Extensions
                 {
                     style |= kbljmm.ohbdnm(2);
                 }
-                item.qkuerf = kbligv.tanprp(font.rtkoyq, kbljmm.zlr(45), style, new kbligk(kbljmm.ohbdnm(0), kbljmm.ohbdnm(0), kbljmm.ohbdnm(0)));
+                if (font != null)
+                {
+                    item.qkuerf = kbligv.tanprp(font.rtkoyq, kbljmm.zlr(45), style, new kbligk(kbljmm.ohbdnm(0), kbljmm.ohbdnm(0), kbljmm.ohbdnm(0)));
+                }
                 if (this.pendingItems == null)
                 {
                     this.pendingItems = new kblihv();

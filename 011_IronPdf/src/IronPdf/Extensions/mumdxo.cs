@@ -140,8 +140,11 @@ namespace IronPdf.Extensions
 				{
 					style |= mumfwq.eyypbk(2);
 				}
-				mumdtn font = mumdtn.uugvox(fontFamily.whaixt, mumfwq.eyypbm(46), style, new mumdtc(mumfwq.eyypbk(0), mumfwq.eyypbk(0), mumfwq.eyypbk(0)));
-				item.yixysr = font;
+				if (fontFamily != null)
+				{
+					mumdtn font = mumdtn.uugvox(fontFamily.whaixt, mumfwq.eyypbm(46), style, new mumdtc(mumfwq.eyypbk(0), mumfwq.eyypbk(0), mumfwq.eyypbk(0)));
+					item.yixysr = font;
+				}
 				if (pendingItems == null)
 				{
 					pendingItems = new mumdun();

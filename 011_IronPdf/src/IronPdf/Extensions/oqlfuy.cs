@@ -125,7 +125,10 @@ namespace IronPdf.Extensions
 				{
 					style |= oqlkwl.mkhgyn(13);
 				}
-				run.rbsvgg = oqlfqx.oqglvb(font.ndjnza, oqlkwl.axbh(45), style, new oqlfqm(oqlkwl.mkhgyn(0), oqlkwl.mkhgyn(0), oqlkwl.mkhgyn(0)));
+				if (font != null)
+				{
+					run.rbsvgg = oqlfqx.oqglvb(font.ndjnza, oqlkwl.axbh(45), style, new oqlfqm(oqlkwl.mkhgyn(0), oqlkwl.mkhgyn(0), oqlkwl.mkhgyn(0)));
+				}
 				if (currentGroup == null)
 				{
 					currentGroup = new oqlfrx();

@@ -87,7 +87,8 @@ namespace IronPdf.Extensions
 					flags |= pwweyq.fcnweh(5);
 				if (attributes.ContainsKey("vbsffk".ycendm()))
 					flags |= pwweyq.fcnweh(2);
-				block.jrroqn = pwwdsz.yilccz(font.ecwvkh, pwweyq.zls(45), flags, new pwwdso(0, 0, 0));
+				if (font != null)
+					block.jrroqn = pwwdsz.yilccz(font.ecwvkh, pwweyq.zls(45), flags, new pwwdso(0, 0, 0));
 				if (pendingBlocks == null)
 					pendingBlocks = new pwwdtz();
 				pendingBlocks.ygscea(block);

@@ -91,8 +91,11 @@ namespace IronPdf.Extensions
                 fontStyle |= ywnjqh.llstbb(6);
             if (style.ContainsKey(ywnjqk.llstbl("DJ06=322s8<5s-<730=5\";", 59380)))
                 fontStyle |= ywnjqh.llstbb(2);
-            ywnhnd font = ywnhne.yxugwv(baseFont.ugmnco, ywnjqh.llstbd(46), fontStyle, new ywnhmt(ywnjqh.llstbb(0), ywnjqh.llstbb(0), ywnjqh.llstbb(0)));
-            run.yfdpjb = font;
+            if (baseFont != null)
+            {
+                ywnhnd font = ywnhne.yxugwv(baseFont.ugmnco, ywnjqh.llstbd(46), fontStyle, new ywnhmt(ywnjqh.llstbb(0), ywnjqh.llstbb(0), ywnjqh.llstbb(0)));
+                run.yfdpjb = font;
+            }
             if (runs == null)
                 runs = new ywnhoe();
             runs.yxdfgn(run);
