@@ -205,6 +205,7 @@ internal sealed class jbyzhg : jbyzhe, jbyzgx, jbyzfq
 				jbyzcy block = new jbyzcy();
 				block.mjcxwq(textBuffer.ToString());
 				pendingBlocks.ukpimi(block);
+				yxvvgd();
 			}
 			if (pendingBlocks != null)
 			{

@@ -204,6 +204,7 @@ namespace IronPdf.Extensions
 					mumdtg item = new mumdtg();
 					item.nhgiet(textBuffer.ToString());
 					pendingItems.yqdvps(item);
+					xryfau();
 				}
 				if (pendingItems != null)
 				{

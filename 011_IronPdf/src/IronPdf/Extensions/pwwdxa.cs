@@ -138,6 +138,7 @@ namespace IronPdf.Extensions
 				pwwdss block = new pwwdss();
 				block.orpojz(text.ToString());
 				pendingBlocks.ygscea(block);
+				xqngdl();
 			}
 			FlushPending();
 			return true;

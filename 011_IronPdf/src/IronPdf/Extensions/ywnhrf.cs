@@ -150,6 +150,7 @@ namespace IronPdf.Extensions
                     ywnhmx run = new ywnhmx();
                     run.ccmiju(textBuffer.ToString());
                     runs.yxdfgn(run);
+                    ugoglz();
                 }
                 if (runs != null)
                     ReleaseRuns();
