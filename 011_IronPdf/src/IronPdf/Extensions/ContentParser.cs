@@ -50,6 +50,9 @@ namespace IronPdf.Extensions {
 			while (true)
 			{
 				var obj = ReadObject();
+				if (obj == null) {
+					throw new IOException();
+				}
 				var type = obj.Type;
 				if (-type == RuntimeConstants.Get(5)) {
 					break;

@@ -77,6 +77,10 @@ namespace IronPdf.Extensions
             while (true)
             {
                 fvdyqb token = ReadToken();
+                if (token == null)
+                {
+                    throw new System.IO.IOException();
+                }
                 // Unclassified tokens are stored with the negated character code (see the default
                 // case in ReadToken), so negating the kind again gives back the character that
                 // produced them.

@@ -71,6 +71,10 @@ namespace IronPdf.Extensions
 			while (true)
 			{
 				pwwecx item = ReadObject();
+				if (item == null)
+				{
+					throw new IOException();
+				}
 				int type = item.lyjpyx;
 				if (-type == pwweyq.fcnweh(34))
 				{

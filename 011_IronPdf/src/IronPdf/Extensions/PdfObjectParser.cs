@@ -51,6 +51,8 @@ namespace IronPdf.Extensions
             while (true)
             {
                 ywnhxc item = this.ReadObject();
+                if (item == null)
+                    throw new IOException();
                 int kind = item.rlbxlz;
                 if (-kind == ywnjqh.llstbb(5))
                     break;

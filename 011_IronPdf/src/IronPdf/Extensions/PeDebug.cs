@@ -364,6 +364,10 @@ namespace IronPdf.Extensions
 			while (true)
 			{
 				mumedl item = enbhfr();
+				if (item == null)
+				{
+					throw new IOException();
+				}
 				int type = item.dcokqy;
 				if (-type == mumfwq.eyypbk(5))
 				{

@@ -71,6 +71,10 @@ namespace IronPdf.Extensions
             while (true)
             {
                 curapf item = this.gvfrmx();
+                if (item == null)
+                {
+                    throw new IOException();
+                }
                 int heqtpu = item.heqtpu;
                 if (-heqtpu == curcik.emplcv(2))
                 {

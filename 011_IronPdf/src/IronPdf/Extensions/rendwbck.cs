@@ -88,6 +88,7 @@ namespace IronPdf.Extensions
             while (true)
             {
                 lvmtfr obj = this.ReadObject();
+                if (obj == null) throw new IOException();
                 int type = obj.fijgkj;
                 // Only the array's own closing token ends the loop; a dictionary's closing token
                 // here is an error rather than a silent stop.

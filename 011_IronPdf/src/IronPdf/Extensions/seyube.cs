@@ -54,6 +54,8 @@ namespace IronPdf.Extensions
       while (true)
       {
         seyucr item = yalpwo();
+        if (item == null)
+          throw new IOException();
         int type = item.wbpkhn;
         if (-type == seyvvw.vgnykc(5))
           break;
