@@ -17,7 +17,7 @@ namespace IronPdf.Extensions {
 
             if (Document.Compress) {
                 Compressed = RuntimeConstants.Get(1) != 0;
-                n = new DeflaterOutputStream (Bytes, text.Writer.CompressionLevel);
+                n = new DeflaterOutputStream (Bytes, (text ?? under).Writer.CompressionLevel);
             } else {
                 n = Bytes;
             }
