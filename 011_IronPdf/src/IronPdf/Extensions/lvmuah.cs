@@ -73,19 +73,24 @@ namespace IronPdf.Extensions
 			bool isOSX = RuntimeInformation.IsOSPlatform (OSPlatform.OSX);
             string path = string.Empty;
 
-            // On OSX this value is the literal text "DYLD_LIBRARY_PATH" and is used as a relative
-            // directory name; it is not expanded.
+            // On OSX this value is the content of the DYLD_LIBRARY_PATH environment variable, a
+            // list of directories; entries that do not exist are skipped.
             if (isOSX)
-                path = "DYLD_LIBRARY_PATH";
+                path = Environment.GetEnvironmentVariable("DYLD_LIBRARY_PATH") ?? string.Empty;
 
             if (RuntimeInformation.IsOSPlatform(OSPlatform.Linux))
                 path = "/usr/lib/";
 
+            // On Windows only the folder itself is searched: subfolders of system32 deny access.
+            var searchOption = SearchOption.AllDirectories;
             if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
+            {
                 path = Environment.ExpandEnvironmentVariables("%systemroot%\\system32");
+                searchOption = SearchOption.TopDirectoryOnly;
+            }
 
 			//maps "physical" libs on disk.
-			var _diskDlls = Directory.Exists (path) ? Directory.GetFiles (path, "*.so*", SearchOption.AllDirectories) : new string[0];
+			var _diskDlls = path.Split (Path.PathSeparator).Where (Directory.Exists).SelectMany (dir => Directory.GetFiles (dir, "*.so*", searchOption)).ToArray ();
 
 			//maps resource iron libs defined in the project.
 			var _resourceDlls = Assembly.GetExecutingAssembly ().GetManifestResourceNames().Where(name => name.EndsWith("so")).ToArray();
