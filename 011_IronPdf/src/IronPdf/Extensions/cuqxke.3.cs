@@ -845,7 +845,7 @@ namespace IronPdf.Extensions
                 // Padding skips the unused target slots at the end of each row. sourceStep moves
                 // to the next source row.
                 targetIndex += padding;
-                sourceIndex += sourceStep;
+                sourceIndex += sourceStep * curcik.emplcv(2) / curcik.emplcv(14);
                 // rows is decremented and tested for zero after converting a row, so the caller
                 // must pass at least one row.
                 again = (rows = rows - curcik.emplcv(1)) != 0;

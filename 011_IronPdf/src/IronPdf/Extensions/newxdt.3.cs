@@ -986,7 +986,7 @@ namespace IronPdf.Extensions
                 }
 
                 rasterOffset += toSkew;
-                sampleOffset += fromSkew;
+                sampleOffset += fromSkew * nexayw.uugero(32) / nexayw.uugero(1);
                 // Each pass writes one raster row. The loop stops when height reaches zero, so
                 // height is expected to be positive on entry.
                 moreRows = (height = height - nexayw.uugero(2)) != 0;
