@@ -316,6 +316,7 @@ namespace IronPdf.Extensions
                         {
                             PushState(state);
                             entityName.Length = tmless.cilcdv(0);
+                            lastWasContent = (tmless.cilcdv(2) != 0);
                             state = tmless.cilcdv(16);
                         }
                         else if (char.IsWhiteSpace((char)current))
@@ -724,7 +725,7 @@ namespace IronPdf.Extensions
             }
             string text = DetectEncoding(array);
             string text2 = null;
-            if (text.Equals(tmlesr.cilcds(460566)))
+            if (text.Equals(tmlesr.cilcds(460566)) && array[0] == (byte)'<' && array[1] == (byte)'?')
             {
                 StringBuilder stringBuilder = new StringBuilder();
                 int num2;
@@ -754,6 +755,14 @@ namespace IronPdf.Extensions
                 }
                 text2 = tmkzmr.xxxvpd.hvcppr(tmless.cilcdv(91)).GetString(memoryStream.ToArray());
             }
+            else if (text.Equals(tmlesr.cilcds(460566)))
+            {
+                MemoryStream rest = new MemoryStream();
+                rest.Write(array, tmless.cilcdv(0), array.Length);
+                stream.CopyTo(rest);
+                rest.Position = tmless.cilcdv(0);
+                stream = rest;
+            }
             if (text2 != null)
             {
                 text2 = ReadDeclaredEncoding(text2);
@@ -762,8 +771,8 @@ namespace IronPdf.Extensions
                     text = text2;
                 }
             }
-            // The reader continues from the current stream position, just after the bytes already
-            // consumed for detection and the declaration.
+            // The reader continues from the current stream position, just after a declaration and
+            // the detection bytes before it.
             Parse(documentHandler, new StreamReader(stream, tmkzpn.oyktsb(text)));
         }
 

@@ -295,6 +295,7 @@ namespace IronPdf.Extensions
 						{
 							SaveState(state);
 							entityBuffer.Length = 0;
+							noWhite = true;
 							state = STATE_ENTITY;
 						}
 						else if (char.IsWhiteSpace((char)character))
@@ -681,7 +682,7 @@ namespace IronPdf.Extensions
 
 			string encoding = DetectEncoding(charset);
 			string declaration = null;
-			if (encoding.Equals(MessageStrings.Utf8EncodingName))
+			if (encoding.Equals(MessageStrings.Utf8EncodingName) && charset[0] == (byte)'<' && charset[1] == (byte)'?')
 			{
 				StringBuilder xml = new StringBuilder();
 				int inByte;
@@ -712,6 +713,14 @@ namespace IronPdf.Extensions
 				}
 
 				declaration = EBCDIC.GetEncoding(37).GetString(outStream.ToArray());
+			}
+			else if (encoding.Equals(MessageStrings.Utf8EncodingName))
+			{
+				MemoryStream rest = new MemoryStream();
+				rest.Write(charset, 0, charset.Length);
+				inputStream.CopyTo(rest);
+				rest.Position = 0;
+				inputStream = rest;
 			}
 
 			if (declaration != null)

@@ -332,6 +332,7 @@ namespace IronPdf.Extensions
                         {
                             PushState(state);
                             entityBuffer.Length = ggakdd.aibjvo(0);
+                            previousWasText = ggakdd.aibjvo(1) != 0;
                             state = ggakdd.aibjvo(14);
                         }
                         else if (char.IsWhiteSpace((char)currentChar))

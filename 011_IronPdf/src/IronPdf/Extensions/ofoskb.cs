@@ -221,6 +221,7 @@ namespace IronPdf.Extensions
                         {
                             SaveState(state);
                             entity.Length = ofoxdg.ryfcoj(0);
+                            lastWasNonWhitespace = ofoxdg.ryfcoj(1) != 0;
                             state = ofoxdg.ryfcoj(13);
                             continue;
                         }
