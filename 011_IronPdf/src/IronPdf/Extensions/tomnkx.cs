@@ -56,8 +56,8 @@ namespace IronPdf.Extensions
             this.outputCipher = new tomnkw(tomokh.bfpxhg(1) != 0, keyCopy, randomIv);
             try
             {
-                // The vector also goes through the cipher rather than being written directly.
-                this.WriteUpdate(output, randomIv, tomokh.bfpxhg(0), randomIv.Length);
+                // The vector is written as it is, ahead of the ciphertext.
+                output.Write(randomIv, tomokh.bfpxhg(0), randomIv.Length);
                 this.WriteUpdate(output, data, tomokh.bfpxhg(0), data.Length);
             }
             catch (System.IO.IOException exception)

@@ -73,9 +73,8 @@ namespace IronPdf.Extensions {
             System.IO.MemoryStream output = new System.IO.MemoryStream();
             encryptor = new vswpqv(vswqqf.ymnhmm(1) != 0, keyCopy, initVector);
             try {
-                // The vector goes through the encryptor first, so it is stored in encrypted form
-                // at the head of the output.
-                WriteEncrypted(output, initVector, vswqqf.ymnhmm(0), initVector.Length);
+                // The vector is written as it is at the head of the output.
+                output.Write(initVector, vswqqf.ymnhmm(0), initVector.Length);
                 WriteEncrypted(output, data, vswqqf.ymnhmm(0), data.Length);
             } catch (System.IO.IOException ex) {
                 throw new vswprs(ex.Message);
@@ -91,6 +90,7 @@ namespace IronPdf.Extensions {
             System.Array.Copy(keyBytes, offset, key, vswqqf.ymnhmm(0), length);
         }
         public byte[] ymltby(byte[] input, bool padding) {
+            Reset();
             System.IO.MemoryStream output = new System.IO.MemoryStream();
             byte[] decrypted = ProcessDecryption(input, vswqqf.ymnhmm(0), input.Length, padding);
             if (decrypted != null) {
