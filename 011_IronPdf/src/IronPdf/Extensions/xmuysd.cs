@@ -47,7 +47,7 @@ namespace IronPdf.Extensions
 			int remaining = byteCount;
 			while (remaining > xmuzqi.dmgoao(0))
 			{
-				chars[charIndex] = (char)(bytes[byteIndex] << (xmuzqi.dmgoao(5) + bytes[byteIndex + xmuzqi.dmgoao(1)] & xmuzqi.dmgoao(94)));
+				chars[charIndex] = (char)((bytes[byteIndex] << xmuzqi.dmgoao(5)) + (bytes[byteIndex + xmuzqi.dmgoao(1)] & xmuzqi.dmgoao(94)));
 				// Steps a full group per character, so byteIndex always lands on a group boundary.
 				byteIndex += xmuzqi.dmgoao(3);
 				charIndex += xmuzqi.dmgoao(1);
