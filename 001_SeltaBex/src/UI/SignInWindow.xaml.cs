@@ -270,13 +270,12 @@ namespace SeltaBex.UI
 
         private void ReadToken(Uri tokenUri)
         {
-            if (IsAuthRedirect(tokenUri))
+            // Takes the value of the auth parameter: ?auth=abc123 gives abc123; ?auth= gives an
+            // empty string, which is logged and not saved.
+            var token = GetAuthParameter(tokenUri);
+            if (token != null)
             {
                 this.WebViewIsVisible = false;
-     
-                // Takes the value of the auth parameter: ?auth=abc123 gives abc123; ?auth= gives an
-                // empty string, which is logged and not saved.
-                var token = GetAuthParameter(tokenUri);
 
                 if(string.IsNullOrEmpty(token))
                 {
