@@ -805,11 +805,6 @@ namespace SeltaBex.Updates
                 FireUpdateFailed(e.Error);
                 return;
             }
-            if (e.Cancelled)
-            {
-                Logger.Log("Download cancelled.", GetType(), LoggingLevel.Call);
-                return;
-            }
             DownloadDone?.Invoke();
 
         }
