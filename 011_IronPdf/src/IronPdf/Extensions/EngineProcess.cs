@@ -12,9 +12,9 @@ namespace IronPdf.Extensions
         /// <summary>
         /// isLinux is true on a detected Linux host; isWindows is true on any other host.
         /// </summary>
-        private static readonly bool isWindows = !System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(System.Runtime.InteropServices.OSPlatform.Linux);
-
         private static readonly bool isLinux = System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(System.Runtime.InteropServices.OSPlatform.Linux);
+
+        private static readonly bool isWindows = !isLinux;
 
         public static bool IsHostTypeAvailable()
         {

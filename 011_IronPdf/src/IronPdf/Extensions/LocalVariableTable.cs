@@ -101,7 +101,7 @@ namespace IronPdf.Extensions
 			int index = this.IndexOf( key);
 			if (index == -1)
 			{
-				oqljtg local = DeclareLocal( key, oqlkwl.mkhgyn( 0));
+				DeclareLocal( key, oqlkwl.mkhgyn( 0));
 				return this.IndexOf( key);
 			}
 			return index;

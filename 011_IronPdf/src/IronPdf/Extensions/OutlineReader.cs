@@ -22,7 +22,6 @@ namespace IronPdf.Extensions
 					}
 					num++;
 				}
-				return -1;
 			}
 			return -1;
 		}

@@ -275,7 +275,7 @@ namespace IronPdf.Extensions
 
 		/// <summary>
 		/// Digits are taken in pairs from _current and _next, so each iteration consumes two
-		/// characters and appends one decoded character.
+		/// characters and appends one decoded character; a last odd digit is paired with zero.
 		/// </summary>
 		public lmbulj ReadHexString()
 		{

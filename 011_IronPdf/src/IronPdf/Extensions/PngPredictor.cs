@@ -44,65 +44,22 @@ namespace IronPdf.Extensions
             after[rowIndex * numBytesInRow + colIndex] = (byte)(after[rowIndex * numBytesInRow - numBytesInRow + colIndex] + before[rowIndex * (numBytesInRow + 1) + colIndex + 1]);
         }
 
-        private byte[] decodeFixed(byte[] src, MultiMerge imageType, Action<byte[], byte[], int, int, int, int> filterMethod, int filterType)
-        {
-            byte[] result = null;
-
-            var numBytesInRow = (imageType.Columns * imageType.Colors * imageType.BitsPerComponent + 7) / 8 + 1;
-            var numColours = numBytesInRow - 1;
-            var bytesPerPixel = (imageType.BitsPerComponent * imageType.Colors + 7) / 8;
-            if (src.Length % numBytesInRow != 0)
-            {
-                throw new ArgumentException("Invalid input length");
-            }
-            var numRows = src.Length / numBytesInRow;
-            result = new byte[numRows * numColours];
-
-            for (var rowIndex = 0; rowIndex < numRows; rowIndex++)
-            {
-                if (src[rowIndex * numBytesInRow] != filterType)
-                {
-                    return decodeAdaptive(src, imageType);
-                }
-
-                var colIndex = 0;
-                while (colIndex < numColours)
-                {
-                    filterMethod(src, result, numColours, rowIndex, colIndex, bytesPerPixel);
-                    colIndex++;
-                }
-            }
-            return result;
-        }
-
         private byte[] decodePredictor(byte[] src, MultiMerge imageType)
         {
-            Action<byte[], byte[], int, int, int, int> filterMethod;
-
             switch (imageType.Predictor - 10)
             {
+                // Every row carries its own filter byte, and a row whose byte differs from a fixed
+                // predictor is decoded by that byte anyway, so all PNG predictors decode per row.
                 case 0:
-                    filterMethod = filterNone;
-                    break;
                 case 1:
-                    filterMethod = filterSub;
-                    break;
                 case 2:
-                    filterMethod = filterUp;
-                    break;
                 case 3:
-                    filterMethod = filterAvg;
-                    break;
                 case 4:
-                    filterMethod = filterPaeth;
-                    break;
                 case 5:
                     return decodeAdaptive(src, imageType);
                 default:
                     throw new ArgumentException($"Unknown predictor value, '{imageType.Predictor}'");
             }
-
-            return decodeFixed(src, imageType, filterMethod, imageType.Predictor - 10);
         }
 
         private byte[] decodeAdaptive(byte[] src, MultiMerge imageType)

@@ -13,11 +13,8 @@ namespace IronPdf.Extensions
 				// Lower Tag sorts first.
 				return first.Tag - second.Tag;
 			}
-			if (first.ReturnsValue != 0 || second.ReturnsValue != 0)
-			{
-				return second.ReturnsValue - first.ReturnsValue;
-			}
-			return 0;
+			// Equal tags: the larger ReturnsValue sorts first; equal values tie.
+			return second.ReturnsValue - first.ReturnsValue;
 		}
 	}
 }

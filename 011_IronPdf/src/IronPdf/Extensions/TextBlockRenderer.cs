@@ -124,12 +124,14 @@ namespace IronPdf.Extensions
                     continue;
                 }
 
-                var part = text.Substring(start, count);
-                if (count != 0) elements.Add(new TextElement(part, TextElementKind.Word, writer.oislwc(part, font).gifyla));
+                if (count != 0)
                 {
-                    start = index + 1;
-                    count = 0;
+                    var part = text.Substring(start, count);
+                    elements.Add(new TextElement(part, TextElementKind.Word, writer.oislwc(part, font).gifyla));
                 }
+
+                start = index + 1;
+                count = 0;
             }
 
             // Emits the last word when the text does not end in whitespace or a break.

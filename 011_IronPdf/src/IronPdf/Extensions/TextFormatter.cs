@@ -333,7 +333,7 @@ namespace IronPdf.Extensions
                 // every time the font is set.
                 cyAscent = lineSpace * currentFont.amqcqh / currentFont.amqcqj;
                 cyDescent = lineSpace * currentFont.amqcqi / currentFont.amqcqj;
-                spaceWidth = graphics.kpnkde("A'/".Insert(1, " "), value).awjelx;
+                spaceWidth = graphics.kpnkde("A '/", value).awjelx;
                 spaceWidth -= graphics.kpnkde("A'/", value).awjelx;
             }
         }

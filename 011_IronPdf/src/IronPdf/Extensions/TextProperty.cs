@@ -23,9 +23,7 @@ public int Offset{get{return offset;}}
 /// The name is cut from the source text on first read; every read returns it lower-cased, while
 /// RawName keeps the stored casing.
 /// </summary>
-public string Name{get{if(name==null)
-{name=source.ymljko.Substring(nameStart,nameLength);}
-return name.ToLower();}set{if(value==null)
+public string Name{get{return RawName.ToLower();}set{if(value==null)
 {throw new ArgumentNullException(dquyji.rdaihe(428981));}
 // Setting a name or value notifies the parent so it can react to the change.
 name=value;if(parent!=null)

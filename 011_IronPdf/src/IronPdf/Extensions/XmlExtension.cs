@@ -88,7 +88,7 @@ namespace IronPdf.Extensions
             var pageCount = 0;
             embeddedCss = FromIndexes(stream, password, indexes,
                     stripNonImageContent, out pageCount);
-            var topLevelCss = CreateBodyCss(password, formatOptions, stripNonImageContent, pageCount);
+            var topLevelCss = CreateBodyCss(formatOptions, stripNonImageContent, pageCount);
             
             body.AppendChild(topLevelCss);
             body.AppendChild(embeddedCss);
@@ -99,7 +99,7 @@ namespace IronPdf.Extensions
 
 
         // ReSharper disable once InconsistentNaming
-        internal static HtmlNode CreateBodyCss(string password, HtmlFormatOptions formatOptions, bool stripNonImageContent, int pageCount)
+        internal static HtmlNode CreateBodyCss(HtmlFormatOptions formatOptions, bool stripNonImageContent, int pageCount)
         {
             HtmlNode css = HtmlNode.CreateNode("<style />");
             css.AppendChild(HtmlNode.CreateNode("body {"));

@@ -139,13 +139,9 @@ namespace IronPdf.Extensions
             // the caching makes package content changes invisible.
             get
             {
-                if (name == null)
-                {
-                    name = package.Content.Substring(nameOffset, nameLength);
-                }
                 // The cached value keeps its case, but callers always see lower case. Sorting,
                 // duplicate counting and comparisons therefore ignore case.
-                return name.ToLower();
+                return RawName.ToLower();
             }
             set
             {
@@ -163,7 +159,7 @@ namespace IronPdf.Extensions
             }
         }
         /// <summary>
-        /// The name is loaded lazily, as in Name. It is not lowercased.
+        /// The name is loaded lazily here, also for Name. It is not lowercased.
         /// </summary>
         public string RawName
         {

@@ -40,31 +40,26 @@ namespace IronPdf.Extensions
         /// <returns>The base 64 encoded string.</returns>
         public static string fpnyla( this Image kx , bool ky = false )
         {
-            string mimeType = string.Empty;
-            ImageFormat format = null;
+            // BMP is used when ky is set and as the fallback when the image's own format fails.
+            string mimeType = "image/bmp";
+            ImageFormat format = ImageFormat.Bmp;
             using ( MemoryStream stream = new MemoryStream() )
             {
                 if ( !ky )
                 {
                     try
                     {
-                        // A format with no registered encoder makes the lookup throw, so the catch
-                        // falls back to BMP.
-                        mimeType = GetMimeType( kx.RawFormat );
+                        ImageFormat rawFormat = kx.RawFormat;
+                        // A format with no registered encoder makes the lookup throw, so BMP is
+                        // kept.
+                        mimeType = GetMimeType( rawFormat );
                         // The format is assigned only after the MIME lookup succeeds, so the MIME
                         // type and format always describe the same encoding.
-                        format = kx.RawFormat;
+                        format = rawFormat;
                     }
                     catch
                     {
-                        mimeType = "image/bmp";
-                        format = ImageFormat.Bmp;
                     }
-                }
-                else
-                {
-                    mimeType = "image/bmp";
-                    format = ImageFormat.Bmp;
                 }
 
                 kx.Save( stream , format );

@@ -43,7 +43,6 @@ namespace IronPdf.Extensions {
 
     public dquuky(string name, dquukx kind, Type handlerType)
     {
-      this.name = dquyji.rdaihe(609000);
       this.name = name;
       this.oltcqv = kind;
       this.handlerType = handlerType;

@@ -25,6 +25,7 @@ namespace IronPdf.Extensions
             bool hasGap = dquyjj.rdaihh(0) != 0;
             int paletteOffset = ((dquuxs) this.wymivv.ltvvua).borxjs;
             int pixelOffset = ((dquuxs) this.wymivv.ltvvua).borxju;
+            bool topDown = ((dquuxs) this.wymivv.ltvvua).borxjt;
             uint paletteCount = this.wymivv.wydley.cfhriw;
             if (paletteCount == 0 && bitsPerPixel == dquyjj.rdaihh(4)) {
                 paletteCount = (uint) dquyjj.rdaihh(16);
@@ -132,8 +133,8 @@ namespace IronPdf.Extensions
             if (bitsPerPixel == dquyjj.rdaihh(4) || bitsPerPixel == dquyjj.rdaihh(13) || bitsPerPixel == dquyjj.rdaihh(1)) {
                 int rowBytes = (width * bitsPerPixel + dquyjj.rdaihh(33)) / dquyjj.rdaihh(4);
                 for (int row = dquyjj.rdaihh(0); row < height; row += dquyjj.rdaihh(1)) {
-                    mask.bhgaux(((dquuxs) this.wymivv.ltvvua).borxjt ? height - dquyjj.rdaihh(1) - row : row);
-                    int target = (((dquuxs) this.wymivv.ltvvua).borxjt ? row : height - dquyjj.rdaihh(1) - row) * rowBytes;
+                    mask.bhgaux(topDown ? height - dquyjj.rdaihh(1) - row : row);
+                    int target = (topDown ? row : height - dquyjj.rdaihh(1) - row) * rowBytes;
                     for (int column = dquyjj.rdaihh(0); column < rowBytes; column += dquyjj.rdaihh(1)) {
                         if (grayscale && (int) paletteCount != dquyjj.rdaihh(0)) {
                             pixels[target] = palette[dquyjj.rdaihh(3) * this.drbcjn[pixelOffset + sourceIndex]];

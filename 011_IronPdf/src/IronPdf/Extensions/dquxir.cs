@@ -201,26 +201,6 @@ namespace IronPdf.Extensions
             }
         }
 
-        public static MethodInfo bdkskj(this Type type, string name)
-        {
-            // Unlike bdkski, this looks only at static methods and does not search base types
-            // itself.
-            foreach (var method in type.GetRuntimeMethods())
-            {
-                if (!method.IsStatic)
-                {
-                    continue;
-                }
-
-                if (method.Name == name)
-                {
-                    return method;
-                }
-            }
-
-            return null;
-        }
-
         public static MethodInfo[] bdkskk(this Type type, BindingFlags bindingFlags, string name)
         {
             var methods = new List<MethodInfo>();

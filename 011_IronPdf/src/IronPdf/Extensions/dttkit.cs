@@ -53,7 +53,6 @@ objectNumber=pelrnd.afaa().xfbhxj(this);}
 public dttkit(dttkhx document,dttkmd source):base(document){
 dttkix level;
 kssvvr();
-children=new System.Collections.ArrayList();
 level=(dttkix)levels[dttmln.egwpxv(0)];
 objectNumber=pelrnd.afaa().xfbhxj(this);
 if(source.atnmqm>dttmln.agap(12)){
@@ -131,7 +130,6 @@ bytes=yslbbf(startValue);
 stream.Write(bytes,dttmln.egwpxv(0),bytes.Length);
 stream.Write(dttkhu.pelrna,dttmln.egwpxv(0),dttkhu.pelrna.Length);
 pelrnd.uerovo(stream);
-if(children==null)return;
 for(int i=dttmln.egwpxv(0);i<children.Count;i+=dttmln.egwpxv(2)){
 dttkhu child=(dttkhu)children[i];
 if(child is dttkit){
@@ -141,7 +139,6 @@ if(child is dttkiw&&((dttkiw)child).csvuxr(stream))return;}}
 public override void yslbbf(System.IO.Stream stream){
 int itemIndex=dttmln.egwpxv(0);
 if(!pelrne)stream.Write(dttkhu.pelrmz,dttmln.egwpxv(0),dttkhu.pelrmz.Length);
-if(children!=null){
 for(int i=dttmln.egwpxv(0);i<children.Count;i+=dttmln.egwpxv(2)){
 dttkhu child=(dttkhu)children[i];
 if(child is dttkiw){
@@ -159,7 +156,7 @@ pelrnd.uerovo(stream);}
 else if(child is dttkit){
 ((dttkit)child).yslbbf(stream);
 kssvvr(stream);
-pelrnd.uerovo(stream);}}}
+pelrnd.uerovo(stream);}}
 if(pelrne)return;
 stream.Write(dttkhu.pelrna,dttmln.egwpxv(0),dttkhu.pelrna.Length);
 stream.Write(dttkiu.pelrrt,dttmln.egwpxv(0),dttkiu.pelrrt.Length);}

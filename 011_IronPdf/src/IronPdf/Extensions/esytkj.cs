@@ -82,7 +82,6 @@ namespace IronPdf.Extensions
 			listId = -1;
 			kind = esyylg.vnctql(4);
 			InitializeLevels();
-			items = new ArrayList();
 			esytkl level = (esytkl)levels[esyylg.vnctql(0)];
 			listId = ovfogs.iqoqru().boymaw(this);
 			// Both indents are set: the first line is offset by the scaled first indent and the

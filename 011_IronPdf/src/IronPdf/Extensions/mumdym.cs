@@ -82,8 +82,8 @@ namespace IronPdf.Extensions
                 case TypeInteger:
                 case TypeDouble:
 					{
-                        stream.Write(mumdtj.vqkxrf(System.Convert.ToString(propertyValue, System.Globalization.CultureInfo.InvariantCulture)), mumfwq.eyypbk(0),  
-                            mumdtj.vqkxrf(System.Convert.ToString(propertyValue, System.Globalization.CultureInfo.InvariantCulture)).Length);
+                        byte[] number = mumdtj.vqkxrf(System.Convert.ToString(propertyValue, System.Globalization.CultureInfo.InvariantCulture));
+                        stream.Write(number, mumfwq.eyypbk(0), number.Length);
                         break;
                     }
                 case TypeBoolean:

@@ -74,7 +74,6 @@ namespace IronPdf.Extensions
         }
         public KeyInfoAttribute(string version, int keyType, Type objectType)
         {
-            this.version = dttmlo.bbcvlm("", 57865);
             this.version = version;
             this.KeyType = keyType;
             this.objectType = objectType;

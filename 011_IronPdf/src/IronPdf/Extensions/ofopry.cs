@@ -60,8 +60,9 @@ internal partial class ofopry : IDisposable
 	}
 
 	/// <summary>
-	/// Searches the name tree's kids and one level below them, and no deeper. Any exception during
-	/// the lookup, such as a failed cast, is swallowed and gives null.
+	/// Searches the root's own names when it has no kids, otherwise its kids and one level below
+	/// them, and no deeper. Any exception during the lookup, such as a failed cast, is swallowed
+	/// and gives null.
 	/// </summary>
 	private ofotof FindNamedDestination(ofotnp item)
 	{

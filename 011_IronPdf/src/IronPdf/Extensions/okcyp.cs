@@ -76,7 +76,6 @@ namespace IronPdf.Extensions
 		/// <param name="type">Column type.</param>
 		public TableMapAttribute(string name, int id, Type type)
 		{
-			this.name = ofoxdf.ryfcoj(383754);
 			this.name = name;
 			this.Id = id;
 			this.type = type;

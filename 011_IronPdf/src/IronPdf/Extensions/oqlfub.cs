@@ -224,10 +224,7 @@ namespace IronPdf.Extensions
                             break;
                         }
                         oqlfub mergeRow = (oqlfub)rows[cmwxbo + rowOffset];
-                        if (cmwxbo + rowOffset < rows.Count)
-                        {
-                            ((oqlfua)mergeRow.auyr()[cellIndex]).bvikyg(cell);
-                        }
+                        ((oqlfua)mergeRow.auyr()[cellIndex]).bvikyg(cell);
                         // Later rows lose the same column range as this row, so the merged block
                         // stays rectangular.
                         if (((oqlfqn)cell).cuvupi > oqlkwl.mkhgyn(1))

@@ -45,7 +45,6 @@ namespace IronPdf.Extensions
         {
             get
             {
-                if (this.sourceInfo.nphysi == null) return null;
                 return this.sourceInfo.nphysi;
             }
         }

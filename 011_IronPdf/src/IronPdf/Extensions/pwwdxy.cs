@@ -93,7 +93,8 @@ namespace IronPdf.Extensions
             {
                 case 0:
                 case 2:
-                    stream.Write(pwwdsv.yio(System.Convert.ToString(this.propertyValue, System.Globalization.CultureInfo.InvariantCulture)), pwweyq.fcnweh(0), pwwdsv.yio(System.Convert.ToString(this.propertyValue, System.Globalization.CultureInfo.InvariantCulture)).Length);
+                    byte[] valueBytes = pwwdsv.yio(System.Convert.ToString(this.propertyValue, System.Globalization.CultureInfo.InvariantCulture));
+                    stream.Write(valueBytes, pwweyq.fcnweh(0), valueBytes.Length);
                     break;
                 case 1:
                     if ((bool)this.propertyValue)

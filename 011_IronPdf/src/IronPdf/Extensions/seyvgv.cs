@@ -106,7 +106,7 @@ namespace IronPdf.Extensions
 				for (int row = seyvvw.vgnykc(0); row < height; row += seyvvw.vgnykc(1))
 				{
 					mask.dmxtai(ssnasp ? height - seyvvw.vgnykc(1) - row : row);
-					int targetIndex = (ssnasp ? row : height - seyvvw.vgnykc(1) - row) * ((width * bitsPerPixel + seyvvw.vgnykc(35)) / seyvvw.vgnykc(8));
+					int targetIndex = (ssnasp ? row : height - seyvvw.vgnykc(1) - row) * stride;
 					for (int column = seyvvw.vgnykc(0); column < stride; column += seyvvw.vgnykc(1))
 					{
 						if (isGray && (int)paletteSize != seyvvw.vgnykc(0))

@@ -132,7 +132,7 @@ namespace IronPdf.Extensions
 				for (int row = 0; row < height; row++)
 				{
 					mask.iejupa(((tomnvf)this.ygirvy.jeorkt).jstjmm ? height - 1 - row : row);
-					int target = (((tomnvf)this.ygirvy.jeorkt).jstjmm ? row : height - 1 - row) * ((width * bitsPerPixel + tomokh.bfpxhg(35)) / tomokh.bfpxhg(8));
+					int target = (((tomnvf)this.ygirvy.jeorkt).jstjmm ? row : height - 1 - row) * rowBytes;
 					for (int column = 0; column < rowBytes; column++)
 					{
 						if (grayscale && (int)paletteCount != 0)

@@ -62,12 +62,10 @@ namespace IronPdf.Extensions
                 }
                 else
                 {
-                    byte[] prior = ubkdnx[previous];
-                    entry = new byte[prior.Length + wwbpct.dulxbi(1)];
-                    Array.Copy(prior, entry, prior.Length);
-                    entry[prior.Length] = prior[wwbpct.dulxbi(0)];
+                    entry = ubkdnx[previous];
                     output.Write(entry, wwbpct.dulxbi(0), entry.Length);
-                    khcbtp(prior, prior[wwbpct.dulxbi(0)]);
+                    output.WriteByte(entry[wwbpct.dulxbi(0)]);
+                    khcbtp(entry, entry[wwbpct.dulxbi(0)]);
                     previous = code;
                 }
             }

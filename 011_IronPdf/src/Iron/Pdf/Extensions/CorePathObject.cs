@@ -282,10 +282,10 @@ namespace Iron.Pdf.Extensions
         /// </summary>
         public void DeletePointer()
         {
-            if (pointer != IntPtr.Zero && lastStruct.qlopmd != 0 && !isImplicitPointer)
-                Marshal.FreeHGlobal(pointer);
             if (lastStruct.qlopmd != 0)
             {
+                if (pointer != IntPtr.Zero && !isImplicitPointer)
+                    Marshal.FreeHGlobal(pointer);
                 if (lastStruct.qlopmc != IntPtr.Zero)
                     Marshal.FreeHGlobal(lastStruct.qlopmc);
                 if (lastStruct.qlopmj != IntPtr.Zero)

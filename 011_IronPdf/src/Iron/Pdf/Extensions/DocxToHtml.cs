@@ -47,7 +47,7 @@ namespace Iron.Pdf.Extensions
                 }
                 catch (OpenXmlPackageException ex) when (ex.ToString().Contains("'http://schemas.openxmlformats.org/markup-compatibility/2006'"))
                 {
-                     html = this.HandleExceptionMessage(ex.ToString(), memoryStream);
+                     html = this.HandleExceptionMessage(memoryStream);
                 }
             }
 
@@ -74,7 +74,7 @@ namespace Iron.Pdf.Extensions
             }
             catch (OpenXmlPackageException ex) when (ex.ToString().Contains("'http://schemas.openxmlformats.org/markup-compatibility/2006'"))
             {
-                html = this.HandleExceptionMessage(ex.ToString(), stream);
+                html = this.HandleExceptionMessage(stream);
             }
 
             return html;
@@ -126,20 +126,13 @@ namespace Iron.Pdf.Extensions
                 return false;
         }
         /// <summary>
-        /// Only a package error that names the markup-compatibility namespace is repaired and
-        /// converted again on the same stream. Callers catch no other package error.
+        /// Repairs the package and converts it again on the same stream. Callers reach this only
+        /// for a package error that names the markup-compatibility namespace.
         /// </summary>
-        private string HandleExceptionMessage(string message, Stream memoryStream)
+        private string HandleExceptionMessage(Stream memoryStream)
         {
-            string html = string.Empty;
-
-            if (message.Contains("'http://schemas.openxmlformats.org/markup-compatibility/2006'"))
-            {
-                UriFixer.FixInvalidUri(memoryStream, brokenUri =>  Convert(brokenUri));
-                html = ConvertToHtml(memoryStream);
-            }
-
-            return html;
+            UriFixer.FixInvalidUri(memoryStream, brokenUri =>  Convert(brokenUri));
+            return ConvertToHtml(memoryStream);
         }
 
         private static Uri Convert(string brokenUri)

@@ -44,7 +44,7 @@ namespace Iron.Pdf.Extensions
                 {
                     // Only a package exception whose text contains "Invalid Uri:" is repaired and
                     // converted again. Any other package exception reaches the caller.
-                    html = FixInValidUri(ex.ToString(), ms);
+                    html = FixInValidUri(ms);
                 }
             }
             return html;
@@ -65,7 +65,7 @@ namespace Iron.Pdf.Extensions
             {
                 // This is the same repair path as the byte overload. The stream must be writable,
                 // because UriFixer and the converter both change the package in place.
-                html = FixInValidUri(ex.ToString(), stream);
+                html = FixInValidUri(stream);
             }
             return html;
         }
@@ -87,19 +87,13 @@ namespace Iron.Pdf.Extensions
         /// <summary>
         /// Fix Uri having 'HYPERLINK' as prefix
         /// </summary>
-        private string FixInValidUri(string message, Stream stream)
+        private string FixInValidUri(Stream stream)
         {
-            string html = string.Empty;
-            // The exception text is the only signal used; callers catch no other package
-            // failure.
-            if (message.Contains("Invalid Uri:"))
-            {
-                // Each URI the package cannot parse is passed through Refine, and the package is
-                // rewritten before the second conversion attempt.
-                UriFixer.FixInvalidUri(stream, brokenUri => Refine(brokenUri));
-                html = ConvertDocxToHtml(stream);
-            }
-            return html;
+            // Callers reach this only for a package exception whose text contains "Invalid Uri:".
+            // Each URI the package cannot parse is passed through Refine, and the package is
+            // rewritten before the second conversion attempt.
+            UriFixer.FixInvalidUri(stream, brokenUri => Refine(brokenUri));
+            return ConvertDocxToHtml(stream);
         }
 
         private static Uri Refine(string brokenUri)

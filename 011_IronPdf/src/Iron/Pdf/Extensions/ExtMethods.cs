@@ -108,7 +108,7 @@ namespace Iron.Pdf.Extensions
             HtmlDocument htmlDocument = new HtmlAgilityPack.HtmlDocument();
             HtmlNode container = HtmlNode.CreateNode("<div class=\"container\" data-pdf-container-preview=\"1\">");
             var divWithImages =CreateDivWithImages(pdfDocumentStream, pdfFilePath, highlightPdfPageIndices, isSinglePage, out int contentWidth);
-            var divWithOptions= CreateDivWithTableOptions(pdfFilePath, htmlFormatOptions, isSinglePage, contentWidth);
+            var divWithOptions= CreateDivWithTableOptions(htmlFormatOptions, isSinglePage, contentWidth);
             container.AppendChild(divWithOptions);
             container.AppendChild(divWithImages);
             htmlDocument.DocumentNode.AppendChild(container);
@@ -119,7 +119,7 @@ namespace Iron.Pdf.Extensions
         /// The computed content width is placed in the inline style as the width of the options
         /// div.
         /// </summary>
-        internal static HtmlNode CreateDivWithTableOptions(string pdfFilePath, IronPdf.HtmlFormatOptions? htmlFormatOptions, bool isSinglePage, int contentWidth)
+        internal static HtmlNode CreateDivWithTableOptions(IronPdf.HtmlFormatOptions? htmlFormatOptions, bool isSinglePage, int contentWidth)
         {
             HtmlNode tableOptionsDiv = HtmlNode.CreateNode("<div>");
             tableOptionsDiv.AppendChild(HtmlNode.CreateNode("<body>                     <div class=\"table-options\" style=\"width:" + contentWidth + "px;\">"));

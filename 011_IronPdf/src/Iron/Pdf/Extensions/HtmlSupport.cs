@@ -102,16 +102,12 @@ internal static class HtmlSupport
                 // The value returned comes from the lang attribute.
                 if (!string.IsNullOrEmpty(langAttr))
                 {
-                    string content = langAttr;
-                    if (!string.IsNullOrEmpty(content))
+                    // Only the first hyphen-separated part is returned, for example "en" from
+                    // "en-GB".
+                    string[] parts = langAttr.Split(new[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (parts.Length != 0)
                     {
-                        // Only the first hyphen-separated part is returned, for example "en" from
-                        // "en-GB".
-                        string[] parts = content.Split(new[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
-                        if (parts.Length != 0)
-                        {
-                            return parts[0];
-                        }
+                        return parts[0];
                     }
                 }
             }
@@ -126,8 +122,7 @@ internal static class HtmlSupport
             return null;
         }
 
-        // Values without a backslash are rejected, matching the escaped lang=\ form the regex
-        // expects.
+        // Values without a backslash are rejected.
         if (!languageCode!.Contains('\\'))
         {
             return null;

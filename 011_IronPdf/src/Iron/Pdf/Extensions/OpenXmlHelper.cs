@@ -43,7 +43,7 @@ internal class OpenXmlHelper
             {
                 // Only broken-URI package failures get a second attempt. Any other exception
                 // propagates to the caller.
-                html = OpenInLibraryIversion(ex.ToString(), stream);
+                html = OpenInLibraryIversion(stream);
             }
         }
 
@@ -73,7 +73,7 @@ internal class OpenXmlHelper
         }
         catch (OpenXmlPackageException ex) when (ex.ToString().Contains("contains the URI"))
         {
-            html = OpenInLibraryIversion(ex.ToString(), documentCopy);
+            html = OpenInLibraryIversion(documentCopy);
         }
 
         return html;
@@ -92,22 +92,14 @@ internal class OpenXmlHelper
     }
 
 
-    private string OpenInLibraryIversion(string ex, Stream rdr)
+    private string OpenInLibraryIversion(Stream rdr)
     {
-        var html = string.Empty;
-        // Only broken-URI failures are repaired and reopened; callers catch no other package
-        // error.
-        if (ex.Contains(
-                "contains the URI"))
-        {
-            // UriFixer rewrites the malformed relationship URIs inside the package stream. The
-            // same stream is then reopened, so the repair must happen before the second
-            // OpenDocument call.
-            UriFixer.FixInvalidUri(rdr, brokenUri => GetBaseUri(brokenUri));
-            html = OpenDocument(rdr);
-        }
-
-        return html;
+        // Only broken-URI failures reach this; callers catch no other package error.
+        // UriFixer rewrites the malformed relationship URIs inside the package stream. The
+        // same stream is then reopened, so the repair must happen before the second
+        // OpenDocument call.
+        UriFixer.FixInvalidUri(rdr, brokenUri => GetBaseUri(brokenUri));
+        return OpenDocument(rdr);
     }
 
     #region UriFixer helper methods

@@ -144,13 +144,8 @@ namespace Iron.Pdf.Extensions
                     // An empty pretty name becomes "0.0" so the parse below has numeric input
                     // rather than an empty string.
                     versionText = versionText == "" ? "0.0" : versionText;
-                    // When the text has no "LTS" anywhere (case-insensitive), ".LTS" is appended
-                    // before parsing. Version.TryParse accepts only dotted integers, so only the
-                    // first run of digits and dots in the text is parsed.
-                    if (versionText.IndexOf("LTS", StringComparison.OrdinalIgnoreCase) < 0)
-                    {
-                        versionText += ".LTS";
-                    }
+                    // Version.TryParse accepts only dotted integers, so only the first run of
+                    // digits and dots in the text is parsed.
                     // Only the last matching line decides the result, because each PRETTY_NAME
                     // line overwrites both version and the parsed flag.
                     parsed = System.Version.TryParse(ExtractVersionNumber(versionText), out version);

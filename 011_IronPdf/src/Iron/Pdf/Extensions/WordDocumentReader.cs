@@ -337,18 +337,6 @@ namespace Iron.Pdf.Extensions
 			nameSpaceManager.AddNamespace("aaml", "http://schemas.microsoft.com/aml/2001/core");
 			nameSpaceManager.AddNamespace("aaml", "http://schemas.microsoft.com/aml/2001/core");
 			nameSpaceManager.AddNamespace("wp", "http://schemas.openxmlformats.org/drawingml/2006/wordprocessingDrawing");
-			XmlNodeList lstRows = xhtmlDocument.SelectNodes("//w:tbl//w:tr", nameSpaceManager);
-			if (lstRows != null)
-			{
-				foreach (var row in lstRows)
-				{
-					XmlNode rowElement = ((XmlNode)row).SelectSingleNode(".", nameSpaceManager);
-					if (rowElement != null)
-					{
-						string tblWidth = rowElement.Attributes["w:val"]?.Value;
-					}
-				}
-			}
 
 			XmlNodeList lstImages = xhtmlDocument.SelectNodes("//wp:docPr", nameSpaceManager);
 			if (lstImages != null)

@@ -57,7 +57,7 @@ namespace Iron.Pdf.Extensions
                 {
                     // The retry reuses the same stream, so the repair and the second conversion
                     // work on the bytes the first attempt opened.
-                    renderedDocument = ConvertWithFixedUris(ex.ToString(), ms);
+                    renderedDocument = ConvertWithFixedUris(ms);
                 }
             }
 
@@ -89,7 +89,7 @@ namespace Iron.Pdf.Extensions
             }
             catch (OpenXmlPackageException ex) when (ex.ToString().Contains(feqyhy.elnidd(1350)))
             {
-                renderedDocument = ConvertWithFixedUris(ex.ToString(), documentCopy);
+                renderedDocument = ConvertWithFixedUris(documentCopy);
             }
             return renderedDocument;
         }
@@ -117,20 +117,14 @@ namespace Iron.Pdf.Extensions
 
         #endregion
 
-        private string ConvertWithFixedUris(string exceptionText, Stream documentStream)
+        private string ConvertWithFixedUris(Stream documentStream)
         {
-            var renderedDocument = string.Empty;
-            // Only package errors whose text contains this marker are repaired; callers catch no
-            // other package error.
-            if (exceptionText.Contains(feqyhy.elnidd(1350)))
-            {
-                // UriFixer rewrites the invalid relationship URIs inside the package stream,
-                // asking FixUri for each replacement, before the stream is converted again.
-                UriFixer.FixInvalidUri(documentStream, X => FixUri(X));
-                renderedDocument = ConvertStreamToHtml(documentStream);
-            }
-
-            return renderedDocument;
+            // Only package errors whose text contains the marker reach this; callers catch no
+            // other package error. UriFixer rewrites the invalid relationship URIs inside the
+            // package stream, asking FixUri for each replacement, before the stream is converted
+            // again.
+            UriFixer.FixInvalidUri(documentStream, X => FixUri(X));
+            return ConvertStreamToHtml(documentStream);
         }
 
         private static Uri FixUri(string uriText)

@@ -407,15 +407,11 @@ namespace Iron.Pdf.Extensions
                 var title = node.InnerText;
                 if (!string.IsNullOrEmpty(title))
                 {
-                    var content = title;
-                    if (!string.IsNullOrEmpty(content))
-                    {
-                        // Only the text before the first '|' is kept, with empty pieces skipped.
-                        // For example, "Home | Site" gives "Home ", with the trailing space
-                        // retained.
-                        var parts = content.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-                        if (parts.Length > 0) return parts[0];
-                    }
+                    // Only the text before the first '|' is kept, with empty pieces skipped.
+                    // For example, "Home | Site" gives "Home ", with the trailing space
+                    // retained.
+                    var parts = title.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (parts.Length > 0) return parts[0];
                 }
             }
             return null;

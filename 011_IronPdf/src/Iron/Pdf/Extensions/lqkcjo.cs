@@ -40,7 +40,7 @@ namespace Iron.Pdf.Extensions
                 {
                     // Only OpenXmlPackageException triggers the URI repair. ex.ToString includes
                     // the message, inner exceptions and stack text.
-                    html = ConvertWithFixedUris(ex.ToString(), stream);
+                    html = ConvertWithFixedUris(stream);
                 }
             }
             return html;
@@ -57,7 +57,7 @@ namespace Iron.Pdf.Extensions
             }
             catch (OpenXmlPackageException ex) when (ex.ToString().Contains(lqkcuv.hvjunt(9394)))
             {
-                html = ConvertWithFixedUris(ex.ToString(), stream);
+                html = ConvertWithFixedUris(stream);
             }
             return html;
         }
@@ -83,21 +83,15 @@ namespace Iron.Pdf.Extensions
         /// <summary>
         /// Handles invalid URI.
         /// </summary>
-        /// <param name="message">The text of the package exception.</param>
         /// <param name="stream">The docx stream.</param>
         /// <returns>Docx content.</returns>
-        private string ConvertWithFixedUris(string message, Stream stream)
+        private string ConvertWithFixedUris(Stream stream)
         {
-            string html = string.Empty;
             // Callers catch only package exceptions whose text holds the marker; any other one
-            // reaches their caller.
-            if (message.Contains(lqkcuv.hvjunt(9394)))
-            {
-                // The stream is modified in place before the second conversion attempt.
-                UriFixer.FixInvalidUri(stream, brokenUri => CreateFixedUri(brokenUri));
-                html = lacgax(stream, "");
-            }
-            return html;
+            // reaches their caller. The stream is modified in place before the second conversion
+            // attempt.
+            UriFixer.FixInvalidUri(stream, brokenUri => CreateFixedUri(brokenUri));
+            return lacgax(stream, "");
         }
 
         /// <summary>

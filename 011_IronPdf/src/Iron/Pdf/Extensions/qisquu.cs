@@ -194,9 +194,8 @@ namespace Iron.Pdf.Extensions
                             {
                                 // Longer property names are tried first and each run is replaced
                                 // at most once, so "FirstName" wins over "Name".
-                                if (!replacedTexts.Contains(text) && text.Text.Contains(property.Name))
+                                if (text.Text.Contains(property.Name) && replacedTexts.Add(text))
                                 {
-                                    replacedTexts.Add(text);
                                     // Null property values become an empty string.
                                     string value = property.GetValue(model)?.ToString() ?? string.Empty;
                                     text.Text = value;

@@ -34,7 +34,7 @@ namespace Obmeren.Pdf.Extensions
                 try {stringRslt = ReadFromStream(ms); }
                 catch(OpenXmlPackageException e) when (e.ToString().Contains("System.UriFormatException"))
                 {
-                    stringRslt = FixBrokenUriException(e.ToString(), ms);
+                    stringRslt = FixBrokenUriException(ms);
                 }
             }            
             return stringRslt;
@@ -59,7 +59,7 @@ namespace Obmeren.Pdf.Extensions
             try { stringRslt = ReadFromStream(copy);}
             catch (OpenXmlPackageException e) when (e.ToString().Contains("System.UriFormatException"))
             {
-                stringRslt = FixBrokenUriException(e.ToString(), copy);
+                stringRslt = FixBrokenUriException(copy);
             }
             return stringRslt;
         }
@@ -77,24 +77,17 @@ namespace Obmeren.Pdf.Extensions
             return true;
         }
         /// <summary>
-        /// Repairs only failures whose text names UriFormatException: invalid relationship URIs are
-        /// rewritten, and then the stream is read again. Callers catch no other package exception.
+        /// Repairs failures whose text names UriFormatException, the only package exception
+        /// callers catch: invalid relationship URIs are rewritten, and then the stream is read
+        /// again.
         /// </summary>
-        private string FixBrokenUriException(string exception, Stream docx)
+        private string FixBrokenUriException(Stream docx)
         {
             //Fixes: System.UriFormatException: Invalid URI: The URI is empty.
-            string tempDoc = string.Empty;
-            if (exception.Contains("System.UriFormatException"))
-            {
-
-                {
-                    // Each broken relationship target goes through GetNewUri, and the document is
-                    // then read a second time from the same stream.
-                    docx.transformInvalidUri(brokenUri => GetNewUri(brokenUri));
-                    tempDoc = ReadFromStream(docx);
-                }
-            }
-            return tempDoc;            
+            // Each broken relationship target goes through GetNewUri, and the document is
+            // then read a second time from the same stream.
+            docx.transformInvalidUri(brokenUri => GetNewUri(brokenUri));
+            return ReadFromStream(docx);
         }
 
         /// <summary>
