@@ -119,9 +119,9 @@ namespace SeltaBex.SlideControl
         public object SyncRoot { get { return ((System.Collections.ICollection)_localeText).SyncRoot; } }
         public int Count { get { return _localeText.Count; } }
 
-        public void CopyTo(KeyValuePair<char, string>[] kvp, int duh)
+        public void CopyTo(KeyValuePair<char, string>[] array, int arrayIndex)
         {
-            ((ICollection<KeyValuePair<char, string>>)_localeText).CopyTo(kvp, duh);
+            ((ICollection<KeyValuePair<char, string>>)_localeText).CopyTo(array, arrayIndex);
         }
 
         public IEnumerator<KeyValuePair<char, string>> GetEnumerator()
