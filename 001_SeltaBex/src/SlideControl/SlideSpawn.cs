@@ -221,7 +221,7 @@ namespace SeltaBex.SlideControl
 
             // Expected slide count after the insert. The wait loop below blocks until the count
             // matches, so any other change to the slide count while waiting keeps it looping.
-            var prepp = pres.Slides.Count + 1;
+            var expectedSlideCount = pres.Slides.Count + 1;
             var slide1 = pres.Slides.AddSlide(SlideIndex(slide), GetSisDesign(pres).SlideMaster.CustomLayouts[layout]);
             if (layout == Layout.Blank_RSNG)
             {
@@ -235,7 +235,7 @@ namespace SeltaBex.SlideControl
             slide1.Tags.Add("TYPE", "Question");
             var json = new SlideModel(slide1, "Question");
             json.WriteJsonData();
-            while (pres.Slides.Count != prepp) Thread.Sleep(100);
+            while (pres.Slides.Count != expectedSlideCount) Thread.Sleep(100);
             StartSlideEvents();
 
             slide1.Select();
@@ -260,7 +260,7 @@ namespace SeltaBex.SlideControl
         {
             StopSlideEvents();
 
-            var prepp = pres.Slides.Count + 2;
+            var expectedSlideCount = pres.Slides.Count + 2;
             var slfb1 = InsertFb1(pres, slide, false, layout);
             var slfb1index = slfb1.SlideIndex + 1;
             // Stores the source slide's ID rather than its index, because indexes shift when
@@ -270,7 +270,7 @@ namespace SeltaBex.SlideControl
             slide2.Tags.Add("TYPE", "FBQuestion");
             var json = new SlideModel(slide2, "FBQuestion") { QSlideId = qslideid };
             slide2.Shapes.Title.Visible = MsoTriState.msoFalse;
-            while (pres.Slides.Count != prepp) Thread.Sleep(100);
+            while (pres.Slides.Count != expectedSlideCount) Thread.Sleep(100);
 
             StartSlideEvents();
 
@@ -305,7 +305,7 @@ namespace SeltaBex.SlideControl
             // The new slide is linked to the question ID read from the source slide, not to the
             // source slide's own ID.
             var sd = new SlideItem(slide);
-            var prepp = pres.Slides.Count + 1;
+            var expectedSlideCount = pres.Slides.Count + 1;
             var slide2 = pres.Slides.AddSlide(slide.SlideIndex + 1, GetSisDesign(pres).SlideMaster.CustomLayouts[layout]);
             slide2.Shapes.Title.Visible = MsoTriState.msoFalse;
             slide2.Tags.Add("TYPE", "FBPoint");
@@ -316,7 +316,7 @@ namespace SeltaBex.SlideControl
                 // true. When select is false, the caller updates the counter.
                 var qjson = new SlideModel(pres.Slides.FindBySlideID(sd.QSlideId), "null");
                 qjson.FB1Cnt++;
-                while (pres.Slides.Count != prepp) Thread.Sleep(100);
+                while (pres.Slides.Count != expectedSlideCount) Thread.Sleep(100);
             }
 
             if (select)
@@ -342,7 +342,7 @@ namespace SeltaBex.SlideControl
         {
             StopSlideEvents();
 
-            var prepp = pres.Slides.Count + 1;
+            var expectedSlideCount = pres.Slides.Count + 1;
             var slfbindex = slide.SlideIndex + 1;
             var qsd = new SlideItem(slide);
             var slide2 = pres.Slides.AddSlide(slfbindex, GetSisDesign(pres).SlideMaster.CustomLayouts[layout]);
@@ -351,7 +351,7 @@ namespace SeltaBex.SlideControl
             var json = new SlideModel(slide2, "FBPoint2") { QSlideId = qsd.QSlideId };
             var qjson = new SlideModel(pres.Slides.FindBySlideID(qsd.QSlideId), "null");
             qjson.FB2Cnt++;
-            while (pres.Slides.Count != prepp) Thread.Sleep(100);
+            while (pres.Slides.Count != expectedSlideCount) Thread.Sleep(100);
             StartSlideEvents();
             slide2.Select();
             if (pres.Application.Version != "12.0")
@@ -371,13 +371,13 @@ namespace SeltaBex.SlideControl
         {
             StopSlideEvents();
 
-            var prepp = pres.Slides.Count + 1;
-            var slide1 = pres.Slides.AddSlide(prepp, GetSisDesign(pres).SlideMaster.CustomLayouts[layout]);
+            var expectedSlideCount = pres.Slides.Count + 1;
+            var slide1 = pres.Slides.AddSlide(expectedSlideCount, GetSisDesign(pres).SlideMaster.CustomLayouts[layout]);
             slide1.Tags.Add("TYPE", "Game");
             slide1.Shapes.Title.Visible = MsoTriState.msoFalse;
             var json = new SlideModel(slide1, "Game");
             json.WriteJsonData();
-            while (pres.Slides.Count != prepp) Thread.Sleep(100);
+            while (pres.Slides.Count != expectedSlideCount) Thread.Sleep(100);
             StartSlideEvents();
             slide1.Select();
             if (pres.Application.Version != "12.0")
@@ -393,7 +393,7 @@ namespace SeltaBex.SlideControl
         {
             StopSlideEvents();
 
-            var prepp = pres.Slides.Count + 1;
+            var expectedSlideCount = pres.Slides.Count + 1;
             // Layout.Tool uses layout 2 of the presentation's own master, not of the Alchemy
             // design.
             var l = layout == Layout.Tool ? pres.SlideMaster.CustomLayouts[2] : GetSisDesign(pres).SlideMaster.CustomLayouts[layout];
@@ -402,7 +402,7 @@ namespace SeltaBex.SlideControl
             slide1.Tags.Add("TYPE", "Point");
             var json = new SlideModel(slide1, "Point");
             json.WriteJsonData();
-            while (pres.Slides.Count != prepp) Thread.Sleep(100);
+            while (pres.Slides.Count != expectedSlideCount) Thread.Sleep(100);
             StartSlideEvents();
 
             slide1.Select();
@@ -423,14 +423,14 @@ namespace SeltaBex.SlideControl
         {
             StopSlideEvents();
 
-            var prepp = pres.Slides.Count + 1;
+            var expectedSlideCount = pres.Slides.Count + 1;
             var slide1 = pres.Slides.AddSlide(SlideIndex(slide), GetSisDesign(pres).SlideMaster.CustomLayouts[layout]);
             slide1.Tags.Add("TYPE", "Video");
             var json = new SlideModel(slide1, "Video");
             json.WriteJsonData();
 
             slide1.Shapes.Title.Visible = MsoTriState.msoFalse;
-            while (pres.Slides.Count != prepp) Thread.Sleep(100);
+            while (pres.Slides.Count != expectedSlideCount) Thread.Sleep(100);
             StartSlideEvents();
 
             slide1.Select();
