@@ -188,7 +188,7 @@ namespace SeltaBex.Update
                     Translations.GetText("Warning"));
             // Try without proxy
             if (!_ud.AreCredentialsCached()) _ud.WebProxy = null;
-            var numb = _ud.CheckVstoFile(_updateUrl);
+            var statusCode = _ud.CheckVstoFile(_updateUrl);
             if (_ud.IsProxyPresent && !_ud.AreCredentialsCached())
             {
                 _autoUpdate = false;
@@ -196,7 +196,7 @@ namespace SeltaBex.Update
                 return false;
             }
 
-            if (numb != 200)
+            if (statusCode != 200)
             {
                 _autoUpdate = false;
                 return false;
