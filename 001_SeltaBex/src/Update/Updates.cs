@@ -168,8 +168,7 @@ namespace SeltaBex.Update
         {
             ShowSettings = show;
             var key = GetUpdateKey();
-            string show01 = show ? @"True" : @"False";
-            key.SetValue("ShowSettings", show01);
+            key.SetValue("ShowSettings", show ? @"True" : @"False");
             key.Close();
         }
 
