@@ -1626,8 +1626,7 @@ namespace SeltaBex.Builder
         {
             // Per-slide advance only counts when the course-wide advance flag is on. With the
             // global flag off, every slide is forced to false.
-            bool advance = !_advanceGlobal ? false : sd.Advance;
-            return advance;
+            return !_advanceGlobal ? false : sd.Advance;
         }
 
         public string GetQTemplate(SlideData sd)
