@@ -707,7 +707,7 @@ namespace SeltaBex.SlideControl
                     // replaced with 4, and NumAns follows it.
                     if (QuestionAnswers.AnswerCount == 0)
                     {
-                        QuestionAnswers.AnswerCount = 4;
+                        QuestionAnswers.AnswerCount = QuestionAnswers.DefaultAnswerCount;
                     }
                     NumAns = QuestionAnswers.AnswerCount;
                     Graded = true;
