@@ -103,7 +103,7 @@ namespace SeltaBex
             _pp.WindowActivate += PP_WindowActivate;
             _pp.WindowDeactivate += PP_WindowDeactivate;
             _pp.PresentationClose += PresentationClose;
-            _pp.SlideShowBegin += ch;
+            _pp.SlideShowBegin += PP_SlideShowBegin;
             // Shapes, audio and video added while editing get the shape-warning test (it checks only
             // the selected slide); the first warning makes the view control that shows them.
             SlideEvents.ShapeAddedEventHandler warn = (slide, shapes) => _sWarnings.ShapeWarningTest(slide, false);
@@ -205,7 +205,7 @@ namespace SeltaBex
             }
         }
 
-        private void ch(SlideShowWindow arg)
+        private void PP_SlideShowBegin(SlideShowWindow arg)
         {
             _update = false;
         }
