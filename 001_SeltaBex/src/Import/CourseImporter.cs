@@ -573,8 +573,7 @@ namespace SeltaBex.Import
                 {
                     try
                     {
-                        var loca = loc.Value;
-                        localeNames.Add(loca);
+                        localeNames.Add(loc.Value);
                     }
                     catch (Exception)
                     {
