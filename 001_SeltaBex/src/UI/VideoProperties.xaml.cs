@@ -171,9 +171,9 @@ namespace SeltaBex.UI {
       #endregion Events
 
       private void ExportVideoButton_Click(object sender, RoutedEventArgs e) {
-          var t = new CourseSaver(_svm.SlideObject.Application, null);
+          var courseSaver = new CourseSaver(_svm.SlideObject.Application, null);
 
-          var pptx = t.GetPptxEx();
+          var pptx = courseSaver.GetPptxEx();
 
           // A null result stops the export with no message.
           if (pptx == null) {
