@@ -2368,7 +2368,7 @@ namespace SeltaBex.Builder
                     // Move back to the parent element when we encounter a closing tag.
                     if (current.Parent != null && current.Name.LocalName == tagName)
                     {
-                        current = (XElement)current.Parent;
+                        current = current.Parent;
                     }
                 }
                 else

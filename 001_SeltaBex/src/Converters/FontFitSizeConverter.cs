@@ -79,7 +79,7 @@ namespace SeltaBex.Converters
                 new Typeface(textBlock.FontFamily, textBlock.FontStyle, textBlock.FontWeight, textBlock.FontStretch),
                 fontSizeToReturn,
                 textBlock.Foreground,
-                VisualTreeHelper.GetDpi((Visual)textBlock).PixelsPerDip)
+                VisualTreeHelper.GetDpi(textBlock).PixelsPerDip)
             {
                 // Before layout, ActualWidth is 0 and a fixed width of 234 stands in. Either way,
                 // both horizontal margins are subtracted, e.g. 234 - 5 - 5 = 224.
