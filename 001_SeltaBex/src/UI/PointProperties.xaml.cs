@@ -1488,8 +1488,8 @@ namespace SeltaBex.UI
             // input, because the document count may not include them yet. Example: 278 counted and
             // 1 provisional; typing "a" checks 278 + 1 + 1 = 280, which is allowed, and a further
             // key is refused.
-            bool log = SlideTextHasSpace(_provisionalCount + e.Text.Length);
-            if (log)
+            bool spaceLeft = SlideTextHasSpace(_provisionalCount + e.Text.Length);
+            if (spaceLeft)
             {
                 // Log a provisional character count
                 _provisionalCount = _provisionalCount + e.Text.Length;
@@ -1497,7 +1497,7 @@ namespace SeltaBex.UI
 
             // Marking the event handled drops the input, so text that would pass the limit never
             // reaches the box.
-            e.Handled = !log;
+            e.Handled = !spaceLeft;
         }
 
         /// <summary>
