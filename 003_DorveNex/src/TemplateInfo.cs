@@ -91,29 +91,29 @@ namespace DorveNex
 "</questions>");
 
       /// <summary>
-      /// An unknown name yields no element, so the cast-and-dereference throws and the catch
+      /// An unknown name yields no element, so the dereference throws and the catch
       /// returns the default file. A name containing an apostrophe breaks the XPath expression and
       /// also ends in the default.
       /// </summary>
       public static string QuestionFilename(string templateShortName = "default"){
         try
         { 
-          return ((XElement)QuestionTemplates.XPathSelectElement("./template[@name='"+templateShortName+"']")).Attribute("filename").Value;;
+          return QuestionTemplates.XPathSelectElement("./template[@name='"+templateShortName+"']").Attribute("filename").Value;;
         }
         catch(Exception ex)
         {
-          return ((XElement)QuestionTemplates.XPathSelectElement("./template[@name='default']")).Attribute("filename").Value;;
+          return QuestionTemplates.XPathSelectElement("./template[@name='default']").Attribute("filename").Value;;
         }
       }
 
       public static string GameFilename(string templateShortName = "default"){
         try
         { 
-          return ((XElement)GameTemplates.XPathSelectElement("./template[@name='"+templateShortName+"']")).Attribute("filename").Value;;
+          return GameTemplates.XPathSelectElement("./template[@name='"+templateShortName+"']").Attribute("filename").Value;;
         }
         catch(Exception ex)
         {
-          return ((XElement)GameTemplates.XPathSelectElement("./template[@name='default']")).Attribute("filename").Value;;
+          return GameTemplates.XPathSelectElement("./template[@name='default']").Attribute("filename").Value;;
         }
       }
 
@@ -123,33 +123,33 @@ namespace DorveNex
       public static string BookendFilename(string templateShortName = "default"){
         try
         { 
-          return ((XElement)BookendTemplates.XPathSelectElement("./template[@name='"+templateShortName+"']")).Attribute("filename").Value;;
+          return BookendTemplates.XPathSelectElement("./template[@name='"+templateShortName+"']").Attribute("filename").Value;;
         }
         catch(Exception ex)
         {
-          return ((XElement)BookendTemplates.XPathSelectElement("./template[@name='default']")).Attribute("filename").Value;
+          return BookendTemplates.XPathSelectElement("./template[@name='default']").Attribute("filename").Value;
         }
       }
 
       public static string ToolFilename(string templateShortName = "default"){
         try
         { 
-          return ((XElement)ToolTemplates.XPathSelectElement("./template[@name='"+templateShortName+"']")).Attribute("filename").Value;
+          return ToolTemplates.XPathSelectElement("./template[@name='"+templateShortName+"']").Attribute("filename").Value;
         }
         catch(Exception ex)
         {
-          return ((XElement)ToolTemplates.XPathSelectElement("./template[@name='default']")).Attribute("filename").Value;
+          return ToolTemplates.XPathSelectElement("./template[@name='default']").Attribute("filename").Value;
         }
       }
 
       public static string QScenarioFilename(string templateShortName = "default"){
         try
         { 
-          return ((XElement)QscenarioTemplates.XPathSelectElement("./template[@name='"+templateShortName+"']")).Attribute("filename").Value;
+          return QscenarioTemplates.XPathSelectElement("./template[@name='"+templateShortName+"']").Attribute("filename").Value;
         }
         catch(Exception ex)
         {
-          return ((XElement)QscenarioTemplates.XPathSelectElement("./template[@name='default']")).Attribute("filename").Value;
+          return QscenarioTemplates.XPathSelectElement("./template[@name='default']").Attribute("filename").Value;
         }
       }
     }
