@@ -19,7 +19,7 @@ namespace DorveNex
           XmlSerializer xsSubmit = new XmlSerializer(typeof(T));
           // FileMode.Open throws if the file does not exist.
           using (TextReader reader =  new StreamReader(new FileStream(xmlpath, FileMode.Open)))
-            return (CourseXmlDoc)(T)xsSubmit.Deserialize(reader);
+            return (T)xsSubmit.Deserialize(reader);
         }
         catch(Exception ex)
         {
