@@ -77,11 +77,7 @@ namespace DorveNex
         public void ExportCourseJpg(string outPath, string srcPath, string size, bool overwrite = false)
         {
             Logger.Log("Attempting to write course thumbnail.", GetType(), LoggingLevel.Warnings);
-            string inputLocation = srcPath;
-            string outputLocation = outPath;
-            string dimens = size;
-            bool overwriteFlag = overwrite;
-            Export(outputLocation, inputLocation, dimens, _defaultLocale, overwriteFlag);
+            Export(outPath, srcPath, size, _defaultLocale, overwrite);
         }
 
         /// <summary>
