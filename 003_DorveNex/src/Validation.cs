@@ -624,9 +624,9 @@ namespace DorveNex
                     // position in the XML: the first game maps to <code>_G01.jpg.
                     int g = 0;
                     CourseInfo.LocalePaths lpath = kp.Value;
-                    var xdoc2 = XDocument.Load(lpath.GamesXml);
-                    if (xdoc2.Root != null)
-                        foreach (XElement xelement in xdoc2.Root.Elements("game"))
+                    var xdoc = XDocument.Load(lpath.GamesXml);
+                    if (xdoc.Root != null)
+                        foreach (XElement xelement in xdoc.Root.Elements("game"))
                         {
                             g++;
                             string gnum;
@@ -677,17 +677,17 @@ namespace DorveNex
                         XElement parts = xdoc.Root.Element("parts");
                         if (parts != null)
                         {
-                            IEnumerable<XElement> x1 = parts.Elements("part");
+                            IEnumerable<XElement> partElements = parts.Elements("part");
                             // The counters run across all parts of one locale, so the file-count
                             // check compares against the whole locale's folder.
                             int partNumber = 0;
                             int numAudFiles = 0;
                             int numPointFiles = 0;
-                            foreach (XElement xe1 in x1)
+                            foreach (XElement partElement in partElements)
                             {
                                 partNumber++;
                                 int qnum = 0;
-                                foreach (XElement part in xe1.Elements("question"))
+                                foreach (XElement question in partElement.Elements("question"))
                                 {
                                     qnum++;
                                     // File name stem, e.g. course code ABC, part 2, question 3
@@ -695,8 +695,8 @@ namespace DorveNex
                                     string nameBase = vlname + "_P" + partNumber + "_Q" + qnum;
                                     // template must be present, or the exception ends media checks
                                     // for the rest of this locale and the later locales.
-                                    string qtype = part.Attribute("template").Value;
-                                    XElement fQ = part.Element("firstquestion");
+                                    string qtype = question.Attribute("template").Value;
+                                    XElement fQ = question.Element("firstquestion");
                                     if (fQ != null)
                                     {
                                         ValidatePointMedia(fQ.Element("question"), locName, defaultLocale, nameBase,
@@ -706,7 +706,7 @@ namespace DorveNex
                                     // have per-answer images for the first question.
                                     if (qtype.Contains("C02v2") || qtype.Contains("C04"))
                                     {
-                                        XElement answerParent = part.Element("firstquestion");
+                                        XElement answerParent = question.Element("firstquestion");
                                         if (answerParent != null)
                                         {
                                             ValidateJpegPoints(answerParent.Element("answers"), locName,
@@ -716,26 +716,26 @@ namespace DorveNex
                                     }
                                     // Feedback media is only expected when feedback is "true"; the
                                     // attribute is required on every question.
-                                    if (part.Attribute("feedback").Value == "true")
+                                    if (question.Attribute("feedback").Value == "true")
                                     {
                                         string fb1Base = nameBase + "FB1";
                                         string fb2Base = nameBase + "FB2";
                                         string fbqBase = nameBase + "FBQ";
-                                        XElement fbQ = part.Element("feedbackquestion");
+                                        XElement fbQ = question.Element("feedbackquestion");
                                         if (fbQ != null)
                                         {
                                             ValidatePointMedia(fbQ.Element("question"), locName, defaultLocale,
                                                 fbqBase, mp, creator, ref vd, ref numPointFiles, ref numAudFiles);
                                         }
 
-                                        XElement fb1P = part.Element("firstquestion");
+                                        XElement fb1P = question.Element("firstquestion");
                                         if (fb1P != null)
                                         {
                                             ValidateJpegPoints(fb1P.Element("feedbackPoints"), locName, defaultLocale,
                                                 fb1Base, mp, ref vd, ref numPointFiles, ref numAudFiles);
                                         }
 
-                                        XElement fbqParent = part.Element("feedbackquestion");
+                                        XElement fbqParent = question.Element("feedbackquestion");
                                         if (fbqParent != null)
                                         {
                                             ValidateJpegPoints(fbqParent.Element("feedbackPoints"), locName,
@@ -745,7 +745,7 @@ namespace DorveNex
                                         // are expected under the feedback-question names.
                                         if (qtype.Contains("C02v2") || qtype.Contains("C03"))
                                         {
-                                            XElement fbqParent2 = part.Element("firstquestion");
+                                            XElement fbqParent2 = question.Element("firstquestion");
                                             if (fbqParent2 != null)
                                             {
                                                 ValidateJpegPoints(fbqParent2.Element("answers"), locName,
@@ -755,7 +755,7 @@ namespace DorveNex
                                         }
                                         if (qtype.Contains("C02v2") || qtype.Contains("C04"))
                                         {
-                                            XElement fbqParent2 = part.Element("feedbackquestion");
+                                            XElement fbqParent2 = question.Element("feedbackquestion");
                                             if (fbqParent2 != null)
                                             {
                                                 ValidateJpegPoints(fbqParent2.Element("answers"), locName,
@@ -803,13 +803,13 @@ namespace DorveNex
                     CourseInfo.LocalePaths lpath = kp.Value;
                     // Defaults to tools; the QS branch swaps the prefix, the XML file and the
                     // media folders together.
-                    string x = "_T";
+                    string prefix = "_T";
                     //VlName_P1_T1_1
                     string prefsxml = lpath.ToolsXml;
                     CourseInfo.MediaPaths tools = lpath.Tools;
                     if (qsORt == QSorT.Qs)
                     {
-                        x = "_QS";
+                        prefix = "_QS";
                         prefsxml = lpath.QscenariosXml;
                         tools = lpath.Qscenarios;
                     }
@@ -819,23 +819,23 @@ namespace DorveNex
                         XElement parts = xdoc.Root.Element("parts");
                         if (parts != null)
                         {
-                            IEnumerable<XElement> x1 = parts.Elements("part");
+                            IEnumerable<XElement> partElements = parts.Elements("part");
                             int partNumber = 0;
                             int numAudFiles = 0;
                             int numPointFiles = 0;
-                            foreach (XElement xe1 in x1)
+                            foreach (XElement partElement in partElements)
                             {
                                 int pnum = 0;
                                 partNumber++;
                                 // Every child of a part is numbered, whatever its element name, so
                                 // the XML order decides the file names.
-                                foreach (XElement part in xe1.Elements())
+                                foreach (XElement component in partElement.Elements())
                                 {
                                     pnum++;
                                     // e.g. ABC, part 1, third tool gives "ABC_P1_T3"; for
                                     // scenarios the stem is "ABC_P1_QS3".
-                                    string nameBase = vlname + "_P" + partNumber + x + pnum;
-                                    ValidatePointMedia(part, locName, defaultLocale, nameBase, tools, Creator, ref vd, ref numPointFiles, ref numAudFiles);
+                                    string nameBase = vlname + "_P" + partNumber + prefix + pnum;
+                                    ValidatePointMedia(component, locName, defaultLocale, nameBase, tools, Creator, ref vd, ref numPointFiles, ref numAudFiles);
                                 }
                             }
                             if (numAudFiles > 0)
