@@ -1024,8 +1024,7 @@ namespace DorveNex
                 // TagLib throws for files it cannot read or parse; the catch turns that into an
                 // error.
                 var file = TagLib.File.Create(mediaFilePath);
-                string x = file.MimeType;
-                if (x != mimeType)
+                if (file.MimeType != mimeType)
                 {
                     vd.Valid = false;
                     vd.Errors.Add(mediaFilePath + " is not valid.");
