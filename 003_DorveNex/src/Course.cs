@@ -89,11 +89,11 @@ namespace DorveNex
 
             FolderMaker.MakeMain(modulePath);
 
-            var version1 = Assembly.GetExecutingAssembly().GetName().Version;
+            var assemblyVersion = Assembly.GetExecutingAssembly().GetName().Version;
             // The logger is initialized only once per process; a later Course keeps the first
             // module's log file.
             if (Logger.FileLocation == string.Empty)
-                Logger.Initialize(Path.Combine(modulePath, "documents", "ToolsLog.txt"), LoggingFilterLevel.Debug, "<LOGGING_KEY>", version1.ToString());
+                Logger.Initialize(Path.Combine(modulePath, "documents", "ToolsLog.txt"), LoggingFilterLevel.Debug, "<LOGGING_KEY>", assemblyVersion.ToString());
 
             _localesList = new List<string>();
             Locales = new List<Locale>();
