@@ -254,7 +254,6 @@ namespace DorveNex
                             FileName = Settings.ImageMagickPath,
                             Arguments = args
                         });
-                        // Help resolve crashing program when using image magick.
                         if (process != null) {
                             // Waiting for the converter to exit means the output file is finished
                             // before its creation time is recorded and the next image starts.
