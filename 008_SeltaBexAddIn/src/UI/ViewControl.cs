@@ -43,7 +43,7 @@ namespace SeltaBexAddIn.UI
 		/// While true, SlideSelectEvent returns at once, so slide navigation during a build cannot
 		/// re-enable buttons that BuildStarted disabled.
 		/// </summary>
-		private bool _building; //Added to correct Gameshow enable on slide navigation
+		private bool _building;
 
 		#region Constructor
 
@@ -152,7 +152,7 @@ namespace SeltaBexAddIn.UI
 			GetActiveSlideSettings().SetEnabled(false);
 			GetActiveCourseSettings().SetEnabled(false);
 			// Set last, so the SetEnabled calls above are not affected by the guard.
-			_building = true; //For Gameshow/Build End Bug
+			_building = true;
 		}
 
 		public void BuildEnded()
@@ -179,7 +179,7 @@ namespace SeltaBexAddIn.UI
 				_ai.Creator.CBuilder.KillCourseBuilder();
 			}
 
-			_building = false; //For Gameshow/Build End Bug
+			_building = false;
 		}
 
 		/// <summary>
@@ -188,7 +188,7 @@ namespace SeltaBexAddIn.UI
 		/// <param name="slideRange"></param>
 		internal void SlideSelectEvent(SlideRange slideRange = null)
 		{
-			if (_building) //For Gameshow/Build End Bug
+			if (_building)
 			{
 				return;
 			}
@@ -783,13 +783,11 @@ namespace SeltaBexAddIn.UI
 			// 4, and index 5 looks at itself.
 			var nextIndexPosition = (slide.SlideIndex < pptPres.Slides.Count) ? slide.SlideIndex + 1 : slide.SlideIndex;
 
-			//Incorrect add button states were being passed, for e.g. gameshow-point, and fb1/fb2 combo, resulting in npe for tags and mutually exclusive button disabling issue
 			if (pptPres.Slides[nextIndexPosition].Tags["TYPE"] != "FBPoint2" || slide.SlideIndex == pptPres.Slides.Count)
 			{
 				EnableDefaultRibbonButtons();
 			}
 
-			//correction - the shapes of order 2 also need to be revalidated
 			_ribbon.AddFBPButt.Enabled = true;
 			_ribbon.AddGameshowButt.Enabled = true;
 
@@ -832,13 +830,11 @@ namespace SeltaBexAddIn.UI
 			var pptPres = _ai.Application.ActivePresentation;
 			var nextIndexPosition = (slide.SlideIndex < pptPres.Slides.Count) ? slide.SlideIndex + 1 : slide.SlideIndex;
 
-			//Incorrect add button states were being passed, for e.g. gameshow-point, and fb1/fb2 combo, resulting in npe for tags and mutually exclusive button disabling issue
 			if (pptPres.Slides[nextIndexPosition].Tags["TYPE"] != "FBPoint2" || slide.SlideIndex == pptPres.Slides.Count)
 			{
 				EnableDefaultRibbonButtons();
 			}
 
-			//correction - the shapes of order 2 also need to be revalidated
 			_ribbon.AddFBPButt.Enabled = true;
 			_ribbon.AddGameshowButt.Enabled = true;
 
