@@ -31,14 +31,14 @@ namespace DorveNex
             SequencerXml = Path.Combine(XmlDirPath, CourseCode + ".xml");
 
             // A missing or malformed config.xml throws here, before any locale is read.
-            var docSaas = XDocument.Load(ConfigXml);
-            if(docSaas.Root != null)
+            var configDoc = XDocument.Load(ConfigXml);
+            if(configDoc.Root != null)
             {
-                var xElement = docSaas.Root.Element("defaultlocale");
+                var xElement = configDoc.Root.Element("defaultlocale");
                 if (xElement != null)
                     DefaultLocale = xElement.Value;
                 
-                var locale = docSaas.Root.Element("locales");
+                var locale = configDoc.Root.Element("locales");
                 if (locale != null)
                 {
                     // Descendants includes every nested element under <locales>, not only direct
