@@ -93,10 +93,10 @@ namespace DorveNex
                 // same as &&.
                 if (_videoTypeCache == "localflv" & _procVideo)
                 {
-                    string tempPath = _modulePath + "/locale/" + _locale + "/qscenarios/mp4s/" +
+                    string videoDestPath = _modulePath + "/locale/" + _locale + "/qscenarios/mp4s/" +
                                       _courseCode + "_P" + _p + "_QS" + _qs + "_1.mp4";
 
-                    _video.Export(visualSrcPath, tempPath, _locale, overwrite, _procType, _vProcLevel);
+                    _video.Export(visualSrcPath, videoDestPath, _locale, overwrite, _procType, _vProcLevel);
                 }
 
                 _templateCache = template;

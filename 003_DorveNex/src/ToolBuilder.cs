@@ -112,8 +112,8 @@ namespace DorveNex
       if(_videoTypeCache=="localflv"&_procVideo)
       {
         // The tool's video is always exported under point index 1, e.g. ABC_P2_T3_1.mp4.
-        string videoSrcPath = Path.Combine(_modulePath, "locale", _locale, "tools", "mp4s", _courseCode+"_P"+_p+"_T"+_t+"_1.mp4");
-        _video.Export(visualSrcPath, videoSrcPath, _locale, overwrite, _procType, _vProcLevel);
+        string videoDestPath = Path.Combine(_modulePath, "locale", _locale, "tools", "mp4s", _courseCode+"_P"+_p+"_T"+_t+"_1.mp4");
+        _video.Export(visualSrcPath, videoDestPath, _locale, overwrite, _procType, _vProcLevel);
 
       }
 
