@@ -291,16 +291,16 @@ namespace DorveNex
                     // dimensions, so the aspect ratio is not kept. Each dimension must fit in a
                     // 16-bit integer.
                     string[] dimen = size.Split('X');
-                    int h = Convert.ToInt16(dimen[0]);
-                    int w = Convert.ToInt16(dimen[1]);
+                    int width = Convert.ToInt16(dimen[0]);
+                    int height = Convert.ToInt16(dimen[1]);
 
                     var qualityEncoder = Encoder.Quality;
                     const long quality = 100L;
-                    var ratio = new EncoderParameter(qualityEncoder, quality);
-                    var codecParams = new EncoderParameters(1) { Param = { [0] = ratio } };
+                    var qualityParameter = new EncoderParameter(qualityEncoder, quality);
+                    var codecParams = new EncoderParameters(1) { Param = { [0] = qualityParameter } };
                     var codec = getEncoderInfo("image/jpeg");
 
-                    using (var outImage = new System.Drawing.Bitmap(h, w))
+                    using (var outImage = new System.Drawing.Bitmap(width, height))
                     {
                         using (var inStream = Settings.GetReadStream(srcPath))
                         {
@@ -308,7 +308,7 @@ namespace DorveNex
                             {
                                 using (var graphics = System.Drawing.Graphics.FromImage(outImage))
                                 {
-                                    graphics.DrawImage(inImage, new System.Drawing.Rectangle(0, 0, h, w));
+                                    graphics.DrawImage(inImage, new System.Drawing.Rectangle(0, 0, width, height));
                                 }
                             }
                         }
