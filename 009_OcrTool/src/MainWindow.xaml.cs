@@ -831,7 +831,7 @@ namespace OcrTool
             state.EditedImage = input.GetPages().First().ToBitmap();
             // The image source must be frozen (done in GetImageSource) so that the UI thread can
             // use a bitmap created on this worker thread.
-            state.EditedImageSource = GetImageSource((System.Drawing.Bitmap)state.EditedImage);
+            state.EditedImageSource = GetImageSource(state.EditedImage);
             // The generated code mirrors this run: same filters, the same crop region in source
             // pixels, and a zero-based page index for PDFs.
             e.Result = CodeBuilder.GenerateCode(
