@@ -149,16 +149,14 @@ namespace PowerPointStandIn
         {
             if (toPos < 1 || toPos > _presentation.SlideList.Count)
                 throw new COMException("Slide index " + toPos + " is out of range.");
-            var from = SlideIndex;
-            _presentation.SlideList.RemoveAt(from - 1);
+            _presentation.SlideList.RemoveAt(SlideIndex - 1);
             _presentation.SlideList.Insert(toPos - 1, this);
             _presentation.Changed();
         }
 
         public void Delete()
         {
-            var index = SlideIndex;
-            _presentation.SlideList.RemoveAt(index - 1);
+            _presentation.SlideList.RemoveAt(SlideIndex - 1);
             _presentation.Changed();
         }
 
