@@ -6,7 +6,8 @@ using Xunit;
 
 namespace Tests.DorveNexTests
 {
-    // Course initializes the process-wide logger; see LoggerTests.
+    // Course initializes the process-wide logger; tests that initialize it share this collection so
+    // they don't run at once.
     [Collection("Logger")]
     public class CourseTests
     {
