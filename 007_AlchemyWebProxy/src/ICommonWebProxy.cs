@@ -10,8 +10,9 @@ namespace Alchemy.WebProxy
     public interface ICommonWebProxy
     {
         /// <summary>
-        /// A null url here selects the DefaultUrl fallback of CommonWebProxy, since its default
-        /// values differ from these.
+        /// These defaults differ from CommonWebProxy's: a null url is passed on as it is (new Uri
+        /// then throws, which is logged and gives false); DefaultUrl applies only to calls made on
+        /// CommonWebProxy itself.
         /// </summary>
         bool DetectProxy(string url = null, IWebProxy webProxy = null);
         IWebProxy GetWebProxy(string username = null, SecureString password = null);
