@@ -291,7 +291,7 @@ namespace IronPdf.Extensions
 			if (keyManager is cuqwqj) return ((cuqwqj)keyManager).fbtxsb();
 
 			byte[] key = GetEncryptedKey();
-			cuqwvg converter = new cuqwvg();
+			XmlElementStripper converter = new XmlElementStripper();
 			return keyManager.ygjuvd(converter.asmfoj(savedDocument), key);
 		}
 

@@ -254,7 +254,7 @@ namespace IronPdf.Extensions
 				throw cuqwvs.peywex.nluhkf(null);
 			}
 			iawwdq = cuqwve.jlkxef;
-			cuqwvg cuqwvg = new cuqwvg();
+			XmlElementStripper cuqwvg = new XmlElementStripper();
 			byte[] array = cuqwvg.asmfok(bbs);
 			cuqwvq.kxjdeo(cuqwrj, bbt);
 			if (!cuqwrj.ygjuvd(array, cuqwve.jlkxeg))

@@ -11,11 +11,11 @@ namespace IronPdf.Extensions
     using System.Security.Permissions;
     using System.Xml;
 
-    internal sealed class cuqwvg
+    internal sealed class XmlElementStripper
     {
         private bool skipping;
 
-        public cuqwvg()
+        public XmlElementStripper()
         {
         }
 

@@ -2,13 +2,13 @@ using System.IO;
 
 namespace IronPdf.Extensions
 {
-    internal class curboi
+    internal class FontStreamWriter
     {
         internal Stream hbqxxd { get { return stream; } }
 
         private Stream stream;
 
-        public curboi(Stream stream)
+        public FontStreamWriter(Stream stream)
         {
             this.stream = stream;
         }

@@ -7,7 +7,7 @@ namespace IronPdf.Extensions {
     /// <summary>
     /// Writes font data to a stream.
     /// </summary>
-    internal sealed class curbpr : curboi {
+    internal sealed class curbpr : FontStreamWriter {
         #region Constructors and Destructors
 
         public curbpr(System.IO.Stream stream) : base(stream) {

@@ -75,7 +75,7 @@ namespace IronPdf.Extensions
         {
             var num = dquyjj.rdaihh(0);
             var num2 = dquyjj.rdaihh(85);
-            var buffer = new dqutjp();
+            var buffer = new BufferListOutputStream();
             try
             {
                 if (contentKind == dquyjj.rdaihh(13))
@@ -373,12 +373,12 @@ namespace IronPdf.Extensions
                 chup.Write(ambcae,
                     dquyjj.rdaihh(0),
                     ambcae.Length);
-                // A dqutjp output takes the chunk array in one call; any other stream gets each
+                // A BufferListOutputStream output takes the chunk array in one call; any other stream gets each
                 // chunk written in order, and both paths must emit exactly the bytes counted by
                 // GetContentLength.
-                if (chup is dqutjp)
+                if (chup is BufferListOutputStream)
                 {
-                    ((dqutjp)chup).wunovn(dataChunks);
+                    ((BufferListOutputStream)chup).wunovn(dataChunks);
                 }
                 else
                 {

@@ -123,7 +123,7 @@ namespace IronPdf.Extensions
             // Runs the state writer once against a throwaway stream before the real pass, so
             // any state changes it applies are already in place when the second call writes to
             // chux.
-            ehxidk(new dqutjt());
+            ehxidk(new ByteCountingStream());
             namedItems.xsbeii(chux);
             addedElements.ysifim(chux);
             section.ysifim(chux);

@@ -8,7 +8,7 @@ namespace IronPdf.Extensions
     /// Write-only stream that keeps finished chunks in a list plus one open buffer; content order
     /// is the chunks in list order followed by the first bufferPosition bytes of the open buffer.
     /// </summary>
-    internal sealed class dqutjp : Stream
+    internal sealed class BufferListOutputStream : Stream
     {
         private byte[] buffer;
         private int bufferPosition;
@@ -18,9 +18,9 @@ namespace IronPdf.Extensions
         /// </summary>
         private int totalLength;
 
-        public dqutjp() : this(16) {}
+        public BufferListOutputStream() : this(16) {}
 
-        public dqutjp(int initialCapacity)
+        public BufferListOutputStream(int initialCapacity)
         {
             segments = new ArrayList();
             // Capacities outside 1 to 1235 are rejected before any buffer is allocated.

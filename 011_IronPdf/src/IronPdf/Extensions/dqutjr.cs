@@ -7,11 +7,11 @@ namespace IronPdf.Extensions
     /// </summary>
     internal sealed class dqutjr : dqutjn
     {
-        private readonly dqutjp buffer;
+        private readonly BufferListOutputStream buffer;
 
         public dqutjr()
         {
-            buffer = new dqutjp();
+            buffer = new BufferListOutputStream();
         }
 
         public Stream udhuin() => buffer;

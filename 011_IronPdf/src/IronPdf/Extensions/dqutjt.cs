@@ -7,7 +7,7 @@ namespace IronPdf.Extensions
     /// Stream that throws away the data and only counts bytes, for example to measure output size
     /// without keeping the output.
     /// </summary>
-    internal sealed class dqutjt : Stream
+    internal sealed class ByteCountingStream : Stream
     {
         /// <summary>
         /// This is a long, so counts can go past int.MaxValue, unlike the int total in the chunked

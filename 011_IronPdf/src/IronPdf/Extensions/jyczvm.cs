@@ -12,7 +12,7 @@ namespace IronPdf.Extensions
     ///
     /// It should never be used in any security and/or cryptography related code
     /// </summary>
-    internal struct jyczvm
+    internal struct HashCodeCombiner
     {
         /// <summary>
         /// Holds 64 bits while mixing; Result folds them down to 32 bits.
@@ -29,7 +29,7 @@ namespace IronPdf.Extensions
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        private jyczvm(Int64 value) => _value = value;
+        private HashCodeCombiner(Int64 value) => _value = value;
 
         /// <summary>
         /// Computes value times 33 and then XORs in i; the addition binds before the XOR. Overflow
@@ -59,6 +59,6 @@ namespace IronPdf.Extensions
         /// results.
         /// </summary>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static jyczvm Create() => new jyczvm(37);
+        public static HashCodeCombiner Create() => new HashCodeCombiner(37);
     }
 }

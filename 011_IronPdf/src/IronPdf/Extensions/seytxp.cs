@@ -67,7 +67,7 @@ namespace IronPdf.Extensions
 			int skip = seyvvw.vgnykc(80);
 			try
 			{
-				seytyl writer = new seytyl();
+				ChunkedBufferStream writer = new ChunkedBufferStream();
 				if (imageType == seyvvw.vgnykc(2))
 				{
 					writer.nppjgf(seyuhj.gvyfvc(source));
@@ -239,7 +239,7 @@ namespace IronPdf.Extensions
 				array = bgjgtu(GetDataLength());
 				output.Write(array, 0, array.Length);
 				output.Write(wvqvls, 0, wvqvls.Length);
-				if (output is seytyl writer)
+				if (output is ChunkedBufferStream writer)
 				{
 					writer.nppjgg(imageData);
 				}

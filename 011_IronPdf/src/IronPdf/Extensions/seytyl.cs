@@ -8,10 +8,10 @@ namespace IronPdf.Extensions
 	/// <summary>
 	/// a buffering class to allow translation from one buffer to other.
 	/// </summary>
-	internal sealed class seytyl
+	internal sealed class ChunkedBufferStream
 		: Stream
 	{
-		public seytyl() : this(19)
+		public ChunkedBufferStream() : this(19)
 		{
 		}
 
@@ -23,7 +23,7 @@ namespace IronPdf.Extensions
 		/// <summary>
 		/// Creates the buffer with the given initial block size.
 		/// </summary>
-		public seytyl(int initialSize)
+		public ChunkedBufferStream(int initialSize)
 		{
 			if (initialSize <= 0 || initialSize > 0x1a3)
 			{

@@ -5,9 +5,9 @@ namespace IronPdf.Extensions
 	internal sealed class seytyn
 		: seytyj
 	{
-		private readonly seytyl buffer;
+		private readonly ChunkedBufferStream buffer;
 
-		public seytyn() => buffer = new seytyl();
+		public seytyn() => buffer = new ChunkedBufferStream();
 
 		public Stream yqddps() => buffer;
 

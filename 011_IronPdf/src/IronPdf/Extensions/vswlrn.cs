@@ -3,7 +3,7 @@ using System.IO;
 
 namespace IronPdf.Extensions
 {
-	internal sealed class vswlrn
+	internal sealed class StreamAccess
 	{
 		public int botffm(object source, byte[] buffer, int offset, int count)
 		{

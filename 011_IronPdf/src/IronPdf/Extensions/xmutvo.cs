@@ -89,7 +89,7 @@ namespace IronPdf.Extensions
 
             int processIdCount = ChromeInterop.GetProcessIDs(processIDs, processIDs.Length);
 
-            xmutvp processKiller = new xmutvp();
+            ProcessKiller processKiller = new ProcessKiller();
 
             List<int> remainingProcesses = new List<int>();
             remainingProcesses.AddRange(processIDs);

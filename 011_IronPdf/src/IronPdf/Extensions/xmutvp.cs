@@ -4,7 +4,7 @@ using System;
 
 namespace IronPdf.Extensions
 {
-	internal class xmutvp
+	internal class ProcessKiller
 	{
 		public int xstbfz(List<int> processIds)
 		{

@@ -1,6 +1,6 @@
 namespace IronPdf.Extensions
 {
-    internal sealed class xmutwm
+    internal sealed class Fnv1a
     {
         internal static uint pbhqyl(string te)
         {

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Iron.Pdf.Extensions
 {
-    internal static class easikx
+    internal static class PageIndexValidator
     {
         /// <summary>
         /// A null selection means every page, 0 to pageCount - 1. An empty selection throws, and so

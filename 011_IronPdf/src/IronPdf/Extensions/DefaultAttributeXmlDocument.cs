@@ -5,7 +5,7 @@ namespace IronPdf.Extensions
 	/// <summary>
 	/// Default attributes are created as ordinary attributes.
 	/// </summary>
-	internal sealed class fvdurb : XmlDocument
+	internal sealed class DefaultAttributeXmlDocument : XmlDocument
 	{
 		protected override XmlAttribute CreateDefaultAttribute(string prefix, string localName, string namespaceURI)
 		{
