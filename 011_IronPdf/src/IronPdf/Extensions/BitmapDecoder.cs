@@ -25,7 +25,7 @@ namespace IronPdf.Extensions
             int width = (int)jkomkk.lvlyxv.plabwz;
             int height = (int)jkomkk.lvlyxv.plabwr;
             uint colorCount = jkomkk.lvlyxv.plabwq;
-            rtmadt mask = new rtmadt(width, height);
+            PackedBitmapWriter mask = new PackedBitmapWriter(width, height);
             int firstTransparent = -1;
             int lastTransparent = -1;
             bool scatteredTransparency = rtmaky.gyximn(0) != 0;
@@ -197,7 +197,7 @@ namespace IronPdf.Extensions
 
             byte[] pixels = new byte[channels * width * height];
             byte[] alpha = hasAlpha ? new byte[width * height] : null;
-            rtmadt mask = hasAlpha ? new rtmadt(width, height) : null;
+            PackedBitmapWriter mask = hasAlpha ? new PackedBitmapWriter(width, height) : null;
             int offset = PixelOffset;
             int position = rtmaky.gyximn(0);
 

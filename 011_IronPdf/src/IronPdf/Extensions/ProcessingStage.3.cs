@@ -9,7 +9,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Advances itemIndex and bufferIndex by what it consumes, up to itemCount and bufferCount.
         /// </summary>
-        public abstract void Process(ggacjy[] items, ref int itemIndex, int itemCount, byte[][] buffers, ref int bufferIndex, int bufferCount);
+        public abstract void Process(SegmentTable[] items, ref int itemIndex, int itemCount, byte[][] buffers, ref int bufferIndex, int bufferCount);
 
         /// <summary>
         /// Reports the finished flag that derived stages set.

@@ -1,12 +1,12 @@
 namespace IronPdf.Extensions
 {
-    internal class ggacjy
+    internal class SegmentTable
     {
         private byte[][] segments;
         private int[] indexMap;
         private int offset;
-        public ggacjy() { }
-        public ggacjy(byte[][] data, int[] map, int start)
+        public SegmentTable() { }
+        public SegmentTable(byte[][] data, int[] map, int start)
         {
             bcfmix(data, map, start);
         }

@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
 	/// <summary>
 	/// Builds a mask with one bit per pixel, line by line from the bottom up.
 	/// </summary>
-	internal class rtmadt
+	internal class PackedBitmapWriter
 	{
 		int _bitPosition;
 		int _currentByte;
@@ -12,7 +12,7 @@ namespace IronPdf.Extensions
 		readonly int _lineCount;
 		int _bufferPosition;
 
-		public rtmadt(int dataSizeInBits, int lineCount)
+		public PackedBitmapWriter(int dataSizeInBits, int lineCount)
 		{
 			this._dataSizeInBits = dataSizeInBits;
 			this._lineCount = lineCount;

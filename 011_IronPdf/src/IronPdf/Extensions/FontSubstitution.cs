@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace IronPdf.Extensions
 {
-    internal static class esypnw
+    internal static class FontSubstitution
     {
         /// <summary>
         /// Returns the substitute for a known font name, or the name unchanged when it has no
