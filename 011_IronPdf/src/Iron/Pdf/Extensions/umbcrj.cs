@@ -9,12 +9,12 @@ namespace Iron.Pdf.Extensions
     /// Native layout of a coloured text object. The field order and types must match the engine's
     /// struct.
     /// </summary>
-    internal struct umbcrj
+    internal struct TextObjectStruct
     {
         /// <summary>
         /// Public constructor with default values for non-trivial initializations.
         /// </summary>
-        public umbcrj()
+        public TextObjectStruct()
         {
             // Unset edges are NaN and the colour defaults to opaque black. managedAllocation 1
             // marks a block allocated on the managed side.

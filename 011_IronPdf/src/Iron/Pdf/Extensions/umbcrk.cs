@@ -8,7 +8,7 @@ using System.Security.Cryptography;
 namespace Iron.Pdf.Extensions
 {
     /// <summary>
-    /// A coloured text object converted to and from the native umbcrj. It owns the wide-string
+    /// A coloured text object converted to and from the native TextObjectStruct. It owns the wide-string
     /// buffer for Contents.
     /// </summary>
     internal class umbcrk : IDocumentTextObject, IDisposable, IMarshalableStruct
@@ -22,7 +22,7 @@ namespace Iron.Pdf.Extensions
         public double Bottom { get; set; }
         public string Contents { get; set; }
         /// <summary>
-        /// The colour defaults to opaque black, matching the umbcrj defaults.
+        /// The colour defaults to opaque black, matching the TextObjectStruct defaults.
         /// </summary>
         public System.Drawing.Color Color { get; set; } = System.Drawing.Color.Black;
         #endregion
@@ -34,7 +34,7 @@ namespace Iron.Pdf.Extensions
         /// </summary>
         private bool pointerIsExternal; // don't delete pointer
         private IntPtr _pointer = IntPtr.Zero;
-        private umbcrj marshalableStruct = default;
+        private TextObjectStruct marshalableStruct = default;
 
         #endregion
 
@@ -67,7 +67,7 @@ namespace Iron.Pdf.Extensions
         public umbcrk(BrilaLioDocumentId PdfDocumentId, IntPtr pointer)
         {
             // Contents is read using contentLength, not a terminator.
-            var s = Marshal.PtrToStructure<umbcrj>(pointer);
+            var s = Marshal.PtrToStructure<TextObjectStruct>(pointer);
             Left = s.left;
             Right = s.right;
             Top = s.top;
@@ -136,7 +136,7 @@ namespace Iron.Pdf.Extensions
 
             // we have to keep track of the unmanaged memory,
             //so that we can release it later
-            var settings = new umbcrj();
+            var settings = new TextObjectStruct();
             settings.left = Left;
             settings.right = Right;
             settings.bottom = Bottom;

@@ -10,7 +10,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Adds helper methods for the <see cref="Image"/> class.
     /// </summary>
-    internal static class dqupkq
+    internal static class ImageDataUriExtensions
     {
 
       /// <summary>
@@ -20,7 +20,7 @@ namespace IronPdf.Extensions
         /// <returns>The mime type of the first matching encoder.</returns>
         private static string GetMimeType( ImageFormat format )
         {
-            // First throws when no encoder matches the format, and fpnyla catches that to fall
+            // First throws when no encoder matches the format, and ToBase64DataUri catches that to fall
             // back to BMP.
             return
                 ImageCodecInfo
@@ -32,24 +32,24 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Converts an <see cref="Image"/> instance to a base 64 encoded string.
         /// </summary>
-        /// <param name="kx">The image.</param>
-        /// <param name="ky">
+        /// <param name="image">The image.</param>
+        /// <param name="forceBmp">
         /// if set to <c>false</c> the mime type and format are taken from the image,
         /// falling back to "image/bmp".
         /// </param>
         /// <returns>The base 64 encoded string.</returns>
-        public static string fpnyla( this Image kx , bool ky = false )
+        public static string ToBase64DataUri( this Image image , bool forceBmp = false )
         {
-            // BMP is used when ky is set and as the fallback when the image's own format fails.
+            // BMP is used when forceBmp is set and as the fallback when the image's own format fails.
             string mimeType = "image/bmp";
             ImageFormat format = ImageFormat.Bmp;
             using ( MemoryStream stream = new MemoryStream() )
             {
-                if ( !ky )
+                if ( !forceBmp )
                 {
                     try
                     {
-                        ImageFormat rawFormat = kx.RawFormat;
+                        ImageFormat rawFormat = image.RawFormat;
                         // A format with no registered encoder makes the lookup throw, so BMP is
                         // kept.
                         mimeType = GetMimeType( rawFormat );
@@ -62,7 +62,7 @@ namespace IronPdf.Extensions
                     }
                 }
 
-                kx.Save( stream , format );
+                image.Save( stream , format );
 
                 // Every 3 bytes become 4 characters, so a 300-byte image gives 400 characters.
                 string base64 = Convert.ToBase64String( stream.ToArray() );

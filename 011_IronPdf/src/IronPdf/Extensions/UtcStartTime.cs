@@ -1,13 +1,13 @@
 using System;
 namespace IronPdf.Extensions
 {
-	internal static class fvduyj
+	internal static class UtcStartTime
 	{
-		public static DateTime atpjye
+		public static DateTime Value
 		{
 			get
 			{
-				return fvduyj.startTime;
+				return UtcStartTime.startTime;
 			}
 		}
 		/// <summary>
