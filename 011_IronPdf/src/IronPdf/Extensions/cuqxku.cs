@@ -5,7 +5,7 @@ namespace IronPdf.Extensions
 {
 	internal sealed class cuqxku
 	{
-		public static string sfiboy
+		public static string Version
 		{
 			get
 			{

@@ -13,7 +13,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// The event name.
         /// </summary>
-        public string btuqti
+        public string EventName
         {
             set => this.eventName = value;
         }
@@ -21,7 +21,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// The event value.
         /// </summary>
-        public string btuqtj
+        public string EventValue
         {
             get => this.eventValue;
             set => this.eventValue = value;
@@ -30,7 +30,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Number of hits.
         /// </summary>
-        public int btuqtk
+        public int Hits
         {
             get => this.hits;
             set => this.hits = value;
@@ -39,17 +39,17 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Gets the first time.
         /// </summary>
-        public DateTime btuqtl => this.firstTime;
+        public DateTime FirstTime => this.firstTime;
 
         /// <summary>
         /// Gets the last time.
         /// </summary>
-        public DateTime? btuqtm => this.lastTime;
+        public DateTime? LastTime => this.lastTime;
 
         /// <summary>
         /// Total process time.
         /// </summary>
-        public TimeSpan? btuqtn
+        public TimeSpan? Duration
         {
             get
             {
@@ -78,18 +78,18 @@ namespace IronPdf.Extensions
             if (eventValue is null)
                 throw new ArgumentNullException(nameof(eventValue));
 
-            this.btuqti = eventName;
-            this.btuqtj = eventValue;
+            this.EventName = eventName;
+            this.EventValue = eventValue;
         }
 
         /// <summary>
         /// Adds the hit.
         /// </summary>
-        public void sthxjz()
+        public void AddHit()
         {
             // The first hit sets only the first time; the last time stays null until a second hit,
             // so the duration is null after one hit.
-            if (this.btuqtk == 0)
+            if (this.Hits == 0)
             {
                 this.firstTime = DateTime.UtcNow;
             }
@@ -100,7 +100,7 @@ namespace IronPdf.Extensions
 
             // The counter is unchecked, so past int.MaxValue it wraps to a negative number and the
             // next hit does not reset the first time.
-            this.btuqtk++;
+            this.Hits++;
         }
     }
 }

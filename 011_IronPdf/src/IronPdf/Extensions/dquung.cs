@@ -18,7 +18,7 @@ namespace IronPdf.Extensions
         /// Fills an array of the given length from a cryptographically strong generator. Zero gives
         /// an empty array, and a negative length throws OverflowException.
         /// </summary>
-        public static byte[] aifqqr(int length)
+        public static byte[] GetBytes(int length)
         {
             byte[] bytes = new byte[length];
             using (RandomNumberGenerator generator = RandomNumberGenerator.Create())

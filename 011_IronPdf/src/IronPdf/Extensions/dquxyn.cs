@@ -5,13 +5,13 @@ namespace IronPdf.Extensions
     /// </summary>
     struct dquxyn<TFirst, TSecond>
     {
-        public readonly TFirst kqucbl;
-        public readonly TSecond kqucbm;
+        public readonly TFirst First;
+        public readonly TSecond Second;
 
         public dquxyn(TFirst first, TSecond second)
         {
-            this.kqucbl = first;
-            this.kqucbm = second;
+            this.First = first;
+            this.Second = second;
         }
     }
 }

@@ -3,7 +3,7 @@ namespace IronPdf.Extensions {
         private const int Modulus = 65521;
         private const int MaxBlock = 5552;
 
-        internal long urgwrg(long checksum, byte[] buffer, int offset, int count) {
+        internal long Update(long checksum, byte[] buffer, int offset, int count) {
             if (buffer == null) {
                 return 1;
             }

@@ -15,7 +15,7 @@ namespace IronPdf.Extensions
         }
         public esyqji(byte[][] arraySet, int[] indexTable, int start)
         {
-            nooerj(arraySet, indexTable, start);
+            Initialize(arraySet, indexTable, start);
         }
         public byte[] this[int i]
         {
@@ -27,7 +27,7 @@ namespace IronPdf.Extensions
             }
         }
         // ReSharper disable once TooManyArguments
-        public void nooerj(byte[][] arraySet, int[] indexTable, int start)
+        public void Initialize(byte[][] arraySet, int[] indexTable, int start)
         {
             // All three fields are replaced together, so the table and offset always belong to the
             // current array set.

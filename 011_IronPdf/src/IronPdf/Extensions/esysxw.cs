@@ -15,7 +15,7 @@ namespace IronPdf.Extensions
 			detectedEncoding = encoding;
 		}
 
-		internal Encoding xtyihi
+		internal Encoding Encoding
 		{
 			get
 			{

@@ -7,8 +7,8 @@ namespace IronPdf.Extensions
     /// </summary>
     internal sealed class esysyl
     {
-        internal readonly string emqvnl;
-        internal string emqvnm;
+        internal readonly string Name;
+        internal string Value;
 
         internal esysyl()
         {
@@ -21,12 +21,12 @@ namespace IronPdf.Extensions
         internal esysyl(string name)
             : this()
         {
-            emqvnl = name;
+            Name = name;
         }
         internal esysyl(string name, string value)
             : this(name)
         {
-            emqvnm = value;
+            Value = value;
         }
     }
 }

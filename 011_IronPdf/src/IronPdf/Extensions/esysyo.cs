@@ -8,7 +8,7 @@ namespace IronPdf.Extensions
         /// Returns default(TValue) for a missing key instead of throwing. The class constraint
         /// still leaves a null key to the dictionary.
         /// </summary>
-        public static TValue obalyi<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key)
+        public static TValue GetValueOrDefault<TKey, TValue>(Dictionary<TKey, TValue> dictionary, TKey key)
             where TKey : class
         {
             if (dictionary.ContainsKey(key))

@@ -6,9 +6,9 @@ namespace IronPdf.Extensions;
 /// </summary>
 internal struct esyvae
 {
-	public int mwnaor;
+	public int Rows;
 
-	public int mwnaos;
+	public int Columns;
 
 	public int mwnaot;
 
@@ -22,8 +22,8 @@ internal struct esyvae
 
 	public esyvae(int rows, int columns, int valueA, int valueB, int valueC, int valueD, int valueE)
 	{
-		mwnaor = rows;
-		mwnaos = columns;
+		Rows = rows;
+		Columns = columns;
 		mwnaot = valueA;
 		mwnaou = valueB;
 		mwnaov = valueC;

@@ -7,16 +7,16 @@ namespace IronPdf.Extensions {
 internal static class fvduxf
 {
 
-public static string sglidt(int number, string alphabet)
+public static string Encode(int number, string alphabet)
 {
-    string result = sglidu((ulong)number, alphabet);
+    string result = Encode((ulong)number, alphabet);
     return result;
 }
 /// <summary>
 /// Writes the most significant digit first, and zero gives an empty string. With alphabet "01", 5
 /// becomes "101".
 /// </summary>
-public static string sglidu(ulong number, string alphabet)
+public static string Encode(ulong number, string alphabet)
 {
     ulong radix = (ulong)alphabet.Length;
     StringBuilder result = new StringBuilder();
@@ -27,11 +27,11 @@ public static string sglidu(ulong number, string alphabet)
     }
     return result.ToString();
 }
-public static bool sglidv(string text, string alphabet, out int number)
+public static bool TryDecode(string text, string alphabet, out int number)
 {
     number = 0;
     ulong value;
-    if (!sglidw(text, alphabet, out value)) {
+    if (!TryDecode(text, alphabet, out value)) {
         return false;
     }
     number = (int)value;
@@ -41,7 +41,7 @@ public static bool sglidv(string text, string alphabet, out int number)
 /// Empty text reads as zero, which matches how zero is written. A character outside the alphabet,
 /// or a value beyond the ulong range, returns false.
 /// </summary>
-public static bool sglidw(string text, string alphabet, out ulong number)
+public static bool TryDecode(string text, string alphabet, out ulong number)
 {
     number = 0;
     ulong radix = (ulong)alphabet.Length;

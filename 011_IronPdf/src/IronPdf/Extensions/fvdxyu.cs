@@ -5,8 +5,8 @@ namespace IronPdf.Extensions
   /// </summary>
   internal sealed class fvdxyu
   {
-    internal readonly string laoaco;
-    internal string laoacp;
+    internal readonly string First;
+    internal string Second;
 
     internal fvdxyu()
     {
@@ -15,13 +15,13 @@ namespace IronPdf.Extensions
     internal fvdxyu(string first)
       : this()
     {
-      this.laoaco = first;
+      this.First = first;
     }
 
     internal fvdxyu(string first, string second)
       : this(first)
     {
-      this.laoacp = second;
+      this.Second = second;
     }
   }
 }

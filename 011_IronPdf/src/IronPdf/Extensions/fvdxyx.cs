@@ -7,7 +7,7 @@ namespace IronPdf.Extensions
   /// </summary>
   internal static class fvdxyx
   {
-    public static TValue fkyauk<TKey, TValue>(
+    public static TValue GetValueOrDefault<TKey, TValue>(
       Dictionary<TKey, TValue> dictionary,
       TKey key)
       where TKey : class

@@ -7,7 +7,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Always throws; it never returns normally.
         /// </summary>
-        public static void cpsotj(string message)
+        public static void Throw(string message)
         {
             throw new fvdyen(message);
         }
@@ -20,7 +20,7 @@ namespace IronPdf.Extensions
         {
         }
 
-        public byte[] rhodtx => null;
+        public byte[] Payload => null;
 
         /// <summary>
         /// Returns the message instead of a real stack trace, so callers reading StackTrace see
@@ -28,6 +28,6 @@ namespace IronPdf.Extensions
         /// </summary>
         public override string StackTrace => base.Message;
 
-        public string rhodty => base.Message;
+        public string Details => base.Message;
     }
 }

@@ -16,16 +16,16 @@ internal class auxlkq
     /// <summary>
     ///     Atomically increments the counter when a work item starts executing.
     /// </summary>
-    public void rnnvdr() => Interlocked.Increment(ref count);
+    public void Increment() => Interlocked.Increment(ref count);
 
     /// <summary>
     ///     Atomically decrements the counter when a work item has finished executing.
     /// </summary>
-    public void rnnvds() => Interlocked.Decrement(ref count);
+    public void Decrement() => Interlocked.Decrement(ref count);
 
     /// <summary>
     ///     Retrieves the current count of executing work items in a thread-safe manner.
     /// </summary>
     /// <returns>The number of work items currently executing.</returns>
-    public int rnnvdt() => Volatile.Read(ref count);
+    public int Count() => Volatile.Read(ref count);
 }

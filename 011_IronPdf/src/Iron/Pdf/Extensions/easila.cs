@@ -19,7 +19,7 @@ namespace Iron.Pdf.Extensions
         /// the same selector but keeps the default rule's position. For example, default "p {a}"
         /// with editable "p {b}" gives "p {b }".
         /// </summary>
-        public static string ncjuex(string defaultCss, string editableCss)
+        public static string MergeCss(string defaultCss, string editableCss)
         {
             var rules = new OrderedDictionary();
 
