@@ -19,7 +19,7 @@ namespace IronPdf.Extensions
         {
         }
 
-        public byte[] asmfoj(System.Xml.Linq.XContainer container)
+        public byte[] Strip(System.Xml.Linq.XContainer container)
         {
             using (XmlReader reader = container.CreateReader())
             {
@@ -27,7 +27,7 @@ namespace IronPdf.Extensions
             }
         }
 
-        public byte[] asmfok(string xml)
+        public byte[] Strip(string xml)
         {
             XmlReaderSettings settings = new XmlReaderSettings();
             settings.IgnoreProcessingInstructions = true;

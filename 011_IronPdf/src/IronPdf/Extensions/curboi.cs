@@ -4,7 +4,7 @@ namespace IronPdf.Extensions
 {
     internal class FontStreamWriter
     {
-        internal Stream hbqxxd { get { return stream; } }
+        internal Stream BaseStream { get { return stream; } }
 
         private Stream stream;
 
@@ -13,12 +13,12 @@ namespace IronPdf.Extensions
             this.stream = stream;
         }
 
-        public void dndhhm()
+        public void Close()
         {
-            dndhhn(true);
+            Close(true);
         }
 
-        public void dndhhn(bool disposing)
+        public void Close(bool disposing)
         {
             if (stream != null && disposing)
             {
@@ -29,27 +29,27 @@ namespace IronPdf.Extensions
             stream = null;
         }
 
-        public void dndhho(byte[] buffer)
+        public void Write(byte[] buffer)
         {
             stream.Write(buffer, 0, buffer.Length);
         }
 
-        public void dndhhp(byte[] buffer, int offset, int count)
+        public void Write(byte[] buffer, int offset, int count)
         {
             stream.Write(buffer, offset, count);
         }
 
-        public void dndhhq(byte value)
+        public void WriteByte(byte value)
         {
             stream.WriteByte(value);
         }
 
-        public void dndhhr(int value)
+        public void WriteByte(int value)
         {
             stream.WriteByte((byte) value);
         }
 
-        public void dndhhs(int value)
+        public void WriteInt32(int value)
         {
             stream.WriteByte((byte) (value >> 24));
             stream.WriteByte((byte) (value >> 16));
@@ -57,18 +57,18 @@ namespace IronPdf.Extensions
             stream.WriteByte((byte) value);
         }
 
-        public void dndhht(short value)
+        public void WriteInt16(short value)
         {
             stream.WriteByte((byte) (value >> 8));
             stream.WriteByte((byte) value);
         }
 
-        public void dndhhu(int value)
+        public void WriteInt16(int value)
         {
-            dndhht((short) value);
+            WriteInt16((short) value);
         }
 
-        public void dndhhv(uint value)
+        public void WriteUInt32(uint value)
         {
             stream.WriteByte((byte) (value >> 24));
             stream.WriteByte((byte) (value >> 16));
@@ -76,17 +76,17 @@ namespace IronPdf.Extensions
             stream.WriteByte((byte) value);
         }
 
-        public void dndhhw(ushort value)
+        public void WriteUInt16(ushort value)
         {
             stream.WriteByte((byte) (value >> 8));
             stream.WriteByte((byte) value);
         }
 
-        public void dndhhx(int value)
+        public void WriteUInt16(int value)
         {
-            dndhhw((ushort) value);
+            WriteUInt16((ushort) value);
         }
 
-        public int hbqxxe { get { return (int) stream.Position; } set { stream.Position = value; } }
+        public int Position { get { return (int) stream.Position; } set { stream.Position = value; } }
     }
 }

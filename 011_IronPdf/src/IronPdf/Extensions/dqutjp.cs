@@ -107,7 +107,7 @@ namespace IronPdf.Extensions
         /// Adds an array to the content; larger arrays may be stored by reference, so later changes
         /// by the caller would change the stored content.
         /// </summary>
-        public void wunovm(byte[] data)
+        public void AppendArray(byte[] data)
         {
             if (data == null)
                 throw new ArgumentNullException();
@@ -131,12 +131,12 @@ namespace IronPdf.Extensions
             }
         }
 
-        public void wunovn(byte[][] arrays)
+        public void AppendArrays(byte[][] arrays)
         {
             if (arrays == null)
                 throw new ArgumentNullException();
             for (var i = 0; i < arrays.Length; ++i)
-                wunovm(arrays[i]);
+                AppendArray(arrays[i]);
         }
 
         public override void Flush()
@@ -146,19 +146,19 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Drops all content but keeps the current open buffer for reuse.
         /// </summary>
-        public void wunovo()
+        public void Reset()
         {
             segments.Clear();
             totalLength = 0;
             bufferPosition = 0;
         }
 
-        public long wunovp() { return totalLength; }
+        public long GetTotalLength() { return totalLength; }
 
         /// <summary>
         /// Joins a copy of the content into one array and leaves the stream unchanged.
         /// </summary>
-        public byte[] wunovq()
+        public byte[] ToArray()
         {
             var src = new byte[totalLength];
             var pos = 0;
@@ -179,7 +179,7 @@ namespace IronPdf.Extensions
         /// Closes the open buffer first, so the result holds only whole chunks; the same arrays
         /// stay in the list.
         /// </summary>
-        public byte[][] wunovr()
+        public byte[][] ToSegmentArray()
         {
             byte[][] a = null;
             CloseBuffer();
@@ -189,13 +189,13 @@ namespace IronPdf.Extensions
         }
 
         public override string ToString() =>
-            string.Format("\x8f1e\xa54b\x4ac0\x1099\x132b\vf5\x2110\xe502\xe325\x52c4\xc3c4\x5ee6\x49a7\xb082\xc485\xdd29\x4e25\x7c00\xe950\x6428\x60ab\xd735\x7dce\x9a9f\x52d4\x5a7a\x3e92\x711b\xdf2b\xd1b7\x6897\x387b\x76d4\x4dad\x5a86\x9f99\x1993\x92bd\xf419\xd690\x8339\x0aff\x9725\x6ff7\x7fd6\x05dd\x3b19\x75c3\x95aa\x32b6\x1c31\x141a\x2dfe\x2424\xc53e\xd00e\xb7ba\x1246\x0501\xb615\x9cb8\xc87d\x88c4\x79c7\x1924\x4da6\x0b3b\x5c07\x4507\x0d2f\x0f6b\x87ac\x91ab\x7355\x7da7\x3b6d\x4736\x8105\x3119\xb4c6\xac14\x8f51\x83fc\x9383\x953d\x6b77\xb824\x9588\xb0dd\xec82\xc257\x7241\x3e0b\x930c\x6706\x5618\x8c48\x5f87\xc8ec\x9eb8\x31b5\x2179\xe90d\x685f\x5646\x1e6b\x273d\x3f52\x1f82\xc02b\x9a0a\x943d\xf6eb\x9431\xe66c\x6c59\x0365\x255b\xed51\x058e\xd271\x02ad\x75b2\x5b55\xae38\x2e89\x9bca\ud954\u4a76\u71db\u5bf8\ue394\uda73\u99e7\ud65c\u0561\uc777\u9635\u7e04\u38c4\u08fd\u5cd5\u1634\ubba9\U000e9eb3\U000e9d93\U000e9f45\U000e9ebd\U000e9e52\U000e9e9b\U000e9ed3\U000e9dce\U000e9ee3\U000e9de3", wunovp(), segments.Count, bufferPosition);
+            string.Format("\x8f1e\xa54b\x4ac0\x1099\x132b\vf5\x2110\xe502\xe325\x52c4\xc3c4\x5ee6\x49a7\xb082\xc485\xdd29\x4e25\x7c00\xe950\x6428\x60ab\xd735\x7dce\x9a9f\x52d4\x5a7a\x3e92\x711b\xdf2b\xd1b7\x6897\x387b\x76d4\x4dad\x5a86\x9f99\x1993\x92bd\xf419\xd690\x8339\x0aff\x9725\x6ff7\x7fd6\x05dd\x3b19\x75c3\x95aa\x32b6\x1c31\x141a\x2dfe\x2424\xc53e\xd00e\xb7ba\x1246\x0501\xb615\x9cb8\xc87d\x88c4\x79c7\x1924\x4da6\x0b3b\x5c07\x4507\x0d2f\x0f6b\x87ac\x91ab\x7355\x7da7\x3b6d\x4736\x8105\x3119\xb4c6\xac14\x8f51\x83fc\x9383\x953d\x6b77\xb824\x9588\xb0dd\xec82\xc257\x7241\x3e0b\x930c\x6706\x5618\x8c48\x5f87\xc8ec\x9eb8\x31b5\x2179\xe90d\x685f\x5646\x1e6b\x273d\x3f52\x1f82\xc02b\x9a0a\x943d\xf6eb\x9431\xe66c\x6c59\x0365\x255b\xed51\x058e\xd271\x02ad\x75b2\x5b55\xae38\x2e89\x9bca\ud954\u4a76\u71db\u5bf8\ue394\uda73\u99e7\ud65c\u0561\uc777\u9635\u7e04\u38c4\u08fd\u5cd5\u1634\ubba9\U000e9eb3\U000e9d93\U000e9f45\U000e9ebd\U000e9e52\U000e9e9b\U000e9ed3\U000e9dce\U000e9ee3\U000e9de3", GetTotalLength(), segments.Count, bufferPosition);
 
         /// <summary>
         /// Reads straight into the open buffer until Read returns 0 or less, and returns the number
         /// of bytes taken.
         /// </summary>
-        public long wunovs(Stream input)
+        public long ReadFrom(Stream input)
         {
             if (input == null)
                 throw new ArgumentNullException();
@@ -227,7 +227,7 @@ namespace IronPdf.Extensions
         /// Writes the content in order without changing the stream, so it can be called more than
         /// once.
         /// </summary>
-        public void wunovt(Stream output)
+        public void WriteTo(Stream output)
         {
             if (output == null)
                 throw new ArgumentNullException();
@@ -249,7 +249,7 @@ namespace IronPdf.Extensions
         public override bool CanWrite => true;
 
         /// <summary>
-        /// Length and position are not available; wunovp gives the byte count.
+        /// Length and position are not available; GetTotalLength gives the byte count.
         /// </summary>
         public override long Length => throw new NotSupportedException();
 

@@ -19,7 +19,7 @@ namespace IronPdf.Extensions
         {
         }
 
-        public long reviqd() => count;
+        public long GetByteCount() => count;
 
 
         public override int Read(byte[] buffer, int offset, int count) =>

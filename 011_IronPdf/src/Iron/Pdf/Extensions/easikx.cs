@@ -11,7 +11,7 @@ namespace Iron.Pdf.Extensions
         /// does any index below 0 or at or above pageCount. A valid selection is returned
         /// unchanged, in the same order and with duplicates.
         /// </summary>
-        internal static IEnumerable<int> twiftv(IEnumerable<int> pageIndexes, int pageCount)
+        internal static IEnumerable<int> Validate(IEnumerable<int> pageIndexes, int pageCount)
         {
             int totalPageCount = pageCount;
 
