@@ -5,31 +5,31 @@ namespace IronPdf.Extensions
 	/// </summary>
 	internal sealed class dqutih
 	{
-		public bool cfsfhu;
+		public bool HasDigits;
 
-		public bool cfsfhv;
+		public bool IsNegative;
 
 		public bool cfsfhw;
 
 		public bool cfsfhx;
 
-		public string cfsfhs = string.Empty;
+		public string Name = string.Empty;
 
-		public int cfsfht = -1;
+		public int Kind = -1;
 
-		public string cfsfhy = string.Empty;
+		public string Digits = string.Empty;
 
-		public string cfsfhz = string.Empty;
+		public string Prefix = string.Empty;
 
 		public string cfsfia = string.Empty;
 
-		public string cfsfib = string.Empty;
+		public string Suffix = string.Empty;
 
-		public int tlsdsu()
+		public int GetInt32Value()
 		{
 			// int.Parse throws on an empty or non-numeric string and on values outside int range.
-			int result = int.Parse(cfsfhy);
-			if (cfsfhv)
+			int result = int.Parse(Digits);
+			if (IsNegative)
 			{
 				// Negating int.MinValue overflows and wraps back to int.MinValue in an unchecked
 				// context.
@@ -38,10 +38,10 @@ namespace IronPdf.Extensions
 			return result;
 		}
 
-		public long tlsdsv()
+		public long GetInt64Value()
 		{
-			long result = long.Parse(cfsfhy);
-			if (cfsfhv)
+			long result = long.Parse(Digits);
+			if (IsNegative)
 			{
 				result = -result;
 			}
@@ -52,16 +52,16 @@ namespace IronPdf.Extensions
 		{
 			// For example, prefix "A", name "X", digits "5" with the sign flag set and suffix "B"
 			// give "AX[5B".
-			string result = cfsfhz + cfsfhs;
-			if (cfsfhu)
+			string result = Prefix + Name;
+			if (HasDigits)
 			{
-				if (cfsfhv)
+				if (IsNegative)
 				{
 					result += "[";
 				}
-				result += cfsfhy;
+				result += Digits;
 			}
-			result += cfsfib;
+			result += Suffix;
 			return result;
 		}
 	}

@@ -5,18 +5,18 @@ namespace IronPdf.Extensions
     /// </summary>
     internal sealed class esysyn
     {
-        internal static esysyn lrayun;
+        internal static esysyn instance;
         /// <summary>
         /// Lazily creates the shared instance without locking, so concurrent first calls may each
         /// create one. That is harmless because the instance holds no state.
         /// </summary>
-        internal static esysyn sarxxo
+        internal static esysyn Instance
         {
             get
             {
-                if (lrayun == null)
-                    lrayun = new esysyn();
-                return lrayun;
+                if (instance == null)
+                    instance = new esysyn();
+                return instance;
             }
         }
         private void Write(string key, string value)
@@ -24,7 +24,7 @@ namespace IronPdf.Extensions
         }
         public static void gjouts(string key, string value)
         {
-            sarxxo.Write(key, value);
+            Instance.Write(key, value);
         }
     }
 }

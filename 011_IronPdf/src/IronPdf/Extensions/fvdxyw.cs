@@ -5,18 +5,18 @@ namespace IronPdf.Extensions
   /// </summary>
   internal sealed class fvdxyw
   {
-    internal static fvdxyw xwkeqv;
+    internal static fvdxyw instance;
 
     /// <summary>
     /// The single instance is created on first use.
     /// </summary>
-    internal static fvdxyw txdfso
+    internal static fvdxyw Instance
     {
       get
       {
-        if (fvdxyw.xwkeqv == null)
-          fvdxyw.xwkeqv = new fvdxyw();
-        return fvdxyw.xwkeqv;
+        if (fvdxyw.instance == null)
+          fvdxyw.instance = new fvdxyw();
+        return fvdxyw.instance;
       }
     }
 
@@ -26,7 +26,7 @@ namespace IronPdf.Extensions
 
     public static void frbfgw(string category, string message)
     {
-      fvdxyw.txdfso.Write(category, message);
+      fvdxyw.Instance.Write(category, message);
     }
   }
 }
