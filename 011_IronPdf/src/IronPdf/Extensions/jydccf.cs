@@ -8,16 +8,16 @@ namespace IronPdf.Extensions
     {
         private readonly jydcck kind;
         private readonly jyddnf[] items;
-        private readonly jydcfe[][] groups;
+        private readonly GlyphSpacing[][] groups;
 
         /// <summary>
-        /// Requires at least one item and exactly one group of jydcfe per item. The arrays are
+        /// Requires at least one item and exactly one group of GlyphSpacing per item. The arrays are
         /// stored without copying.
         /// </summary>
-        public jydccf(jydcck kind, jyddnf[] items, jydcfe[][] groups)
+        public jydccf(jydcck kind, jyddnf[] items, GlyphSpacing[][] groups)
         {
             jydbpg.lffcnm<jyddnf[]>(items, jydelf.pobmof(427525));
-            jydbpg.lffcnm<jydcfe[][]>(groups, jydelf.pobmof(427589));
+            jydbpg.lffcnm<GlyphSpacing[][]>(groups, jydelf.pobmof(427589));
             // An empty items array is rejected here.
             jydbpg.lffcnm<int>(items.Length, 1, jydelg.pobmof(44), jydelf.pobmof(427525));
             jydbpg.lffcnm(items.Length == groups.Length, jydelf.pobmof(427547), jydelf.pobmof(427618));
@@ -30,7 +30,7 @@ namespace IronPdf.Extensions
 
         public jyddnf[] Items => items;
 
-        public jydcfe[][] Groups => groups;
+        public GlyphSpacing[][] Groups => groups;
 
         public override bool Equals(object obj)
         {

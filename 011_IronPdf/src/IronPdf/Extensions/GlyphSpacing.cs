@@ -2,7 +2,7 @@ using System;
 
 namespace IronPdf.Extensions
 {
-    internal readonly struct jydcfe : IEquatable<jydcfe>
+    internal readonly struct GlyphSpacing : IEquatable<GlyphSpacing>
     {
         /// <summary>
         /// Offset is a ushort, so positions range from 0 to 65535.
@@ -11,11 +11,11 @@ namespace IronPdf.Extensions
         private readonly float space;
 
         /// <summary>
-        /// Creates a new instance of the <see cref="jydcfe"/> struct.
+        /// Creates a new instance of the <see cref="GlyphSpacing"/> struct.
         /// </summary>
         /// <param name="offset">The value for the <see cref="Offset"/> property.</param>
         /// <param name="space">The value for the <see cref="Space"/> property.</param>
-        public jydcfe(ushort offset, float space)
+        public GlyphSpacing(ushort offset, float space)
         {
             this.offset = offset;
             this.space = space;
@@ -48,7 +48,7 @@ namespace IronPdf.Extensions
         /// </summary>
         /// <param name="left">The left side.</param>
         /// <param name="right">The right side.</param>
-        public static bool operator ==(jydcfe left, jydcfe right)
+        public static bool operator ==(GlyphSpacing left, GlyphSpacing right)
         {
             return left.Equals(right);
         }
@@ -58,13 +58,13 @@ namespace IronPdf.Extensions
         /// </summary>
         /// <param name="left">The left side.</param>
         /// <param name="right">The right side.</param>
-        public static bool operator !=(jydcfe left, jydcfe right)
+        public static bool operator !=(GlyphSpacing left, GlyphSpacing right)
         {
             return !left.Equals(right);
         }
 
         /// <inheritdoc/>
-        public bool Equals(jydcfe other)
+        public bool Equals(GlyphSpacing other)
         {
             // Space is compared with float ==. A NaN Space makes a value unequal even to itself,
             // and 0.0 equals -0.0.

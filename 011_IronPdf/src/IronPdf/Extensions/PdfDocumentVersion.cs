@@ -5,7 +5,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Represents the version of a PDF document.
     /// </summary>
-    internal readonly struct jydcfh : IEquatable<jydcfh>
+    internal readonly struct PdfDocumentVersion : IEquatable<PdfDocumentVersion>
     {
         /// <summary>
         /// The default value has every part at zero and prints as "0.0.0".
@@ -48,7 +48,7 @@ namespace IronPdf.Extensions
         }
 
         /// <inheritdoc/>
-        public bool Equals(jydcfh other)
+        public bool Equals(PdfDocumentVersion other)
         {
             // Only the three numbers are compared, in field order; nothing else affects equality.
             return this.Major == other.Major && this.Minor == other.Minor && this.SubMinor == other.SubMinor;
