@@ -8,7 +8,7 @@ namespace IronPdf.Extensions
         public SegmentTable() { }
         public SegmentTable(byte[][] data, int[] map, int start)
         {
-            bcfmix(data, map, start);
+            Set(data, map, start);
         }
         [System.Runtime.CompilerServices.IndexerName("ujesuv")]
         public byte[] this[int i]
@@ -21,7 +21,7 @@ namespace IronPdf.Extensions
         /// Stores the arrays without copying, so later changes by the caller show through the
         /// indexer.
         /// </summary>
-        public void bcfmix(byte[][] data, int[] map, int start)
+        public void Set(byte[][] data, int[] map, int start)
         {
             segments = data;
             indexMap = map;

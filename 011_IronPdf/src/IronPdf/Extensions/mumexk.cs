@@ -8,7 +8,7 @@ namespace IronPdf.Extensions
 		{
 		}
 
-		public static byte[] skajju(int length)
+		public static byte[] GetBytes(int length)
 		{
 			byte[] array = new byte[length];
 			using (RandomNumberGenerator generator = RandomNumberGenerator.Create())

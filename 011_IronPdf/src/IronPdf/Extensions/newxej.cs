@@ -7,7 +7,7 @@ namespace IronPdf.Extensions
     {
         private static string version;
 
-        public static string yffpck
+        public static string AssemblyVersion
         {
             get
             {

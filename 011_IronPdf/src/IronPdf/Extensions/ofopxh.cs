@@ -4,7 +4,7 @@ namespace IronPdf.Extensions
     {
         private static string version;
 
-        public static string evygtt
+        public static string AssemblyVersion
         {
             get
             {

@@ -14,9 +14,9 @@ internal sealed class oqlddj
 	/// <summary>
 	/// The arrays are kept by reference, and offset applies only when indices is non-null.
 	/// </summary>
-	public oqlddj(byte[][] rows, int[] indices, int offset) { gqkuho(rows, indices, offset); }
+	public oqlddj(byte[][] rows, int[] indices, int offset) { Set(rows, indices, offset); }
 
-	public void gqkuho(byte[][] rows, int[] indices, int offset)
+	public void Set(byte[][] rows, int[] indices, int offset)
 	{
 		this.rows = rows;
 		this.indices = indices;

@@ -9,7 +9,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Only ever returns the sealed oqlhix subtype.
         /// </summary>
-        public static oqlhiw ockfmi() => new oqlhix();
+        public static oqlhiw Create() => new oqlhix();
     }
 
     internal sealed class oqlhix : oqlhiw

@@ -21,7 +21,7 @@ namespace IronPdf.Extensions
             }
         }
 
-        public void cccocp(byte[][] source, int[] indices = null, int offset = 0)
+        public void Set(byte[][] source, int[] indices = null, int offset = 0)
         {
             rows = source;
             rowIndices = indices;

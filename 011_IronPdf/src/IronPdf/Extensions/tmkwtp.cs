@@ -9,7 +9,7 @@ namespace IronPdf.Extensions
 		/// Reads the executing assembly's version once and caches it. Later reads return the cached
 		/// string.
 		/// </summary>
-		public static string xgjrch
+		public static string AssemblyVersion
 		{
 			get
 			{
