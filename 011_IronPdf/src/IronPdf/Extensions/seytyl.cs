@@ -115,7 +115,7 @@ namespace IronPdf.Extensions
 		/// <summary>
 		/// Send in a byte array to be buffered.
 		/// </summary>
-		public void nppjgf(
+		public void AddBuffer(
 			byte[] data)
 		{
 			if (data == null)
@@ -155,7 +155,7 @@ namespace IronPdf.Extensions
 		/// <summary>
 		/// Sends each of the given byte arrays to be buffered.
 		/// </summary>
-		public void nppjgg(byte[][] data)
+		public void AddBuffers(byte[][] data)
 		{
 			if (data == null)
 			{
@@ -164,7 +164,7 @@ namespace IronPdf.Extensions
 
 			for (int c = 0; c < data.Length; c++)
 			{
-				nppjgf(
+				AddBuffer(
 					data[c]);
 			}
 		}
@@ -242,12 +242,12 @@ namespace IronPdf.Extensions
 		/// <summary>
 		/// Returns the total bytes written to this buffer.
 		/// </summary>
-		public long nppjgi() => totalLength;
+		public long GetTotalLength() => totalLength;
 
 		/// <summary>
 		/// Returns the total contents of this buffer in a byte array.
 		/// </summary>
-		public byte[] nppjgj()
+		public byte[] ToArray()
 		{
 			byte[] tgt = new byte[totalLength];
 
@@ -275,7 +275,7 @@ namespace IronPdf.Extensions
 		/// <summary>
 		/// Returns all the buffers we already have.
 		/// </summary>
-		public byte[][] nppjgk()
+		public byte[][] GetBuffers()
 		{
 			byte[][] target = null;
 
@@ -291,13 +291,13 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public override string ToString()
 		{
-			return $"{nppjgi()} in {chunks.Count} buffers, plus {currentPosition} in the last buffer";
+			return $"{GetTotalLength()} in {chunks.Count} buffers, plus {currentPosition} in the last buffer";
 		}
 
 		/// <summary>
 		/// Appends the contents of <paramref name="source"/> into this buffer.
 		/// </summary>
-		public long nppjgl(Stream source)
+		public long ReadFrom(Stream source)
 		{
 			if (source == null)
 			{
@@ -371,7 +371,7 @@ namespace IronPdf.Extensions
 		/// <summary>
 		/// Writes the contents of this buffer to the output <paramref name="output"/>.
 		/// </summary>
-		public void nppjgm(Stream output)
+		public void WriteTo(Stream output)
 		{
 			if (output == null)
 			{
