@@ -9,83 +9,83 @@ namespace IronPdf.Extensions
 		/// Callers pass these in a fixed order and the property names do not follow that order, so
 		/// check the mapping before reordering.
 		/// </summary>
-		internal fvdzyl(string name, int metric1, int metric2, int metric3, int metric4, int metric5, int metric6, int metric7, int metric8, int metric9, int metric10, int metric11, int metric12, int metric13, int metric14, int metric15)
+		internal fvdzyl(string name, int size, int width, int height, int emHeight, int lineHeight, int internalLeading, int ascent, int descent, int cellAscent, int cellDescent, int cellHeight, int cellWidth, int charHeight, int charWidth, int xHeight)
 		{
 			this.name = name;
-			this.metric1 = metric1;
-			this.metric2 = metric2;
-			this.metric3 = metric3;
-			this.metric4 = metric4;
-			this.metric5 = metric5;
-			this.metric6 = metric6;
-			this.metric7 = metric7;
-			this.metric8 = metric8;
-			this.metric9 = metric9;
-			this.metric10 = metric10;
-			this.metric11 = metric11;
-			this.metric12 = metric12;
-			this.metric13 = metric13;
-			this.metric14 = metric14;
-			this.metric15 = metric15;
+			this.size = size;
+			this.width = width;
+			this.height = height;
+			this.emHeight = emHeight;
+			this.lineHeight = lineHeight;
+			this.internalLeading = internalLeading;
+			this.ascent = ascent;
+			this.descent = descent;
+			this.cellAscent = cellAscent;
+			this.cellDescent = cellDescent;
+			this.cellHeight = cellHeight;
+			this.cellWidth = cellWidth;
+			this.charHeight = charHeight;
+			this.charWidth = charWidth;
+			this.xHeight = xHeight;
 		}
 
 		/// <summary>
 		/// Each property returns one stored slot unchanged; for example this one exposes the second
 		/// metric and the next exposes the tenth.
 		/// </summary>
-		public int lwgvhe
+		public int Width
 		{
 			get
 			{
-				return this.metric2;
+				return this.width;
 			}
 		}
 
-		public int lwgvhf
+		public int CellDescent
 		{
 			get
 			{
-				return this.metric10;
+				return this.cellDescent;
 			}
 		}
 
-		public int lwgvhg
+		public int InternalLeading
 		{
 			get
 			{
-				return this.metric6;
+				return this.internalLeading;
 			}
 		}
 
-		public int lwgvhh
+		public int Height
 		{
 			get
 			{
-				return this.metric3;
+				return this.height;
 			}
 		}
 
-		public int lwgvhi
+		public int EmHeight
 		{
 			get
 			{
-				return this.metric4;
+				return this.emHeight;
 			}
 		}
 
-		public int lwgvhj
+		public int LineHeight
 		{
 			get
 			{
-				return this.metric5;
+				return this.lineHeight;
 			}
 		}
 
-		public int lwgvhk
+		public int CellHeight
 		{
 			get
 			{
-				return this.metric11;
+				return this.cellHeight;
 			}
 		}
 
@@ -97,100 +97,100 @@ namespace IronPdf.Extensions
 			}
 		}
 
-		public int lwgvhl
+		public int CellAscent
 		{
 			get
 			{
-				return this.metric9;
+				return this.cellAscent;
 			}
 		}
 
-		public int lwgvhm
+		public int Descent
 		{
 			get
 			{
-				return this.metric8;
+				return this.descent;
 			}
 		}
 
-		public int lwgvhn
+		public int CharWidth
 		{
 			get
 			{
-				return this.metric14;
+				return this.charWidth;
 			}
 		}
 
-		public int lwgvho
+		public int XHeight
 		{
 			get
 			{
-				return this.metric15;
+				return this.xHeight;
 			}
 		}
 
-		public int lwgvhp
+		public int CellWidth
 		{
 			get
 			{
-				return this.metric12;
+				return this.cellWidth;
 			}
 		}
 
-		public int lwgvhq
+		public int CharHeight
 		{
 			get
 			{
-				return this.metric13;
+				return this.charHeight;
 			}
 		}
 
-		public int lwgvhr
+		public int Size
 		{
 			get
 			{
-				return this.metric1;
+				return this.size;
 			}
 		}
 
-		public int lwgvhs
+		public int Ascent
 		{
 			get
 			{
-				return this.metric7;
+				return this.ascent;
 			}
 		}
 
-		private readonly int metric2;
+		private readonly int width;
 
-		private readonly int metric10;
+		private readonly int cellDescent;
 
-		private readonly int metric6;
+		private readonly int internalLeading;
 
-		private readonly int metric3;
+		private readonly int height;
 
-		private readonly int metric4;
+		private readonly int emHeight;
 
-		private readonly int metric5;
+		private readonly int lineHeight;
 
-		private readonly int metric11;
+		private readonly int cellHeight;
 
 		private readonly string name;
 
-		private readonly int metric9;
+		private readonly int cellAscent;
 
-		private readonly int metric8;
+		private readonly int descent;
 
-		private readonly int metric14;
+		private readonly int charWidth;
 
-		private readonly int metric15;
+		private readonly int xHeight;
 
-		private readonly int metric12;
+		private readonly int cellWidth;
 
-		private readonly int metric13;
+		private readonly int charHeight;
 
-		private readonly int metric1;
+		private readonly int size;
 
-		private readonly int metric7;
+		private readonly int ascent;
 	}
 }
