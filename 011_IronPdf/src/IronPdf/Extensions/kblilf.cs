@@ -3,14 +3,14 @@ namespace IronPdf.Extensions
 	internal class kblilf
 	{
 		// 	Variables
-		public string pqntxd = string.Empty;
+		public string Text = string.Empty;
 		public int pqntxe = -1;
-		public string pqntxj = string.Empty;
-		public string pqntxk = string.Empty;
+		public string Digits = string.Empty;
+		public string Prefix = string.Empty;
 		public string pqntxl = string.Empty;
-		public string pqntxm = string.Empty;
-		public bool pqntxf;
-		public bool pqntxg;
+		public string Suffix = string.Empty;
+		public bool HasNumber;
+		public bool IsNegative;
 		public bool pqntxh;
 		public bool pqntxi;
 		//	Constructor
@@ -18,21 +18,21 @@ namespace IronPdf.Extensions
 			: base()
 		{
 		}
-		public int ixqnbr()
+		public int ToInt32()
 		{
 			int result;
-			result = int.Parse(pqntxj);
-			if (pqntxg)
+			result = int.Parse(Digits);
+			if (IsNegative)
 			{
 				result = -result;
 			}
 			return result;
 		}
-		public long ymx()
+		public long ToInt64()
 		{
 			long result;
-			result = long.Parse(pqntxj);
-			if (pqntxg)
+			result = long.Parse(Digits);
+			if (IsNegative)
 			{
 				result = -result;
 			}
@@ -42,16 +42,16 @@ namespace IronPdf.Extensions
 		{
 			string result;
 			result = string.Empty;
-			result += pqntxk + pqntxd;
-			if (pqntxf)
+			result += Prefix + Text;
+			if (HasNumber)
 			{
-				if (pqntxg)
+				if (IsNegative)
 				{
 					result += "-";
 				}
-				result += pqntxj;
+				result += Digits;
 			}
-			result += pqntxm;
+			result += Suffix;
 			return result;
 		}
 	}

@@ -2,34 +2,34 @@ namespace IronPdf.Extensions
 {
 	internal class lmbtfu
 	{
-		public bool omsoap;
+		public bool HasNumber;
 
-		public bool omsoaq;
+		public bool IsNegative;
 
 		public bool omsoar;
 
 		public bool omsoas;
 
-		public string omsoan = string.Empty;
+		public string Text = string.Empty;
 
 		public int omsoao = -1;
 
-		public string omsoat = string.Empty;
+		public string Digits = string.Empty;
 
-		public string omsoau = string.Empty;
+		public string Prefix = string.Empty;
 
 		public string omsoav = string.Empty;
 
-		public string omsoaw = string.Empty;
+		public string Suffix = string.Empty;
 
 		/// <summary>
-		/// Digits and sign are kept apart. For example, omsoat "12" with omsoaq set gives -12.
+		/// Digits and sign are kept apart. For example, Digits "12" with IsNegative set gives -12.
 		/// Empty or out-of-range text makes int.Parse throw.
 		/// </summary>
-		public int artosv()
+		public int ToInt32()
 		{
-			int num = int.Parse(omsoat);
-			if (omsoaq)
+			int num = int.Parse(Digits);
+			if (IsNegative)
 			{
 				num = -num;
 			}
@@ -37,12 +37,12 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// Same as artosv, but with a 64-bit range for values beyond int.
+		/// Same as ToInt32, but with a 64-bit range for values beyond int.
 		/// </summary>
-		public long avgq()
+		public long ToInt64()
 		{
-			long num = long.Parse(omsoat);
-			if (omsoaq)
+			long num = long.Parse(Digits);
+			if (IsNegative)
 			{
 				num = -num;
 			}
@@ -50,22 +50,22 @@ namespace IronPdf.Extensions
 		}
 
 		/// <summary>
-		/// The value and its sign are printed only when omsoap is set. For example, "&lt;" + "W" +
+		/// The value and its sign are printed only when HasNumber is set. For example, "&lt;" + "W" +
 		/// "-" + "5" + "&gt;" gives "&lt;W-5&gt;".
 		/// </summary>
 		public override string ToString()
 		{
 			string text = string.Empty;
-			string text2 = omsoau + omsoan;
-			if (omsoap)
+			string text2 = Prefix + Text;
+			if (HasNumber)
 			{
-				if (omsoaq)
+				if (IsNegative)
 				{
 					text2 += "-";
 				}
-				text2 += omsoat;
+				text2 += Digits;
 			}
-			text = text2 + omsoaw;
+			text = text2 + Suffix;
 			return text;
 		}
 	}

@@ -6,77 +6,77 @@ namespace IronPdf.Extensions
     internal sealed class oqlfvh
     {
 
-        public string qbvdny = string.Empty;
+        public string Text = string.Empty;
 
         public int qbvdnz = -1;
 
-        public bool qbvdoa;
+        public bool HasNumber;
 
-        public bool qbvdob;
+        public bool IsNegative;
 
         public bool qbvdoc;
 
         public bool qbvdod;
 
-        public string qbvdoe = string.Empty;
+        public string Digits = string.Empty;
 
-        public string qbvdof = string.Empty;
+        public string Prefix = string.Empty;
 
         public string qbvdog = string.Empty;
 
-        public string qbvdoh = string.Empty;
+        public string Suffix = string.Empty;
 
         /// <summary>
         /// Parses the digit text as a signed int; an empty or non-numeric string or an overflow
-        /// throws. With qbvdoe "12" and qbvdob set, this returns -12.
+        /// throws. With Digits "12" and IsNegative set, this returns -12.
         /// </summary>
-        public int xgcxlv()
+        public int ToInt32()
         {
             int num;
-            if (qbvdob)
+            if (IsNegative)
             {
-                num = -(int.Parse(qbvdoe));
+                num = -(int.Parse(Digits));
             }
             else
             {
-                num = int.Parse(qbvdoe);
+                num = int.Parse(Digits);
             }
             return num;
         }
 
         /// <summary>
-        /// Does the same as xgcxlv with long, so longer digit runs fit.
+        /// Does the same as ToInt32 with long, so longer digit runs fit.
         /// </summary>
-        public long auzx()
+        public long ToInt64()
         {
             long a;
-            if (qbvdob)
+            if (IsNegative)
             {
-                a = -(long.Parse(qbvdoe));
+                a = -(long.Parse(Digits));
             }
             else
             {
-                a = long.Parse(qbvdoe);
+                a = long.Parse(Digits);
             }
             return a;
         }
 
         /// <summary>
         /// Builds prefix + text + optional "-" and digits + suffix. For instance "" + "x" + "-" +
-        /// "5" + ";" gives "x-5;". The digits show only when qbvdoa is set.
+        /// "5" + ";" gives "x-5;". The digits show only when HasNumber is set.
         /// </summary>
         public override string ToString()
         {
-            string text = qbvdof + qbvdny;
-            if (qbvdoa)
+            string text = Prefix + Text;
+            if (HasNumber)
             {
-                if (qbvdob)
+                if (IsNegative)
                 {
                     text += "-";
                 }
-                text += qbvdoe;
+                text += Digits;
             }
-            text += qbvdoh;
+            text += Suffix;
             return text;
         }
     }

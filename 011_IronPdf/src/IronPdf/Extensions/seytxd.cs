@@ -5,16 +5,16 @@ namespace IronPdf.Extensions {
     internal sealed class seytxd {
         public bool kvkeni;                    // closing tag (e.g. </foo>)
 
-        public string kvkeng   = string.Empty; // element name
+        public string Text   = string.Empty; // element name
         public int kvkenh   = -1;      // element's parser context
-        public bool kvkenj;         // element value is negative
+        public bool IsNegative;         // element value is negative
         public bool kvkenk;        // element was self-closing
         public bool kvkenl; // lacking attributes (e.g. <foo>)
 
-        public string kvkenm   = string.Empty; // element value
-        public string kvkenn  = string.Empty; // encapsulating entity tag
+        public string Digits   = string.Empty; // element value
+        public string Prefix  = string.Empty; // encapsulating entity tag
         public string kvkeno    = string.Empty; // closing entity tag
-        public string kvkenp  = string.Empty; // ending tag announcement
+        public string Suffix  = string.Empty; // ending tag announcement
 
         // ----------------------------------------------------------
         /// <summary>
@@ -23,11 +23,11 @@ namespace IronPdf.Extensions {
         /// <returns>
         /// The underlying element integer value.
         /// </returns>
-        public int xqrjgf() {
+        public int ToInt32() {
 
-            return( kvkenj
-                  ? 0 - int.Parse( kvkenm )
-                  : int.Parse( kvkenm ) );
+            return( IsNegative
+                  ? 0 - int.Parse( Digits )
+                  : int.Parse( Digits ) );
         }
 
 
@@ -38,11 +38,11 @@ namespace IronPdf.Extensions {
         /// <returns>
         /// The underlying element integer value.
         /// </returns>
-        public long xqrjgg() {
+        public long ToInt64() {
 
-            return( kvkenj
-                  ? 0 - long.Parse( kvkenm )
-                  : long.Parse( kvkenm ) );
+            return( IsNegative
+                  ? 0 - long.Parse( Digits )
+                  : long.Parse( Digits ) );
         }
 
 
@@ -57,18 +57,18 @@ namespace IronPdf.Extensions {
         public override string ToString() {
             string returnEntity = string.Empty;
 
-            returnEntity  = kvkenn;
-            returnEntity += kvkeng;
+            returnEntity  = Prefix;
+            returnEntity += Text;
 
             if( !kvkeni ) {
-                if( kvkenj ) {
+                if( IsNegative ) {
                     returnEntity += "-";
                 }
 
-                returnEntity += kvkenm;
+                returnEntity += Digits;
             }
 
-            returnEntity += kvkenp;
+            returnEntity += Suffix;
 
             return( returnEntity );
         }
