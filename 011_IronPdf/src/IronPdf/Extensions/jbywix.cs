@@ -6,24 +6,24 @@ namespace IronPdf.Extensions
 {
     internal static class jbywix
     {
-        public static string gmnkel(this Enum jc)
+        public static string gmnkel(this Enum value)
         {
-            Type a = jc.GetType();
-            string b = Enum.GetName(a, jc);
-            string d = b;
+            Type type = value.GetType();
+            string name = Enum.GetName(type, value);
+            string d = name;
             
             if (d != null)
             {
-                FieldInfo c = a.GetField(b);
+                FieldInfo field = type.GetField(name);
                 
-                if (c != null)
+                if (field != null)
                 { 
-                       DescriptionAttribute e = Attribute.GetCustomAttribute(c,
+                       DescriptionAttribute attribute = Attribute.GetCustomAttribute(field,
                            typeof(DescriptionAttribute)) as DescriptionAttribute;
                     
-                    if (e != null)
+                    if (attribute != null)
                     {
-                         return e.Description;
+                         return attribute.Description;
                         }
                     }
                 }
