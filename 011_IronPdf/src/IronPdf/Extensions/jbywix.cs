@@ -10,9 +10,8 @@ namespace IronPdf.Extensions
         {
             Type type = value.GetType();
             string name = Enum.GetName(type, value);
-            string d = name;
             
-            if (d != null)
+            if (name != null)
             {
                 FieldInfo field = type.GetField(name);
                 
