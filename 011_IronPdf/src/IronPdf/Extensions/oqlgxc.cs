@@ -6,25 +6,25 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Loads images from bytes, a path or a stream and wraps them for saving at a given quality.
     /// </summary>
-    internal sealed class oqlgxc<TFont> : oqlhis where TFont : struct, oqlilt<TFont>
+    internal sealed class oqlgxc<TFont> : PluggableImageLoader where TFont : struct, oqlilt<TFont>
     {
         /// <summary>
         /// quality.Value throws if a caller passes null explicitly; the default of 75 applies only
         /// when the argument is omitted.
         /// </summary>
-        protected override oqlhis.ihqmbn yiehtn(string name, Func<byte[]> loadBytes, int? quality = 75)
+        protected override PluggableImageLoader.ihqmbn LoadFromBytes(string name, Func<byte[]> loadBytes, int? quality = 75)
         {
             oqlibv<TFont> image = oqlibo.atbfdu<TFont>(loadBytes(), out oqlirk format);
             return new CreatePdfLockerBase<TFont>(name, image, quality.Value, format is oqlisi);
         }
 
-        protected override oqlhis.ihqmbn yiehto(string path, int? quality = 75)
+        protected override PluggableImageLoader.ihqmbn LoadFromPath(string path, int? quality = 75)
         {
             oqlibv<TFont> image = oqlibo.atbffa<TFont>(path, out oqlirk format);
             return new CreatePdfLockerBase<TFont>(path, image, quality.Value, format is oqlisi);
         }
 
-        protected override oqlhis.ihqmbn yiehtp(string name, Func<Stream> openStream, int? quality = 75)
+        protected override PluggableImageLoader.ihqmbn LoadFromStream(string name, Func<Stream> openStream, int? quality = 75)
         {
             // The stream is disposed as soon as decoding returns, so the image must not need it
             // afterwards.
@@ -42,7 +42,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Holds one decoded image; the caller must dispose it through qorqyg().
         /// </summary>
-        private class CreatePdfLockerBase<TFontBase> : oqlhis.ihqmbn where TFontBase : struct, oqlilt<TFontBase>
+        private class CreatePdfLockerBase<TFontBase> : PluggableImageLoader.ihqmbn where TFontBase : struct, oqlilt<TFontBase>
         {
 			private readonly int GivenRenderDpi;
             private readonly string FingerPrint;
