@@ -16,7 +16,7 @@ namespace IronPdf.Extensions
             this.bjcjnz = second;
         }
 
-        public void bjohat(int first, int second)
+        public void Set(int first, int second)
         {
             this.bjcjny = first;
             this.bjcjnz = second;
