@@ -44,10 +44,10 @@ namespace IronPdf.Extensions
 
     internal sealed class ywndyx : ywndyn
     {
-        private ywndzp options;
+        private WeatherDisplaySettings options;
         private ywnecy environment;
 
-        public ywndyx(ywneaa report, ywndzp reportOptions) : base(report)
+        public ywndyx(ywneaa report, WeatherDisplaySettings reportOptions) : base(report)
         {
             options = reportOptions;
         }

@@ -22,8 +22,8 @@ namespace IronPdf.Extensions
 				content = value;
 			}
 		}
-		private ywndzo firstSection;
-		public ywndzo FirstSection
+		private HtmlResourceLoadingSettings firstSection;
+		public HtmlResourceLoadingSettings FirstSection
 		{
 			get
 			{
@@ -34,8 +34,8 @@ namespace IronPdf.Extensions
 				firstSection = value;
 			}
 		}
-		private ywndzp secondSection;
-		public ywndzp SecondSection
+		private WeatherDisplaySettings secondSection;
+		public WeatherDisplaySettings SecondSection
 		{
 			get
 			{
@@ -46,8 +46,8 @@ namespace IronPdf.Extensions
 				secondSection = value;
 			}
 		}
-		private ywndzq thirdSection;
-		public ywndzq ThirdSection
+		private UnitExpansionSettings thirdSection;
+		public UnitExpansionSettings ThirdSection
 		{
 			get
 			{
@@ -97,9 +97,9 @@ namespace IronPdf.Extensions
 		public ExtendedLayoutSettings()
 		{
 			Content = new ContentOptions();
-			FirstSection = new ywndzo();
-			SecondSection = new ywndzp();
-			ThirdSection = new ywndzq();
+			FirstSection = new HtmlResourceLoadingSettings();
+			SecondSection = new WeatherDisplaySettings();
+			ThirdSection = new UnitExpansionSettings();
 		}
 		/// <summary>
 		/// The argument is shifted by an amount computed from table lookups, and the switch is done

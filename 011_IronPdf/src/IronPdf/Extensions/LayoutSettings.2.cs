@@ -9,8 +9,8 @@ namespace IronPdf.Extensions
 	/// </summary>
 	internal sealed class LayoutSettings
 	{
-		private ywndzo firstSection;
-		public ywndzo FirstSection
+		private HtmlResourceLoadingSettings firstSection;
+		public HtmlResourceLoadingSettings FirstSection
 		{
 			get
 			{
@@ -21,8 +21,8 @@ namespace IronPdf.Extensions
 				firstSection = value;
 			}
 		}
-		private ywndzp secondSection;
-		public ywndzp SecondSection
+		private WeatherDisplaySettings secondSection;
+		public WeatherDisplaySettings SecondSection
 		{
 			get
 			{
@@ -33,8 +33,8 @@ namespace IronPdf.Extensions
 				secondSection = value;
 			}
 		}
-		private ywndzq thirdSection;
-		public ywndzq ThirdSection
+		private UnitExpansionSettings thirdSection;
+		public UnitExpansionSettings ThirdSection
 		{
 			get
 			{
@@ -87,9 +87,9 @@ namespace IronPdf.Extensions
 		/// </summary>
 		public LayoutSettings()
 		{
-			FirstSection = new ywndzo();
-			ThirdSection = new ywndzq();
-			SecondSection = new ywndzp();
+			FirstSection = new HtmlResourceLoadingSettings();
+			ThirdSection = new UnitExpansionSettings();
+			SecondSection = new WeatherDisplaySettings();
 		}
 	}
 }

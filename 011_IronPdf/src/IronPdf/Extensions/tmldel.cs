@@ -332,7 +332,7 @@ namespace IronPdf.Extensions
             items = Array.Empty<T>();
             size = tmless.cilcdv(0);
             version += tmless.cilcdv(2);
-            return new tmldem<T>(array);
+            return new ReadOnlyArrayCollection<T>(array);
         }
 
         private void EnsureCapacity(int min)

@@ -43,9 +43,9 @@ namespace IronPdf.Extensions
         internal virtual void lgwida(tomnvm info)
         {
             if (bsbreh == null)
-                throw new InvalidOperationException(tomnvn.xfybfx);
+                throw new InvalidOperationException(BarCodeExceptionTexts.xfybfx);
             if (bsbreg.IsEmpty)
-                throw new InvalidOperationException(tomnvn.xfybgb);
+                throw new InvalidOperationException(BarCodeExceptionTexts.xfybgb);
         }
 
         /// <summary>

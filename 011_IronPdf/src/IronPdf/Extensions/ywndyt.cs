@@ -8,10 +8,10 @@ namespace IronPdf.Extensions
 
     internal sealed class ywndyt : ywndyn
     {
-        private ywndzo options;
+        private HtmlResourceLoadingSettings options;
         private ywnebo runtimeInfo;
 
-        public ywndyt(ywneaa target, ywndzo options) : base(target)
+        public ywndyt(ywneaa target, HtmlResourceLoadingSettings options) : base(target)
         {
             this.options = options;
         }

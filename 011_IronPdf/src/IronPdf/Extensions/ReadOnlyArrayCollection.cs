@@ -6,9 +6,9 @@ namespace IronPdf.Extensions
     /// A read-only view over the array it is given; it is not copied, so the array must not be
     /// changed elsewhere.
     /// </summary>
-    internal sealed class tmldem<T> : ReadOnlyCollection<T>
+    internal sealed class ReadOnlyArrayCollection<T> : ReadOnlyCollection<T>
     {
-        public tmldem(T[] list) : base(list)
+        public ReadOnlyArrayCollection(T[] list) : base(list)
         {
         }
     }

@@ -5,7 +5,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// PDF rendering settings.
     /// </summary>
-    internal sealed class ywndzo
+    internal sealed class HtmlResourceLoadingSettings
     {
         /// <summary>
         /// Whether to perform JavaScript.
@@ -218,9 +218,9 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="ywndzo"/> class.
+        /// Initializes a new instance of the <see cref="HtmlResourceLoadingSettings"/> class.
         /// </summary>
-        public ywndzo()
+        public HtmlResourceLoadingSettings()
         {
             this.EnableJavaScript = true;
             this.ImportExternalStyleSheets = true;

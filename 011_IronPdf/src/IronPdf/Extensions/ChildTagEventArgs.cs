@@ -2,17 +2,17 @@ using System;
 
 namespace IronPdf.Extensions
 {
-    internal sealed class tmldeb : EventArgs
+    internal sealed class ChildTagEventArgs : EventArgs
     {
         private string childTagName;
 
-        public tmldeb(string tagName)
+        public ChildTagEventArgs(string tagName)
         {
             // Goes through the setter. A null tag name is stored without any check.
-            this.wskvwu = tagName;
+            this.ChildTagName = tagName;
         }
 
-        public string wskvwu
+        public string ChildTagName
         {
             get { return childTagName; }
             set { childTagName = value; }

@@ -5,7 +5,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Environment installation property.
     /// </summary>
-    internal sealed class ywndzq
+    internal sealed class UnitExpansionSettings
     {
         /// <summary>
         /// Whether the unit is expanded.
@@ -50,9 +50,9 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="ywndzq"/> class.
+        /// Initializes a new instance of the <see cref="UnitExpansionSettings"/> class.
         /// </summary>
-        public ywndzq()
+        public UnitExpansionSettings()
         {
             this.ExpandUnits = true;
             this.ExpandSubDevices = true;

@@ -4,12 +4,12 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Exception string resources.
     /// </summary>
-    internal sealed class tomnvn
+    internal sealed class BarCodeExceptionTexts
     {
         /// <summary>
         /// The value is not within the required range.
         /// </summary>
-        internal static string dyefuu(int max, int min)
+        internal static string ValueOutOfRange(int max, int min)
         {
             return String.Format("The value is not within the required range: [{0}..{1}]", min, max);
         }
@@ -42,7 +42,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Text is null.
         /// </summary>
-        internal static string xfybfx
+        internal static string TextIsNull
         {
             get { return "Text is null."; }
         }
@@ -50,7 +50,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Size is invalid
         /// </summary>
-        internal static string xfybfy
+        internal static string InvalidSize
         {
             get { return "Size is invalid"; }
         }
@@ -58,7 +58,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Invalid direction.
         /// </summary>
-        internal static string xfybfz
+        internal static string InvalidDirection
         {
             get { return "Invalid direction."; }
         }
@@ -66,7 +66,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Invalid CodeType element.
         /// </summary>
-        internal static string xfybga
+        internal static string InvalidCodeTypeElement
         {
             get { return "Invalid CodeType element."; }
         }
@@ -74,7 +74,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Size is empty.
         /// </summary>
-        internal static string xfybgb
+        internal static string EmptySize
         {
             get { return "Size is empty."; }
         }
@@ -82,7 +82,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Invalid max ModuleSize.
         /// </summary>
-        internal static string xfybgc
+        internal static string InvalidMaxModuleSize
         {
             get { return "Invalid max ModuleSize."; }
         }
@@ -90,7 +90,7 @@ namespace IronPdf.Extensions
         /// <summary>
         /// Size is small.
         /// </summary>
-        internal static string xfybgd
+        internal static string SizeTooSmall
         {
             get { return "Size is small."; }
         }

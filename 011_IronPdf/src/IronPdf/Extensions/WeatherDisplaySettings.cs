@@ -3,7 +3,7 @@ namespace IronPdf.Extensions
     /// <summary>
     /// Print weather data reading helper class.
     /// </summary>
-    internal sealed class ywndzp
+    internal sealed class WeatherDisplaySettings
     {
         /// <summary>
         /// Whether the weather date is displayed.
@@ -153,9 +153,9 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="ywndzp"/> class.
+        /// Initializes a new instance of the <see cref="WeatherDisplaySettings"/> class.
         /// </summary>
-        public ywndzp()
+        public WeatherDisplaySettings()
         {
             this.ShowDate = true;
             this.ShowState = true;

@@ -2,14 +2,14 @@ using System;
 
 namespace IronPdf.Extensions
 {
-	internal sealed class xmuulq
+	internal sealed class LessThanSplitter
 	{
-		public xmuulq(string text)
+		public LessThanSplitter(string text)
 		{
 			this.text = text;
 		}
 
-		public bool jpmklb
+		public bool HasMore
 		{
 			get
 			{
@@ -17,7 +17,7 @@ namespace IronPdf.Extensions
 			}
 		}
 
-		public string tfiiee()
+		public string Next()
 		{
 			if (index == -1)
 			{

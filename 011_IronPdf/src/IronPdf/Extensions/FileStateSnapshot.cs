@@ -6,14 +6,14 @@ namespace IronPdf.Extensions
     /// Immutable snapshot of a file's existence flag, length and UTC creation and write times,
     /// compared by value.
     /// </summary>
-    internal sealed class tmlddn
+    internal sealed class FileStateSnapshot
     {
         private readonly bool checkFileExistence;
         private readonly long length;
         private readonly DateTime creationTimeUtc;
         private readonly DateTime lastWriteTimeUtc;
 
-        internal tmlddn(bool checkFileExistence, long length,
+        internal FileStateSnapshot(bool checkFileExistence, long length,
             DateTime creationTimeUtc, DateTime lastWriteTimeUtc)
         {
             this.checkFileExistence = checkFileExistence;
@@ -25,7 +25,7 @@ namespace IronPdf.Extensions
 
         public override bool Equals(object obj)
         {
-            var other = obj as tmlddn;
+            var other = obj as FileStateSnapshot;
             // DateTime equality compares ticks only, so two times with different Kind values but
             // the same ticks count as equal.
             return other != null && checkFileExistence == other.checkFileExistence &&
