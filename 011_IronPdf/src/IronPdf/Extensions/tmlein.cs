@@ -2,20 +2,20 @@ using global::System;
 
 namespace IronPdf.Extensions {
   /// <summary>
-  /// A mutable pair of integers. vgxaip overwrites both values in place.
+  /// A mutable pair of integers. Set overwrites both values in place.
   /// </summary>
   internal struct tmlein {
 
     public tmlein(int first, int second) 
     {
-        enefng=first;
-        enefnh=second;
+        First=first;
+        Second=second;
         }
-    public void vgxaip(int first, int second)  {
-        enefng=first;
-        enefnh=second;
+    public void Set(int first, int second)  {
+        First=first;
+        Second=second;
         }
-    internal int enefng;
-    internal int enefnh;
+    internal int First;
+    internal int Second;
     }
 }

@@ -21,7 +21,7 @@ namespace IronPdf.Extensions
 			this.text = text;
 		}
 
-		public string pktbdm
+		public string Text
 		{
 			get
 			{
@@ -29,7 +29,7 @@ namespace IronPdf.Extensions
 			}
 		}
 
-		public bool pktbdn
+		public bool Enabled
 		{
 			get
 			{

@@ -41,9 +41,9 @@ namespace IronPdf.Extensions
         /// </param>
         public tomjjw(byte[][] buffer, int[] indices, int shift)
         {
-            // Created with the parameterless constructor, buffers stay null until jvpiyh is
+            // Created with the parameterless constructor, buffers stay null until Set is
             // called.
-            jvpiyh(buffer, indices, shift);
+            Set(buffer, indices, shift);
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace IronPdf.Extensions
         /// <param name="shift">
         /// The offset added to the index before looking up the indices.
         /// </param>
-        public void jvpiyh(byte[][] buffer, int[] indices, int shift)
+        public void Set(byte[][] buffer, int[] indices, int shift)
         {
             // The arrays are kept by reference, so later edits to them by the caller change what
             // the indexer returns.

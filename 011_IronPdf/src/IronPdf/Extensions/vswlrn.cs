@@ -5,7 +5,7 @@ namespace IronPdf.Extensions
 {
 	internal sealed class StreamAccess
 	{
-		public int botffm(object source, byte[] buffer, int offset, int count)
+		public int Read(object source, byte[] buffer, int offset, int count)
 		{
 			Stream stream = source as Stream;
 			if (((source is Stream) ? 1 : 0) == 0)
@@ -15,7 +15,7 @@ namespace IronPdf.Extensions
 			return stream.Read(buffer, offset, count);
 		}
 
-		public void botffn(object source, byte[] buffer, int offset, int count)
+		public void Write(object source, byte[] buffer, int offset, int count)
 		{
 			Stream stream = source as Stream;
 			if (((source is Stream) ? 1 : 0) == 0)
@@ -25,7 +25,7 @@ namespace IronPdf.Extensions
 			stream.Write(buffer, offset, count);
 		}
 
-		public long botffo(object source, long offset, SeekOrigin origin)
+		public long Seek(object source, long offset, SeekOrigin origin)
 		{
 			if (offset == -1L)
 			{
@@ -39,7 +39,7 @@ namespace IronPdf.Extensions
 			return stream.Seek(offset, origin);
 		}
 
-		public void botffp(object source)
+		public void Close(object source)
 		{
 			Stream stream = source as Stream;
 			if (((source is Stream) ? 1 : 0) == 0)
@@ -49,7 +49,7 @@ namespace IronPdf.Extensions
 			stream.Close();
 		}
 
-		public long botffq(object source)
+		public long Size(object source)
 		{
 			Stream stream = source as Stream;
 			if (((source is Stream) ? 1 : 0) == 0)

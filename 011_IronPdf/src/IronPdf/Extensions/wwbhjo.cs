@@ -10,7 +10,7 @@ namespace IronPdf.Extensions
         }
 
         public wwbhjo(byte[][] segments, int[] indexMap, int offset)
-        => oyappq(segments, indexMap, offset);
+        => Set(segments, indexMap, offset);
 
         [System.Runtime.CompilerServices.IndexerName("lqfylp")]
         public byte[] this[int i]
@@ -20,7 +20,7 @@ namespace IronPdf.Extensions
         /// Stores the arrays by reference without checks, letting one instance be reused for
         /// another lookup.
         /// </summary>
-        public void oyappq(byte[][] segments, int[] indexMap, int offset)
+        public void Set(byte[][] segments, int[] indexMap, int offset)
         {
             this.segments = segments;
             this.indexMap = indexMap;

@@ -6,7 +6,7 @@ namespace IronPdf.Extensions
 	{
 		private static string version;
 
-		public static string iseneu
+		public static string Version
 		{
 			get
 			{

@@ -6,7 +6,7 @@ namespace IronPdf.Extensions
 	{
 		private static string cachedVersion;
 
-		public static string uywbck
+		public static string Version
 		{
 			get
 			{

@@ -6,7 +6,7 @@ namespace IronPdf.Extensions
 {
 	internal class ProcessKiller
 	{
-		public int xstbfz(List<int> processIds)
+		public int KillProcesses(List<int> processIds)
 		{
 			int killedCount = 0;
 
@@ -29,7 +29,7 @@ namespace IronPdf.Extensions
 			return killedCount;
 		}
 
-		public int xstbga(string processName)
+		public int KillProcessesByName(string processName)
 		{
 			int stoppedProcesses = 0;
 

@@ -10,7 +10,7 @@ namespace IronPdf.Extensions
 
     private static string version;
 
-    public static string wdgjsz
+    public static string Version
     {
       get
       {
