@@ -324,7 +324,11 @@ namespace IronPdf.Extensions
             {
                 SignedXml signedXml = new SignedXml();
                 signedXml.LoadXml(dsigElement);
-                this.m_key = GetPrivateKey(signedXml);
+                if (this.m_key == null)
+                {
+                    this.m_key = GetPrivateKey(signedXml);
+                }
+
                 this.m_dsigElement = dsigElement;
                 this.m_signatureValue = signedXml.SignatureValue;
             }
