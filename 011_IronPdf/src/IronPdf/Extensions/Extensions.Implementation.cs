@@ -235,7 +235,8 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Loads the signed XML document from a string.
+        /// Loads the signed XML document from a string. The key in its signature is not taken;
+        /// set <see cref="PrivateKey"/> to the trusted key before verifying.
         /// </summary>
         /// <param name="xmlString">The signed XML document</param>
         /// <returns>The <see cref="SignedPdfDocument"/> containing the signed XML document.</returns>
@@ -257,8 +258,7 @@ namespace IronPdf.Extensions
 
             SignedXml signedXml = new SignedXml();
             signedXml.LoadXml(dsigElement);
-            RSA key = GetPrivateKey(signedXml);
-            return new SignedPdfDocument(document, dsigElement, key, signedXml.SignatureValue);
+            return new SignedPdfDocument(document, dsigElement, null, signedXml.SignatureValue);
         }
 
         /// <summary>

@@ -226,7 +226,8 @@ namespace IronPdf.Extensions
         #region Methods
 
         /// <summary>
-        /// Load a signed document from the given XML text.
+        /// Load a signed document from the given XML text. The key in its signature is not taken;
+        /// set <see cref="SigningKey"/> to the trusted key before checking the signature.
         /// </summary>
         /// <param name="xml">The XML text.</param>
         /// <returns>A signed document.</returns>
@@ -245,8 +246,7 @@ namespace IronPdf.Extensions
             SignedXml signedXml = new SignedXml();
             signedXml.LoadXml(element);
 
-            RSA key = GetPublicKey(signedXml);
-            return new SignedPdfDocument(document, element, key, signedXml.SignatureValue);
+            return new SignedPdfDocument(document, element, null, signedXml.SignatureValue);
         }
 
         /// <summary>
