@@ -290,7 +290,7 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Loads the data from the given XML text and takes the key from its signature, if any.
+        /// Loads the data from the given XML text and, when no key is set, takes the key from its signature, if any.
         /// </summary>
         /// <param name="xml">The XML text.</param>
         public void LoadXml(string xml)
@@ -308,7 +308,8 @@ namespace IronPdf.Extensions
 
             SignedXml signedXml = new SignedXml();
             signedXml.LoadXml(element);
-            _key = GetPublicKey(signedXml);
+            if (_key == null)
+                _key = GetPublicKey(signedXml);
         }
 
         /// <summary>
