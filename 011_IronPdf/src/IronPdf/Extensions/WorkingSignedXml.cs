@@ -145,7 +145,7 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Loads an XML document and, when it holds a signature with an embedded RSA key, uses that key.
+        /// Loads an XML document and, when it holds a signature with an embedded RSA key and no key is set, uses that key.
         /// </summary>
         /// <param name="xml"></param>
         public void LoadXml(string xml)
@@ -171,7 +171,10 @@ namespace IronPdf.Extensions
 
             signedXml.LoadXml(signatureElement);
 
-            this.m_key = GetRsaKeyFromSignedXml(signedXml);
+            if (m_key is null)
+            {
+                this.m_key = GetRsaKeyFromSignedXml(signedXml);
+            }
             m_root = signatureElement;
             m_signatureValue = signedXml.SignatureValue;
         }
@@ -340,7 +343,7 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Parses a signed XML document and reads its signature and embedded RSA key.
+        /// Parses a signed XML document and reads its signature; the embedded RSA key is not taken, so set RSAKey to the trusted key before verifying.
         /// </summary>
         /// <param name="filename">The signed XML document text.</param>
         /// <returns></returns>
@@ -368,7 +371,7 @@ namespace IronPdf.Extensions
             
             signedXml.LoadXml(signatureElement);
 
-            return new WorkingSignedXml(xmlDocument, signatureElement, GetRsaKeyFromSignedXml(signedXml), signedXml.SignatureValue);
+            return new WorkingSignedXml(xmlDocument, signatureElement, null, signedXml.SignatureValue);
         }
 
         public WorkingXmlDigitalSignatureFormatter CreateSignatureFormatter()
