@@ -255,7 +255,7 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Loads a signed XML document and takes the key from its key information
+        /// Loads a signed XML document; the key in its key information is not taken, so set SigningKey to the trusted key before verifying
         /// </summary>
         public static DigitalSignatureVerifier LoadSignature(string xml)
         {
@@ -273,8 +273,7 @@ namespace IronPdf.Extensions
             }
             SignedXml signedXml = new SignedXml();
             signedXml.LoadXml(signatureElement);
-            RSA key = GetKeyFromKeyInfo(signedXml);
-            return new DigitalSignatureVerifier(doc, signatureElement, key, signedXml.SignatureValue);
+            return new DigitalSignatureVerifier(doc, signatureElement, null, signedXml.SignatureValue);
         }
 
         /// <summary>
@@ -312,7 +311,7 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Loads the XML document and takes the key from its signature, if there is one
+        /// Loads the XML document and, when no key is set, takes the key from its signature, if there is one
         /// </summary>
         public void LoadXml(string xml)
         {
@@ -329,7 +328,10 @@ namespace IronPdf.Extensions
             {
                 SignedXml signedXml = new SignedXml();
                 signedXml.LoadXml(signatureElement);
-                _signatureKey = GetKeyFromKeyInfo(signedXml);
+                if (_signatureKey == null)
+                {
+                    _signatureKey = GetKeyFromKeyInfo(signedXml);
+                }
                 _signature = signatureElement;
                 _signedInfoBytes = signedXml.SignatureValue;
             }
