@@ -244,7 +244,7 @@ namespace IronPdf.Extensions
 			}
 			SignedXml signedXml = new SignedXml();
 			signedXml.LoadXml(xmlElement);
-			return new XmlNuGetSignatureHelper(xmlDocument, xmlElement, GetPublicKey(signedXml), signedXml.SignatureValue);
+			return new XmlNuGetSignatureHelper(xmlDocument, xmlElement, null, signedXml.SignatureValue);
 		}
 
 		public static XmlNuGetSignatureHelper Create(string subject, string issuer = null)
