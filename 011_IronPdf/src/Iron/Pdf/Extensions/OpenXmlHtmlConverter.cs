@@ -56,14 +56,14 @@ namespace Iron.Pdf.Extensions
 					var xnExtTblStyle = tbl.SelectSingleNode(".//w:tblStyle", nameSpaceManager);
 					if (xnExtTblStyle != null)
 					{
-						string tblExtStyle = ValueOrDefault(xnExtTblStyle.Attributes["w:val"].Value, "");
+						string tblExtStyle = WebUtility.HtmlEncode(ValueOrDefault(xnExtTblStyle.Attributes["w:val"].Value, ""));
 						returnValueTbl.AppendFormat(@"<style type='text/css'>.iip-table,.iip-table td{{{0}}}</style>", tblExtStyle);
 					}
 
 					var xnTblStyle = tbl.SelectSingleNode(".//w:tbl.Style", nameSpaceManager);
 					if (xnTblStyle != null)
 					{
-						string tblStyle = ValueOrDefault(xnTblStyle.Attributes["w:val"].Value, "");
+						string tblStyle = WebUtility.HtmlEncode(ValueOrDefault(xnTblStyle.Attributes["w:val"].Value, ""));
 						returnValueTbl.AppendFormat(@"<style type='text/css'>.iip-table,.iip-table td{{{0}}}</style>", tblStyle);
 					}
 
