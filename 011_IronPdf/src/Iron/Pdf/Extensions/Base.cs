@@ -73,11 +73,11 @@ namespace Iron.Pdf.Extensions
         internal static HtmlNode FormatHeadNode(string title, HtmlFormatOptions option, bool PreserveAspectRatio, int maxWidth)
         {
             var head = HtmlNode.CreateNode("<head>");
-            // This opens an empty style node, and the CSS built by GetFormatOption is appended
-            // after it, ending with its own closing style and head tags.
+            // The CSS built by GetFormatOption goes inside the style node; the closing style and
+            // head tags at its end are dropped when it is parsed into a text node.
             head.AppendChild(HtmlNode.CreateNode("<style type=\"text/css\">"));
             head.AppendChild(HtmlNode.CreateNode("<title>" + System.Net.WebUtility.HtmlEncode(title) + "</title>"));
-            head.AppendChild(GetFormatOption(option, PreserveAspectRatio, maxWidth));
+            head.FirstChild.AppendChild(GetFormatOption(option, PreserveAspectRatio, maxWidth));
             return head;
         }
 
