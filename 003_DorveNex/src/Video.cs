@@ -637,7 +637,7 @@ namespace DorveNex
 
 		/// <summary>
 		/// This leaves at most one file under localePath. When both files exist and the source is
-		/// not newer, the source replaces the locale file. Otherwise the source is deleted. When
+		/// newer, the source replaces the locale file. Otherwise the source is deleted. When
 		/// only the source exists, it is renamed. When the source is absent, nothing changes.
 		/// </summary>
 		private void SrcCheck(string srcPath, string localePath)
@@ -646,7 +646,7 @@ namespace DorveNex
 			{
 				if (File.Exists(localePath))
 				{
-					if (CheckDate(srcPath, localePath) <= 0)
+					if (CheckDate(srcPath, localePath) > 0)
 					{
 						File.Delete(localePath);
 						File.Move(srcPath, localePath);

@@ -83,5 +83,23 @@ namespace Tests.DorveNexTests
             WriteCourse(module, "1.3");
             Assert.Equal("1.3.000", CourseConfig.Deserialize(Path.Combine(module, "xml", "config.xml")).version);
         }
+
+        [Fact]
+        public void CopiedVideoKeepsTheNewerLocaleFileOverAnOlderSource()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            var source = Path.Combine(folder, "intro.mp4");
+            var localeFile = Path.Combine(folder, "intro_en-US.mp4");
+            var output = Path.Combine(folder, "out.mp4");
+            File.WriteAllText(source, "older");
+            File.SetCreationTime(source, DateTime.Now.AddDays(-2));
+            File.WriteAllText(localeFile, "newer");
+
+            new Video().Export(source, output, "en-US", false, "player", "Copy");
+
+            Assert.Equal("newer", File.ReadAllText(localeFile));
+            Assert.Equal("newer", File.ReadAllText(output));
+        }
     }
 }
