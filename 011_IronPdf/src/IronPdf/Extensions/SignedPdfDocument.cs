@@ -310,6 +310,8 @@ namespace IronPdf.Extensions
             signedXml.LoadXml(element);
             if (_key == null)
                 _key = GetPublicKey(signedXml);
+            _signature = element;
+            _signatureValue = signedXml.SignatureValue;
         }
 
         /// <summary>
