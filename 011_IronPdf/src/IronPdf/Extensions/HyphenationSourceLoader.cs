@@ -139,7 +139,7 @@ namespace IronPdf.Extensions
 
         /// <summary>
         /// Empty content passes without checks. Otherwise content is rejected if it contains a NUL
-        /// character, has more than 10 newline characters, or matches the rejection pattern.
+        /// character, has a line over 10000 characters, or matches the rejection pattern.
         /// </summary>
         private void ValidateContent(string content, string label)
         {
@@ -154,7 +154,7 @@ namespace IronPdf.Extensions
                                                ampncj.eoxorx(175314));
             }
 
-            if (content.Count((char c) => c == '\n') > 10)
+            if (content.Split('\n').Any((string line) => line.Length > 10000))
             {
                 throw new InvalidDataException(ampncj.eoxorx(175300) + label +
                                                ampncj.eoxorx(175110));

@@ -145,15 +145,15 @@ internal class LocalHyphenationLoaderBridge : IHyphenationLoader
         {
             return; // Empty content is valid
         }
-        // Content is rejected if it has a null character, more than nine newlines, or script-like
-        // text; blank content is accepted without these checks.
+        // Content is rejected if it has a null character, a line over 10000 characters, or
+        // script-like text; blank content is accepted without these checks.
         if (content.Contains('\0'))
         {
             throw new InvalidDataException($"{dataType} data contains null bytes, which is not allowed");
         }
 
         // Check for reasonable line lengths (prevent very long single lines)
-        if (content.Count(c => c == '\n') > 9)
+        if (content.Split('\n').Any(line => line.Length > 10000))
         {
             throw new InvalidDataException($"{dataType} data contains unreasonably long lines");
         }
