@@ -321,12 +321,12 @@ namespace Iron.Pdf.Extensions
                     return ProcessWordDoc(mem, fileInfo.FullName);
                 }
             }
-            catch (Exception ex)
+            catch (Exception ex) when (!(ex is OpenXmlPackageException))
             {
                 IronSoftware.Logger.Log(ex.Message, ex, ConsoleColor.DarkRed);
-                // Every failure, including the hyperlink package exception, is rethrown as
-                // WordDocProcessException, so the caller's catch of OpenXmlPackageException never
-                // sees it from this path.
+                // Every other failure is rethrown as WordDocProcessException.
+                // OpenXmlPackageException passes through, inner exception and all, to the
+                // hyperlink repair catch in ProcessWordDoc(string).
                 throw new WordDocProcessException(ex.Message);
             }
         }
