@@ -234,9 +234,11 @@ namespace Iron.Pdf.Extensions
 				mem.Write(buffer, 0, buffer.Length);
 				return ReadDocxBytesToJson(mem, file.FullName);
 			}
-			catch (Exception ex)
+			catch (Exception ex) when (!(ex is OpenXmlPackageException))
 			{
-				// Every failure is logged, then rethrown carrying only the original message.
+				// Every other failure is logged, then rethrown carrying only the original message.
+				// OpenXmlPackageException passes through, inner exception and all, to the repair
+				// catch in ReadDocxToJson(string).
 				Logger.Log(ex.Message, ex, ConsoleColor.DarkRed);
 				throw new OpenXmlPowerToolsException(ex.Message);
 			}
