@@ -413,9 +413,9 @@ namespace Iron.Pdf.Extensions
                     var textNode = node.SelectSingleNode("w:t", nsmgr);
                     if (textNode != null)
                     {
-                        // An indexer result of null for a w:t without xml:space makes .Value
-                        // throw; the value read is not used afterwards.
-                        var textAttribute = textNode.Attributes["xml:space"].Value;
+                        // A w:t without xml:space gives null here; the value read is not used
+                        // afterwards.
+                        var textAttribute = textNode.Attributes["xml:space"]?.Value;
                     }
                 }
             }
