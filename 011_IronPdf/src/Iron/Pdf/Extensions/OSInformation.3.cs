@@ -23,11 +23,10 @@ namespace Iron.Pdf.Extensions
 
         internal OSInformation(string operatingSystemName, string operatingSystemMarketingName, Version operatingSystemVersion, string watermark = null)
         {
-            // The parameters are stored crosswise: Name returns the second argument and
-            // SimpleMarketingName the first, so GetLinuxInformation yields Name "Ubuntu" and
-            // SimpleMarketingName "ubuntu".
-            _operatingSystem = operatingSystemMarketingName;
-            _operatingSystemMarketingName = operatingSystemName;
+            // Name returns the first argument and SimpleMarketingName the second, so
+            // GetLinuxInformation yields Name "ubuntu" and SimpleMarketingName "Ubuntu".
+            _operatingSystem = operatingSystemName;
+            _operatingSystemMarketingName = operatingSystemMarketingName;
             _operatingSystemVersion = operatingSystemVersion;
             // A missing watermark is kept as an empty string, so Watermark is never null.
             _watermark = watermark ?? string.Empty;
