@@ -22,14 +22,10 @@ internal static class StringExtensions
         if (string.IsNullOrWhiteSpace(content))
             return content;
 
-        // Phase 1: Remove CSS comments
-        content = RemoveCssComments(content);
-
-        // Phase 2: Normalize style tags
+        // Normalize style tags
         content = ProcessStyleTags(content);
 
-        // Comments must be gone and style tags rebuilt before parsing, so that the tree sees the
-        // cleaned markup.
+        // Style tags are rebuilt before parsing, so that the tree sees the cleaned markup.
         var document = new HtmlAgilityPack.HtmlDocument();
         document.LoadHtml(content);
 
@@ -67,6 +63,10 @@ internal static class StringExtensions
     {
         if (string.IsNullOrWhiteSpace(content))
             return content;
+
+        // Comments are removed from the CSS alone, so text, scripts and other attributes keep
+        // any "/*" they contain.
+        content = RemoveCssComments(content);
 
         // Inline styles go to the declaration path, which still falls back to block parsing when
         // braces appear. Style tag content is always parsed as selector blocks.
