@@ -14,9 +14,9 @@ namespace Iron.Pdf.Extensions
 
             string[] header = new string[esmecx.sdlaow(7)];
             header[esmecx.sdlaow(0)] = esmecw.sdlaot(251531);
-            header[esmecx.sdlaow(1)] = pageWidthMm.ToString();
+            header[esmecx.sdlaow(1)] = pageWidthMm.ToString(System.Globalization.CultureInfo.InvariantCulture);
             header[esmecx.sdlaow(5)] = esmecw.sdlaot(252036);
-            header[esmecx.sdlaow(4)] = pageHeightMm.ToString();
+            header[esmecx.sdlaow(4)] = pageHeightMm.ToString(System.Globalization.CultureInfo.InvariantCulture);
             header[esmecx.sdlaow(22)] = esmecw.sdlaot(252148);
             string script = string.Concat(header);
 
