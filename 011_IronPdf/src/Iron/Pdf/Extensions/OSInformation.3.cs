@@ -200,17 +200,17 @@ namespace Iron.Pdf.Extensions
                     switch (linuxOperatingSystemVersion.Major)
                     {
                         case 13:
-                            return "Jessie";
-                        case 12:
-                            return "Stretch";
-                        case 11:
-                            return "Buster";
-                        case 10:
-                            return "Bullseye";
-                        case 9:
-                            return "Bookworm";
-                        case 8:
                             return "Trixie";
+                        case 12:
+                            return "Bookworm";
+                        case 11:
+                            return "Bullseye";
+                        case 10:
+                            return "Buster";
+                        case 9:
+                            return "Stretch";
+                        case 8:
+                            return "Jessie";
                         default:
                             return null;
                     }
