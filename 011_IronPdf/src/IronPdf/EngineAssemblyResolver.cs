@@ -19,14 +19,29 @@ namespace IronPdf
             AppDomain.CurrentDomain.AssemblyResolve += ResolveEventHandler;
         }
 
+        [ThreadStatic]
+        private static bool resolving;
+
         /// <summary>
         /// Loads an assembly by name, falling back to the folder of the IronPdf assembly
         /// </summary>
         public static System.Reflection.Assembly ResolveEventHandler(object sender, ResolveEventArgs args)
         {
+            // A resolve raised by the load below is answered with null so that load fails.
+            if (resolving)
+                return null;
             try
             {
-                var alternate = Assembly.Load(args.Name);
+                System.Reflection.Assembly alternate;
+                resolving = true;
+                try
+                {
+                    alternate = Assembly.Load(args.Name);
+                }
+                finally
+                {
+                    resolving = false;
+                }
                 return alternate ?? throw new NullReferenceException();
             }
             catch

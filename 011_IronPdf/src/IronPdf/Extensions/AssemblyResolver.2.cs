@@ -11,11 +11,26 @@ namespace IronPdf.Extensions
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(LoadDll);
         }
 
+        [ThreadStatic]
+        private static bool resolving;
+
         public static Assembly LoadDll(object sender, ResolveEventArgs args)
         {
+            // A resolve raised by the load below is answered with null so that load fails.
+            if (resolving)
+                return null;
             try
             {
-                var a = Assembly.Load(args.Name);
+                Assembly a;
+                resolving = true;
+                try
+                {
+                    a = Assembly.Load(args.Name);
+                }
+                finally
+                {
+                    resolving = false;
+                }
                 if (a != null)
                 {
                     return a;

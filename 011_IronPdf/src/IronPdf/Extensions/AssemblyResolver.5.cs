@@ -11,11 +11,26 @@ namespace IronPdf.Extensions
             AppDomain.CurrentDomain.AssemblyResolve += ResolveAssembly;
         }
 
+        [ThreadStatic]
+        private static bool resolving;
+
         public static Assembly ResolveAssembly(object sender, ResolveEventArgs args)
         {
+            // A resolve raised by the load below is answered with null so that load fails.
+            if (resolving)
+                return null;
             try
             {
-                var assembly = Assembly.Load(args.Name);
+                Assembly assembly;
+                resolving = true;
+                try
+                {
+                    assembly = Assembly.Load(args.Name);
+                }
+                finally
+                {
+                    resolving = false;
+                }
                 if (assembly == null)
                 {
                     throw new NullReferenceException();
