@@ -47,7 +47,7 @@ namespace IronPdf
             catch
             {
                 // Only attempt 1 resolution 
-                var assemblyBase = args.Name.Split('.')[0];
+                var assemblyBase = args.Name.Split(',')[0];
                 var     dllPath                                                                                                                                                        = Path.GetDirectoryName(Installation.odokud().Location) + @"\" + assemblyBase.Trim() + ".dll";
 
                 return Assembly.LoadFrom(dllPath);

@@ -41,7 +41,7 @@ namespace IronPdf.Extensions
             {
                 var parts = args.Name.Split(new[]
                 {
-                    '.',
+                    ',',
                 });
                 return Assembly.LoadFrom(Path.GetDirectoryName(Installation.xae().Location) + "\\" + parts[0].Trim() + ".dll");
             }
