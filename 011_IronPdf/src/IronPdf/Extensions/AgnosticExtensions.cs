@@ -13,7 +13,7 @@ namespace IronPdf.Extensions
     {
         private static void TryAddToListIfEndpointRequested(string[] propertyHierachyList, AbstractAgnosticProperty property, List<AbstractAgnosticProperty> propertyList, int startingIndex)
         {
-            var converted = (AbstractAgnosticClass)property;
+            var converted = property as AbstractAgnosticClass;
 
             foreach (var classItem in converted?.Dictionary.Keys ?? new AgnosticParameter[0])
             {
