@@ -69,7 +69,7 @@ namespace IronPdf.Extensions {
             vswovy usage = this.Usage;
             vswovy dic = new vswovy();
             dic.pjhwxh(vswowv.xmpkpb, new vswoyg(lang, vswqqi.ymnhmw("", 62503)));
-            if (!preferred) {
+            if (preferred) {
                 dic.pjhwxh(vswowv.xmpktm, vswowv.xmpkrw);
             }
             usage.pjhwxh(vswowv.xmpkpc, dic);
