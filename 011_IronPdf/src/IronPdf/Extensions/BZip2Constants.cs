@@ -14,22 +14,22 @@ namespace IronPdf.Extensions
 	        return ret;
 		}
 
-		public static readonly int BlockSizeMultiple;
-		public static readonly int MinBlockSize;
-		public static readonly int MaxBlockSize;
-		public static readonly int MaxAlphaSize;
-		public static readonly int MaxCodeLength;
+		public static readonly int BlockSizeMultiple = 100000;
+		public static readonly int MinBlockSize = 1;
+		public static readonly int MaxBlockSize = 9;
+		public static readonly int MaxAlphaSize = 258;
+		public static readonly int MaxCodeLength = 23;
 
 		public static readonly char RunA;
 
-		public static readonly char RunB;
+		public static readonly char RunB = '\u0001';
 
-		public static readonly int GroupCount;
-		public static readonly int GroupSize;
-		public static readonly int IterationCount;
-		public static readonly int MaxSelectors;
-		public static readonly int OvershootBytes;
+		public static readonly int GroupCount = 6;
+		public static readonly int GroupSize = 50;
+		public static readonly int IterationCount = 4;
+		public static readonly int MaxSelectors = 18002;
+		public static readonly int OvershootBytes = 34;
 
-		internal static readonly int QuickSortStackSize;
+		internal static readonly int QuickSortStackSize = 100;
 	}
 }
