@@ -142,6 +142,7 @@ namespace IronPdf.Extensions
 				m_buffer[0] = (byte)value;
 				m_buffer[1] = (byte)(value >> 8);
 				m_output.Write(m_buffer, 0, 2);
+				m_buffer[0] = 0;
 			}
 			else
 			{
@@ -160,6 +161,7 @@ namespace IronPdf.Extensions
 				m_buffer[2] = (byte)(value >> 16);
 				m_buffer[3] = (byte)(value >> 24);
 				m_output.Write(m_buffer, 0, 4);
+				m_buffer[0] = 0;
 			}
 			else
 			{
@@ -182,6 +184,7 @@ namespace IronPdf.Extensions
 				m_buffer[6] = (byte)(value >> 48);
 				m_buffer[7] = (byte)(value >> 56);
 				m_output.Write(m_buffer, 0, 8);
+				m_buffer[0] = 0;
 			}
 			else
 			{
