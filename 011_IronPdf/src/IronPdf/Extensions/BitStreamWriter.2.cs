@@ -165,23 +165,23 @@ namespace IronPdf.Extensions
 		public void WriteCompactUInt32(uint value)
 		{
 			uint num = value;
-			uint num2 = 41u;
+			uint num2 = 0x80u;
 			if (num < num2)
 			{
 				WriteByte((byte)value);
 				return;
 			}
 			uint num3 = value;
-			uint num4 = 1652u;
+			uint num4 = 0x4000u;
 			if (num3 < num4)
 			{
-				byte b = (byte)(0x29u | (value >> 8));
+				byte b = (byte)(0x80u | (value >> 8));
 				WriteByte(b);
 				WriteByte((byte)(value & 0xFFu));
 			}
 			else
 			{
-				WriteByte((byte)((value >> 24) | 0xE4u));
+				WriteByte((byte)((value >> 24) | 0xC0u));
 				WriteByte((byte)((value >> 16) & 0xFFu));
 				WriteByte((byte)((value >> 8) & 0xFFu));
 				WriteByte((byte)(value & 0xFFu));
