@@ -116,8 +116,8 @@ namespace IronPdf.Extensions
 		{
 			if (bitPosition == 0)
 			{
-				buffer[0] = (byte)value;
-				buffer[1] = (byte)(value >> 8);
+				buffer[0] = (byte)(value >> 8);
+				buffer[1] = (byte)value;
 				stream.Write(buffer, 0, 2);
 			}
 			else
@@ -130,10 +130,10 @@ namespace IronPdf.Extensions
 		{
 			if (bitPosition == 0)
 			{
-				buffer[0] = (byte)value;
-				buffer[1] = (byte)(value >> 8);
-				buffer[2] = (byte)(value >> 16);
-				buffer[3] = (byte)(value >> 24);
+				buffer[0] = (byte)(value >> 24);
+				buffer[1] = (byte)(value >> 16);
+				buffer[2] = (byte)(value >> 8);
+				buffer[3] = (byte)value;
 				stream.Write(buffer, 0, 4);
 			}
 			else
@@ -146,14 +146,14 @@ namespace IronPdf.Extensions
 		{
 			if (bitPosition == 0)
 			{
-				buffer[0] = (byte)value;
-				buffer[1] = (byte)(value >> 8);
-				buffer[2] = (byte)(value >> 16);
-				buffer[3] = (byte)(value >> 24);
-				buffer[4] = (byte)(value >> 32);
-				buffer[5] = (byte)(value >> 40);
-				buffer[6] = (byte)(value >> 48);
-				buffer[7] = (byte)(value >> 56);
+				buffer[0] = (byte)(value >> 56);
+				buffer[1] = (byte)(value >> 48);
+				buffer[2] = (byte)(value >> 40);
+				buffer[3] = (byte)(value >> 32);
+				buffer[4] = (byte)(value >> 24);
+				buffer[5] = (byte)(value >> 16);
+				buffer[6] = (byte)(value >> 8);
+				buffer[7] = (byte)value;
 				stream.Write(buffer, 0, 8);
 			}
 			else
@@ -204,7 +204,7 @@ namespace IronPdf.Extensions
 
 		public void WriteDate(DateTime date)
 		{
-			int year = date.Year - 1900;
+			int year = date.Year - 1980;
 			if (year < 0)
 			{
 				year = 0;
