@@ -114,9 +114,9 @@ namespace IronPdf.Extensions
             // Each call writes one byte-wide slice of value, and the stream gets the slices in the
             // order of these four calls.
             PutBits(vswqqf.ymnhmm(8), (value >> vswqqf.ymnhmm(82)) & (uint)vswqqf.ymnhmm(28));
+            PutBits(vswqqf.ymnhmm(8), (value >> vswqqf.ymnhmm(37)) & (uint)vswqqf.ymnhmm(28));
             PutBits(vswqqf.ymnhmm(8), (value >> vswqqf.ymnhmm(8)) & (uint)vswqqf.ymnhmm(28));
             PutBits(vswqqf.ymnhmm(8), (value) & (uint)vswqqf.ymnhmm(28));
-            PutBits(vswqqf.ymnhmm(8), (value >> vswqqf.ymnhmm(37)) & (uint)vswqqf.ymnhmm(28));
         }
 
         /// <summary>
