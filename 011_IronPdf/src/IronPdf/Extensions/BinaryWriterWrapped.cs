@@ -139,8 +139,8 @@ namespace IronPdf.Extensions
 		{
 			if (m_bitsCount == 0)
 			{
-				m_buffer[0] = (byte)value;
-				m_buffer[1] = (byte)(value >> 8);
+				m_buffer[0] = (byte)(value >> 8);
+				m_buffer[1] = (byte)value;
 				m_output.Write(m_buffer, 0, 2);
 				m_buffer[0] = 0;
 			}
@@ -156,10 +156,10 @@ namespace IronPdf.Extensions
 		{
 			if (m_bitsCount == 0)
 			{
-				m_buffer[0] = (byte)value;
-				m_buffer[1] = (byte)(value >> 8);
-				m_buffer[2] = (byte)(value >> 16);
-				m_buffer[3] = (byte)(value >> 24);
+				m_buffer[0] = (byte)(value >> 24);
+				m_buffer[1] = (byte)(value >> 16);
+				m_buffer[2] = (byte)(value >> 8);
+				m_buffer[3] = (byte)value;
 				m_output.Write(m_buffer, 0, 4);
 				m_buffer[0] = 0;
 			}
@@ -175,14 +175,14 @@ namespace IronPdf.Extensions
 		{
 			if (m_bitsCount == 0)
 			{
-				m_buffer[0] = (byte)value;
-				m_buffer[1] = (byte)(value >> 8);
-				m_buffer[2] = (byte)(value >> 16);
-				m_buffer[3] = (byte)(value >> 24);
-				m_buffer[4] = (byte)(value >> 32);
-				m_buffer[5] = (byte)(value >>40);
-				m_buffer[6] = (byte)(value >> 48);
-				m_buffer[7] = (byte)(value >> 56);
+				m_buffer[0] = (byte)(value >> 56);
+				m_buffer[1] = (byte)(value >> 48);
+				m_buffer[2] = (byte)(value >> 40);
+				m_buffer[3] = (byte)(value >> 32);
+				m_buffer[4] = (byte)(value >> 24);
+				m_buffer[5] = (byte)(value >> 16);
+				m_buffer[6] = (byte)(value >> 8);
+				m_buffer[7] = (byte)value;
 				m_output.Write(m_buffer, 0, 8);
 				m_buffer[0] = 0;
 			}
