@@ -83,7 +83,9 @@ namespace IronPdf.Extensions
             {
                 _origin = origin;
                 length = bytes.Length;
-                Array.Copy(bytes, FontSource.Bytes, length);
+                byte[] copy = new byte[length];
+                Array.Copy(bytes, copy, length);
+                FontSource = ExtensionsReader.FromBytes(copy);
                 Read();
             }
         }
