@@ -286,7 +286,7 @@ namespace IronPdf.Extensions
             new Dictionary<PdfPrintOptions.PdfPaperSize, PkPaperSize>
             {
                 { PdfPrintOptions.PdfPaperSize.Letter, new PkPaperSize("letter", "Letter") },
-                { PdfPrintOptions.PdfPaperSize.Legal, new PkPaperSize("letter", "Legal") },
+                { PdfPrintOptions.PdfPaperSize.Legal, new PkPaperSize("Legal", "Legal") },
                 { PdfPrintOptions.PdfPaperSize.A4, new PkPaperSize("A4", "A4") },
                 { PdfPrintOptions.PdfPaperSize.A3, new PkPaperSize("A3", "A3") },
                 { PdfPrintOptions.PdfPaperSize.A2, new PkPaperSize("A2", "A2") },
