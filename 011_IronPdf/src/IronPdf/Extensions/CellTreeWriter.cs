@@ -88,7 +88,7 @@ namespace IronPdf.Extensions
                 filter.AddRange(options.nivtbq);
             }
             var matrix = data.vbrsrq;
-            if (matrix.Count > 0)
+            if (matrix != null && matrix.Count > 0)
             {
                 var nodes = new List<wxevnj>();
                 foreach (var entry in matrix)
