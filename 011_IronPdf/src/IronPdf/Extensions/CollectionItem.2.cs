@@ -29,7 +29,7 @@ namespace IronPdf.Extensions
         public void AddItem(string key, xmuxxb value)
         {
             var text = new xmuxwy(key);
-            if (((CollectionField)schema.egshoi(text)).fieldType == 3)
+            if (((CollectionField)schema.egshoi(text)).fieldType == 2)
                 egshoz(text, value);
         }
 
