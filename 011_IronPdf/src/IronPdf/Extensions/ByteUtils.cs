@@ -64,7 +64,7 @@ namespace IronPdf.Extensions
 
         internal OpenTypeFontTableVmtx Vmtx;
 
-        private static readonly int[] Searchs;
+        private static readonly int[] Searchs = { 0, 0, 1, 1, 2, 2, 2, 2, 3, 3, 3, 3, 3, 3, 3, 3, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 5 };
 
         private int _position;
 
