@@ -142,7 +142,6 @@ namespace IronPdf.Extensions
 				m_buffer[0] = (byte)(value >> 8);
 				m_buffer[1] = (byte)value;
 				m_output.Write(m_buffer, 0, 2);
-				m_buffer[0] = 0;
 			}
 			else
 			{
@@ -161,7 +160,6 @@ namespace IronPdf.Extensions
 				m_buffer[2] = (byte)(value >> 8);
 				m_buffer[3] = (byte)value;
 				m_output.Write(m_buffer, 0, 4);
-				m_buffer[0] = 0;
 			}
 			else
 			{
@@ -184,7 +182,6 @@ namespace IronPdf.Extensions
 				m_buffer[6] = (byte)(value >> 8);
 				m_buffer[7] = (byte)value;
 				m_output.Write(m_buffer, 0, 8);
-				m_buffer[0] = 0;
 			}
 			else
 			{
@@ -247,6 +244,10 @@ namespace IronPdf.Extensions
 		#region Private
 		private void WriteBitsCore(long value, int bitsCount)
 		{
+			if (m_bitsCount == 0)
+			{
+				m_buffer[0] = 0;
+			}
 			int free = 8 - m_bitsCount;
 			if (bitsCount < free)
 			{
