@@ -94,7 +94,7 @@ namespace IronPdf.Extensions
                         try
                         {
                             var kids = (pwwekv)((pwwelj[])(this as pwwelc).ytejvy.Values)[5];
-                            kids.nokhhs.Add(msesnb);
+                            kids.nokhhs.Add(value);
                             SelectedIndex = SelectedIndex;
                         }
                         catch
