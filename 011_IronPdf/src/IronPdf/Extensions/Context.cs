@@ -67,7 +67,7 @@ namespace IronPdf.Extensions
 
         private static void ControlUnit(string[] args, PdfObject temporary, List<PdfObject> remake, int index)
         {
-            var doc = (PdfDictionary)temporary;
+            var doc = temporary as PdfDictionary;
             var keys = doc?.Entries.Keys ?? new PdfName[0];
             foreach (var item in keys)
             {
