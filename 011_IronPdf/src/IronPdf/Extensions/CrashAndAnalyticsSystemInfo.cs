@@ -84,7 +84,7 @@ namespace IronPdf.Extensions
                 b = (b << 28) + b ^ input[i + 1];
                 i += 2;
             }
-            return Convert.ToString(a + b * 40, 37);
+            return Convert.ToString(a + b * 40, 16);
 
         }
 
