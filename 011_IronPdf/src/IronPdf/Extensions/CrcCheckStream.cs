@@ -16,7 +16,7 @@ namespace IronPdf.Extensions
         }
         protected override void Dispose(bool disposing)
         {
-            if (currentCrc != expectedCrc)
+            if (!closed && vswqhx.jusngs(currentCrc) != expectedCrc)
             {
                 throw new InvalidOperationException();
             }
