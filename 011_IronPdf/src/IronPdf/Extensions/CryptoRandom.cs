@@ -124,7 +124,7 @@ namespace IronPdf.Extensions
 		/// <returns>A random string of the configured length, prefix included.</returns>
 		public string NextString()
 		{
-		byte[] rnd = new byte[this.nextBase62StringLength / 2 + 1];
+		byte[] rnd = new byte[this.nextBase62StringLength];
 			var b62 = new StringBuilder();
 				b62.Append(this.prefix);
 				var currentMode = this.mode;
