@@ -237,7 +237,7 @@ namespace IronPdf.Extensions
                         LoadPublicKey(text);
                     }
                 }
-                else if (reader.Name == "HashFunction")
+                else if (reader.Name == "PrivateKey")
                 {
                     if (reader.Read())
                     {
