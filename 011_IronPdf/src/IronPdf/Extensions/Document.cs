@@ -53,7 +53,7 @@ namespace IronPdf.Extensions {
             mumafo activeParser = mifknr;
             if (activeParser == null) { activeParser = request.dfpfdv; }
             if (activeParser == null) { throw mumajx.ybhvoh.pqmjau(null); }
-            parser = request.dfpfdv;
+            parser = activeParser;
             mumajv.xrydnd(activeParser, modelType);
             if (!activeParser.xrfpfx(request.dfpfdx, request.dfpfdw)) { throw mumajx.ybhvoe.pqmjau(null); }
             var lookup = mifkns;
