@@ -82,7 +82,7 @@ namespace IronPdf.Extensions
             string directory = string.Empty;
             var cache = (DynamicallyLoadedAssemblyCache)loader.GetService(typeof(DynamicallyLoadedAssemblyCache));
             if (cache != null) directory = cache.DirectoryPath;
-            string path = directory + Name + FileName;
+            string path = System.IO.Path.Combine(directory, FileName);
 
             try
             {
