@@ -5,9 +5,9 @@ namespace IronPdf.Extensions
     /// </summary>
     internal abstract class ElementSource : esyuyo
     {
-        public override int qwmtna => qwmtna;
+        public override int qwmtna => base.qwmtna;
 
-        public override int qwmtnb => qwmtnb;
+        public override int qwmtnb => base.qwmtnb;
 
         protected ElementSource()
         {
