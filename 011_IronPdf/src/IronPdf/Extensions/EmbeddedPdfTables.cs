@@ -45,7 +45,7 @@ namespace IronPdf.Extensions
 				}
 				else if (element is jbyzib)
 				{
-					((jbyzib)emvobg[i]).sfxdon(emvobb.xxmfuy());
+					((jbyzib)element).sfxdon(emvobb.xxmfuy());
 				}
 
 				try
