@@ -492,13 +492,13 @@ namespace IronPdf.Extensions
 		}
 	}
 	/// <summary>
-	/// Each overriding property returns itself, so reading it recurses without end.
+	/// The two overrides only forward to the base implementation.
 	/// </summary>
 	internal abstract class BitmapSource : fvdzyx
 	{
-		public override int pxcbaz => pxcbaz;
+		public override int pxcbaz => base.pxcbaz;
 
-		public override int pxcbba => pxcbba;
+		public override int pxcbba => base.pxcbba;
 
 		protected BitmapSource()
 		{
