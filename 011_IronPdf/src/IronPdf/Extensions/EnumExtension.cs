@@ -23,7 +23,7 @@ namespace IronPdf.Extensions
                 }
             }
 
-            return null;
+            return description;
         }
     }
 }
