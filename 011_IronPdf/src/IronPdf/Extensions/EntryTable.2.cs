@@ -36,7 +36,7 @@ namespace IronPdf.Extensions
 
 		public static bool MatchesAnyPattern(string value)
 		{
-			if (MatchesFirstPattern(value) || MatchesSecondPattern(value) || MatchesThirdPattern(value) || MatchesFourthPattern(value))
+			if (MatchesFirstPattern(value) || MatchesSecondPattern(value) || MatchesThirdPattern(value) || MatchesFourthPattern(value) || MatchesFifthPattern(value))
 			{
 				return true;
 			}
