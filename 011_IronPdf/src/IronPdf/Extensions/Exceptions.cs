@@ -64,7 +64,7 @@ namespace IronPdf.Extensions
         public abstract bool DFA_val3(StatesLib rState);
         public abstract bool DFA_val4();
         public abstract bool DFA_val5();
-        private static readonly System.Collections.ArrayList req_Collect = new System.Collections.ArrayList();
+        private readonly System.Collections.ArrayList req_Collect = new System.Collections.ArrayList();
 
         public abstract void DFA_dropNUState();
         protected StateChain()
