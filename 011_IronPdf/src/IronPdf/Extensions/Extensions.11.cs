@@ -32,7 +32,7 @@ namespace IronPdf.Extensions
 
         public static IEnumerable<Image> RenderPage(this PdfPage pdfPage)
         {
-            return RenderPage(pdfPage);
+            return RenderPages((PdfDocument)pdfPage);
         }
 
         public static string ExtractText(this PdfDocument doc)
