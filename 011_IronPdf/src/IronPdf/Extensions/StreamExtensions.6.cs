@@ -61,7 +61,7 @@ namespace IronPdf.Extensions
         /// <returns>The images corresponding to the specified page.</returns>
         public static IEnumerable<Image> RenderToImages(this PdfPage pdfPage)
         {
-            IEnumerable<Image> images = RenderToImages(pdfPage);
+            IEnumerable<Image> images = ReadImages((PdfDocument.StreamWrapper)pdfPage);
             return images;
         }
     }

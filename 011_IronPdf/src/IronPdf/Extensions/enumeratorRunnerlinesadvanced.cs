@@ -35,7 +35,7 @@ namespace IronPdf.Extensions
 
         public static IEnumerable<Image> GetImagesOnPage(this PdfPage page)
         {
-            return GetImagesOnPage(page);
+            return GetAllImages((pwwely)page);
         }
 
         public static string GetAllText(this pwwely document)

@@ -74,7 +74,7 @@ namespace IronPdf.Extensions
         
         public static IEnumerable<Image> jagros(this PdfPage page)
         {
-            return jagros(page);
+            return jagrot((nexame)page);
         }
 
 

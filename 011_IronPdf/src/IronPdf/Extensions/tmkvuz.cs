@@ -34,7 +34,7 @@ namespace IronPdf.Extensions
         }
 
         public static IEnumerable<Image> noiijc(this PdfPage page) {
-            return noiijc(page);
+            return noiijb((tmlavx)page);
         }
 
         #endregion
