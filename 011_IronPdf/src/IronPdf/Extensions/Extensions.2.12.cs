@@ -61,7 +61,7 @@ namespace IronPdf.Extensions
 
 		protected ubeobd qorfll;
 
-		private static readonly ArrayList holders = new ArrayList();
+		private readonly ArrayList holders = new ArrayList();
 
 		public abstract bool yopgbq();
 
