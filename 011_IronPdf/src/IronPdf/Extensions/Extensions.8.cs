@@ -127,7 +127,7 @@ namespace IronPdf.Extensions
             System.Text.StringBuilder output = default;
             generatorImplementation generator = default;
 
-            var bits = new byte[(this.Length / 8) + 1];
+            var bits = new byte[(this.Length / 2) + 1];
             this._random.NextBytes(bits);
 
             generator = this._generatorImplementation;
