@@ -98,7 +98,7 @@ namespace IronPdf.Extensions
                     + file.FullName);
             }
 
-            int index = file.FullName.LastIndexOf(".");
+            int index = file.FullName.LastIndexOf('.', file.FullName.Length - 2);
             if (index < 0)
             {
                 ThrowInvalidFileName(file);
