@@ -19,14 +19,14 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Whether the probe type can be resolved by the current runtime.
+        /// Whether the current process is 32-bit.
         /// </summary>
         /// <returns></returns>
         public static bool Is32Bit()
         {
             try
             {
-                return Type.GetType("System.IntPtr") != null;
+                return IntPtr.Size == 4;
             }
             catch (Exception ex)
             {
