@@ -211,25 +211,25 @@ namespace IronPdf.Extensions
                     System.IO.Pipes.PipeOptions.Asynchronous))
                 using (var headlessProcess = HeadlessProcess.Start(requestGuid))
                 {
-                    headlessProcess.ErrorDataReceived += delegate(object sender, DataReceivedEventArgs e)
-                    {
-                        lock (sender)
-                        {
-                            if (e.Data != null)
-                            {
-                                try
-                                {
-                                    ProcessErrored = true;
-                                }
-                                catch
-                                {
-                                }
-                            }
-                        }
-                    };
-
                     if (headlessProcess != null)
                     {
+                        headlessProcess.ErrorDataReceived += delegate(object sender, DataReceivedEventArgs e)
+                        {
+                            lock (sender)
+                            {
+                                if (e.Data != null)
+                                {
+                                    try
+                                    {
+                                        ProcessErrored = true;
+                                    }
+                                    catch
+                                    {
+                                    }
+                                }
+                            }
+                        };
+
                         var binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
 
                         using (var returnStream = new MemoryStream())
