@@ -228,9 +228,9 @@ namespace IronPdf.Extensions
                 using (var pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous))
                 using (var process = RenderProcess.Start(pipeName))
                 {
-                    process.ErrorDataReceived += monitor.OnErrorDataReceived;
                     if (process != null)
                     {
+                        process.ErrorDataReceived += monitor.OnErrorDataReceived;
                         var formatter = new BinaryFormatter();
                         using (var response = new MemoryStream())
                         {

@@ -131,20 +131,20 @@ namespace IronPdf.Extensions
                 {
                     using (Process process = tmkvut.dlxlmh(pipeName))
                     {
-                        process.ErrorDataReceived += delegate (object sender, DataReceivedEventArgs e)
-                        {
-                            // The lock on the sender keeps concurrent error events from writing
-                            // the flag at the same moment.
-                            lock (sender)
-                            {
-                                if (e.Data != null)
-                                {
-                                    noErrorOutput = tmless.cilcdv(0) != 0;
-                                }
-                            }
-                        };
                         if (process != null)
                         {
+                            process.ErrorDataReceived += delegate (object sender, DataReceivedEventArgs e)
+                            {
+                                // The lock on the sender keeps concurrent error events from writing
+                                // the flag at the same moment.
+                                lock (sender)
+                                {
+                                    if (e.Data != null)
+                                    {
+                                        noErrorOutput = tmless.cilcdv(0) != 0;
+                                    }
+                                }
+                            };
                             BinaryFormatter binaryFormatter = new BinaryFormatter();
                             using (MemoryStream memoryStream = new MemoryStream())
                             {

@@ -58,17 +58,17 @@ namespace IronPdf.Extensions {
                 string pipeName = Guid.NewGuid().ToString();
                 using (NamedPipeServerStream pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous)) {
                     using (Process process = tomipy.dsqcyh(pipeName)) {
-                        process.ErrorDataReceived += (sender, args) => {
-                            lock (sender) {
-                                if (args.Data != null) {
-                                    try {
-                                        noErrorOutput = false;
-                                    } catch {
+                        if (process != null) {
+                            process.ErrorDataReceived += (sender, args) => {
+                                lock (sender) {
+                                    if (args.Data != null) {
+                                        try {
+                                            noErrorOutput = false;
+                                        } catch {
+                                        }
                                     }
                                 }
-                            }
-                        };
-                        if (process != null) {
+                            };
                             BinaryFormatter formatter = new BinaryFormatter();
                             using (MemoryStream response = new MemoryStream()) {
                                 try {

@@ -117,17 +117,17 @@ namespace IronPdf.Extensions
                 {
                     using (Process process = seyqbl.fyjtme(pipeName))
                     {
-                        process.ErrorDataReceived += (sender, args) =>
-                        {
-                            lock (sender)
-                            {
-                                if (args.Data != null)
-                                    rendererHealthy = seyvvw.vgnykc(0) != 0;
-                            }
-                        };
-
                         if (process != null)
                         {
+                            process.ErrorDataReceived += (sender, args) =>
+                            {
+                                lock (sender)
+                                {
+                                    if (args.Data != null)
+                                        rendererHealthy = seyvvw.vgnykc(0) != 0;
+                                }
+                            };
+
                             BinaryFormatter formatter = new BinaryFormatter();
 
                             using (MemoryStream output = new MemoryStream())
