@@ -29,7 +29,7 @@ namespace IronPdf.Extensions
                 { PdfPrintOptions.PdfPaperSize.A3, new Engines.WebKit.Settings.PkPaperSize("11.75","16.5")},
                 { PdfPrintOptions.PdfPaperSize.A4, new Engines.WebKit.Settings.PkPaperSize("8.3","11.7")},
                 { PdfPrintOptions.PdfPaperSize.A5, new Engines.WebKit.Settings.PkPaperSize("5.83","8.27")},
-                { PdfPrintOptions.PdfPaperSize.Letter, new Engines.WebKit.Settings.PkPaperSize("33.1","46.8")},
+                { PdfPrintOptions.PdfPaperSize.Letter, new Engines.WebKit.Settings.PkPaperSize("8.5","11")},
                 { PdfPrintOptions.PdfPaperSize.Legal, new Engines.WebKit.Settings.PkPaperSize("8.5","14")},
                 { PdfPrintOptions.PdfPaperSize.A3Extra, new Engines.WebKit.Settings.PkPaperSize("13.07","17.32")},
                 { PdfPrintOptions.PdfPaperSize.NA1025x750mm, new Engines.WebKit.Settings.PkPaperSize("10.04","29.53")},
