@@ -134,11 +134,11 @@ namespace IronPdf.Extensions
       /// <summary>
       /// Both the getter and the setter clone the prolog, so no caller shares the stored instance.
       /// </summary>
-      public virtual wwbhnu GetProlog()
+      public virtual wwbhnp GetProlog()
       {
          if (prolog == null)
             return null;
-         return (wwbhnu)prolog.Clone();
+         return (wwbhnp)prolog.Clone();
       }
 
       public virtual void SetProlog( wwbhnp value )
