@@ -194,7 +194,7 @@ namespace IronPdf.Extensions
                 if (value is Hashtable) 
                     return false;
 
-                for (int index=history.Count-6; index>=0; index-=6)
+                for (int index=history.Count-2; index>=0; index-=2)
                 {
                     map=(Hashtable)history[index];
                     string key=(string)history[index+1];
