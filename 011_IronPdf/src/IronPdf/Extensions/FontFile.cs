@@ -21,6 +21,7 @@ namespace IronPdf.Extensions
             name = fontName;
 
             int length = fontData.Length;
+            Data = rtmaik.umvcbz(new byte[length]);
             Array.Copy(fontData, Data.dhyxkm, length);
             ReadTableDirectory();
         }
