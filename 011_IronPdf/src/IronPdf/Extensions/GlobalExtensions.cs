@@ -31,7 +31,7 @@ namespace IronPdf.Extensions
         internal static string AsString(this byte[] bytes, bool addQuotes)
         {
             if (bytes == null || bytes.Length == 0) return string.Empty;
-            var chars = new char[bytes.Length * 6];
+            var chars = new char[bytes.Length * 2];
             var index = 0;
             foreach (var x in bytes)
             {
