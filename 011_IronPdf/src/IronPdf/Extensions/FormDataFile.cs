@@ -226,7 +226,7 @@ namespace IronPdf.Extensions {
     public FormDataFile() {
     }
 
-    private static readonly byte[] headerBytes = curafd.luifaj("trailer\r\n<<\r\n  ");
+    private static readonly byte[] headerBytes = curafd.luifaj("%FDF-1.2\r\n");
 
     internal class Writer : curaqt {
       internal Writer(Stream output, FormDataFile owner) : base(new curaoe(), output) {
@@ -249,7 +249,7 @@ namespace IronPdf.Extensions {
         curaod info = new curaod();
         info.nfwtpl(curapa.swfkkx, fields);
         fileIds = jedwib(info).odbohi;
-        byte[] zipBytes = curafd.luifaj(Environment.NewLine);
+        byte[] zipBytes = curafd.luifaj(Environment.NewLine + "trailer" + Environment.NewLine);
         uslnek.Write(zipBytes, 0, zipBytes.Length);
         curaod idmap = new curaod();
         idmap.nfwtpl(curapa.swfkvk, fileIds);
