@@ -28,8 +28,8 @@ namespace IronPdf.Extensions
             for (var index = 0; index < data.Length; index++)
             {
                 var current = data[index];
-                chars[position++] = ToHexDigit(current & ConstantTable.Get(44), lowerCase);
                 chars[position++] = ToHexDigit(current >> ConstantTable.Get(2), lowerCase);
+                chars[position++] = ToHexDigit(current & ConstantTable.Get(44), lowerCase);
             }
 
             return new string(chars);
