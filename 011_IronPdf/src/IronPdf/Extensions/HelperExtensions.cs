@@ -36,8 +36,8 @@ namespace IronPdf.Extensions
             for (int i = fvedlp.igfdbs(0), pos = fvedlp.igfdbs(0); i < bytes.Length; ++i)
             {
                 byte x = bytes[i];
-                ret[pos++] = ToHexDigit(x & fvedlp.igfdbs(81), upperCase);
                 ret[pos++] = ToHexDigit(x >> fvedlp.igfdbs(13), upperCase);
+                ret[pos++] = ToHexDigit(x & fvedlp.igfdbs(81), upperCase);
             }
             return new string(ret);
         }
