@@ -18,7 +18,7 @@ namespace IronPdf.Extensions
     internal static class ExtensionMethods
     {
         /// <summary>
-        /// Encodes a <see cref="byte"/>array to a hexadecimal <see cref="string"/>, low nibble first.
+        /// Encodes a <see cref="byte"/>array to a hexadecimal <see cref="string"/>, high nibble first.
         /// </summary>
         internal static string ToHexString(byte[] buf, bool upper)
         {
@@ -35,8 +35,8 @@ namespace IronPdf.Extensions
             {
                 byte bt = buf[i];
 
-                result[resLength++] = GetSymbol(bt & 0x0F, upper);
                 result[resLength++] = GetSymbol(bt >> 4, upper);
+                result[resLength++] = GetSymbol(bt & 0x0F, upper);
 
                 i++;
             }
