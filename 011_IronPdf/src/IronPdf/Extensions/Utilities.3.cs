@@ -18,7 +18,7 @@ namespace IronPdf.Extensions
 	internal static class Utilities
 	{
 		/// <summary>
-		/// Converts a byte array into a string of hexadecimal digits, low nibble first
+		/// Converts a byte array into a string of hexadecimal digits, high nibble first
 		/// </summary>
 		/// <param name="data">The data to be converted to string</param>
 		/// <param name="upperCase">If the resulting string should be in upper case</param>
@@ -33,8 +33,8 @@ namespace IronPdf.Extensions
 			for (int b = 0; b < data.Length; b++)
 			{
 				byte d = data[b];
-				array[c++] = GetHexChar(d & 15, upperCase);
 				array[c++] = GetHexChar(d >> 4, upperCase);
+				array[c++] = GetHexChar(d & 15, upperCase);
 			}
 			return new string(array);
 		}
