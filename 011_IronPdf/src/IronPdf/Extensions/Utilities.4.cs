@@ -15,7 +15,7 @@ namespace IronPdf.Extensions
     {
         /// <summary>
         ///     Returns a hexadecimal string representation of the specified <see cref="Byte" /> array,
-        ///     writing the low nibble of each byte before its high nibble.
+        ///     writing the high nibble of each byte before its low nibble.
         /// </summary>
         /// <param name="value">One or more <see cref="Byte" />.</param>
         /// <param name="asUpper">
@@ -38,8 +38,8 @@ namespace IronPdf.Extensions
             {
                 w = value[a];
 
-                cs[i++] = ToHex(w & 0x0F, asUpper);
                 cs[i++] = ToHex(w >> 4, asUpper);
+                cs[i++] = ToHex(w & 0x0F, asUpper);
             }
 
             return (new string(cs));
