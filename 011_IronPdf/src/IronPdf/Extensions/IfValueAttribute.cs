@@ -124,7 +124,7 @@ namespace IronPdf.Extensions
                     i++;
                 }
 
-                if (i == notParts.Length)
+                if (i < notParts.Length)
                 {
                     return ywneei.Ignore;
                 }
