@@ -1,6 +1,16 @@
+using System.Security.Cryptography;
+
 namespace IronPdf.Extensions {
     internal static class InitVectorGenerator {
         private static readonly ArcFourCipher cipher;
+        static InitVectorGenerator() {
+            cipher = new ArcFourCipher();
+            byte[] seed = new byte[32];
+            using (RandomNumberGenerator random = RandomNumberGenerator.Create()) {
+                random.GetBytes(seed);
+            }
+            cipher.SetKey(seed);
+        }
         public static byte[] GetIv() {
             return GetIv(wxfbbf.ohecwr(37));
         }
