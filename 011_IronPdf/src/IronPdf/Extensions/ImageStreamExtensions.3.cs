@@ -66,25 +66,26 @@ namespace IronPdf.Extensions
 			stream.Write(BitConverter.GetBytes(value), 0, 4);
 		}
 
-		private static byte[] CreateTiff(ImageInfo info, byte[] data)
+		private static byte[] CreateTiff(ImageInfo info, byte[] data, int k)
 		{
 			byte[] result;
-			using (MemoryStream stream = new MemoryStream(134 + data.Length))
+			using (MemoryStream stream = new MemoryStream(146 + data.Length))
 			{
 				stream.Write(BitConverter.GetBytes((short)(BitConverter.IsLittleEndian ? 0x4949 : 0x4D4D)), 0, 2);
 				stream.Write(BitConverter.GetBytes((uint)42), 0, 2);
 				stream.Write(BitConverter.GetBytes((uint)8), 0, 4);
-				stream.Write(BitConverter.GetBytes((uint)10), 0, 2);
+				stream.Write(BitConverter.GetBytes((uint)11), 0, 2);
 				WriteTiffTag(stream, TiffTag.SUBFILETYPE, TiffType.LONG, 1, 0);
 				WriteTiffTag(stream, TiffTag.IMAGEWIDTH, TiffType.LONG, 1, (uint)info.Width);
 				WriteTiffTag(stream, TiffTag.IMAGELENGTH, TiffType.LONG, 1, (uint)info.Height);
 				WriteTiffTag(stream, TiffTag.BITSPERSAMPLE, TiffType.SHORT, 1, (uint)info.BitsPerComponent);
-				WriteTiffTag(stream, TiffTag.COMPRESSION, TiffType.SHORT, 1, 4);
+				WriteTiffTag(stream, TiffTag.COMPRESSION, TiffType.SHORT, 1, (uint)(k < 0 ? 4 : 3));
 				WriteTiffTag(stream, TiffTag.PHOTOMETRIC, TiffType.SHORT, 1, 0);
-				WriteTiffTag(stream, TiffTag.STRIPOFFSETS, TiffType.LONG, 1, 134);
+				WriteTiffTag(stream, TiffTag.STRIPOFFSETS, TiffType.LONG, 1, 146);
 				WriteTiffTag(stream, TiffTag.SAMPLESPERPIXEL, TiffType.SHORT, 1, 1);
 				WriteTiffTag(stream, TiffTag.ROWSPERSTRIP, TiffType.LONG, 1, (uint)info.Height);
 				WriteTiffTag(stream, TiffTag.STRIPBYTECOUNTS, TiffType.LONG, 1, (uint)data.Length);
+				WriteTiffTag(stream, k < 0 ? TiffTag.GROUP4OPTIONS : TiffTag.GROUP3OPTIONS, TiffType.LONG, 1, (uint)(k > 0 ? 1 : 0));
 				stream.Write(BitConverter.GetBytes((uint)0), 0, 4);
 				stream.Write(data, 0, data.Length);
 				result = stream.GetBuffer();
@@ -95,7 +96,8 @@ namespace IronPdf.Extensions
 		private static byte[] DecodeCcittBytes(lvmubs stream)
 		{
 			ImageInfo info = new ImageInfo(stream);
-			using (MemoryStream tiffStream = new MemoryStream(CreateTiff(info, stream.dlqijo.trpovu)))
+			CcittFaxParameters parameters = new CcittFaxParameters(lvmqfp.xqwmnk(stream.dlqijo[lvmxri.dykfqh(39125)]) as lvmubs);
+			using (MemoryStream tiffStream = new MemoryStream(CreateTiff(info, stream.dlqijo.trpovu, parameters.K)))
 			using (lvmqka tiff = lvmqka.latgxk(lvmxri.dykfqh(39104), lvmxri.dykfqh(39131), tiffStream, new lvmqkh()))
 			{
 				int scanlineSize = tiff.latgye();
@@ -133,7 +135,7 @@ namespace IronPdf.Extensions
 			{
 				bitmap.Palette = IndexedColorSpace.CreatePalette(new Color[] { Color.White, Color.Black });
 			}
-			using (MemoryStream tiffStream = new MemoryStream(CreateTiff(info, stream.dlqijo.trpovu)))
+			using (MemoryStream tiffStream = new MemoryStream(CreateTiff(info, stream.dlqijo.trpovu, parameters.K)))
 			using (lvmqka tiff = lvmqka.latgxk(lvmxri.dykfqh(39080), lvmxri.dykfqh(39075), tiffStream, new lvmqkh()))
 			{
 				if (tiff == null)
