@@ -18,8 +18,8 @@ namespace IronPdf.Extensions
     /// </summary>
     internal static partial class ImageStreamExtensions
     {
-        private const int TiffHeaderSize = 134;
-        private const int TiffTagCount = 10;
+        private const int TiffHeaderSize = 146;
+        private const int TiffTagCount = 11;
 
         public static Image ToImage(this ggagfo stream)
         {
@@ -172,7 +172,7 @@ namespace IronPdf.Extensions
             throw new ArgumentException(string.Format(ggakdc.aibjvo(38946), bitsPerComponent), ggakdc.aibjvo(39148));
         }
 
-        private static byte[] CreateCcittTiff(ImageInfo info, byte[] data)
+        private static byte[] CreateCcittTiff(ImageInfo info, byte[] data, int k)
         {
             byte[] tiff;
             using (MemoryStream bitmapStream = new MemoryStream(TiffHeaderSize + data.Length))
@@ -185,12 +185,13 @@ namespace IronPdf.Extensions
                 WriteTiffTag(bitmapStream, TiffTag.IMAGEWIDTH, TiffType.LONG, 1, (uint)info.Width);
                 WriteTiffTag(bitmapStream, TiffTag.IMAGELENGTH, TiffType.LONG, 1, (uint)info.Height);
                 WriteTiffTag(bitmapStream, TiffTag.BITSPERSAMPLE, TiffType.SHORT, 1, (uint)info.BitsPerComponent);
-                WriteTiffTag(bitmapStream, TiffTag.COMPRESSION, TiffType.SHORT, 1, 4);                 // CCITT Group 4
+                WriteTiffTag(bitmapStream, TiffTag.COMPRESSION, TiffType.SHORT, 1, (uint)(k < 0 ? 4 : 3)); // CCITT Group 4 or Group 3
                 WriteTiffTag(bitmapStream, TiffTag.PHOTOMETRIC, TiffType.SHORT, 1, 0);
                 WriteTiffTag(bitmapStream, TiffTag.STRIPOFFSETS, TiffType.LONG, 1, TiffHeaderSize);
                 WriteTiffTag(bitmapStream, TiffTag.SAMPLESPERPIXEL, TiffType.SHORT, 1, 1);
                 WriteTiffTag(bitmapStream, TiffTag.ROWSPERSTRIP, TiffType.LONG, 1, (uint)info.Height);
                 WriteTiffTag(bitmapStream, TiffTag.STRIPBYTECOUNTS, TiffType.LONG, 1, (uint)data.Length);
+                WriteTiffTag(bitmapStream, k < 0 ? TiffTag.GROUP4OPTIONS : TiffTag.GROUP3OPTIONS, TiffType.LONG, 1, (uint)(k > 0 ? 1 : 0));
                 bitmapStream.Write(BitConverter.GetBytes((uint)0), 0, 4);
                 //Pixel Data
                 bitmapStream.Write(data, 0, data.Length);
@@ -227,7 +228,7 @@ namespace IronPdf.Extensions
                 bitmap.Palette = PaletteColorSpace.NewPalette(Color.White, Color.Black);
             }
 
-            using (MemoryStream tiffStream = new MemoryStream(CreateCcittTiff(info, stream.xsumqz.bhlfyk)))
+            using (MemoryStream tiffStream = new MemoryStream(CreateCcittTiff(info, stream.xsumqz.bhlfyk, parameters.K)))
             using (ggaclj image = ggaclj.bqibux(ggakdc.aibjvo(39158), ggakdc.aibjvo(39113), tiffStream, new ggaclr()))
             {
                 if (image == null)
@@ -259,7 +260,8 @@ namespace IronPdf.Extensions
         private static byte[] DecodeCcittBytes(ggagfo stream)
         {
             ImageInfo info = new ImageInfo(stream);
-            using (MemoryStream tiffStream = new MemoryStream(CreateCcittTiff(info, stream.xsumqz.bhlfyk)))
+            CcittParameters parameters = new CcittParameters(ggacgt.fvqojq(stream.xsumqz[ggakdc.aibjvo(39139)]) as ggagfo);
+            using (MemoryStream tiffStream = new MemoryStream(CreateCcittTiff(info, stream.xsumqz.bhlfyk, parameters.K)))
             using (ggaclj image = ggaclj.bqibux(ggakdc.aibjvo(39290), ggakdc.aibjvo(39245), tiffStream, new ggaclr()))
             {
                 int stride = image.bqibvr();
