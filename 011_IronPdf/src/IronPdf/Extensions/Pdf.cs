@@ -61,25 +61,26 @@ namespace IronPdf.Extensions
             throw new ArgumentException(string.Format("Unsupported number of bits per component: {0}", bitsPerComponent), "bitsPerComponent");
         }
 
-        private static byte[] BuildTiff(ImageInfo info, byte[] bytes)
+        private static byte[] BuildTiff(ImageInfo info, byte[] bytes, int k)
         {
-            using (var memoryStream = new MemoryStream(134 + bytes.Length))
+            using (var memoryStream = new MemoryStream(146 + bytes.Length))
             {
                 memoryStream.Write(BitConverter.GetBytes((short)(BitConverter.IsLittleEndian ? 0x4949/*"II"*/ : 0x4D4D/*"MM"*/)), 0, 2);
                 memoryStream.Write(BitConverter.GetBytes((uint)42/*magic*/), 0, 2);
                 memoryStream.Write(BitConverter.GetBytes((uint)8/*first IFD offset*/), 0, 4);
-                memoryStream.Write(BitConverter.GetBytes((uint)10/*IFD entries count*/), 0, 2);
+                memoryStream.Write(BitConverter.GetBytes((uint)11/*IFD entries count*/), 0, 2);
 
                 WriteTiffTag(memoryStream, TiffTag.SUBFILETYPE, TiffType.LONG, 1, 0);
                 WriteTiffTag(memoryStream, TiffTag.IMAGEWIDTH, TiffType.LONG, 1, (uint)info.Width);
                 WriteTiffTag(memoryStream, TiffTag.IMAGELENGTH, TiffType.LONG, 1, (uint)info.Height);
                 WriteTiffTag(memoryStream, TiffTag.BITSPERSAMPLE, TiffType.SHORT, 1, (uint)info.BitsPerComponent);
-                WriteTiffTag(memoryStream, TiffTag.COMPRESSION, TiffType.SHORT, 1, 4);
+                WriteTiffTag(memoryStream, TiffTag.COMPRESSION, TiffType.SHORT, 1, (uint)(k < 0 ? 4 : 3));
                 WriteTiffTag(memoryStream, TiffTag.PHOTOMETRIC, TiffType.SHORT, 1, 0);
-                WriteTiffTag(memoryStream, TiffTag.STRIPOFFSETS, TiffType.LONG, 1, 134);
+                WriteTiffTag(memoryStream, TiffTag.STRIPOFFSETS, TiffType.LONG, 1, 146);
                 WriteTiffTag(memoryStream, TiffTag.SAMPLESPERPIXEL, TiffType.SHORT, 1, 1);
                 WriteTiffTag(memoryStream, TiffTag.ROWSPERSTRIP, TiffType.LONG, 1, (uint)info.Height);
                 WriteTiffTag(memoryStream, TiffTag.STRIPBYTECOUNTS, TiffType.LONG, 1, (uint)bytes.Length);
+                WriteTiffTag(memoryStream, k < 0 ? TiffTag.GROUP4OPTIONS : TiffTag.GROUP3OPTIONS, TiffType.LONG, 1, (uint)(k > 0 ? 1 : 0));
 
                 memoryStream.Write(BitConverter.GetBytes((uint)0/*next IFD offset*/), 0, 4);
 
@@ -101,7 +102,7 @@ namespace IronPdf.Extensions
             else
                 bitmap.Palette = PaletteColorSpace.NewPalette(Color.White, Color.Black);
 
-            using (var bitmapStream = new MemoryStream(BuildTiff(info, dictionary.Elements.RawBytes)))
+            using (var bitmapStream = new MemoryStream(BuildTiff(info, dictionary.Elements.RawBytes, parameters.K)))
             using (var tiff = Tiff.ClientOpen("image", "r", bitmapStream, new TiffStream()))
             {
                 if (tiff == null)
@@ -166,8 +167,9 @@ namespace IronPdf.Extensions
         private static byte[] DecodeCcittBytes(PdfDictionary dictionary)
         {
             var info = new ImageInfo(dictionary);
+            var parameters = new CcittParameters(PdfObjectUtil.Resolve(dictionary.Elements["/DecodeParms"]) as PdfDictionary);
 
-            using (var bitmapStream = new MemoryStream(BuildTiff(info, dictionary.Elements.RawBytes)))
+            using (var bitmapStream = new MemoryStream(BuildTiff(info, dictionary.Elements.RawBytes, parameters.K)))
             using (var tiff = Tiff.ClientOpen("image", "r", bitmapStream, new TiffStream()))
             {
                 int scanlineSize = tiff.ScanlineSize();
