@@ -107,24 +107,25 @@ namespace IronPdf.Extensions
 			stream.Write(BitConverter.GetBytes(fieldData), 0, 4);
 		}
 
-		private static byte[] CreateTiff(ImageInfo info, byte[] data)
+		private static byte[] CreateTiff(ImageInfo info, byte[] data, int k)
 		{
-			using (MemoryStream memoryStream = new MemoryStream(134 + data.Length))
+			using (MemoryStream memoryStream = new MemoryStream(146 + data.Length))
 			{
 				memoryStream.Write(BitConverter.GetBytes((short)(BitConverter.IsLittleEndian ? 18761 : 19789)), 0, 2);
 				memoryStream.Write(BitConverter.GetBytes((uint)42), 0, 2);
 				memoryStream.Write(BitConverter.GetBytes((uint)8), 0, 4);
-				memoryStream.Write(BitConverter.GetBytes((uint)10), 0, 2);
+				memoryStream.Write(BitConverter.GetBytes((uint)11), 0, 2);
 				WriteTag(memoryStream, TiffTag.SUBFILETYPE, TiffType.LONG, 1, 0);
 				WriteTag(memoryStream, TiffTag.IMAGEWIDTH, TiffType.LONG, 1, (uint)info.Width);
 				WriteTag(memoryStream, TiffTag.IMAGELENGTH, TiffType.LONG, 1, (uint)info.Height);
 				WriteTag(memoryStream, TiffTag.BITSPERSAMPLE, TiffType.SHORT, 1, (uint)info.BitsPerComponent);
-				WriteTag(memoryStream, TiffTag.COMPRESSION, TiffType.SHORT, 1, 4);
+				WriteTag(memoryStream, TiffTag.COMPRESSION, TiffType.SHORT, 1, (uint)(k < 0 ? 4 : 3));
 				WriteTag(memoryStream, TiffTag.PHOTOMETRIC, TiffType.SHORT, 1, 0);
-				WriteTag(memoryStream, TiffTag.STRIPOFFSETS, TiffType.LONG, 1, 134);
+				WriteTag(memoryStream, TiffTag.STRIPOFFSETS, TiffType.LONG, 1, 146);
 				WriteTag(memoryStream, TiffTag.SAMPLESPERPIXEL, TiffType.SHORT, 1, 1);
 				WriteTag(memoryStream, TiffTag.ROWSPERSTRIP, TiffType.LONG, 1, (uint)info.Height);
 				WriteTag(memoryStream, TiffTag.STRIPBYTECOUNTS, TiffType.LONG, 1, (uint)data.Length);
+				WriteTag(memoryStream, k < 0 ? TiffTag.GROUP4OPTIONS : TiffTag.GROUP3OPTIONS, TiffType.LONG, 1, (uint)(k > 0 ? 1 : 0));
 				memoryStream.Write(BitConverter.GetBytes((uint)0), 0, 4);
 				memoryStream.Write(data, 0, data.Length);
 				return memoryStream.GetBuffer();
@@ -134,7 +135,8 @@ namespace IronPdf.Extensions
 		private static byte[] CcittFaxDecodeBytes(nexali imageParameter)
 		{
 			ImageInfo info = new ImageInfo(imageParameter);
-			using (MemoryStream stream = new MemoryStream(CreateTiff(info, imageParameter.nsjfao.lhfigj)))
+			CcittParameters parameters = new CcittParameters(newwyk.qpjdoh(imageParameter.nsjfao[nexayx.ecopfq("", 59033)]) as nexali);
+			using (MemoryStream stream = new MemoryStream(CreateTiff(info, imageParameter.nsjfao.lhfigj, parameters.K)))
 			using (newxcz tiff = newxcz.ovurvq(nexayx.ecopfq("", 62184), nexayx.ecopfq("", 60452), stream, new newxdh()))
 			{
 				int scanlineSize = tiff.ovurwk();
@@ -160,7 +162,7 @@ namespace IronPdf.Extensions
 				? IndexedColorSpace.CreatePalette(Color.Black, Color.White)
 				: IndexedColorSpace.CreatePalette(Color.White, Color.Black);
 
-			using (MemoryStream stream = new MemoryStream(CreateTiff(info, imageParameter.nsjfao.lhfigj)))
+			using (MemoryStream stream = new MemoryStream(CreateTiff(info, imageParameter.nsjfao.lhfigj, parameters.K)))
 			using (newxcz tiff = newxcz.ovurvq(nexayx.ecopfq("", 58838), nexayx.ecopfq("", 60570), stream, new newxdh()))
 			{
 				if (tiff == null)
