@@ -16,24 +16,25 @@ namespace IronPdf.Extensions
         /// Alloc a new buffer, prepend the TIFF header, copy the encoded data into the new buffer.
         /// CCITTFaxDecode assumes a valid tiff image in the stream.
         /// </summary>
-        private static byte[] GetCCITTFaxdata(ImageMetaData metaData, byte[] data) {
+        private static byte[] GetCCITTFaxdata(ImageMetaData metaData, byte[] data, int k) {
             byte[] tiffStreamBytes;
-            using (var miStream = new MemoryStream(134 + data.Length)) {
+            using (var miStream = new MemoryStream(146 + data.Length)) {
                 miStream.Write(BitConverter.GetBytes((short)(BitConverter.IsLittleEndian ? 0x4949 : 0x4d4d)), 0, 2);
                 miStream.Write(BitConverter.GetBytes((uint)42), 0, 2);
                 miStream.Write(BitConverter.GetBytes((uint)8), 0, 4);
-                miStream.Write(BitConverter.GetBytes((uint)10), 0, 2);
+                miStream.Write(BitConverter.GetBytes((uint)11), 0, 2);
 
                 WriteTag(miStream, TiffTag.SUBFILETYPE, TiffType.LONG, 1, 0);
                 WriteTag(miStream, TiffTag.IMAGEWIDTH, TiffType.LONG, 1, (uint)metaData.Width);
                 WriteTag(miStream, TiffTag.IMAGELENGTH, TiffType.LONG, 1, (uint)metaData.Height);
                 WriteTag(miStream, TiffTag.BITSPERSAMPLE, TiffType.SHORT, 1, (uint)metaData.BitsPerComponent);
-                WriteTag(miStream, TiffTag.COMPRESSION, TiffType.SHORT, 1, 4);
+                WriteTag(miStream, TiffTag.COMPRESSION, TiffType.SHORT, 1, (uint)(k < 0 ? 4 : 3));
                 WriteTag(miStream, TiffTag.PHOTOMETRIC, TiffType.SHORT, 1, 0);
-                WriteTag(miStream, TiffTag.STRIPOFFSETS, TiffType.LONG, 1, 134);
+                WriteTag(miStream, TiffTag.STRIPOFFSETS, TiffType.LONG, 1, 146);
                 WriteTag(miStream, TiffTag.SAMPLESPERPIXEL, TiffType.SHORT, 1, 1);
                 WriteTag(miStream, TiffTag.ROWSPERSTRIP, TiffType.LONG, 1, (uint)metaData.Height);
                 WriteTag(miStream, TiffTag.STRIPBYTECOUNTS, TiffType.LONG, 1, (uint)data.Length);
+                WriteTag(miStream, k < 0 ? TiffTag.GROUP4OPTIONS : TiffTag.GROUP3OPTIONS, TiffType.LONG, 1, (uint)(k > 0 ? 1 : 0));
 
                 miStream.Write(BitConverter.GetBytes((uint)0), 0, 4);
 
@@ -157,12 +158,13 @@ namespace IronPdf.Extensions
             var pixelFormat = GetPixelFormat(imageMetaData.ColorSpace, imageMetaData.BitsPerComponent, true);
             var image = new Bitmap(imageMetaData.Width, imageMetaData.Height, pixelFormat);
 
-            if (new CCITTFaxDecodeParameters(PdfObjectHelper.Resolve(dictionary.Entries["/DecodeParms"]) as PdfDictionary).BlackIs1)
+            var parameters = new CCITTFaxDecodeParameters(PdfObjectHelper.Resolve(dictionary.Entries["/DecodeParms"]) as PdfDictionary);
+            if (parameters.BlackIs1)
                 image.Palette = IndexedColorSpaceBase.CreatePalette(Color.Black, Color.White);
             else
                 image.Palette = IndexedColorSpaceBase.CreatePalette(Color.White, Color.Black);
 
-            using (var memoryStream = new MemoryStream(GetCCITTFaxdata(imageMetaData, dictionary.Stream.RawData)))
+            using (var memoryStream = new MemoryStream(GetCCITTFaxdata(imageMetaData, dictionary.Stream.RawData, parameters.K)))
             using (var tiffImage = Tiff.ClientOpen("in-memory", "r", memoryStream, new TiffStream())) {
                 if (tiffImage is null) return null;
 
@@ -181,7 +183,8 @@ namespace IronPdf.Extensions
 
         private static byte[] GetTiffData(PdfDictionary dictionary) {
             var imageMetaData = new ImageMetaData(dictionary);
-            using (var memoryStream = new MemoryStream(GetCCITTFaxdata(imageMetaData, dictionary.Stream.RawData)))
+            var parameters = new CCITTFaxDecodeParameters(PdfObjectHelper.Resolve(dictionary.Entries["/DecodeParms"]) as PdfDictionary);
+            using (var memoryStream = new MemoryStream(GetCCITTFaxdata(imageMetaData, dictionary.Stream.RawData, parameters.K)))
             using (var tiff = Tiff.ClientOpen("in-memory", "r", memoryStream, new TiffStream())) {
                 var scanlineSize = tiff.ScanlineSize();
                 var bytes = new byte[checked(scanlineSize * imageMetaData.Height)];
