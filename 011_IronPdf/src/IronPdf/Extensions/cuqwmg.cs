@@ -15,7 +15,7 @@ namespace IronPdf.Extensions
 {
     internal static partial class cuqwmg
     {
-        private const int TiffHeaderLength = 134;
+        private const int TiffHeaderLength = 146;
 
         private static byte[] SwapRedAndBlue(byte[] data)
         {
@@ -77,7 +77,7 @@ namespace IronPdf.Extensions
             throw new ArgumentException(string.Format("Unsupported BitDepth: {0}", bitDepth), "bitDepth");
         }
 
-        private static byte[] WrapInTiff(ImageInfo info, byte[] data)
+        private static byte[] WrapInTiff(ImageInfo info, byte[] data, int k)
         {
             byte[] buffer;
             using (MemoryStream stream = new MemoryStream(TiffHeaderLength + data.Length))
@@ -85,17 +85,18 @@ namespace IronPdf.Extensions
                 stream.Write(BitConverter.GetBytes((short)(BitConverter.IsLittleEndian ? 0x4949 : 0x4d4d)), 0, 2);
                 stream.Write(BitConverter.GetBytes(42u), 0, 2);
                 stream.Write(BitConverter.GetBytes(8u), 0, 4);
-                stream.Write(BitConverter.GetBytes(10u), 0, 2);
+                stream.Write(BitConverter.GetBytes(11u), 0, 2);
                 WriteTiffEntry(stream, TiffTag.SUBFILETYPE, TiffType.LONG, 1, 0);
                 WriteTiffEntry(stream, TiffTag.IMAGEWIDTH, TiffType.LONG, 1, (uint)info.Width);
                 WriteTiffEntry(stream, TiffTag.IMAGELENGTH, TiffType.LONG, 1, (uint)info.Height);
                 WriteTiffEntry(stream, TiffTag.BITSPERSAMPLE, TiffType.SHORT, 1, (uint)info.BitDepth);
-                WriteTiffEntry(stream, TiffTag.COMPRESSION, TiffType.SHORT, 1, 4);
+                WriteTiffEntry(stream, TiffTag.COMPRESSION, TiffType.SHORT, 1, (uint)(k < 0 ? 4 : 3));
                 WriteTiffEntry(stream, TiffTag.PHOTOMETRIC, TiffType.SHORT, 1, 0);
                 WriteTiffEntry(stream, TiffTag.STRIPOFFSETS, TiffType.LONG, 1, TiffHeaderLength);
                 WriteTiffEntry(stream, TiffTag.SAMPLESPERPIXEL, TiffType.SHORT, 1, 1);
                 WriteTiffEntry(stream, TiffTag.ROWSPERSTRIP, TiffType.LONG, 1, (uint)info.Height);
                 WriteTiffEntry(stream, TiffTag.STRIPBYTECOUNTS, TiffType.LONG, 1, (uint)data.Length);
+                WriteTiffEntry(stream, k < 0 ? TiffTag.GROUP4OPTIONS : TiffTag.GROUP3OPTIONS, TiffType.LONG, 1, (uint)(k > 0 ? 1 : 0));
                 stream.Write(BitConverter.GetBytes(0u), 0, 4);
                 stream.Write(data, 0, data.Length);
                 buffer = stream.GetBuffer();
@@ -108,7 +109,8 @@ namespace IronPdf.Extensions
             var info = new ImageInfo(dictionary);
             PixelFormat pixelFormat = GetPixelFormat(info.ColorSpace, info.BitDepth, true);
             Bitmap bitmap = new Bitmap(info.Width, info.Height, pixelFormat);
-            if (new FaxParameters(cuqwmi.wjlwwj(dictionary.rwctds["/DecodeParms"]) as curbhi).BlackIs1)
+            FaxParameters parameters = new FaxParameters(cuqwmi.wjlwwj(dictionary.rwctds["/DecodeParms"]) as curbhi);
+            if (parameters.BlackIs1)
             {
                 Color[] colors = new Color[2];
                 colors[0] = Color.Black;
@@ -123,7 +125,7 @@ namespace IronPdf.Extensions
                 bitmap.Palette = jcvttk.PaletteFrom(colors);
             }
 
-            using (var memoryStream = new MemoryStream(WrapInTiff(info, dictionary.rwctdt.fsxsjq)))
+            using (var memoryStream = new MemoryStream(WrapInTiff(info, dictionary.rwctdt.fsxsjq, parameters.K)))
             using (cuqxjk tiff = cuqxjk.wbxwnp("in-memory", "r", memoryStream, new cuqxjs()))
             {
                 if (tiff == null)
@@ -195,7 +197,8 @@ namespace IronPdf.Extensions
         private static byte[] DecodeFaxBytes(curbhi dictionary)
         {
             var info = new ImageInfo(dictionary);
-            using (var memoryStream = new MemoryStream(WrapInTiff(info, dictionary.rwctdt.fsxsjq)))
+            FaxParameters parameters = new FaxParameters(cuqwmi.wjlwwj(dictionary.rwctds["/DecodeParms"]) as curbhi);
+            using (var memoryStream = new MemoryStream(WrapInTiff(info, dictionary.rwctdt.fsxsjq, parameters.K)))
             using (cuqxjk tiff = cuqxjk.wbxwnp("in-memory", "r", memoryStream, new cuqxjs()))
             {
                 int scanlineSize = tiff.wbxwoj();
