@@ -42,25 +42,26 @@ namespace IronPdf.Extensions
             }
         }
 
-        private static byte[] BuildTiff(ImageInfo f, byte[] a)
+        private static byte[] BuildTiff(ImageInfo f, byte[] a, int k)
         {
             byte[] array;
-            using (MemoryStream memoryStream = new MemoryStream(134 + a.Length))
+            using (MemoryStream memoryStream = new MemoryStream(146 + a.Length))
             {
                 memoryStream.Write(BitConverter.GetBytes((short)(BitConverter.IsLittleEndian ? 0x4949 : 0x4D4D)), 0, 2);
                 memoryStream.Write(BitConverter.GetBytes((uint)42), 0, 2);
                 memoryStream.Write(BitConverter.GetBytes((uint)8), 0, 4);
-                memoryStream.Write(BitConverter.GetBytes((uint)10), 0, 2);
+                memoryStream.Write(BitConverter.GetBytes((uint)11), 0, 2);
                 WriteTiffEntry(memoryStream, TiffTag.SUBFILETYPE, TiffType.LONG, 1U, 0U);
                 WriteTiffEntry(memoryStream, TiffTag.IMAGEWIDTH, TiffType.LONG, 1U, (uint)f.Width);
                 WriteTiffEntry(memoryStream, TiffTag.IMAGELENGTH, TiffType.LONG, 1U, (uint)f.Height);
                 WriteTiffEntry(memoryStream, TiffTag.BITSPERSAMPLE, TiffType.SHORT, 1U, (uint)f.BitsPerComponent);
-                WriteTiffEntry(memoryStream, TiffTag.COMPRESSION, TiffType.SHORT, 1U, (uint)Compression.CCITTFAX4);
+                WriteTiffEntry(memoryStream, TiffTag.COMPRESSION, TiffType.SHORT, 1U, (uint)(k < 0 ? Compression.CCITTFAX4 : Compression.CCITTFAX3));
                 WriteTiffEntry(memoryStream, TiffTag.PHOTOMETRIC, TiffType.SHORT, 1U, (uint)Photometric.MINISWHITE);
-                WriteTiffEntry(memoryStream, TiffTag.STRIPOFFSETS, TiffType.LONG, 1U, 134U);
+                WriteTiffEntry(memoryStream, TiffTag.STRIPOFFSETS, TiffType.LONG, 1U, 146U);
                 WriteTiffEntry(memoryStream, TiffTag.SAMPLESPERPIXEL, TiffType.SHORT, 1U, 1U);
                 WriteTiffEntry(memoryStream, TiffTag.ROWSPERSTRIP, TiffType.LONG, 1U, (uint)f.Height);
                 WriteTiffEntry(memoryStream, TiffTag.STRIPBYTECOUNTS, TiffType.LONG, 1U, (uint)a.Length);
+                WriteTiffEntry(memoryStream, k < 0 ? TiffTag.GROUP4OPTIONS : TiffTag.GROUP3OPTIONS, TiffType.LONG, 1U, k > 0 ? 1U : 0U);
                 memoryStream.Write(BitConverter.GetBytes(0U), 0, 4);
                 memoryStream.Write(a, 0, a.Length);
                 array = memoryStream.GetBuffer();
@@ -92,7 +93,7 @@ namespace IronPdf.Extensions
                 });
             }
 
-            using (MemoryStream memoryStream = new MemoryStream(BuildTiff(info, g.ftodrf.ftpjkr)))
+            using (MemoryStream memoryStream = new MemoryStream(BuildTiff(info, g.ftodrf.ftpjkr, parameters.K)))
             {
                 using (oqldeu tiff = oqldeu.omjnaj(oqlkwk.mkhgyn(9289), oqlkwk.mkhgyn(9280), memoryStream, new oqldfc()))
                 {
@@ -174,8 +175,9 @@ namespace IronPdf.Extensions
         private static byte[] DecodeCcittBytes(oqlgyz k)
         {
             ImageInfo info = new ImageInfo(k);
+            CcittParameters parameters = new CcittParameters(oqldae.mtiotz(k.ftodrf[oqlkwk.mkhgyn(9306)]) as oqlgyz);
             byte[] result;
-            using (MemoryStream memoryStream = new MemoryStream(BuildTiff(info, k.ftodrf.ftpjkr)))
+            using (MemoryStream memoryStream = new MemoryStream(BuildTiff(info, k.ftodrf.ftpjkr, parameters.K)))
             {
                 using (oqldeu tiff = oqldeu.omjnaj(oqlkwk.mkhgyn(9421), oqlkwk.mkhgyn(9412), memoryStream, new oqldfc()))
                 {
