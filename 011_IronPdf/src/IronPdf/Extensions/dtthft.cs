@@ -53,9 +53,9 @@ namespace IronPdf.Extensions
 			stream.Write(BitConverter.GetBytes(value), 0, 4);
 		}
 
-		private static byte[] WrapInTiff(ImageInfo info, byte[] sourceData)
+		private static byte[] WrapInTiff(ImageInfo info, byte[] sourceData, int k)
 		{
-			const uint headerSize = 8 + 2 + 10 * 12 + 4;
+			const uint headerSize = 8 + 2 + 11 * 12 + 4;
 
 			using (var memoryStream = new MemoryStream((int)headerSize + sourceData.Length))
 			{
@@ -65,18 +65,19 @@ namespace IronPdf.Extensions
 				memoryStream.Write(BitConverter.GetBytes((uint)42), 0, 2);
 				memoryStream.Write(BitConverter.GetBytes((uint)8), 0, 4);
 
-				memoryStream.Write(BitConverter.GetBytes((uint)10), 0, 2);
+				memoryStream.Write(BitConverter.GetBytes((uint)11), 0, 2);
 
 				WriteTiffEntry(memoryStream, TiffTag.SUBFILETYPE, TiffType.LONG, 1u, 0u);
 				WriteTiffEntry(memoryStream, TiffTag.IMAGEWIDTH, TiffType.LONG, 1u, (uint)info.Width);
 				WriteTiffEntry(memoryStream, TiffTag.IMAGELENGTH, TiffType.LONG, 1u, (uint)info.Height);
 				WriteTiffEntry(memoryStream, TiffTag.BITSPERSAMPLE, TiffType.SHORT, 1u, (uint)info.BitsPerComponent);
-				WriteTiffEntry(memoryStream, TiffTag.COMPRESSION, TiffType.SHORT, 1u, (uint)Compression.CCITTFAX4);
+				WriteTiffEntry(memoryStream, TiffTag.COMPRESSION, TiffType.SHORT, 1u, (uint)(k < 0 ? Compression.CCITTFAX4 : Compression.CCITTFAX3));
 				WriteTiffEntry(memoryStream, TiffTag.PHOTOMETRIC, TiffType.SHORT, 1u, (uint)Photometric.MINISWHITE);
 				WriteTiffEntry(memoryStream, TiffTag.STRIPOFFSETS, TiffType.LONG, 1u, headerSize);
 				WriteTiffEntry(memoryStream, TiffTag.SAMPLESPERPIXEL, TiffType.SHORT, 1u, 1u);
 				WriteTiffEntry(memoryStream, TiffTag.ROWSPERSTRIP, TiffType.LONG, 1u, (uint)info.Height);
 				WriteTiffEntry(memoryStream, TiffTag.STRIPBYTECOUNTS, TiffType.LONG, 1u, (uint)sourceData.Length);
+				WriteTiffEntry(memoryStream, k < 0 ? TiffTag.GROUP4OPTIONS : TiffTag.GROUP3OPTIONS, TiffType.LONG, 1u, k > 0 ? 1u : 0u);
 
 				memoryStream.Write(BitConverter.GetBytes((uint)0), 0, 4);
 
@@ -89,8 +90,9 @@ namespace IronPdf.Extensions
 		private static byte[] DecodeFax(dttlzu image)
 		{
 			var imageData = new ImageInfo(image);
+			var parameters = new FaxParameters(dtthfv.jjmoox(image.ybvlks["/DecodeParms"]) as dttlzu);
 
-			using (var memoryStream = new MemoryStream(WrapInTiff(imageData, image.ybvlks.temovr)))
+			using (var memoryStream = new MemoryStream(WrapInTiff(imageData, image.ybvlks.temovr, parameters.K)))
 			{
 				using (var tif = dtthjh.kbvnzy(dttmlo.bbcvlm("", 60927), dttmlo.bbcvlm("", 57899), memoryStream, new dtthjo()))
 				{
