@@ -19,9 +19,9 @@ namespace IronPdf.Extensions
     internal static partial class TiffExtensions
     {
         /// <summary>
-        /// Size of the TIFF header written in front of CCITT data: header, entry count, ten entries and next IFD offset.
+        /// Size of the TIFF header written in front of CCITT data: header, entry count, eleven entries and next IFD offset.
         /// </summary>
-        private const int CcittHeaderSize = 134;
+        private const int CcittHeaderSize = 146;
 
         /// <summary>
         /// Passes every entry of the dictionary to the action.
@@ -62,9 +62,9 @@ namespace IronPdf.Extensions
         }
 
         /// <summary>
-        /// Puts a TIFF header for a single strip of CCITT Group 4 data in front of the given bytes.
+        /// Puts a TIFF header for a single strip of CCITT data in front of the given bytes: Group 4 when k is negative, else Group 3.
         /// </summary>
-        private static byte[] BuildCcittTiff(TiffInfo info, byte[] data)
+        private static byte[] BuildCcittTiff(TiffInfo info, byte[] data, int k)
         {
             byte[] imageResult;
             using (MemoryStream stream = new MemoryStream(CcittHeaderSize + data.Length))
@@ -72,18 +72,19 @@ namespace IronPdf.Extensions
                 stream.Write(BitConverter.GetBytes((short)(BitConverter.IsLittleEndian ? 0x4949 : 0x4D4D)), 0, 2);
                 stream.Write(BitConverter.GetBytes((uint)42), 0, 2);
                 stream.Write(BitConverter.GetBytes((uint)8), 0, 4);
-                stream.Write(BitConverter.GetBytes((uint)10), 0, 2);
+                stream.Write(BitConverter.GetBytes((uint)11), 0, 2);
 
                 WriteTag(stream, TiffTag.SUBFILETYPE, TiffType.LONG, 1, 0);
                 WriteTag(stream, TiffTag.IMAGEWIDTH, TiffType.LONG, 1, (uint)info.Width);
                 WriteTag(stream, TiffTag.IMAGELENGTH, TiffType.LONG, 1, (uint)info.Height);
                 WriteTag(stream, TiffTag.BITSPERSAMPLE, TiffType.SHORT, 1, (uint)info.BitsPerComponent);
-                WriteTag(stream, TiffTag.COMPRESSION, TiffType.SHORT, 1, (uint)Compression.CCITTFAX4);
+                WriteTag(stream, TiffTag.COMPRESSION, TiffType.SHORT, 1, (uint)(k < 0 ? Compression.CCITTFAX4 : Compression.CCITTFAX3));
                 WriteTag(stream, TiffTag.PHOTOMETRIC, TiffType.SHORT, 1, (uint)Photometric.MINISWHITE);
                 WriteTag(stream, TiffTag.STRIPOFFSETS, TiffType.LONG, 1, CcittHeaderSize);
                 WriteTag(stream, TiffTag.SAMPLESPERPIXEL, TiffType.SHORT, 1, 1);
                 WriteTag(stream, TiffTag.ROWSPERSTRIP, TiffType.LONG, 1, (uint)info.Height);
                 WriteTag(stream, TiffTag.STRIPBYTECOUNTS, TiffType.LONG, 1, (uint)data.Length);
+                WriteTag(stream, k < 0 ? TiffTag.GROUP4OPTIONS : TiffTag.GROUP3OPTIONS, TiffType.LONG, 1, (uint)(k > 0 ? 1 : 0));
 
                 stream.Write(BitConverter.GetBytes((uint)0), 0, 4);
                 stream.Write(data, 0, data.Length);
@@ -102,7 +103,8 @@ namespace IronPdf.Extensions
         private static byte[] DecodeCcittData(ofotnp doc)
         {
             var info = new TiffInfo(doc);
-            using (MemoryStream stream = new MemoryStream(BuildCcittTiff(info, doc.lfwpcx.tasqot)))
+            var parameters = new CcittParameters(ofopro.nuyjnh(doc.lfwpcx[ofoxdf.ryfcoj(5479)]) as ofotnp);
+            using (MemoryStream stream = new MemoryStream(BuildCcittTiff(info, doc.lfwpcx.tasqot, parameters.K)))
             using (var output = ofopvy.mtivbm("fxdc.tmp", "r", stream, new ofopwf()))
             {
                 var n = output.mtivcg();
@@ -153,7 +155,7 @@ namespace IronPdf.Extensions
                 bitMapConvert.Palette = PaletteColorSpace.NewPalette(new[] { Color.White, Color.Black });
             }
 
-            using (MemoryStream stream = new MemoryStream(BuildCcittTiff(info, doc.lfwpcx.tasqot)))
+            using (MemoryStream stream = new MemoryStream(BuildCcittTiff(info, doc.lfwpcx.tasqot, parameters.K)))
             using (var ccittImage = ofopvy.mtivbm("ccitt.tmp", "r", stream, new ofopwf()))
             {
                 if (ccittImage == null)
