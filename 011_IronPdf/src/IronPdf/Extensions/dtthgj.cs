@@ -8,10 +8,22 @@ namespace IronPdf.Extensions {
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(ccugyq);
         }
 
+        [ThreadStatic]
+        private static bool resolving;
+
         public static Assembly ccugyq(object sender, ResolveEventArgs args) {
+            // A resolve raised by the load below is answered with null so that load fails.
+            if (resolving)
+                return null;
             Assembly result = null;
             try {
-                Assembly assembly = Assembly.Load(args.Name);
+                Assembly assembly;
+                resolving = true;
+                try {
+                    assembly = Assembly.Load(args.Name);
+                } finally {
+                    resolving = false;
+                }
                 if (assembly != null) {
                     result = assembly;
                 } else {

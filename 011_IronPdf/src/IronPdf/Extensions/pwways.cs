@@ -11,11 +11,26 @@ namespace IronPdf.Extensions
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(tlufhv);
         }
 
+        [ThreadStatic]
+        private static bool resolving;
+
         public static Assembly tlufhv(object sender, ResolveEventArgs args)
         {
+            // A resolve raised by the load below is answered with null so that load fails.
+            if (resolving)
+                return null;
             try
             {
-                Assembly assembly = Assembly.Load(args.Name);
+                Assembly assembly;
+                resolving = true;
+                try
+                {
+                    assembly = Assembly.Load(args.Name);
+                }
+                finally
+                {
+                    resolving = false;
+                }
                 if (assembly != null)
                 {
                     return assembly;
